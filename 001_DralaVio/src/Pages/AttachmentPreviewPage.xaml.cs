@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace DralaVio.Pages
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class AttachmentPreviewPage : ContentPage
+	{
+		public AttachmentPreviewPage()
+		{
+			InitializeComponent();
+		}
+	}
+}

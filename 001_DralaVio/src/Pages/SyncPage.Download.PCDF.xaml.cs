@@ -1,0 +1,43 @@
+using System;
+using DralaVio.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace DralaVio.Pages
+{
+    public partial class SyncPage_Download_PCDF : ContentPage
+    {
+        public SyncPage_Download_PCDF()
+        {
+            InitializeComponent();
+        }
+
+        #region Overrides
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            // The null source makes every SyncDownloadViewModel's "PCDFDownloadFailed" message
+            // trigger the alert, but only while this page is shown.
+            MessagingCenter.Subscribe<SyncDownloadViewModel>(this, "PCDFDownloadFailed",
+                    OnMessage, null);
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+
+            // The sender type and message name must match the Subscribe exactly, or alerts keep
+            // arriving after the page disappears.
+            MessagingCenter.Unsubscribe<SyncDownloadViewModel>(this, "PCDFDownloadFailed");
+        }
+
+        #region Private methods
+        private void OnMessage(SyncDownloadViewModel model)
+        {
+            DisplayAlert("PCDF", "PCDF failed to download.  Please review your sync history for more details.", "Dismiss");
+        }
+        #endregion
+        #endregion
+    }
+}

@@ -1,0 +1,262 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
+using DralaVio.Access;
+using DralaVio.Access.Entities;
+using DralaVio.Access.Net;
+using DralaVio.Core.Transfer;
+
+namespace DralaVio.Core.Sync {
+    public partial class Sync: IErrorCallback {
+
+        #region Upload Functions
+
+        /// <summary>Uploads the given survey and all associated data to the server.  Any changes made to the
+        /// data are persisted.</summary>
+        /// <param name="uprn">The UPRN of the survey to upload.</param>
+        /// <param name="modules">The modules whose data is uploaded.</param>
+        public async Task<Sync.UploadState> UploadSurvey(string uprn, IList<string> modules)
+        {
+            DorvaTor.Debug("Uploading UPRN " + uprn + "...");
+            Sync.UploadState result = Sync.UploadState.Failed;
+            RestService restService =
+                new RestService((IErrorCallback) this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+            uint num = 0;
+            bool flag1 = false;
+            bool flag2 = false;
+            try
+            {
+                await this.UploadSurvey(uprn);
+                flag2 = true;
+                IList<EntityAddress> addressList =
+                    LifespanDatabaseAccess<EntityAddress>.Create().Find((Expression <Func<EntityAddress, bool>>) (f => f.UPRN.ToLower() == uprn.ToLower()));
+                if (addressList != null && addressList.Count > 0)
+                {
+                    Address address = new Address(addressList.First<EntityAddress>());
+                    bool isModified = address.IsModified;
+                    // A modified address is sent with Put to its own UPRN, and a new one with Post
+                    // to the collection. When both flags are set, Put wins. When neither is set,
+                    // no address call is made, but locations and modules still upload.
+                    if (isModified)
+                    {
+                        DorvaTor.Debug("Address modified.  Uploading address details...");
+                        address.ToTransferObject();
+                        bool flag3 = await restService.Put<TransferProperty>(this.GetServiceUrl("properties", uprn),address.ToTransferObject(), (System.Type[]) null);
+                        if (!flag3)
+                            throw new SyncException("Failed to update address.  " + this.GetErrorFromService(restService).Message);
+                    }
+                    else if (address.IsNew)
+                    {
+                        DorvaTor.Debug("Address is new.  Creating address details on server...");
+                        bool flag3 = await restService.Post<TransferProperty>(this.GetServiceUrl("properties"),address.ToTransferObject());
+                        if (!flag3)
+                            throw new SyncException("Failed to add address.  " + this.GetErrorFromService(restService).Message);
+                    }
+                    // Modified flags are cleared and the address saved only after every changed
+                    // location uploads. If any location fails, the address stays modified and is
+                    // sent again on the next upload, even though its Put or Post already
+                    // succeeded.
+                    bool locationsUploaded = await this.UploadPropertyLocations(address);
+                    if (locationsUploaded)
+                    {
+                        address.ClearModified();
+                        address.Save();
+                    }
+                    else
+                        flag1 = true;
+                    foreach (string current in modules)
+                    {
+                        try
+                        {
+                            bool flag3;
+                            // Starts true so that a module name matching no case counts as
+                            // uploaded.
+                            bool flag5 = true;
+                            switch (current)
+                            {
+                              case MODULE_ATTACHMENTS:
+                                flag5 = await this.UploadAttachments(address);
+                                break;
+                              // The second upload runs even when the first fails; the module
+                              // counts as uploaded only if both succeed. The FRA case below works
+                              // the same way.
+                              case MODULE_ATTRIBUTES:
+                                flag5 = await this.UploadPropertyAttributes(address);
+                                flag3 = flag5;
+                                flag5 = await this.UploadWorks(address);
+                                flag5 = flag3 && flag5;
+                                break;
+                              case MODULE_DECENTHOMES:
+                                flag5 = await this.UploadDecentHomes(address);
+                                break;
+                              case MODULE_HHSRS:
+                                flag5 = await this.UploadHHSRS(address);
+                                break;
+                              // Both RdSAP keys run both uploads, so selecting both modules sends
+                              // the data twice and counts twice in num. Both calls always run even
+                              // if the first fails.
+                              case MODULE_RDSAP:
+                              case MODULE_RDSAP994:
+                                flag5 = await this.UploadRdSAP(address);
+                                flag3 = flag5;
+                                flag5 = await this.UploadRdSAP994(address);
+                                flag5 = flag3 && flag5;
+                                break;
+                              case MODULE_ASBESTOS:
+                                flag5 = await this.UploadAsbestos(address);
+                                break;
+                              case MODULE_FRA:
+                                flag5 = await this.UploadFRA(address);
+                                flag3 = flag5;
+                                flag5 = await this.UploadFRAActionPlan(address);
+                                flag5 = flag3 && flag5;
+                                break;
+                              case MODULE_WHQS:
+                                flag5 = await this.UploadWHQS(address);
+                                break;
+                            }
+                            if (!flag5)
+                            {
+                                DorvaTor.Debug("Module Upload Failed : " + current);
+                                flag1 = true;
+                            }
+                            else
+                            {
+                                num = num + 1U;
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            // A module that throws is only written to history. It neither sets
+                            // flag1 nor counts toward num, so one throwing module among several
+                            // good ones still gives Success.
+                            this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "UPRN '" + uprn + "'  upload of module:"+current+" unsuccessful. " + ex.Message, false);
+                        }
+                    }
+                    // Mobile surveys upload after every module, whatever the module results. A
+                    // failure here marks the result Partial but does not stop the sync request.
+                    var uploadMobileSurveyTask = this.UploadMobileSurvey(address);
+                    if (!await uploadMobileSurveyTask)
+                    {
+                        DorvaTor.Debug("Mobile Surveys Upload Failed.");
+                        flag1 = true;
+                    }
+                    // Runs whatever the earlier steps returned, so the server is asked to sync
+                    // even after a partial upload; only a SyncException or other thrown error
+                    // skips it.
+                    await this.RequestLifespanDEASync(address);
+                    // Success needs no failed step and at least one module counted as uploaded. An
+                    // empty module list, or one whose modules all threw, leaves num at 0 and is
+                    // reported as Partial even when everything else succeeded.
+                    if (!flag1 && num > 0U)
+                    {
+                        this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "UPRN '" + uprn + "' uploaded successfully.", true);
+                        result = Sync.UploadState.Success;
+                    }
+                    else
+                    {
+                        result = Sync.UploadState.Partial;
+                        this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "UPRN '" + uprn + "' was only partially uploaded.", false);
+                    }
+                }
+                else
+                {
+                    result = Sync.UploadState.Failed;
+                    this.SyncHistory.AddHistoryItem(
+                        HistoryItem.Type.Upload, "Failed to upload UPRN '" + uprn + "'.  No address was found.",
+                        false);
+                }
+            }
+            catch (SyncException ex)
+            {
+                DorvaTor.Error("Address upload failed due to a sync exception.", (Exception) ex);
+                this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload,
+                    "Failed to upload UPRN '" + uprn + "'. " + ex.Message, false);
+                // A SyncException from the address or location stage comes before any module runs,
+                // so num is still 0 and the result stays Failed. Partial is possible only when a
+                // later step throws one after modules succeeded.
+                if (num > 0U)
+                    result = Sync.UploadState.Partial;
+            }
+            // flag2 is set only once the first UploadSurvey(uprn) call has returned. If that call
+            // throws a SyncException, the survey state is left untouched; otherwise it is updated
+            // with whatever result was reached, including Failed for a missing address.
+            if (flag2)
+                await this.UpdateSurveyState(uprn, result);
+            DorvaTor.Debug("Upload result was " + result.ToString());
+            return result;
+        }
+
+        private async Task<bool> UploadPropertyLocations(Address address)
+        {
+            bool retVal = false;
+            DorvaTor.Debug("Uploading Address locations...");
+            RestService service = new RestService(User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+            LifespanDatabaseAccess<EntityPropertyLocation> pl_access = LifespanDatabaseAccess<EntityPropertyLocation>.Create();
+            LifespanDatabaseAccess<EntityLocation> l_access = LifespanDatabaseAccess<EntityLocation>.Create();
+            LifespanDatabaseAccess<EntityLocationGroup> g_access = LifespanDatabaseAccess<EntityLocationGroup>.Create();
+            // Only groupings with ModifiedOn set are sent; a successful Put nulls ModifiedOn so
+            // the next run skips that grouping.
+            List<EntityPropertyLocation> locations = pl_access.Find((Expression<Func<EntityPropertyLocation, bool>>)(p => p.Property_Id == address.Id)).Where(u => u.ModifiedOn.HasValue).ToList<EntityPropertyLocation>();
+            // With nothing to send the method reports success, so an unchanged property still
+            // clears its modified flags.
+            if (locations != null && locations.Count > 0)
+            {
+                retVal = false;
+                foreach (EntityPropertyLocation loc in locations)
+                {
+                    EntityLocation lo = l_access.Get((object) loc.Location_Id);
+                    if (lo == null)
+                    {
+                        DorvaTor.Debug("An invalid location was found (" + loc.Location_Id.ToString() + ").  Cannot upload this grouping.");
+                        this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, string.Format("Invalid Property Grouping found for uprn '{0}'.  This grouping will not be uploaded.", (object) address.UPRN), false);
+                    }
+                    else
+                    {
+                        TransferLocation transferLocation = new TransferLocation()
+                        {
+                            LocationGroupName = g_access.Get((object) lo.Group_Id).Name,
+                            LocationName = lo.Name
+                        };
+                        // Groupings with an empty group name or location name are skipped
+                        // silently, with no history entry, and keep their ModifiedOn.
+                        if (!string.IsNullOrEmpty(transferLocation.LocationGroupName) && !string.IsNullOrEmpty(transferLocation.LocationName))
+                        {
+                            try
+                            {
+                                // retVal is overwritten by each Put, so the returned value
+                                // reflects only the last grouping that was attempted. An earlier
+                                // failure, or groupings skipped for a missing location or empty
+                                // names, do not change it; if none was attempted, false is
+                                // returned.
+                                retVal = await service.Put<TransferLocation>(this.GetServiceUrlForAddress("locations", address.UPRN), transferLocation, (System.Type[]) null);
+                                if (retVal)
+                                {
+                                    loc.ModifiedOn = new DateTime?();
+                                    pl_access.Update((EntityBase) loc);
+                                }
+                                else
+                                    this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, string.Format("Could not upload property location for UPRN '{0}'", (object) address.UPRN), false);
+                            }
+                            catch (RestServiceException ex)
+                            {
+                                DorvaTor.Error("Upload locations failed due to a REST exception.", (Exception) ex);
+                                retVal = false;
+                                string message = "Could not upload property location for UPRN '" + address.UPRN + "'. ";
+                                if (ex.HasError)
+                                    message += ex.Error.Message;
+                                this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, message, false);
+                            }
+                        }
+                    }
+                }
+            }
+            else
+                retVal = true;
+            return retVal;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+namespace DralaVio.Core.Transfer
+	{
+		/// <summary>
+		/// A location name together with the group it belongs to.
+		/// </summary>
+		public class TransferLocation
+		{
+			public string LocationGroupName { get; set; }
+			public string LocationName { get; set; }
+            /// <summary>
+            /// Flag stating whether the location belongs to the mobile app.
+            /// </summary>
+            public bool IsMobile { get; set; }
+		}
+	}

@@ -1,0 +1,29 @@
+using Android.Webkit;
+using DralaVio.Common;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+
+namespace DralaVio.Droid
+{
+    public class WebViewExRenderer : WebViewRenderer
+    {
+        public WebViewExRenderer()
+        { }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.WebView> e)
+        {
+            base.OnElementChanged(e);
+
+            if (e.NewElement != null)
+            {
+                Common.WebViewEx objElement = Element as Common.WebViewEx;
+
+                // Lets pages loaded from file URLs reach other origins.
+                Control.Settings.AllowUniversalAccessFromFileURLs = true;
+                // Uri is read once, when the element is attached.
+                Control.LoadUrl(objElement.Uri);
+            }
+        }
+    }
+}
