@@ -112,7 +112,7 @@ namespace DralaVio
         {
             var autoLogInUserId = -1;
 
-            if ( Authenticate.IsAutoLogInActive( out autoLogInUserId ) )
+            if ( Authenticate.IsAutoLogInActive( ref autoLogInUserId ) )
             {
                 LogInUser( autoLogInUserId );
                 // Reads User.LoggedInUser after LogInUser, so the audit depends on that call

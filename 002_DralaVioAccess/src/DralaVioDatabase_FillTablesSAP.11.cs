@@ -7,7 +7,7 @@ namespace DralaVio.Access
     /// Holds the static seed routines for the reference tables. Every value is a literal, so
     /// changing the data means editing this file.
     /// </summary>
-    public class DralaVioDatabase_FillTablesSAP
+    public partial class DralaVioDatabase_FillTablesSAP
     {
         /// <summary>
         /// The date strings such as "17/11/2014" are parsed with the device's current culture and

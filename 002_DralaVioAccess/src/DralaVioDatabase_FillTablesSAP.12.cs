@@ -10,7 +10,7 @@ namespace DralaVio.Access
     /// Static holder for seed data. It keeps no state, so the fill methods can be called without an
     /// instance.
     /// </summary>
-    public class DralaVioDatabase_FillTablesSAP
+    public partial class DralaVioDatabase_FillTablesSAP
     {
         /// <summary>
         /// Inserts the fixed reference rows one by one, with no surrounding transaction. Each

@@ -10,7 +10,7 @@ namespace DralaVio.Access
     /// db.Insert call, and the calls are not wrapped in a transaction. If one insert throws, the
     /// rows already inserted stay in the table and the remaining rows are never written.
     /// </summary>
-    public class DralaVioDatabase_FillTablesSAP
+    public partial class DralaVioDatabase_FillTablesSAP
     {
 
         /// <summary>

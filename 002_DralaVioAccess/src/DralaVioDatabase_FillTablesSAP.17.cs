@@ -8,7 +8,7 @@ namespace DralaVio.Access
     /// Holds only a static seeding method and keeps no instance state, so callers use the type
     /// directly.
     /// </summary>
-    public class DralaVioDatabase_FillTablesSAP
+    public partial class DralaVioDatabase_FillTablesSAP
     {
         /// <summary>
         /// Inserts 110 rows in one fixed pass: 99 listed products with codes 80001 to 80099, four

@@ -7,7 +7,7 @@ namespace DralaVio.Access
 	/// <summary>
 	/// Holds functions for load reference data into Sap tables
 	/// </summary>
-	public class DralaVioDatabase_FillTablesSAP
+	public partial class DralaVioDatabase_FillTablesSAP
 	{
 		#region Boiler types (Cell 'D:75')
 		/// <summary>

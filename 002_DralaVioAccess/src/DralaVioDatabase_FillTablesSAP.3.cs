@@ -8,7 +8,7 @@ namespace DralaVio.Access
     /// second call either duplicates rows or fails. Which one happens depends on how each entity
     /// maps its key, so callers should run each fill once against an empty table.
     /// </summary>
-    public class DralaVioDatabase_FillTablesSAP
+    public partial class DralaVioDatabase_FillTablesSAP
     {
         /// <summary>
         /// One row per PSR step of 0.05, from 0.20 to 1.30, with Code running 1 to 23 in the same

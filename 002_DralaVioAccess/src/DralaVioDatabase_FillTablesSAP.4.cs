@@ -1,16 +1,4 @@
-using DralaVio.Access.Config;
 using DralaVio.Access.Entities;
-using DralaVio.SAP.AVARScan.Entities;
-using DralaVio.SAP.GMA.Entities;
-using DralaVio.SAP.GSU2.Entities;
-using DralaVio.SAP.GSU3.Entities;
-using DralaVio.SAP.GSU4.Entities;
-using DralaVio.SAP.GSU6.Entities;
-using DralaVio.SAP.GSU7.Entities;
-using DralaVio.SAP.GSU8.Entities;
-using DralaVio.SAP.GSU9.Entities;
-using DralaVio.SAP.GSUX.Config;
-using DralaVio.SAP.GSUX.Entities;
 using SQLite;
 using System;
 using System.Linq;

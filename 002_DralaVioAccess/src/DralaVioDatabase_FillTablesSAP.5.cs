@@ -5,7 +5,7 @@ using DralaVio.Access.Entities;
 
 namespace DralaVio.Access
 {
-    public class DralaVioDatabase_FillTablesSAP
+    public partial class DralaVioDatabase_FillTablesSAP
     {
          #region PCDF_FuelPrices
         /// <summary>

@@ -9,7 +9,7 @@ namespace DralaVio.Access
     /// <summary>
     /// DralaVioDatabase_FillTablesSAP
     /// </summary>
-    public class DralaVioDatabase_FillTablesSAP
+    public partial class DralaVioDatabase_FillTablesSAP
     {
         /// <summary>
         /// Fills the PCDF_Version.

@@ -3,7 +3,6 @@ using SQLite;
 
 //Libraries added by our team
 using DralaVio.Access.Entities;
-using DralaVio.Access.Helpers;
 
 namespace DralaVio.Access
 {
@@ -12,7 +11,7 @@ namespace DralaVio.Access
     /// row is a separate Insert with no enclosing transaction. If one insert throws, the rows
     /// already written stay in the table.
     /// </summary>
-    public class DralaVioDatabase_FillTablesSAP
+    public partial class DralaVioDatabase_FillTablesSAP
     {
 		/// <summary>
 		/// Step: Load PCDF_IndicativeCosts.

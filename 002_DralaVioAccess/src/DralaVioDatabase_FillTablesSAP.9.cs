@@ -1,7 +1,6 @@
 using System;
 using SQLite;
 using Xamarin;
-using DralaVio.Resources;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 

@@ -51,9 +51,39 @@ namespace DralaVio.Access
         }
         
 
+        /// <summary>
+        /// When false, Delete(T) leaves the row in place; the table-wide deletes are not affected.
+        /// </summary>
+        public bool CanDelete { get; set; } = true;
+
         public void Delete(T obj)
         {
-            Database.Connection.Delete(obj);
+            if (CanDelete)
+            {
+                Database.Connection.Delete(obj);
+            }
+        }
+
+        /// <summary>
+        /// Updates the row with obj's primary key, or inserts obj when there is none; returns the
+        /// number of rows written.
+        /// </summary>
+        public int InsertOrUpdate(T obj)
+        {
+            int intRows = Database.Connection.Update(obj);
+            if (intRows == 0)
+            {
+                intRows = Database.Connection.Insert(obj);
+            }
+            return intRows;
+        }
+
+        /// <summary>
+        /// The table as a query, for filters the other methods don't cover.
+        /// </summary>
+        public TableQuery<T> GetQuery()
+        {
+            return Database.Connection.Table<T>();
         }
 
         public IList<T> Find(System.Linq.Expressions.Expression<Func<T, bool>> query)

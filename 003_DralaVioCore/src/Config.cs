@@ -99,21 +99,26 @@ namespace DralaVio.Core
 
         public string UrlApiVersion { get { return "v1/lh"; } }
 
-        public abstract string UrlApi { get; }
+        /// <summary>
+        /// The environment variable DRALAVIO_API_URL, when set, replaces the fixed API host.
+        /// </summary>
+        public string UrlApi { get { return System.Environment.GetEnvironmentVariable("DRALAVIO_API_URL") ?? FixedUrlApi; } }
+
+        protected abstract string FixedUrlApi { get; }
 
         public abstract string LodgementURL { get; }
     }
 
     sealed class ConfigLive : ConfigCommon
     {
-        public override string UrlApi { get { return "https://www.app-host.example/api/live"; } }
+        protected override string FixedUrlApi { get { return "https://www.app-host.example/api/live"; } }
 
         public override string LodgementURL { get { return "https://www.lodgement-host.example/994/mobilelogin.aspx"; } }
     }
 
     sealed class ConfigUat : ConfigCommon
     {
-        public override string UrlApi { get { return "https://www.app-host.example/api/uat"; } }
+        protected override string FixedUrlApi { get { return "https://www.app-host.example/api/uat"; } }
 
         /// <summary>
         /// UAT has no lodgement page, so this is empty.
@@ -126,7 +131,7 @@ namespace DralaVio.Core
         /// <summary>
         /// This address is the host machine as seen from the Android emulator.
         /// </summary>
-        public override string UrlApi { get { return "http://10.0.2.2/APIHousing"; } }
+        protected override string FixedUrlApi { get { return "http://10.0.2.2/APIHousing"; } }
 
         public override string LodgementURL { get { return "http://10.0.2.2/994/MobileLogin.aspx"; } }
     }

@@ -97,7 +97,7 @@ namespace DralaVio.Common
 			return UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparatorAlt, 1.0, 0.5);
 		}
 
-		public static BoxView CreateSeparatorHorizontal(Color objColor, double dblThickness, double dblOpacity = 0.5)
+		public static BoxView CreateSeparatorHorizontal(Color objColor, double dblThickness = 1.0, double dblOpacity = 0.5)
 		{
 			BoxView boxView = new BoxView
 			{
@@ -719,7 +719,7 @@ namespace DralaVio.Common
 			};
 		}
 
-		public static ButtonEx CreateButtonInline(string strText, bool bSelected, double dblWidth = 0.0)
+		public static ButtonEx CreateButtonInline(string strText, bool bSelected = false, double dblWidth = 0.0)
 		{
 			Color objColorBorderButton = UserInterface.objColorBorderButton;
 			Color objColorFgButton = UserInterface.objColorFgButton;
@@ -758,7 +758,7 @@ namespace DralaVio.Common
 			return buttonEx;
 		}
 
-		public static ButtonEx CreateButtonActionList(string strText, bool bSelected, double dblWidth = 0.0)
+		public static ButtonEx CreateButtonActionList(string strText, bool bSelected = false, double dblWidth = 0.0)
 		{
 			Color objColorBorderButton = UserInterface.objColorBorderButton;
 			Color objColorFgButton = UserInterface.objColorFgButton;
@@ -802,7 +802,7 @@ namespace DralaVio.Common
 		/// This is built from the normal voice-recorder button. Only the corner radius and border
 		/// width are changed afterwards.
 		/// </summary>
-		public static ButtonEx CreateButtonVoiceRecorderRounded(string strName, bool bSelected)
+		public static ButtonEx CreateButtonVoiceRecorderRounded(string strName, bool bSelected = true)
 		{
 			ButtonEx buttonEx = UserInterface.CreateButtonVoiceRecorder(strName, bSelected);
 			buttonEx.BorderRadius = 50;

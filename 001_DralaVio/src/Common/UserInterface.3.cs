@@ -2,7 +2,6 @@ using System;
 using Xamarin.Forms;
 using SkiaSharp.Views.Forms;
 using DralaVio.Core.Modules;
-using DralaVio.Interface;
 
 #pragma warning disable CS0618 // Type or member is obsolete
 
@@ -898,7 +897,7 @@ namespace DralaVio.Common
             }
         }
 
-        public static Switch CreateSwitch(bool bIsToggled)
+        public static Switch CreateSwitch(bool bIsToggled = false)
         {
             Switch objSwitch =
                 new Switch

@@ -13,7 +13,6 @@ using Plugin.Media;
 using Plugin.Media.Abstractions;
 using Plugin.Permissions.Abstractions;
 
-using DralaVio.Language;
 using DralaVio.Core;
 using DralaVio.Common;
 using DralaVio.Core.Dependency;

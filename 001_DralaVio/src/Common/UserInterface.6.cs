@@ -457,6 +457,14 @@ namespace DralaVio.Common
 			return bRetVal;
 		}
 
+		/// <summary>
+		/// The subscript form of a single digit, as in CO₂.
+		/// </summary>
+		public static string UnicodeSubscript(int intDigit)
+		{
+			return ((char)(0x2080 + intDigit)).ToString();
+		}
+
 		public static string GetAction_Separator()
 		{
 			return Xamarin.Forms.Device.OnPlatform<string>("───────────────", strAction_Separator, strAction_Separator);

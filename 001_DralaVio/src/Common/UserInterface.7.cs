@@ -4,16 +4,11 @@ using System.Reflection;
 using Xamarin.Forms.Xaml;
 
 using DralaVio.Util;
-using DralaVio.Helper;
 using DralaVio.Pages;
 using SkiaSharp;
 
 using DralaVio.Core;
-using DralaVio.Forms;
-using DralaVio.Core.Account;
-using DralaVio.Core.Permissions;
 using DralaVio.Core.Modules;
-using DralaVio.Core.ModuleControllers;
 using static DralaVio.Common.UserInterface;
 using Plugin.Media.Abstractions;
 

@@ -182,6 +182,11 @@ namespace DralaVio.Common
         public const Int32  intPaddingRight                                     = 10;
         public const Int32  intPaddingTop                                       = 10;
         public const Int32  intPaddingBottom                                    = 10;
+        public const Int32  intPaddingContent                                   = 10;
+        public const Int32  PAGE_MARGIN                                         = 10;
+        public const Int32  STACK_SPACING                                       = 5;
+        public const Double FONT_SIZE                                           = 14f;
+        public const Double FONT_SIZE_LARGE                                     = 18f;
         public const Int32  intPaddingPictureFrameVertical                      = 20;
         public const Int32  intPaddingPictureFrameHorizontal                    = 20;
 

@@ -1,4 +1,3 @@
-using DralaVio.Core.Modules.WHQSFields;
 
 namespace DralaVio.Controls
 {

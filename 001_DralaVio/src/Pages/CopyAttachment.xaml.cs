@@ -145,7 +145,7 @@ namespace DralaVio.Pages
 			#region Heading
 			intRow = 0;
 			//Selected Property
-			lblHeaderSource = UserInterface.CreateLabelHeader ( "Copy From", showtext: true);
+			lblHeaderSource = UserInterface.CreateLabelHeader ( "Copy From", bSpeak: true);
 
 			// Headers and separators span both columns (0 to 2). intRow advances by 2 after a
 			// separator to skip the spacer row defined in the grid.
@@ -159,10 +159,10 @@ namespace DralaVio.Pages
 			#endregion
 			#region Property UPRN
 
-			lblUPRN_Source = UserInterface.CreateLabel ( "UPRN :" , showtext: true );
+			lblUPRN_Source = UserInterface.CreateLabel ( "UPRN :" , bSpeak: true );
 			objGridSource.Children.Add ( lblUPRN_Source, 0, intRow );
 
-			entUPRN_Source = UserInterface.CreateEntryText ( dblWidthUPRN, showtext: false );
+			entUPRN_Source = UserInterface.CreateEntryText ( dblWidthUPRN, bPlaceholder: false );
 			entUPRN_Source.IsEnabled = false;
 			objGridSource.Children.Add ( entUPRN_Source, 1, intRow );
 			intRow++;
@@ -171,10 +171,10 @@ namespace DralaVio.Pages
 			BoxView objShadingAddress = UserInterface.CreateShading();
 			objGridSource.Children.Add( objShadingAddress, 0, 2, intRow, intRow + 1 );
 
-			lblAddress_Source = UserInterface.CreateLabel ( "Address :" , showtext: true );
+			lblAddress_Source = UserInterface.CreateLabel ( "Address :" , bSpeak: true );
 			objGridSource.Children.Add ( lblAddress_Source, 0, intRow );
 
-			entAddress_Source = UserInterface.CreateEntryText ( 0, showtext: false );
+			entAddress_Source = UserInterface.CreateEntryText ( 0, bPlaceholder: false );
 			entAddress_Source.IsEnabled = false;
 			objGridSource.Children.Add ( entAddress_Source, 1, intRow );
 			// Stepping by 2 passes over the spacer row under the address, so the separator lands
@@ -187,7 +187,7 @@ namespace DralaVio.Pages
 			intRow += 1;
 			#endregion
 			#region Attachment Header
-			lblHeaderPhoto = UserInterface.CreateLabelHeader ( "Selected Photographic Record", showtext: true);
+			lblHeaderPhoto = UserInterface.CreateLabelHeader ( "Selected Photographic Record", bSpeak: true);
 
 			objGridSource.Children.Add ( lblHeaderPhoto, 0, 2, intRow, intRow + 1 );
 			intRow++;
@@ -198,10 +198,10 @@ namespace DralaVio.Pages
 			intRow += 2;
 			#endregion
 			#region Filename
-			lblFileName = UserInterface.CreateLabel ( "Filename:", showtext: true );
+			lblFileName = UserInterface.CreateLabel ( "Filename:", bSpeak: true );
 			objGridSource.Children.Add ( lblFileName, 0, intRow );
 
-			entFileName = UserInterface.CreateEntryText ( 0, showtext: false );
+			entFileName = UserInterface.CreateEntryText ( 0, bPlaceholder: false );
 			entFileName.IsEnabled = false;
 			objGridSource.Children.Add ( entFileName, 1, intRow );
 			intRow++;
@@ -210,16 +210,16 @@ namespace DralaVio.Pages
 			BoxView objShadingDescription = UserInterface.CreateShading();
 			objGridSource.Children.Add ( objShadingDescription, 0, 2, intRow, intRow +1 );
 
-			lblDescription = UserInterface.CreateLabel ( "Description:", showtext: true );
+			lblDescription = UserInterface.CreateLabel ( "Description:", bSpeak: true );
 			objGridSource.Children.Add ( lblDescription, 0, intRow );
 
-			entDescription = UserInterface.CreateEntryText ( 0, showtext: false );
+			entDescription = UserInterface.CreateEntryText ( 0, bPlaceholder: false );
 			entDescription.IsEnabled = false;
 			objGridSource.Children.Add ( entDescription, 1, intRow );
 			intRow++;
 			#endregion
 			#region Show
-			lblShow = UserInterface.CreateLabel ( "Main Photo:", showtext: true );
+			lblShow = UserInterface.CreateLabel ( "Main Photo:", bSpeak: true );
 			objGridSource.Children.Add ( lblShow, 0, intRow );
 
 			swShow = UserInterface.CreateSwitch ( false );
@@ -271,7 +271,7 @@ namespace DralaVio.Pages
 			intRow = 0;
 
 			// Target
-			lblHeaderTarget = UserInterface.CreateLabelHeader ( "Copy To", showtext: true);
+			lblHeaderTarget = UserInterface.CreateLabelHeader ( "Copy To", bSpeak: true);
 
 			objGridTarget.Children.Add ( lblHeaderTarget, 0, intRow );
 
@@ -286,7 +286,7 @@ namespace DralaVio.Pages
 			objGridTarget.Children.Add ( swCopyAll, 1, intRow );
 
 			// Select All
-			lblCopyAll = UserInterface.CreateLabelEx ( "(Select All)", showtext: true );
+			lblCopyAll = UserInterface.CreateLabelEx ( "(Select All)", bSpeak: true );
             lblCopyAll.TextColor = UserInterface.objColorDralaVio;
             lblCopyAll.HorizontalOptions = LayoutOptions.EndAndExpand;
 			lblCopyAll.TranslationX = -70;
@@ -361,7 +361,7 @@ namespace DralaVio.Pages
 			objGridFooter.Children.Add ( objSeparatorAddresses, 2, intRow );
 
 			// Selected Addresses
-            lblCountAddresses = UserInterface.CreateLabel ( "Selected Addresses = 0", showtext: true );
+            lblCountAddresses = UserInterface.CreateLabel ( "Selected Addresses = 0", bSpeak: true );
             lblCountAddresses.TextColor = UserInterface.objColorQuestionPrimary;
             objGridFooter.Children.Add ( lblCountAddresses, 3, intRow);
 			#endregion
@@ -468,7 +468,7 @@ namespace DralaVio.Pages
 
         private void LoadData()
 			{
-			objModule.LoadData ( out objData );
+			objModule.LoadData ( ref objData );
 			ShowData();
 			}
 
@@ -487,7 +487,7 @@ namespace DralaVio.Pages
                 intCount = CountSelectedAddresses();
                 // A cancelled confirmation returns false, which ends the save with nothing
                 // written, and the page stays open.
-                bValidated = await UserInterface.Alert_Confirm("You have Chosen to Copy a Photographic Record from the Selected Property into (" + intCount.ToString() + ") Other Properties.", "Do you wish to Continue?", showconfirm: true);
+                bValidated = await UserInterface.Alert_Confirm("You have Chosen to Copy a Photographic Record from the Selected Property into (" + intCount.ToString() + ") Other Properties.", "Do you wish to Continue?", bSpeak: true);
                 }
 
             if (bValidated)
@@ -554,7 +554,7 @@ namespace DralaVio.Pages
 
                 // The success count is the count taken before confirmation. The selection cannot
                 // change while the dialog is open, so it matches the number of targets written.
-                UserInterface.Alert("The Selected Photographic Record has been Successfully Copied into (" + intCount.ToString() + ") Other Properties.", showalert: true);
+                UserInterface.Alert("The Selected Photographic Record has been Successfully Copied into (" + intCount.ToString() + ") Other Properties.", bSpeak: true);
                 }
             return bValidated;
             }
@@ -573,7 +573,7 @@ namespace DralaVio.Pages
 				}
 
 			if (!bResult)
-				UserInterface.Alert(strMessage, showalert: true);
+				UserInterface.Alert(strMessage, bSpeak: true);
 			return bResult;
 			}
 

@@ -16,8 +16,7 @@ using DralaVio.ViewModels;
 
 namespace DralaVio.Pages
 {
-	[XamlFilePath("Pages\\CopyPage.xaml")]
-	public class CopyPage : ContentPage 
+	public partial class CopyPage : ContentPage 
 	{
 		public const string strClassName = "CopyPage.xaml.cs";
 
@@ -113,11 +112,6 @@ namespace DralaVio.Pages
 		// navigation right
 		private BoxView				objSeparatorAddresses;
 		private Label				lblCountAddresses;
-
-		private void InitializeComponent()
-		{
-			Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof (CopyPage));
-		}
 
 		public CopyPage (Address module)
 		{

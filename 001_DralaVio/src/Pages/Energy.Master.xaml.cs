@@ -4,10 +4,7 @@ using Xamarin.Forms.Xaml;
 
 using DralaVio.Core;
 using DralaVio.Access;
-using DralaVio.Common.Utils;
-using DralaVio.Common.Models;
-using DralaVio.Common.ViewModels;
-using DralaVio.Common.UserInterface;
+using static DralaVio.Common.UserInterface;
 using DralaVio.ViewModels;
 using DralaVio.Pages;
 
@@ -31,8 +28,9 @@ namespace DralaVio.Pages
         /// </summary>
         public void lvEnergyPages_Refresh()
         {
-            Module_RdSAP_994.GetData(out Energy_WholeDwelling objEnergy_WholeDwelling, out Energy_LivingRoom objEnergy_LivingRoom, out Energy_MainHeating objEnergy_MainHeating);
-            Module_RdSAP_994.GetDataOA(out Energy_MainHeatingOA objEnergy_MainHeatingOA);
+            Access.Entities.EntityRdSAPData_994_1 objEnergy_WholeDwelling = null; Access.Entities.EntityRdSAPData_994_2 objEnergy_LivingRoom = null; Access.Entities.EntityRdSAPData_994_3 objEnergy_MainHeating = null; Access.Entities.EntityOAData_992 objEnergy_MainHeatingOA = null;
+            Module_RdSAP_994.GetData(ref objEnergy_WholeDwelling, ref objEnergy_LivingRoom, ref objEnergy_MainHeating);
+            Module_RdSAP_994.GetDataOA(ref objEnergy_MainHeatingOA);
 
             // Every conditional flag is ANDed with the global content switch, so no dependent page
             // can be enabled while content is disabled.

@@ -3,7 +3,6 @@ using DralaVio.Common;
 using DralaVio.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static DralaVio.Common.LegacySupport;
 #endregion
 using static DralaVio.ViewModels.PopupMenu;
 

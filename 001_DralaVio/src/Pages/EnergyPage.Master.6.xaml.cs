@@ -23,7 +23,7 @@ namespace DralaVio.Pages
         /// on the heat recovery pages, described below. The two optional flags only matter on
         /// Energy8, Energy9 and Energy13.
         /// </summary>
-        public void PartButtons_Show(EnableFGHRS intEnableFGHRS = EnableFGHRS.NoOption, EnableWWHRS intEnableWWHRS = EnableWWHRS.NoOption)
+        public void PartButtons_Show(EnableFGHRS intEnableFGHRS = EnableFGHRS.NotApplicable, EnableWWHRS intEnableWWHRS = EnableWWHRS.NotApplicable)
         {
             // The row is shown only for the pages listed here. Energy12 also needs
             // IsWindowsMeasured to return true for the main window area and glazing values. When
@@ -121,18 +121,18 @@ namespace DralaVio.Pages
                     {
                         // On Energy8 and Energy9, the flue gas heat recovery button is enabled or
                         // disabled only when the caller passes an explicit Yes or No.
-                        if (intEnableFGHRS == EnableFGHRS.Yes)
+                        if (intEnableFGHRS == EnableFGHRS.Enable)
                             btnPart1.IsEnabled = true;
-                        else if (intEnableFGHRS == EnableFGHRS.No)
+                        else if (intEnableFGHRS == EnableFGHRS.Disable)
                             btnPart1.IsEnabled = false;
                     }
                     else if (intPageIndex == (int)PagesIndex.Energy13)
                     {
                         // On Energy13, the waste water heat recovery button works the same way,
                         // but is driven by intEnableWWHRS. On this page intEnableFGHRS is ignored.
-                        if (intEnableWWHRS == EnableWWHRS.Yes)
+                        if (intEnableWWHRS == EnableWWHRS.Enable)
                             btnPart1.IsEnabled = true;
-                        else if (intEnableWWHRS == EnableWWHRS.No)
+                        else if (intEnableWWHRS == EnableWWHRS.Disable)
                             btnPart1.IsEnabled = false;
                     }
                     else
@@ -564,8 +564,8 @@ namespace DralaVio.Pages
                     // fuel equals "Gas". It is also enabled if any of the objEntityOA heating
                     // fuels is mains gas, or if the cooker fuel is mains gas or natural gas LPG.
                     bool booGasEnable = objEntity3.PrimaryHeatingType2 == "Gas" || objEntity3.PrimaryHeatingType2_2 == "Gas" || objEntity3.SecondaryHeatingType1 == "Gas" || objEntity3.WaterHeatingFuel == "Gas" ||
-                                    objEntityOA.PrimaryHeating1Fuel == OA_FuelType.MainsGas || objEntityOA.PrimaryHeating2Fuel == OA_FuelType.MainsGas || objEntityOA.SecondaryHeatingFuel == OA_FuelType.MainsGas ||
-                                    objEntityOA.CookerFuel == OA_CookerFuel.MainsGas || objEntityOA.CookerFuel == OA_CookerFuel.NaturalGasLPG;
+                                    objEntityOA.PrimaryHeating1Fuel == OA_FuelType.Gas || objEntityOA.PrimaryHeating2Fuel == OA_FuelType.Gas || objEntityOA.SecondaryHeatingFuel == OA_FuelType.Gas ||
+                                    objEntityOA.CookerFuel == OA_CookerFuel.Gas || objEntityOA.CookerFuel == OA_CookerFuel.GasElectric;
                     // Community is enabled when the main heating type is community heating or the
                     // water heating type is community hot water only.
                     bool boolCommunityEnable = IsCommunityHeating(objEntity3.PrimaryHeatingType1) || IsWH_CommunityHotWaterOnly(objEntity3.WaterHeatingType);
@@ -573,7 +573,7 @@ namespace DralaVio.Pages
                     // disabled together.
                     bool boolOtherEnable = IsMH_Fuel_Other(objEntity3.PrimaryHeatingType2) || IsMH_Fuel_Other(objEntity3.PrimaryHeatingType2_2) || IsMH_Fuel_Other(objEntity3.SecondaryHeatingType1) || IsMH_Fuel_Other(objEntity3.WaterHeatingFuel) ||
                                         IsGDFuelType_Other(objEntityOA.PrimaryHeating1Fuel) || IsGDFuelType_Other(objEntityOA.PrimaryHeating2Fuel) || IsGDFuelType_Other(objEntityOA.SecondaryHeatingFuel) ||
-                                        objEntityOA.CookerFuel == OA_CookerFuel.MainsGas || objEntityOA.CookerFuel == OA_CookerFuel.NaturalGasLPG || objEntityOA.CookerFuel == OA_CookerFuel.MainsGasOrOilOrDome || objEntityOA.CookerFuel == OA_CookerFuel.LPG;
+                                        objEntityOA.CookerFuel == OA_CookerFuel.Gas || objEntityOA.CookerFuel == OA_CookerFuel.GasElectric || objEntityOA.CookerFuel == OA_CookerFuel.Oil || objEntityOA.CookerFuel == OA_CookerFuel.Solid;
 
                     btnPart0.Text = "El-Std";
                     // The second electricity button is labelled "El-24" only for the "24-hour"

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DralaVio.Common;
-using DralaVio.Custom;
 using DralaVio.Pages;
 using Xamarin.Forms;
 

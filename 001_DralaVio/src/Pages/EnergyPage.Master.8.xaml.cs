@@ -11,11 +11,9 @@ using Microsoft.AppCenter.Crashes;
 using Rg.Plugins.Popup.Extensions;
 
 using DralaVio.Common;
-using DralaVio.Core.Entities;
 using DralaVio.ViewModels;
 using DralaVio.Util;
 
-using MyResources;
 using DralaVio.Core.Modules;
 
 using static DralaVio.ViewModels.PopupMenu;

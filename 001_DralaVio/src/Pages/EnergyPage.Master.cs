@@ -1,9 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DralaVio.Common;
-using DralaVio.ViewModels.PopupMenu;
-using DralaVio.ViewModels.GridData;
-using DralaVio.Core.Modules.RdSAP_994;
+using static DralaVio.ViewModels.PopupMenu;
+using static DralaVio.Core.Modules.RdSAP_994;
 using static DralaVio.Core.Modules.General;
 
 namespace DralaVio.Pages
@@ -245,9 +244,9 @@ namespace DralaVio.Pages
         {
             // This overload always uses the bottom-left position and passes the type and
             // copy/paste flag through.
-            ShowPopup_Calculator(ref entCalculator, CalculatorPosition.PopupBottomLeft, intType, bShowCopyPaste);
+            ShowPopup_Calculator(ref entCalculator, CalculatorPosition.BottomLeft, intType, bShowCopyPaste);
         }
-        public void ShowPopup_Calculator(ref EntryEx entCalculator, CalculatorPosition intPosition = CalculatorPosition.PopupBottomLeft, CalculatorType intType = CalculatorType.NotSpecified, bool bShowCopyPaste = false)
+        public void ShowPopup_Calculator(ref EntryEx entCalculator, CalculatorPosition intPosition = CalculatorPosition.BottomLeft, CalculatorType intType = CalculatorType.NotSpecified, bool bShowCopyPaste = false)
         {
             LayoutOptions hPosition, vPosition;
             bool bLandscape;
@@ -258,15 +257,15 @@ namespace DralaVio.Pages
                 bLandscape = UserInterface.IsOrientationLandscape();
                 // The caller's position is replaced here, so the popup is always placed
                 // bottom-left above the footer, whatever position was passed in.
-                intPosition = CalculatorPosition.PopupBottomLeft;
-                if (intPosition == CalculatorPosition.DisplayButtonTopLeft)
+                intPosition = CalculatorPosition.BottomLeft;
+                if (intPosition == CalculatorPosition.TopLeft)
                 {
                     hPosition = LayoutOptions.Start;
                     vPosition = LayoutOptions.Start;
                     intHorizontalValue = 0;
                     intVerticalValue = 0;
                 }
-                else if (intPosition == CalculatorPosition.DisplayButtonTopRight)
+                else if (intPosition == CalculatorPosition.TopRight)
                 {
                     hPosition = LayoutOptions.End;
                     vPosition = LayoutOptions.Start;
@@ -274,7 +273,7 @@ namespace DralaVio.Pages
                     intVerticalValue = 10;
                     intHorizontalValue = -intHorizontalValue; // Value must be negative to move to Right
                 }
-                else if (intPosition == CalculatorPosition.PopupBottomLeft)
+                else if (intPosition == CalculatorPosition.BottomLeft)
                 {
                     hPosition = LayoutOptions.Start;
                     vPosition = LayoutOptions.End;

@@ -10,7 +10,7 @@ using DralaVio.Common;
 using DralaVio.Core;
 using DralaVio.Access.Entities;
 using DralaVio.ViewModels;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 
 namespace DralaVio.Pages
 {
@@ -332,11 +332,11 @@ namespace DralaVio.Pages
 			// The completion indicator only reflects the mode the page is showing.
 			if (bShowOccupancyPages)
 			{
-				ChangeAssessmentCompletionStatus(UserInterface.SelectedAddress.DataValidated_OA == Access.Entities.DataValidated.DataValid);
+				ChangeAssessmentCompletionStatus(UserInterface.SelectedAddress.DataValidated_OA == Access.Entities.DataValidated.Valid);
 			}
 			else
 			{
-				ChangeAssessmentCompletionStatus(UserInterface.SelectedAddress.DataValidated_Energy == Access.Entities.DataValidated.DataValid);
+				ChangeAssessmentCompletionStatus(UserInterface.SelectedAddress.DataValidated_Energy == Access.Entities.DataValidated.Valid);
 			}
 		}
 
@@ -357,7 +357,7 @@ namespace DralaVio.Pages
 			{
 				if (UserInterface.Module_RdSAP_994.HasDataChanged())
 				{
-					bool bOK = await UserInterface.Alert_Confirm("The Energy Data has Changed and has NOT been Saved.  Do you wish to Save Changes?", showAlert: true);
+					bool bOK = await UserInterface.Alert_Confirm("The Energy Data has Changed and has NOT been Saved.  Do you wish to Save Changes?", bSpeak: true);
 					if (bOK)
 					{
 						// SetData runs before SaveData, so the save writes the values currently

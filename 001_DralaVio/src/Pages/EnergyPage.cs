@@ -4,18 +4,13 @@ using Rg.Plugins.Popup;
 using Rg.Plugins.Popup.Extensions;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
-using DralaVio.Forms;
-using DralaVio.Interface;
 using DralaVio.Util;
 using DralaVio.Core;
 using DralaVio.Common;
 using DralaVio.ViewModels;
 using DralaVio.Controls;
-using DralaVio.Utilities;
-using DralaVio.Cells;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 using DralaVio.Core.Modules;
-using DralaVio.PagePCDF;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 
@@ -49,6 +44,9 @@ namespace DralaVio.Pages
 			objModule.LoadDataOA (0);
 
 			UserInterface.Module_RdSAP_994 = objModule;
+
+			// The first detail page is built only now, as it reads the module loaded above.
+			UpdateDetail (intPageIndex);
 		}//' Constructor
 
 		/// <summary>

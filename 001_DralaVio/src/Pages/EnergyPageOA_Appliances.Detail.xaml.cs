@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
+using Switch = Xamarin.Forms.Switch;
 
 using Xamarin.Forms;
 using DralaVio.Core.Modules;
+using Modules = DralaVio.Core.Modules;
 using DralaVio.Access.Entities;
 using DralaVio.Common;
 
@@ -368,7 +370,7 @@ namespace DralaVio.Pages
             btnCookerFuel.Clicked += btnCookerFuel_OnButtonClicked;
             objGridContent.Children.Add(btnCookerFuel, 1, intRow);
 
-            btnCookerFuelDefault = UserInterface.CreateButtonInline(OA_CookerFuel.Smokeless_coal.GetEnumString(), true, 170);
+            btnCookerFuelDefault = UserInterface.CreateButtonInline(OA_CookerFuel.Solid.GetEnumString(), true, 170);
             btnCookerFuelDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnCookerFuelDefault.Capitals = "false";
             btnCookerFuelDefault.HorizontalOptions = LayoutOptions.End;
@@ -441,7 +443,7 @@ namespace DralaVio.Pages
             btnUnusualEnergyUseFuel.Clicked += btnUnusualEnergyUseFuel_OnButtonClicked;
             objGridContent.Children.Add(btnUnusualEnergyUseFuel, 1, intRow);
 
-            btnUnusualEnergyUseFuelDefault = UserInterface.CreateButtonInline(OA_FuelType.Mains_gas.GetEnumString(), true, 170);
+            btnUnusualEnergyUseFuelDefault = UserInterface.CreateButtonInline(OA_FuelType.Gas.GetEnumString(), true, 170);
             btnUnusualEnergyUseFuelDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnUnusualEnergyUseFuelDefault.Capitals = "false";
             btnUnusualEnergyUseFuelDefault.HorizontalOptions = LayoutOptions.End;
@@ -554,7 +556,7 @@ namespace DralaVio.Pages
 				SetData();
 				// SetData runs first so the rules see the values now on screen, not the last saved
 				// state.
-				UserInterface.EnergyMasterPage.ValidateData((int)DralaVio.Core.Modules.RulesValidation.RuleSection.EnDetail_Appliances, false, true);
+				UserInterface.EnergyMasterPage.ValidateData(43, false, true);
 			}
 		}
 
@@ -781,7 +783,7 @@ namespace DralaVio.Pages
 
         protected void btnCookerFuelDefault_OnButtonClicked(object sender, EventArgs e)
         {
-            // Copies the caption from OA_CookerFuel.Smokeless_coal.GetEnumString(), which
+            // Copies the caption from OA_CookerFuel.Solid.GetEnumString(), which
             // GetEnumValue_OA_CookerFuel then converts back when saving.
             btnCookerFuel.Text = btnCookerFuelDefault.Text;
             ValidateData();

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DralaVio.Access;
 using DralaVio.Common;
-using DralaVio.Common.UserInterface;
+using static DralaVio.Common.UserInterface;
 using DralaVio.ViewModels;
 using Microsoft.AppCenter.Analytics;
 

@@ -126,7 +126,7 @@ namespace DralaVio.Pages
             // The inline default button shares cell (1, row) with the action-list button. With
             // HorizontalOptions End it sits over the right-hand side of that cell rather than
             // taking a row of its own. Its caption is the display string of OA_BillType.Actual.
-            btnElectricityStandard_BillTypeDefault = UserInterface.CreateButtonInline(OA_BillType.Actual.GetEnumString());
+            btnElectricityStandard_BillTypeDefault = UserInterface.CreateButtonInline(OA_BillType.ActualReadings.GetEnumString());
             btnElectricityStandard_BillTypeDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnElectricityStandard_BillTypeDefault.Capitals = "false";
             btnElectricityStandard_BillTypeDefault.HorizontalOptions = LayoutOptions.End;
@@ -171,7 +171,7 @@ namespace DralaVio.Pages
             btnElectricityStandard_ChargingType.Capitals = "false";
             btnElectricityStandard_ChargingType.Clicked += new EventHandler(btnElectricityStandard_ChargingType_OnButtonClicked);
             objGridContent_Electricity_Standard.Children.Add(btnElectricityStandard_ChargingType, 1, intRow);
-            btnElectricityStandard_ChargingTypeDefault = UserInterface.CreateButtonInline(OA_ChargingType.Metered.GetEnumString());
+            btnElectricityStandard_ChargingTypeDefault = UserInterface.CreateButtonInline(OA_ChargingType.StandingChargeAndUnitPrice.GetEnumString());
             btnElectricityStandard_ChargingTypeDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnElectricityStandard_ChargingTypeDefault.Capitals = "false";
             btnElectricityStandard_ChargingTypeDefault.HorizontalOptions = LayoutOptions.End;
@@ -252,7 +252,7 @@ namespace DralaVio.Pages
             objGridContent_Electricity_Standard.Children.Add(btnElectricityStandard1_StandingChargeBillingPeriod, 1, intRow);
             // All billing-period defaults on this page use OA_BillingPeriod.Annually as their
             // caption.
-            btnElectricityStandard1_StandingChargeBillingPeriodDefault = UserInterface.CreateButtonInline(OA_BillingPeriod.Annually.GetEnumString());
+            btnElectricityStandard1_StandingChargeBillingPeriodDefault = UserInterface.CreateButtonInline(OA_BillingPeriod.Yearly.GetEnumString());
             btnElectricityStandard1_StandingChargeBillingPeriodDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnElectricityStandard1_StandingChargeBillingPeriodDefault.Capitals = "false";
             btnElectricityStandard1_StandingChargeBillingPeriodDefault.HorizontalOptions = LayoutOptions.End;
@@ -298,7 +298,7 @@ namespace DralaVio.Pages
             btnElectricityStandard2_BillingPeriod1.Capitals = "false";
             btnElectricityStandard2_BillingPeriod1.Clicked += new EventHandler(btnElectricityStandard2_BillingPeriod1_OnButtonClicked);
             objGridContent_Electricity_Standard.Children.Add(btnElectricityStandard2_BillingPeriod1, 1, intRow);
-            btnElectricityStandard2_BillingPeriod1Default = UserInterface.CreateButtonInline(OA_BillingPeriod.Annually.GetEnumString());
+            btnElectricityStandard2_BillingPeriod1Default = UserInterface.CreateButtonInline(OA_BillingPeriod.Yearly.GetEnumString());
             btnElectricityStandard2_BillingPeriod1Default.BackgroundColor = UserInterface.objColorDralaVio;
             btnElectricityStandard2_BillingPeriod1Default.Capitals = "false";
             btnElectricityStandard2_BillingPeriod1Default.HorizontalOptions = LayoutOptions.End;
@@ -440,7 +440,7 @@ namespace DralaVio.Pages
             btnElectricityOffPeak_BillType.Capitals = "false";
             btnElectricityOffPeak_BillType.Clicked += new EventHandler(btnElectricityOffPeak_BillType_OnButtonClicked);
             objGridContent_Electricity_OffPeak.Children.Add(btnElectricityOffPeak_BillType, 1, intRow);
-            btnElectricityOffPeak_BillTypeDefault = UserInterface.CreateButtonInline(OA_BillType.Actual.GetEnumString());
+            btnElectricityOffPeak_BillTypeDefault = UserInterface.CreateButtonInline(OA_BillType.ActualReadings.GetEnumString());
             btnElectricityOffPeak_BillTypeDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnElectricityOffPeak_BillTypeDefault.Capitals = "false";
             btnElectricityOffPeak_BillTypeDefault.HorizontalOptions = LayoutOptions.End;
@@ -492,7 +492,7 @@ namespace DralaVio.Pages
             btnElectricityOffPeak_ChargingType.Capitals = "false";
             btnElectricityOffPeak_ChargingType.Clicked += new EventHandler(btnElectricityOffPeak_ChargingType_OnButtonClicked);
             objGridContent_Electricity_OffPeak.Children.Add(btnElectricityOffPeak_ChargingType, 1, intRow);
-            btnElectricityOffPeak_ChargingTypeDefault = UserInterface.CreateButtonInline(OA_ChargingType.Metered.GetEnumString());
+            btnElectricityOffPeak_ChargingTypeDefault = UserInterface.CreateButtonInline(OA_ChargingType.StandingChargeAndUnitPrice.GetEnumString());
             btnElectricityOffPeak_ChargingTypeDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnElectricityOffPeak_ChargingTypeDefault.Capitals = "false";
             btnElectricityOffPeak_ChargingTypeDefault.HorizontalOptions = LayoutOptions.End;
@@ -518,7 +518,7 @@ namespace DralaVio.Pages
             btnElectricityOffPeak1_StandingChargeBillingPeriod.Capitals = "false";
             btnElectricityOffPeak1_StandingChargeBillingPeriod.Clicked += new EventHandler(btnElectricityOffPeak1_StandingChargeBillingPeriod_OnButtonClicked);
             objGridContent_Electricity_OffPeak.Children.Add(btnElectricityOffPeak1_StandingChargeBillingPeriod, 1, intRow);
-            btnElectricityOffPeak1_StandingChargeBillingPeriodDefault = UserInterface.CreateButtonInline(OA_BillingPeriod.Annually.GetEnumString());
+            btnElectricityOffPeak1_StandingChargeBillingPeriodDefault = UserInterface.CreateButtonInline(OA_BillingPeriod.Yearly.GetEnumString());
             btnElectricityOffPeak1_StandingChargeBillingPeriodDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnElectricityOffPeak1_StandingChargeBillingPeriodDefault.Capitals = "false";
             btnElectricityOffPeak1_StandingChargeBillingPeriodDefault.HorizontalOptions = LayoutOptions.End;
@@ -576,7 +576,7 @@ namespace DralaVio.Pages
             btnElectricityOffPeak2_HighRateBillingPeriod1.Capitals = "false";
             btnElectricityOffPeak2_HighRateBillingPeriod1.Clicked += new EventHandler(btnElectricityOffPeak2_HighRateBillingPeriod1_OnButtonClicked);
             objGridContent_Electricity_OffPeak.Children.Add(btnElectricityOffPeak2_HighRateBillingPeriod1, 1, intRow);
-            btnElectricityOffPeak2_HighRateBillingPeriod1Default = UserInterface.CreateButtonInline(OA_BillingPeriod.Annually.GetEnumString());
+            btnElectricityOffPeak2_HighRateBillingPeriod1Default = UserInterface.CreateButtonInline(OA_BillingPeriod.Yearly.GetEnumString());
             btnElectricityOffPeak2_HighRateBillingPeriod1Default.BackgroundColor = UserInterface.objColorDralaVio;
             btnElectricityOffPeak2_HighRateBillingPeriod1Default.Capitals = "false";
             btnElectricityOffPeak2_HighRateBillingPeriod1Default.HorizontalOptions = LayoutOptions.End;
@@ -724,7 +724,7 @@ namespace DralaVio.Pages
             btnGas_BillType.Capitals = "false";
             btnGas_BillType.Clicked += new EventHandler(btnGas_BillType_OnButtonClicked);
             objGridContent_Gas.Children.Add(btnGas_BillType, 1, intRow);
-            btnGas_BillTypeDefault = UserInterface.CreateButtonInline(OA_BillType.Actual.GetEnumString());
+            btnGas_BillTypeDefault = UserInterface.CreateButtonInline(OA_BillType.ActualReadings.GetEnumString());
             btnGas_BillTypeDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnGas_BillTypeDefault.Capitals = "false";
             btnGas_BillTypeDefault.HorizontalOptions = LayoutOptions.End;
@@ -765,7 +765,7 @@ namespace DralaVio.Pages
             btnGas_ChargingType.Capitals = "false";
             btnGas_ChargingType.Clicked += new EventHandler(btnGas_ChargingType_OnButtonClicked);
             objGridContent_Gas.Children.Add(btnGas_ChargingType, 1, intRow);
-            btnGas_ChargingTypeDefault = UserInterface.CreateButtonInline(OA_ChargingType.Metered.GetEnumString());
+            btnGas_ChargingTypeDefault = UserInterface.CreateButtonInline(OA_ChargingType.StandingChargeAndUnitPrice.GetEnumString());
             btnGas_ChargingTypeDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnGas_ChargingTypeDefault.Capitals = "false";
             btnGas_ChargingTypeDefault.HorizontalOptions = LayoutOptions.End;
@@ -789,7 +789,7 @@ namespace DralaVio.Pages
             btnGas1_StandingChargeBillingPeriod.Capitals = "false";
             btnGas1_StandingChargeBillingPeriod.Clicked += new EventHandler(btnGas1_StandingChargeBillingPeriod_OnButtonClicked);
             objGridContent_Gas.Children.Add(btnGas1_StandingChargeBillingPeriod, 1, intRow);
-            btnGas1_StandingChargeBillingPeriodDefault = UserInterface.CreateButtonInline(OA_BillingPeriod.Annually.GetEnumString());
+            btnGas1_StandingChargeBillingPeriodDefault = UserInterface.CreateButtonInline(OA_BillingPeriod.Yearly.GetEnumString());
             btnGas1_StandingChargeBillingPeriodDefault.BackgroundColor = UserInterface.objColorDralaVio;
             btnGas1_StandingChargeBillingPeriodDefault.Capitals = "false";
             btnGas1_StandingChargeBillingPeriodDefault.HorizontalOptions = LayoutOptions.End;
@@ -833,7 +833,7 @@ namespace DralaVio.Pages
             btnGas2_BillingPeriod1.Capitals = "false";
             btnGas2_BillingPeriod1.Clicked += new EventHandler(btnGas2_BillingPeriod1_OnButtonClicked);
             objGridContent_Gas.Children.Add(btnGas2_BillingPeriod1, 1, intRow);
-            btnGas2_BillingPeriod1Default = UserInterface.CreateButtonInline(OA_BillingPeriod.Annually.GetEnumString());
+            btnGas2_BillingPeriod1Default = UserInterface.CreateButtonInline(OA_BillingPeriod.Yearly.GetEnumString());
             btnGas2_BillingPeriod1Default.BackgroundColor = UserInterface.objColorDralaVio;
             btnGas2_BillingPeriod1Default.Capitals = "false";
             btnGas2_BillingPeriod1Default.HorizontalOptions = LayoutOptions.End;

@@ -2,10 +2,8 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DralaVio.Common;
-using DralaVio.Resources;
 using DralaVio.ViewModels;
-using DralaVio.Common.UserInterface;
-using DralaVio.DAO;
+using static DralaVio.Common.UserInterface;
 
 
 namespace DralaVio.Pages

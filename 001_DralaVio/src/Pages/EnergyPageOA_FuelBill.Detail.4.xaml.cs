@@ -4,8 +4,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using DralaVio.ViewModels;
-using DralaVio.ViewModels.PopupMenu;
-using DralaVio.Common.UserInterface;
+using static DralaVio.ViewModels.PopupMenu;
+using static DralaVio.Common.UserInterface;
 
 using Core = DralaVio.Core;
 using Common = DralaVio.Common;
@@ -229,7 +229,7 @@ namespace DralaVio.Pages
             // Standing and unit charges use the section 1 fields (standing-charge billing period,
             // standing-charge cost, unit price). The section 2 fields are disabled and reset to
             // "Not Applicable" or "0" so stale figures from another charging type are not saved.
-            if (recSel == Access.Entities.OA_ChargingType.Standing_Unit_Charges)
+            if (recSel == Access.Entities.OA_ChargingType.StandingChargeAndUnitPrice)
             {
                 lblElectricityStandard1_StandingChargeBillingPeriod.IsEnabled = true;
                 btnElectricityStandard1_StandingChargeBillingPeriod.IsEnabled = true;
@@ -262,7 +262,7 @@ namespace DralaVio.Pages
                 entElectricityStandard2_UnitPrice2.IsEnabled = false;
                 entElectricityStandard2_UnitPrice2.Text = "0";
             }
-            else if (recSel == Access.Entities.OA_ChargingType.Tiered)
+            else if (recSel == Access.Entities.OA_ChargingType.TwoUnitPrices)
             {
                 lblElectricityStandard1_StandingChargeBillingPeriod.IsEnabled = false;
                 btnElectricityStandard1_StandingChargeBillingPeriod.IsEnabled = false;

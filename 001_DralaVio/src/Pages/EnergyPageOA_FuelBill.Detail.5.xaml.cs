@@ -23,7 +23,7 @@ namespace DralaVio.Pages
             // Any other value, including "(NOT RECORDED)", disables both groups.
             switch (GetEnumValue_OA_ChargingType(btnElectricityOffPeak_ChargingType.Text))
             {
-                case OA_ChargingType.Metered:
+                case OA_ChargingType.StandingChargeAndUnitPrice:
                     lblElectricityOffPeak1_StandingChargeBillingPeriod.IsEnabled = true;
                     btnElectricityOffPeak1_StandingChargeBillingPeriod.IsEnabled = true;
                     // The button is set back to "(NOT RECORDED)" only if it still shows "Not
@@ -59,7 +59,7 @@ namespace DralaVio.Pages
                     entElectricityOffPeak2_LowRateUnitPrice.Text = "0";
                     break;
 
-                case OA_ChargingType.Unmetered:
+                case OA_ChargingType.TwoHighRateUnitPrices:
                     lblElectricityOffPeak1_StandingChargeBillingPeriod.IsEnabled = false;
                     btnElectricityOffPeak1_StandingChargeBillingPeriod.IsEnabled = false;
                     btnElectricityOffPeak1_StandingChargeBillingPeriod.Text = "Not Applicable";
@@ -234,7 +234,7 @@ namespace DralaVio.Pages
             // and anything else disables both.
             switch (GetEnumValue_OA_ChargingType(btnGas_ChargingType.Text))
             {
-                case OA_ChargingType.Metered:
+                case OA_ChargingType.StandingChargeAndUnitPrice:
                     lblGas1_StandingChargeBillingPeriod.IsEnabled = true;
                     btnGas1_StandingChargeBillingPeriod.IsEnabled = true;
                     // An existing billing period choice is kept, and only the "Not Applicable"
@@ -263,7 +263,7 @@ namespace DralaVio.Pages
                     entGas2_UnitPrice2.Text = "0";
                     break;
 
-                case OA_ChargingType.Unmetered:
+                case OA_ChargingType.TwoUnitPrices:
                     lblGas1_StandingChargeBillingPeriod.IsEnabled = false;
                     btnGas1_StandingChargeBillingPeriod.IsEnabled = false;
                     btnGas1_StandingChargeBillingPeriod.Text = "Not Applicable";
@@ -436,9 +436,9 @@ namespace DralaVio.Pages
             // type. The default label covers TotalCost and an unset cost type.
             switch (GetEnumValue_OA_CostType(btnOtherFuel_CostType.Text))
             {
-                case OA_CostType.UnitPriceP: lblOtherFuel_UnitPrice.Text = "Unit Price (pence/unit) :"; break;
-                case OA_CostType.UnitPriceKg: lblOtherFuel_UnitPrice.Text = "Unit Price (pence/kg) :"; break;
-                case OA_CostType.UnitPriceM3: lblOtherFuel_UnitPrice.Text = "Unit Price (£/m³) :"; break;
+                case OA_CostType.UnitPrice: lblOtherFuel_UnitPrice.Text = "Unit Price (pence/unit) :"; break;
+                case OA_CostType.WoodLogs_KG: lblOtherFuel_UnitPrice.Text = "Unit Price (pence/kg) :"; break;
+                case OA_CostType.WoodLogs_M3: lblOtherFuel_UnitPrice.Text = "Unit Price (£/m³) :"; break;
                 default: lblOtherFuel_UnitPrice.Text = "Unit Price :"; break;
             }
 
@@ -446,9 +446,9 @@ namespace DralaVio.Pages
             // field is disabled is reset to "0", and an unset cost type disables and zeroes both.
             switch (GetEnumValue_OA_CostType(btnOtherFuel_CostType.Text))
             {
-                case OA_CostType.UnitPriceP:
-                case OA_CostType.UnitPriceKg:
-                case OA_CostType.UnitPriceM3:
+                case OA_CostType.UnitPrice:
+                case OA_CostType.WoodLogs_KG:
+                case OA_CostType.WoodLogs_M3:
                     lblOtherFuel_UnitPrice.IsEnabled = true;
                     entOtherFuel_UnitPrice.IsEnabled = true;
                     lblOtherFuel_TotalCost.IsEnabled = false;

@@ -7,7 +7,7 @@ using Xamarin.Forms;
 
 using DralaVio.Access.Entities;
 using DralaVio.Common;
-using DralaVio.Common.UserInterface;
+using static DralaVio.Common.UserInterface;
 using DralaVio.Core.Modules;
 
 namespace DralaVio.Pages

@@ -1,6 +1,5 @@
 using DralaVio.Common;
 using DralaVio.Access.Entities;
-using DralaVio.Access.Helpers;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

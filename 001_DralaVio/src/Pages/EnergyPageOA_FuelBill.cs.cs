@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using DralaVio.Access.Entities;
 using DralaVio.Common;
 using static DralaVio.Common.UserInterface;
-using DralaVio.Core.Collections;
 using DralaVio.Core.Modules;
 
 namespace DralaVio.Pages
@@ -264,7 +263,7 @@ namespace DralaVio.Pages
                 this.SetData();
                 // The false argument is passed through as it stands. Its meaning is defined by
                 // EnergyMasterPage.ValidateData.
-                EnergyMasterPage.ValidateData(FormMode.OAL, false);
+                EnergyMasterPage.ValidateData(44, false);
 
             }
         }

@@ -3,7 +3,7 @@ using DralaVio.Access.Entities;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
 using Rg.Plugins.Popup.Services;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

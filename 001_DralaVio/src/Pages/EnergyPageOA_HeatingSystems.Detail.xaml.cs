@@ -5,10 +5,9 @@ using Microsoft.AppCenter.Crashes;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
 using DralaVio.Access;
-using DralaVio.Access.Datasets;
 using DralaVio.Access.Entities;
 using DralaVio.Common;
-using DralaVio.ViewModels.PopupMenu;
+using DralaVio.ViewModels;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 
@@ -541,7 +540,7 @@ namespace DralaVio.Pages
 
             OA_HeatingSource eHeatingSource = RdSAP_994.GetEnumValue_OA_HeatingSource(strPreValue);
 
-            if (eHeatingSource == OA_HeatingSource.Room_Heaters_With_No_Boiler)
+            if (eHeatingSource == OA_HeatingSource.RoomHeater)
             {
                 lblPrimaryHeating1Fuel.IsEnabled = true;
                 btnPrimaryHeating1Fuel.IsEnabled = true;
@@ -640,7 +639,7 @@ namespace DralaVio.Pages
 
             OA_HeatingSource eHeatingSource = RdSAP_994.GetEnumValue_OA_HeatingSource(strPreValue);
 
-            if (eHeatingSource == OA_HeatingSource.Room_Heaters_With_No_Boiler)
+            if (eHeatingSource == OA_HeatingSource.RoomHeater)
             {
                 lblPrimaryHeating2Fuel.IsEnabled = true;
                 btnPrimaryHeating2Fuel.IsEnabled = true;
@@ -728,7 +727,7 @@ namespace DralaVio.Pages
 
             OA_HeatingSource eHeatingSource = RdSAP_994.GetEnumValue_OA_HeatingSource(strPreValue);
 
-            if (eHeatingSource == OA_HeatingSource.Room_Heaters_With_No_Boiler)
+            if (eHeatingSource == OA_HeatingSource.RoomHeater)
             {
                 lblSecondaryHeatingFuel.IsEnabled = true;
                 btnSecondaryHeatingFuel.IsEnabled = true;

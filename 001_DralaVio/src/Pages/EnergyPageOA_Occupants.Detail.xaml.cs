@@ -3,7 +3,6 @@ using System;
 using Xamarin.Forms;
 
 using DralaVio.Common;
-using DralaVio.Modules;
 
 using DralaVio.Core.Modules;
 using DralaVio.Access.Entities;
@@ -559,7 +558,7 @@ namespace DralaVio.Pages
     {
       // A Bath shower type takes priority over the switch. The shower count is forced to "0" and
       // locked, whatever the switch state or occupant count.
-      if (Core.Modules.RdSAP_994.GetEnumValue_OA_ShowerType(btnShowerType.Text) == OA_ShowerType.Bath)
+      if (Core.Modules.RdSAP_994.GetEnumValue_OA_ShowerType(btnShowerType.Text) == OA_ShowerType.None)
       {
         lblNoOfShowersPerDay.IsEnabled = false;
         entNoOfShowersPerDay.IsEnabled = false;
@@ -595,7 +594,7 @@ namespace DralaVio.Pages
 
     protected void entNoOfShowersPerDay_Focused(object sender, EventArgs e)
     {
-      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entNoOfShowersPerDay, ViewModels.PopupMenu.CalculatorType.Energy_NoOfShowersPerDay_OA, false);
+      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entNoOfShowersPerDay, ViewModels.PopupMenu.CalculatorType.OA_NoOfShowersPerDay, false);
     }
 
     protected void btnNoOfShowersPerDayDefault1_OnButtonClicked(Object sender, EventArgs e)
@@ -633,7 +632,7 @@ namespace DralaVio.Pages
       {
         double dblResult;
 
-        if (eShowerType == OA_ShowerType.Bath)
+        if (eShowerType == OA_ShowerType.None)
         {
           // Bath-only homes use the higher estimate: 0.35 per occupant plus 0.5. For example, 2
           // occupants gives 0.7 + 0.5 = 1.2.
@@ -660,7 +659,7 @@ namespace DralaVio.Pages
 
     protected void entNoOfBathsPerDay_Focused(object sender, EventArgs e)
     {
-      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entNoOfBathsPerDay, ViewModels.PopupMenu.CalculatorType.Energy_NoOfBathsPerDay_OA, false);
+      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entNoOfBathsPerDay, ViewModels.PopupMenu.CalculatorType.OA_NoOfBathsPerDay, false);
     }
 
     protected void btnNoOfBathsPerDayDefault1_OnButtonClicked(Object sender, EventArgs e)
@@ -705,7 +704,7 @@ namespace DralaVio.Pages
     {
       string strText = btnShowerType.Text;
 
-      if (Core.Modules.RdSAP_994.GetEnumValue_OA_ShowerType(strText) == OA_ShowerType.Bath)
+      if (Core.Modules.RdSAP_994.GetEnumValue_OA_ShowerType(strText) == OA_ShowerType.None)
       {
         lblNoOfShowersPerDayKnown.IsEnabled = false;
         swNoOfShowersPerDayKnown.IsEnabled = false;

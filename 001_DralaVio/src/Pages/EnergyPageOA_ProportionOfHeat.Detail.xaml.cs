@@ -3,7 +3,7 @@ using Xamarin.Forms;
 
 using DralaVio.Common;
 using DralaVio.ViewModels;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
 using DralaVio.Access.Entities;
@@ -211,7 +211,7 @@ namespace DralaVio.Pages
 			btnRoomHeatType.Clicked += btnRoomHeatType_OnButtonClicked;
 			objGridContent.Children.Add(btnRoomHeatType, 1, intRow);
 
-			btnRoomHeatTypeDefault = UserInterface.CreateButtonInline(EnumExtender.GetEnumString(OA_RoomHeatType.WetDistributionSystem), true, 170);
+			btnRoomHeatTypeDefault = UserInterface.CreateButtonInline(EnumExtender.GetEnumString(OA_RoomHeatType.FullyHeated), true, 170);
 			btnRoomHeatTypeDefault.BackgroundColor = UserInterface.objColorDralaVio;
 			btnRoomHeatTypeDefault.Capitals = "false";
 			btnRoomHeatTypeDefault.HorizontalOptions = LayoutOptions.End;
@@ -229,7 +229,7 @@ namespace DralaVio.Pages
 			btnRoomHeatingSystem.Clicked += btnRoomHeatingSystem_OnButtonClicked;
 			objGridContent.Children.Add(btnRoomHeatingSystem, 1, intRow);
 
-			btnRoomHeatingSystemDefault = UserInterface.CreateButtonInline(EnumExtender.GetEnumString(OA_RoomHeatingSystem.MainHeatingSystem), true, 170);
+			btnRoomHeatingSystemDefault = UserInterface.CreateButtonInline(EnumExtender.GetEnumString(OA_RoomHeatingSystem.Main1), true, 170);
 			btnRoomHeatingSystemDefault.BackgroundColor = UserInterface.objColorDralaVio;
 			btnRoomHeatingSystemDefault.Capitals = "false";
 			btnRoomHeatingSystemDefault.HorizontalOptions = LayoutOptions.End;
@@ -1227,13 +1227,13 @@ namespace DralaVio.Pages
 			btnRoomType.Text = RdSAP_994.GetEnumText_OA_RoomType(enumRoomType);
 			// A fully heated room is recorded as a wet distribution system fed by the main heating
 			// system.
-			btnRoomHeatType.Text = RdSAP_994.GetEnumText_OA_RoomHeatType(OA_RoomHeatType.WetDistributionSystem);
-			btnRoomHeatingSystem.Text = RdSAP_994.GetEnumText_OA_RoomHeatingSystem(OA_RoomHeatingSystem.MainHeatingSystem);
+			btnRoomHeatType.Text = RdSAP_994.GetEnumText_OA_RoomHeatType(OA_RoomHeatType.FullyHeated);
+			btnRoomHeatingSystem.Text = RdSAP_994.GetEnumText_OA_RoomHeatingSystem(OA_RoomHeatingSystem.Main1);
 
 
 			//Living Room - Check meta-data conditions
-			if (intRoom == 1 && (objEntityData3.SecondaryHeatingType1 != "None" || objEntityOA.SecondaryHeatingSource == OA_HeatingSource.Electricity))
-				btnRoomHeatingSystem2.Text = RdSAP_994.GetEnumText_OA_RoomHeatingSystem(OA_RoomHeatingSystem.OtherHeatingSystem2);
+			if (intRoom == 1 && (objEntityData3.SecondaryHeatingType1 != "None" || objEntityOA.SecondaryHeatingSource == OA_HeatingSource.RoomHeater))
+				btnRoomHeatingSystem2.Text = RdSAP_994.GetEnumText_OA_RoomHeatingSystem(OA_RoomHeatingSystem.Secondary);
 			else
 				btnRoomHeatingSystem2.Text = RdSAP_994.GetEnumText_OA_RoomHeatingSystem(OA_RoomHeatingSystem.NotApplicable);
 
@@ -1282,8 +1282,8 @@ namespace DralaVio.Pages
 			// forces both to "Not Applicable".
 			switch (RdSAP_994.GetEnumValue_OA_RoomHeatType(btnRoomHeatType.Text))
 			{
-				case OA_RoomHeatType.WetDistributionSystem:
-				case OA_RoomHeatType.PortableFixedElectricHeater:
+				case OA_RoomHeatType.FullyHeated:
+				case OA_RoomHeatType.PartiallyHeated:
 					lblRoomHeatingSystem.IsEnabled = true;
 					btnRoomHeatingSystem.IsEnabled = true;
 					// On re-enabling, only system 1 turns "Not Applicable" back into "(NOT

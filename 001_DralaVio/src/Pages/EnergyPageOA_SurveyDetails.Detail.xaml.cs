@@ -7,7 +7,7 @@ using DralaVio.Common;
 using DralaVio.Controls;
 using DralaVio.Access.Entities;
 
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 using DralaVio.Core.Modules;
 
 using Rg.Plugins.Popup.Services;
@@ -355,7 +355,7 @@ namespace DralaVio.Pages
                 // Saves first, so that validation reads what is on screen and not the values from
                 // the last save.
                 SetData();
-                UserInterface.EnergyMasterPage.ValidateData((int)CheckErrorType.OA, false, true);
+                UserInterface.EnergyMasterPage.ValidateData(38, false, true);
                 }
             }
 

@@ -4,9 +4,9 @@ using Xamarin.Forms;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
 using DralaVio.Access.Entities;
-using DralaVio.ViewModels.PopupMenu;
-using DralaVio.Converters;
+using static DralaVio.ViewModels.PopupMenu;
 using System.Diagnostics;
+using Switch = Xamarin.Forms.Switch;
 
 namespace DralaVio.Pages
 {

@@ -8,7 +8,6 @@ using DralaVio.Access.Entities;
 
 namespace DralaVio.Pages
 {
-    [XamlFilePath("Pages\\EnergyPage_CavityWalls.Detail.xaml")]
     public partial class Energy_Detail_CavityWalls : ContentPage
     {
         private const string strClassName = "EnergyPage_CavityWalls.Detail.xaml.cs";

@@ -7,7 +7,7 @@ namespace DralaVio.Pages
 	/// <summary>
 	/// Initial Data Entry RdSAP Page : RdSAP 994
 	/// </summary>
-	public class Energy_Detail_Classification : ContentPage
+	public partial class Energy_Detail_Classification : ContentPage
 	{
 		const string strClassName = "EnergyPage_Classification.Detail.xaml.cs";
 			
@@ -2477,11 +2477,6 @@ namespace DralaVio.Pages
             // Validation of data for solar collector reconfig
             //
             ValidateData_RoomsInRoof();
-        }
-
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-        private void InitializeComponent() {
-            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(global::DralaVio.Pages.Energy_Detail_Classification));
         }
     }
 }

@@ -1,7 +1,7 @@
 using DralaVio.Access.Entities;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 using Xamarin.Forms;
 
 namespace DralaVio.Pages

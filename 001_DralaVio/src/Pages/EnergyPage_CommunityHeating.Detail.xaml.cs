@@ -4,7 +4,7 @@ using Plugin.ExternalMaps;
 using Plugin.ExternalMaps.Abstractions;
 using DralaVio.Common;
 using DralaVio.Pages;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 
 namespace DralaVio.Pages
 {

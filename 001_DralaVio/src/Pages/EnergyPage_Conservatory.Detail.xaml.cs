@@ -2,13 +2,10 @@ using System;
 
 
 using DralaVio.Common;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 
-using DralaVio.Core.Data;
-using DralaVio.Core.Widgets;
 using DralaVio.Core.Modules;
 
-using DralaVio.Access.Data;
 using DralaVio.Access.Entities;
 
 using Xamarin.Forms;
@@ -16,7 +13,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DralaVio.Pages
 {
-    [XamlFilePathAttribute("Pages\\EnergyPage_Conservatory.Detail.xaml")]
     public partial class Energy_Detail_Conservatory : ContentPage
     {
         private const string strClassName = "EnergyPage_Conservatory.Detail.xaml.cs";

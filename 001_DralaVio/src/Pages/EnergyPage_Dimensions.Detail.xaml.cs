@@ -8,7 +8,6 @@ using PopupMenu = DralaVio.ViewModels.PopupMenu;
 
 namespace DralaVio.Pages
 {
-    [XamlFilePath("Pages\\EnergyPage_Dimensions.Detail.xaml")]
     public partial class Energy_Detail_Dimensions : ContentPage
     {
         /// <summary>
@@ -1678,7 +1677,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entGroundFloorArea_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorArea, PopupMenu.CalculatorType.Energy_Ground_Area, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorArea, PopupMenu.CalculatorType.Energy_GroundFloorArea, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1686,7 +1685,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entGroundFloorHeight_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorHeight, PopupMenu.CalculatorType.Energy_Ground_Height, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorHeight, PopupMenu.CalculatorType.Energy_GroundFloorHeight, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1694,7 +1693,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entGroundFloorPerimeter_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorPerimeter, PopupMenu.CalculatorType.Energy_Ground_Perimeter, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorPerimeter, PopupMenu.CalculatorType.Energy_GroundFloorPerimeter, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1702,7 +1701,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entGroundFloorPWLength_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorPWLength, PopupMenu.CalculatorType.Energy_Ground_PartyWall, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorPWLength, PopupMenu.CalculatorType.Energy_GroundFloorPWLength, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1710,7 +1709,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFirstFloorArea_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFirstFloorArea, PopupMenu.CalculatorType.Energy_First_Area, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFirstFloorArea, PopupMenu.CalculatorType.Energy_FirstFloorArea, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1718,7 +1717,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFirstFloorHeight_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFirstFloorHeight, PopupMenu.CalculatorType.Energy_First_Height, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFirstFloorHeight, PopupMenu.CalculatorType.Energy_FirstFloorHeight, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1726,7 +1725,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFirstFloorPerimeter_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFirstFloorPerimeter, PopupMenu.CalculatorType.Energy_First_Perimeter, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFirstFloorPerimeter, PopupMenu.CalculatorType.Energy_FirstFloorPerimeter, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1734,7 +1733,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFirstFloorPWLength_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFirstFloorPWLength, PopupMenu.CalculatorType.Energy_First_PartyWall, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFirstFloorPWLength, PopupMenu.CalculatorType.Energy_FirstFloorPWLength, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1742,7 +1741,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSecondFloorArea_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSecondFloorArea, PopupMenu.CalculatorType.Energy_Second_Area, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSecondFloorArea, PopupMenu.CalculatorType.Energy_SecondFloorArea, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1750,7 +1749,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSecondFloorHeight_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSecondFloorHeight, PopupMenu.CalculatorType.Energy_Second_Height, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSecondFloorHeight, PopupMenu.CalculatorType.Energy_SecondFloorHeight, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1761,7 +1760,7 @@ namespace DralaVio.Pages
             // Perimeter and party wall calculators from the 2nd floor upward pass a Bottom
             // position. The area and height calculators, and all ground and 1st floor calculators,
             // use the overload without one.
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSecondFloorPerimeter, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Second_Perimeter, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSecondFloorPerimeter, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_SecondFloorPerimeter, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1769,7 +1768,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSecondFloorPWLength_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSecondFloorPWLength, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Second_PartyWall, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSecondFloorPWLength, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_SecondFloorPWLength, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1777,7 +1776,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entThirdFloorArea_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entThirdFloorArea, PopupMenu.CalculatorType.Energy_Third_Area, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entThirdFloorArea, PopupMenu.CalculatorType.Energy_ThirdFloorArea, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1785,7 +1784,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entThirdFloorHeight_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entThirdFloorHeight, PopupMenu.CalculatorType.Energy_Third_Height, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entThirdFloorHeight, PopupMenu.CalculatorType.Energy_ThirdFloorHeight, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1793,7 +1792,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entThirdFloorPerimeter_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entThirdFloorPerimeter, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Third_Perimeter, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entThirdFloorPerimeter, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_ThirdFloorPerimeter, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1801,7 +1800,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entThirdFloorPWLength_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entThirdFloorPWLength, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Third_PartyWall, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entThirdFloorPWLength, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_ThirdFloorPWLength, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1809,7 +1808,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFourthFloorArea_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFourthFloorArea, PopupMenu.CalculatorType.Energy_Fourth_Area, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFourthFloorArea, PopupMenu.CalculatorType.Energy_FourthFloorArea, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1817,7 +1816,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFourthFloorHeight_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFourthFloorHeight, PopupMenu.CalculatorType.Energy_Fourth_Height, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFourthFloorHeight, PopupMenu.CalculatorType.Energy_FourthFloorHeight, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1825,7 +1824,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFourthFloorPerimeter_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFourthFloorPerimeter, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Fourth_Perimeter, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFourthFloorPerimeter, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_FourthFloorPerimeter, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1833,7 +1832,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFourthFloorPWLength_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFourthFloorPWLength, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Fourth_PartyWall, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFourthFloorPWLength, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_FourthFloorPWLength, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1841,7 +1840,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFifthFloorArea_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFifthFloorArea, PopupMenu.CalculatorType.Energy_Fifth_Area, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFifthFloorArea, PopupMenu.CalculatorType.Energy_FifthFloorArea, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1849,7 +1848,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFifthFloorHeight_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFifthFloorHeight, PopupMenu.CalculatorType.Energy_Fifth_Height, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFifthFloorHeight, PopupMenu.CalculatorType.Energy_FifthFloorHeight, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1857,7 +1856,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFifthFloorPerimeter_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFifthFloorPerimeter, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Fifth_Perimeter, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFifthFloorPerimeter, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_FifthFloorPerimeter, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1865,7 +1864,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entFifthFloorPWLength_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFifthFloorPWLength, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Fifth_PartyWall, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entFifthFloorPWLength, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_FifthFloorPWLength, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1873,7 +1872,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSixthFloorArea_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSixthFloorArea, PopupMenu.CalculatorType.Energy_Sixth_Area, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSixthFloorArea, PopupMenu.CalculatorType.Energy_SixthFloorArea, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1881,7 +1880,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSixthFloorHeight_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSixthFloorHeight, PopupMenu.CalculatorType.Energy_Sixth_Height, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSixthFloorHeight, PopupMenu.CalculatorType.Energy_SixthFloorHeight, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1889,7 +1888,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSixthFloorPerimeter_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSixthFloorPerimeter, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Sixth_Perimeter, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSixthFloorPerimeter, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_SixthFloorPerimeter, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1897,7 +1896,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSixthFloorPWLength_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSixthFloorPWLength, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Sixth_PartyWall, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSixthFloorPWLength, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_SixthFloorPWLength, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1905,7 +1904,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSeventhFloorArea_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSeventhFloorArea, PopupMenu.CalculatorType.Energy_Seventh_Area, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSeventhFloorArea, PopupMenu.CalculatorType.Energy_SeventhFloorArea, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1913,7 +1912,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSeventhFloorHeight_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSeventhFloorHeight, PopupMenu.CalculatorType.Energy_Seventh_Height, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSeventhFloorHeight, PopupMenu.CalculatorType.Energy_SeventhFloorHeight, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1921,7 +1920,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSeventhFloorPerimeter_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSeventhFloorPerimeter, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Seventh_Perimeter, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSeventhFloorPerimeter, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_SeventhFloorPerimeter, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1929,7 +1928,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entSeventhFloorPWLength_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSeventhFloorPWLength, RdSAP_994.CalculatorPosition.Bottom, PopupMenu.CalculatorType.Energy_Seventh_PartyWall, bShowCopyPaste);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSeventhFloorPWLength, RdSAP_994.CalculatorPosition.BottomLeft, PopupMenu.CalculatorType.Energy_SeventhFloorPWLength, bShowCopyPaste);
         }
 
         /// <summary>
@@ -1938,7 +1937,7 @@ namespace DralaVio.Pages
         protected void entRoofFloorArea_Focused(object sender, EventArgs e)
         {
             // The roof room calculator never offers copy and paste, whatever the storey count.
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoofFloorArea, PopupMenu.CalculatorType.Energy_Roof_Area, false);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoofFloorArea, PopupMenu.CalculatorType.Energy_RoofFloorArea, false);
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using DralaVio.Access.Entities;
 using DralaVio.Common;
 using DralaVio.Core;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 using Xamarin.Forms;
 
 namespace DralaVio.Pages
@@ -365,7 +365,7 @@ namespace DralaVio.Pages
         SetData();
         // SetData runs first so that validation sees the value the quick button has just set, not
         // the previously stored one.
-        UserInterface.EnergyMasterPage.ValidateData((int)TitleCode.DOORS, false, true);
+        UserInterface.EnergyMasterPage.ValidateData(9, false, true);
       }
     }
 
@@ -570,7 +570,7 @@ namespace DralaVio.Pages
         entInsulatedDoorsUValue.Text = dblValue.ToString();
         SetData();
 
-        if (Modules.RdSAP_994.IsDoorsUValueValid(dblValue))
+        if (Core.Modules.RdSAP_994.IsDoorsUValueValid(dblValue))
         {
           UserInterface.LabelEx_RemoveError(ref lblInsulatedDoorsUValue);
         }

@@ -1,13 +1,12 @@
 using System;
 using System.Diagnostics;
+using Switch = Xamarin.Forms.Switch;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DralaVio.Common;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Access.Modules;
-using DralaVio.ViewModels.PopupMenu;
-using static DralaVio.Common.Functions;
+using static DralaVio.ViewModels.PopupMenu;
 using static DralaVio.Common.UserInterface;
 
 namespace DralaVio.Pages
@@ -1756,21 +1755,21 @@ namespace DralaVio.Pages
 
         protected void entSolarHeatingArea_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingArea, CalculatorType.Energy_SolarHeating_Area);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingArea, CalculatorType.Energy_SolarHeatingArea);
         }
         protected void entSolarHeatingZLCEfficiency_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingZLCEfficiency, CalculatorType.Energy_SolarHeating_ZLCEfficiency);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingZLCEfficiency, CalculatorType.Energy_SolarHeatingZLCEfficiency);
         }
 
         protected void entSolarHeatingAreaCollectorHeatLoss_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingAreaCollectorHeatLoss, CalculatorType.Energy_SolarHeating_AreaCollectorHeatLoss);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingAreaCollectorHeatLoss, CalculatorType.Energy_SolarHeatingAreaCollectorHeatLoss);
         }
 
         protected void entSolarHeatingAreaCollectorHeatLoss2_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingAreaCollectorHeatLoss2, CalculatorType.Energy_SolarHeating_AreaCollectorHeatLoss2);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingAreaCollectorHeatLoss2, CalculatorType.Energy_SolarHeatingAreaCollectorHeatLoss2);
         }
 
         //-------------------
@@ -1816,7 +1815,7 @@ namespace DralaVio.Pages
 
         protected void entSolarHeatingStorageVolume_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingStorageVolume, CalculatorType.Energy_SolarHeating_StorageVolume);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entSolarHeatingStorageVolume, CalculatorType.Energy_SolarHeatingStorageVolume);
         }
 
         #endregion
@@ -2100,7 +2099,7 @@ namespace DralaVio.Pages
 
         protected void entPVPower_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entPVPower, CalculatorType.Energy_PV_Power);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entPVPower, CalculatorType.Energy_PVPower);
         }
 
         protected void btnPVAngle_OnButtonClicked(object sender, EventArgs e)
@@ -2135,7 +2134,7 @@ namespace DralaVio.Pages
 
         protected void entPVPower2_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entPVPower2, CalculatorType.Energy_PV_Power2);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entPVPower2, CalculatorType.Energy_PVPower2);
         }
 
         protected void btnPVAngle2_OnButtonClicked(object sender, EventArgs e)
@@ -2170,7 +2169,7 @@ namespace DralaVio.Pages
 
         protected void entPVPower3_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entPVPower3, CalculatorType.Energy_PV_Power3);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entPVPower3, CalculatorType.Energy_PVPower3);
         }
 
         protected void btnPVAngle3_OnButtonClicked(object sender, EventArgs e)
@@ -2299,12 +2298,12 @@ namespace DralaVio.Pages
 
         protected void entWTRotorDiameter_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWTRotorDiameter, CalculatorType.Energy_WT_RotorDiameter);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWTRotorDiameter, CalculatorType.Energy_WTRotorDiameter);
         }
 
         protected void entWTTurbineHeight_Focused(object sender, EventArgs e)
         {
-		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWTTurbineHeight, CalculatorType.Energy_WT_TurbineHeight);
+		      UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWTTurbineHeight, CalculatorType.Energy_WTTurbineHeight);
         }
 
         #endregion

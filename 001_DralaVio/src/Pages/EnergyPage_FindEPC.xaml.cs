@@ -3,7 +3,6 @@ using System.Linq;
 using Xamarin.Forms;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Access.Classes;
 using DralaVio.Common;
 using DralaVio.Core;
 using DralaVio.Core.Modules;

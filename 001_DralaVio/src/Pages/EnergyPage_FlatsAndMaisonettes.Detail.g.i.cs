@@ -8,7 +8,7 @@ namespace DralaVio.Pages {
     /// <summary>
     /// Energy_Detail_FlatsAndMaisonettes
     /// </summary>
-    public class Energy_Detail_FlatsAndMaisonettes : global::Xamarin.Forms.ContentPage {
+    public partial class Energy_Detail_FlatsAndMaisonettes : global::Xamarin.Forms.ContentPage {
         
         private const string strClassName = "EnergyPage_FlatsAndMaisonettes.Detail.xaml.cs";
         private bool bInitialized;
@@ -206,7 +206,7 @@ namespace DralaVio.Pages {
         }
         
         protected void entBlockWallLength_Focused(object sender, EventArgs e) {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entBlockWallLength, ViewModels.PopupMenu.CalculatorType.Decimal2, false);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entBlockWallLength, ViewModels.PopupMenu.CalculatorType.Energy_BlockWallLength, false);
         }
         
         protected void btnBlockNoOfStoreys_OnButtonClicked(object sender, EventArgs e) {
@@ -250,11 +250,6 @@ namespace DralaVio.Pages {
         
         public void Callback_BlockFloorLevel() {
             SetData();
-        }
-        
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-        private void InitializeComponent() {
-            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(global::DralaVio.Pages.Energy_Detail_FlatsAndMaisonettes));
         }
     }
 }

@@ -1,4 +1,5 @@
 using DralaVio.Access;
+using Entities = DralaVio.Access.Entities;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
 using DralaVio.ViewModels;
@@ -1325,7 +1326,7 @@ namespace DralaVio.Pages
         {
             // Focus opens the calculator bound to this entry. The result comes back through
             // Callback_GroundFloorUValue.
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorUValue, PopupMenu.CalculatorType.Energy_GroundFloor);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entGroundFloorUValue, PopupMenu.CalculatorType.Energy_GroundFloorUValue);
         }
 
         protected void btnGroundFloorUValueEvidence_OnButtonClicked(object sender, System.EventArgs e)
@@ -1382,7 +1383,7 @@ namespace DralaVio.Pages
 
         protected void entExposedFloorUValue_Focused(object sender, System.EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entExposedFloorUValue, PopupMenu.CalculatorType.Energy_ExposedFloor);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entExposedFloorUValue, PopupMenu.CalculatorType.Energy_ExposedFloorUValue);
         }
 
         protected void btnExposedFloorUValueEvidence_OnButtonClicked(object sender, System.EventArgs e)

@@ -3,6 +3,7 @@ using DralaVio.Common;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
 using DralaVio.Core.Sync;
+using Address = DralaVio.Core.Address;
 using Microsoft.AppCenter;
 using Rg.Plugins.Popup.Services;
 using System;

@@ -1,7 +1,7 @@
 #region Using Directives
 
-using DralaVio.Common.UserInterface;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.Common.UserInterface;
+using static DralaVio.ViewModels.PopupMenu;
 using Xamarin.Forms;
 
 #endregion

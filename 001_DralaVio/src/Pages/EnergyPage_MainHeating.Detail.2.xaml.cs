@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using DralaVio.Access;
-using DralaVio.Resx;
 using DralaVio.Common;
 using DralaVio.ViewModels;
 using DralaVio.Access.Entities;

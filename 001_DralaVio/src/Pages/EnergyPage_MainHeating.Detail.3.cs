@@ -1,7 +1,7 @@
 using DralaVio.Access.Entities;
-using DralaVio.Common.Modules;
-using DralaVio.Common.UserInterface;
-using DralaVio.Core.Modules.RdSAP_994;
+using DralaVio.Core.Modules;
+using static DralaVio.Common.UserInterface;
+using static DralaVio.Core.Modules.RdSAP_994;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -172,8 +172,8 @@ namespace DralaVio.Pages
             }
             // FGHRS and WWHRS part buttons are always disabled from this page whatever branch ran
             // above.
-            enableFGHRS = EnableFGHRS.AlwaysDisabled;
-            EnergyMasterPage.PartButtons_Show(enableFGHRS, EnableWWHRS.AlwaysDisabled);
+            enableFGHRS = EnableFGHRS.Disable;
+            EnergyMasterPage.PartButtons_Show(enableFGHRS, EnableWWHRS.Disable);
             objGridContent1_SourcePCDF.IsVisible = showContentSourcePCDF;
             objGridContent1_SH1.IsVisible = showContentSH1;
             objGridContent1_SH2.IsVisible = showContentSH2;
@@ -267,8 +267,8 @@ namespace DralaVio.Pages
             // every dependent field and stores the no-heating codes.
             if (strHeatingSystem1 == "(NOT RECORDED)" || strHeatingSystem1 == "None")
             {
-                enableFGHRS = EnableFGHRS.AlwaysDisabled;
-                EnergyMasterPage.PartButtons_Show(enableFGHRS, EnableWWHRS.AlwaysDisabled);
+                enableFGHRS = EnableFGHRS.Disable;
+                EnergyMasterPage.PartButtons_Show(enableFGHRS, EnableWWHRS.Disable);
 
                 lblPrimaryHeatingType2.IsEnabled = false;
                 btnPrimaryHeatingType2.IsEnabled = false;

@@ -7,11 +7,9 @@ using Rg.Plugins.Popup.Extensions;
 using DralaVio.Core.Modules;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Common.UserInterface;
-using DralaVio.Core.UserInterface.Popups;
+using static DralaVio.Common.UserInterface;
 
 using DralaVio.Core;
-using DralaVio.ExtendClass;
 
 namespace DralaVio.Pages
 {
@@ -84,8 +82,8 @@ namespace DralaVio.Pages
                 Module_RdSAP_994.bShowPrimaryHeatingEmitterType = false;
                 Module_RdSAP_994.bShowPumpAge = false;
                 // This is the starting option only. Heat pumps on 55°C wet systems raise it to
-                // Required, and condensing gas boilers raise it to Required_and_Assumed.
-                Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.Enable_55;
+                // Unknown_Over45_Maximum45_Maximum35, and condensing gas boilers raise it to Unknown_Over45_Maximum35.
+                Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.NotApplicable;
 
                 // Find Boiler in PCDF
                 objPCDFVersion = Module_RdSAP_994.Find_PCDFVersion();
@@ -842,7 +840,7 @@ namespace DralaVio.Pages
                 {
                     // Flue gas heat recovery is offered only when the primary fuel is gas or oil
                     // and the loaded product is condensing.
-                    if ((RdSAP_994.IsMH_Fuel_GasOil(strPrimaryHeatingType2) == true) && (bBoilerCondensing == true)) intFGHRSEnable = RdSAP_994.EnableFGHRS.Enable_Full;
+                    if ((RdSAP_994.IsMH_Fuel_GasOil(strPrimaryHeatingType2) == true) && (bBoilerCondensing == true)) intFGHRSEnable = RdSAP_994.EnableFGHRS.Enable;
                     else intFGHRSEnable = RdSAP_994.EnableFGHRS.Disable;
 
                     // The part buttons are shown with the enable value as it stands at this point.
@@ -877,7 +875,7 @@ namespace DralaVio.Pages
                         {
                             // A linked heat recovery product is written to the record for the
                             // edited system and marked as integral to the boiler.
-                            intFGHRSEnable = RdSAP_994.EnableFGHRS.Enable_Full;
+                            intFGHRSEnable = RdSAP_994.EnableFGHRS.Enable;
 
                             var PCDFFGHRS_Status = objPCDFFGHRS.Status;
 
@@ -934,7 +932,7 @@ namespace DralaVio.Pages
                 {
                     // For cookers, heat recovery depends only on the condensing flag, with no fuel
                     // check.
-                    if (bBoilerCondensing == true) intFGHRSEnable = RdSAP_994.EnableFGHRS.Enable_Full;
+                    if (bBoilerCondensing == true) intFGHRSEnable = RdSAP_994.EnableFGHRS.Enable;
                     else intFGHRSEnable = RdSAP_994.EnableFGHRS.Disable;
 
                     EnergyMasterPage.PartButtons_Show(intFGHRSEnable, RdSAP_994.EnableWWHRS.Disable);
@@ -1128,7 +1126,7 @@ namespace DralaVio.Pages
                     // Preload Design Flow Temperature
                     if (strBoilerHeatDistributionType == "Wet system, flow temperature 55°C")
                     {
-                        Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.Required;
+                        Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.Unknown_Over45_Maximum45_Maximum35;
 
                         this.lblDesignFlowTemperature.IsEnabled = true;
                         this.btnDesignFlowTemperature.IsEnabled = true;
@@ -1199,7 +1197,7 @@ namespace DralaVio.Pages
                     //  Preload Design Flow Temperature
                     if ((bBoilerCondensing == true) && (RdSAP_994.IsBoilerEfficiencySourceDatabase_Gas(strBoilerSelect)))
                     {
-                        Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.Required_and_Assumed;
+                        Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.Unknown_Over45_Maximum35;
 
                         this.lblDesignFlowTemperature.IsEnabled = true;
                         this.btnDesignFlowTemperature.IsEnabled = true;

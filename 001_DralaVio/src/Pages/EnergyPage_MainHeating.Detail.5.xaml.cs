@@ -4,8 +4,6 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Lifespan.Common;
-using Lifespan.Common.Layout;
 
 using DralaVio.Access;
 using DralaVio.Access.Entities;
@@ -14,7 +12,7 @@ using DralaVio.Controls;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
 
-using DralaVio.Common.UserInterface;
+using static DralaVio.Common.UserInterface;
 
 namespace DralaVio.Pages
 {
@@ -81,7 +79,7 @@ namespace DralaVio.Pages
 
 						// This reset is likewise overwritten only on the paths that enable the
 						// design flow temperature.
-						Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.Default;
+						Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.NotApplicable;
 
 						// The reference database version is stamped on every lookup. When it
 						// cannot be read, "UNKNOWN" and the current time are stored so that the
@@ -403,7 +401,7 @@ namespace DralaVio.Pages
 						{
 							if (RdSAP_994.IsMH_RangeCooker(m_strPrimaryHeatingType3) == false)
 							{
-								Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.PCDF;
+								Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.Unknown_Over45_Maximum35;
 								lblDesignFlowTemperature.IsEnabled = true;
 								btnDesignFlowTemperature.IsEnabled = true;
 								if (btnDesignFlowTemperature.Text == "Not Applicable") btnDesignFlowTemperature.Text = "(NOT RECORDED)";
@@ -413,7 +411,7 @@ namespace DralaVio.Pages
 							{
 								if (m_intHeatingGroup == 2)
 								{
-									Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.WarmAir;
+									Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.Unknown_Over45;
 									lblDesignFlowTemperature.IsEnabled = true;
 									btnDesignFlowTemperature.IsEnabled = true;
 									if (btnDesignFlowTemperature.Text == "Not Applicable") btnDesignFlowTemperature.Text = "(NOT RECORDED)";
@@ -432,7 +430,7 @@ namespace DralaVio.Pages
 						{
 							if (m_intHeatingGroup == 2)
 							{
-								Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.WarmAir;
+								Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.Unknown_Over45;
 								lblDesignFlowTemperature.IsEnabled = true;
 								btnDesignFlowTemperature.IsEnabled = true;
 								if (btnDesignFlowTemperature.Text == "Not Applicable") btnDesignFlowTemperature.Text = "(NOT RECORDED)";

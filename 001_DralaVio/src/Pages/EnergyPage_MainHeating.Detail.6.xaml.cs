@@ -3,11 +3,10 @@ using System;
 using Xamarin.Forms;
 
 using DralaVio.Common;
-using DralaVio.Common.UserInterface;
+using static DralaVio.Common.UserInterface;
 using DralaVio.Core.Modules;
 using DralaVio.Access.Entities;
 
-using static DralaVio.Common.UserInterface.Module_RdSAP_994;
 using static DralaVio.Core.Modules.RdSAP_994;
 
 namespace DralaVio.Pages
@@ -50,11 +49,11 @@ namespace DralaVio.Pages
             // system reads _strSeparateCirculator_2.
             if (bSystem1)
             {
-                strSeparateCirculator = _strSeparateCirculator;
+                strSeparateCirculator = Module_RdSAP_994._strSeparateCirculator;
             }
             else
             {
-                strSeparateCirculator = _strSeparateCirculator_2;
+                strSeparateCirculator = Module_RdSAP_994._strSeparateCirculator_2;
             }
 
             // For a boiler whose efficiency comes from a package lookup, pump age only applies
@@ -84,7 +83,7 @@ namespace DralaVio.Pages
 
             // Kept so other code can tell whether the pump age field is in use without reading the
             // control state.
-            bShowPumpAge = bState;
+            Module_RdSAP_994.bShowPumpAge = bState;
 
             if (bState)
             {
@@ -245,7 +244,7 @@ namespace DralaVio.Pages
                     (strModel != "(NOT RECORDED)") && (strModel != "Not Applicable") && 
                     (strVersion != "(NOT RECORDED)") && (strVersion != "Not Applicable"))
                 {
-                    objFGHRS = Find_PCDF_FGHRS(strPrimaryHeatingType, strManufacturer, strModel, strVersion);
+                    objFGHRS = Module_RdSAP_994.Find_PCDF_FGHRS(strPrimaryHeatingType, strManufacturer, strModel, strVersion);
 
                     if (objFGHRS != null)
                     {

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DralaVio.Core;
 using DralaVio.Common;
-using DralaVio.Common.UserInterface;
+using static DralaVio.Common.UserInterface;
 using DralaVio.Core.Modules;
 using DralaVio.Access.Entities;
 

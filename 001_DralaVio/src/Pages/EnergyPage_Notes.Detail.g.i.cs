@@ -8,7 +8,7 @@ namespace DralaVio.Pages {
     /// <summary>
     /// Energy_Detail_Notes
     /// </summary>
-    public class Energy_Detail_Notes : global::Xamarin.Forms.ContentPage {
+    public partial class Energy_Detail_Notes : global::Xamarin.Forms.ContentPage {
         
         private const string strClassName = "EnergyPage_Notes.Detail.xaml.cs";
         private bool bInitialized;
@@ -199,11 +199,6 @@ namespace DralaVio.Pages {
                 }
                 UserInterface.Speek(strText);
             }
-        }
-        
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-        private void InitializeComponent() {
-            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(global::DralaVio.Pages.Energy_Detail_Notes));
         }
     }
 }

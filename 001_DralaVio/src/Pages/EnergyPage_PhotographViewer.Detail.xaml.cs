@@ -6,7 +6,6 @@ using DralaVio.Core;
 using DralaVio.Core.Modules;
 using DralaVio.Common;
 using DralaVio.Access.Entities;
-using DralaVio.Access.Classes;
 
 namespace DralaVio.Pages
 {

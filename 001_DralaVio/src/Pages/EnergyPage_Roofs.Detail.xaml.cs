@@ -869,7 +869,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entRoofUValue_Focused(Object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoofUValue, ViewModels.PopupMenu.CalculatorType.UValue_DbkWm2K, false);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoofUValue, ViewModels.PopupMenu.CalculatorType.Energy_RoofUValue, false);
         }
 
         protected void btnRoofUValueEvidence_OnButtonClicked(Object sender, EventArgs e)

@@ -1663,68 +1663,68 @@ namespace DralaVio.Pages
 		/// </summary>
 		protected void entRoomsInRoofCeilingArea1_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofCeilingArea1, ViewModels.PopupMenu.CalculatorType.RoofSqrMetres, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofCeilingArea1, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofCeilingArea1, false);
 		}
 		protected void entRoomsInRoofCeilingArea2_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofCeilingArea2, ViewModels.PopupMenu.CalculatorType.RoofSqrMetresRoom2, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofCeilingArea2, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofCeilingArea2, false);
 		}
 		protected void entRoomsInRoofSlopeArea1_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofSlopeArea1, ViewModels.PopupMenu.CalculatorType.WallSlopeSqrMetres, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofSlopeArea1, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofSlopeArea1, false);
 		}
 		protected void entRoomsInRoofSlopeArea2_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofSlopeArea2, ViewModels.PopupMenu.CalculatorType.WallSlopeSqrMetresRoom2, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofSlopeArea2, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofSlopeArea2, false);
 		}
 		protected void entRoomsInRoofStudArea1_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofStudArea1, ViewModels.PopupMenu.CalculatorType.WallStudSqrMetres, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofStudArea1, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofStudArea1, false);
 		}
 		protected void entRoomsInRoofStudArea2_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofStudArea2, ViewModels.PopupMenu.CalculatorType.WallStudSqrMetresRoom2, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofStudArea2, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofStudArea2, false);
 		}
 		protected void entRoomsInRoofGableArea1_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofGableArea1, ViewModels.PopupMenu.CalculatorType.WallGableSqrMetres, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofGableArea1, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofGableArea1, false);
 		}
 		protected void entRoomsInRoofGableArea2_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofGableArea2, ViewModels.PopupMenu.CalculatorType.WallGableSqrMetresRoom2, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofGableArea2, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofGableArea2, false);
 		}
 
 		protected void entRoomsInRoofCeilingUValue1_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofCeilingUValue1, ViewModels.PopupMenu.CalculatorType.RoofUValue, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofCeilingUValue1, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofCeilingUValue1, false);
 		}
 		protected void entRoomsInRoofCeilingUValue2_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofCeilingUValue2, ViewModels.PopupMenu.CalculatorType.RoofUValueRoom2, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofCeilingUValue2, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofCeilingUValue2, false);
 		}
 		protected void entRoomsInRoofSlopeUValue1_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofSlopeUValue1, ViewModels.PopupMenu.CalculatorType.WallSlopeUValue, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofSlopeUValue1, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofSlopeUValue1, false);
 		}
 		protected void entRoomsInRoofSlopeUValue2_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofSlopeUValue2, ViewModels.PopupMenu.CalculatorType.WallSlopeUValueRoom2, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofSlopeUValue2, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofSlopeUValue2, false);
 		}
 		protected void entRoomsInRoofStudUValue1_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofStudUValue1, ViewModels.PopupMenu.CalculatorType.WallStudUValue, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofStudUValue1, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofStudUValue1, false);
 		}
 		protected void entRoomsInRoofStudUValue2_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofStudUValue2, ViewModels.PopupMenu.CalculatorType.WallStudUValueRoom2, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofStudUValue2, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofStudUValue2, false);
 		}
 		protected void entRoomsInRoofGableUValue1_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofGableUValue1, ViewModels.PopupMenu.CalculatorType.WallGableUValue, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofGableUValue1, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofGableUValue1, false);
 		}
 		protected void entRoomsInRoofGableUValue2_Focused(object sender, EventArgs e)
 		{
-			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofGableUValue2, ViewModels.PopupMenu.CalculatorType.WallGableUValueRoom2, false);
+			UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entRoomsInRoofGableUValue2, ViewModels.PopupMenu.CalculatorType.Energy_RoomsInRoofGableUValue2, false);
 		}
 
 		// CallBacks

@@ -5,7 +5,7 @@ using Xamarin.Forms.Xaml;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
 using DralaVio.Access.Entities;
-using DralaVio.ViewModels.PopupMenu;
+using DralaVio.ViewModels;
 
 namespace DralaVio.Pages
 {
@@ -818,7 +818,7 @@ namespace DralaVio.Pages
                 SetData();
 
                 // validate data
-                UserInterface.EnergyMasterPage.ValidateData((int)UserInterface.SubSectionIndex.eSpecialFeatures, false, true);
+                UserInterface.EnergyMasterPage.ValidateData(21, false, true);
             }
         }
 

@@ -922,33 +922,33 @@ namespace DralaVio.Pages
             btnWallConstructionMain.Text = strPartWallConstruction;
             // Construction is applied first, because it enables or clears every later field of the
             // wall. Later values loaded below override the "0" and off states it sets.
-            WallConstructionChanged(RdSAP_994.WallType.Main);
+            WallConstructionChanged(RdSAP_994.WallType.MainWall);
 
             btnWallInsulationMain.Text = strPartWallInsulation;
-            WallInsulationChanged(RdSAP_994.WallType.Main);
+            WallInsulationChanged(RdSAP_994.WallType.MainWall);
 
             swWallUValueKnownMain.IsToggled = blnPartWallUValueKnown;
-            WallUValueKnownChanged(RdSAP_994.WallType.Main);
+            WallUValueKnownChanged(RdSAP_994.WallType.MainWall);
 
             btnWallInsulationThicknessMain.Text = strPartWallInsulationThickness;
-            WallInsulationThicknessChanged(RdSAP_994.WallType.Main);
+            WallInsulationThicknessChanged(RdSAP_994.WallType.MainWall);
 
             // Evidence buttons have no Changed method, because nothing else depends on them.
             btnWallInsulationEvidenceMain.Text = strPartWallInsulationEvidence;
 
             entWallUValueMain.Text = dblPartWallUValue.ToString();
-            WallUValueChanged(RdSAP_994.WallType.Main);
+            WallUValueChanged(RdSAP_994.WallType.MainWall);
 
             btnWallUValueEvidenceMain.Text = strPartWallUValueEvidence;
 
             swWallThicknessKnownMain.IsToggled = blnPartWallThicknessKnown;
-            WallThicknessKnownChanged(RdSAP_994.WallType.Main);
+            WallThicknessKnownChanged(RdSAP_994.WallType.MainWall);
 
             entWallThicknessMain.Text = dblPartWallThickness.ToString();
-            WallThicknessChanged(RdSAP_994.WallType.Main);
+            WallThicknessChanged(RdSAP_994.WallType.MainWall);
 
             swWallDryLiningPresentMain.IsToggled = blnPartWallDryLiningPresent;
-            WallDryLiningPresentChanged(RdSAP_994.WallType.Main);
+            WallDryLiningPresentChanged(RdSAP_994.WallType.MainWall);
 
             // Party Wall
             btnPartyWallConstruction.Text = strPartPartyWallConstruction;
@@ -964,32 +964,32 @@ namespace DralaVio.Pages
 
             // Alternative Wall
             btnWallConstructionAlt.Text = strPartWallConstructionAlt;
-            WallConstructionChanged(RdSAP_994.WallType.Alternative);
+            WallConstructionChanged(RdSAP_994.WallType.AlternativeWall);
 
             btnWallInsulationAlt.Text = strPartWallInsulationAlt;
-            WallInsulationChanged(RdSAP_994.WallType.Alternative);
+            WallInsulationChanged(RdSAP_994.WallType.AlternativeWall);
 
             swWallUValueKnownAlt.IsToggled = blnPartWallUValueKnownAlt;
-            WallUValueKnownChanged(RdSAP_994.WallType.Alternative);
+            WallUValueKnownChanged(RdSAP_994.WallType.AlternativeWall);
 
             btnWallInsulationThicknessAlt.Text = strPartWallInsulationThicknessAlt;
-            WallInsulationThicknessChanged(RdSAP_994.WallType.Alternative);
+            WallInsulationThicknessChanged(RdSAP_994.WallType.AlternativeWall);
 
             btnWallInsulationEvidenceAlt.Text = strPartWallInsulationEvidenceAlt;
 
             entWallUValueAlt.Text = dblPartWallUValueAlt.ToString();
-            WallUValueChanged(RdSAP_994.WallType.Alternative);
+            WallUValueChanged(RdSAP_994.WallType.AlternativeWall);
 
             btnWallUValueEvidenceAlt.Text = strPartWallUValueEvidenceAlt;
 
             swWallThicknessKnownAlt.IsToggled = blnPartWallThicknessKnownAlt;
-            WallThicknessKnownChanged(RdSAP_994.WallType.Alternative);
+            WallThicknessKnownChanged(RdSAP_994.WallType.AlternativeWall);
 
             entWallThicknessAlt.Text = dblPartWallThicknessAlt.ToString();
-            WallThicknessChanged(RdSAP_994.WallType.Alternative);
+            WallThicknessChanged(RdSAP_994.WallType.AlternativeWall);
 
             swWallDryLiningPresentAlt.IsToggled = blnPartWallDryLiningPresentAlt;
-            WallDryLiningPresentChanged(RdSAP_994.WallType.Alternative);
+            WallDryLiningPresentChanged(RdSAP_994.WallType.AlternativeWall);
 
             // The sheltered switch is set after the construction, because WallConstructionChanged
             // may have forced it off for a wall that does not qualify.
@@ -1344,7 +1344,7 @@ namespace DralaVio.Pages
                 // The main wall has no sheltered switch or area entry. Those four slots are nulled
                 // so that a stale reference to the alternative wall's controls cannot survive from
                 // an earlier call.
-                case RdSAP_994.WallType.Main:
+                case RdSAP_994.WallType.MainWall:
                     _lblWallConstruction = lblWallConstructionMain;
                     _btnWallConstruction = btnWallConstructionMain;
                     _lblWallInsulation = lblWallInsulationMain;
@@ -1374,7 +1374,7 @@ namespace DralaVio.Pages
                 // Party walls have only construction, U-value known, U-value and U-value evidence.
                 // Every other slot is null, so any handler that reaches these slots must return
                 // early for WallType.Party first.
-                case RdSAP_994.WallType.Party:
+                case RdSAP_994.WallType.PartyWall:
                     _lblWallConstruction = lblPartyWallConstruction;
                     _btnWallConstruction = btnPartyWallConstruction;
                     _lblWallInsulation = null;
@@ -1455,7 +1455,7 @@ namespace DralaVio.Pages
         // ------------------------------------------------------------------------
         protected void CalculateWallThickness(RdSAP_994.WallType intWallType)
         {
-            if (intWallType == RdSAP_994.WallType.Party) return;
+            if (intWallType == RdSAP_994.WallType.PartyWall) return;
 
             SetWall(intWallType);
             if (General.EqualsString(strWallConstruction, new string[] { "Not Applicable", "(NOT RECORDED)" })) return;
@@ -1471,7 +1471,7 @@ namespace DralaVio.Pages
         // -----------------------------------------------------------------------
         protected void CalculateWallUValue(RdSAP_994.WallType intWallType)
         {
-            if (intWallType == RdSAP_994.WallType.Party) return;
+            if (intWallType == RdSAP_994.WallType.PartyWall) return;
 
             SetWall(intWallType);
             if (General.EqualsString(strWallConstruction, new string[] { "Not Applicable", "(NOT RECORDED)" })) return;
@@ -1484,7 +1484,7 @@ namespace DralaVio.Pages
         {
             // SetWall leaves the insulation, thickness and dry-lining slots null for party walls,
             // so the body below would dereference null if this guard were removed.
-            if (intWallType == RdSAP_994.WallType.Party) return;
+            if (intWallType == RdSAP_994.WallType.PartyWall) return;
 
             SetWall(intWallType);
 
@@ -1513,13 +1513,13 @@ namespace DralaVio.Pages
                 UserInterface.DisableButton(ref _btnWallInsulationThickness);
                 // Only the main wall has the "Unknown" and "Observed" shortcut buttons, so they
                 // are reached by field name rather than through SetWall.
-                if (intWallType == RdSAP_994.WallType.Main)
+                if (intWallType == RdSAP_994.WallType.MainWall)
                 {
                     btnWallInsulationThicknessMainDefault.IsEnabled = false;
                 }
                 _lblWallInsulationEvidence.IsEnabled = false;
                 UserInterface.DisableButton(ref _btnWallInsulationEvidence);
-                if (intWallType == RdSAP_994.WallType.Main)
+                if (intWallType == RdSAP_994.WallType.MainWall)
                 {
                     btnWallInsulationEvidenceMainDefault.IsEnabled = false;
                 }
@@ -1539,7 +1539,7 @@ namespace DralaVio.Pages
                 _swWallDryLiningPresent.IsToggled = false;
                 // The sheltered switch, its notice and the area entry exist only on the
                 // alternative wall, and they are cleared with it.
-                if (intWallType == RdSAP_994.WallType.Alternative)
+                if (intWallType == RdSAP_994.WallType.AlternativeWall)
                 {
                     lblNotice.IsEnabled = false;
                     lblWallShelteredAlt.IsEnabled = false;
@@ -1556,13 +1556,13 @@ namespace DralaVio.Pages
                 _swWallUValueKnown.IsEnabled = true;
                 _lblWallInsulationThickness.IsEnabled = true;
                 UserInterface.EnableButton(ref _btnWallInsulationThickness);
-                if (intWallType == RdSAP_994.WallType.Main)
+                if (intWallType == RdSAP_994.WallType.MainWall)
                 {
                     btnWallInsulationThicknessMainDefault.IsEnabled = true;
                 }
                 _lblWallInsulationEvidence.IsEnabled = true;
                 UserInterface.EnableButton(ref _btnWallInsulationEvidence);
-                if (intWallType == RdSAP_994.WallType.Main)
+                if (intWallType == RdSAP_994.WallType.MainWall)
                 {
                     btnWallInsulationEvidenceMainDefault.IsEnabled = true;
                 }
@@ -1576,7 +1576,7 @@ namespace DralaVio.Pages
                 _entWallThickness.IsEnabled = true;
                 _lblWallDryLiningPresent.IsEnabled = true;
                 _swWallDryLiningPresent.IsEnabled = true;
-                if (intWallType == RdSAP_994.WallType.Alternative)
+                if (intWallType == RdSAP_994.WallType.AlternativeWall)
                 {
                     // The sheltered switch is offered only for a flat or maisonette whose block
                     // has an unheated corridor. This matches the wording of the on-screen notice.
@@ -1619,7 +1619,7 @@ namespace DralaVio.Pages
         // ---------------------
         protected void WallInsulationChanged(RdSAP_994.WallType intWallType)
         {
-            if (intWallType == RdSAP_994.WallType.Party) return;
+            if (intWallType == RdSAP_994.WallType.PartyWall) return;
 
             SetWall(intWallType);
 
@@ -1654,7 +1654,7 @@ namespace DralaVio.Pages
                     _lblWallInsulationThickness.IsEnabled = false;
                     UserInterface.DisableButton(ref _btnWallInsulationThickness);
                     UserInterface.LabelEx_RemoveError(ref _lblWallInsulationThickness);
-                    if (intWallType == RdSAP_994.WallType.Main)
+                    if (intWallType == RdSAP_994.WallType.MainWall)
                     {
                         btnWallInsulationThicknessMainDefault.IsEnabled = false;
                     }
@@ -1666,7 +1666,7 @@ namespace DralaVio.Pages
                 {
                     _lblWallInsulationEvidence.IsEnabled = true;
                     UserInterface.EnableButton(ref _btnWallInsulationEvidence);
-                    if (intWallType == RdSAP_994.WallType.Main)
+                    if (intWallType == RdSAP_994.WallType.MainWall)
                     {
                         btnWallInsulationEvidenceMainDefault.IsEnabled = true;
                     }
@@ -1676,7 +1676,7 @@ namespace DralaVio.Pages
                     _lblWallInsulationEvidence.IsEnabled = false;
                     UserInterface.DisableButton(ref _btnWallInsulationEvidence);
                     UserInterface.LabelEx_RemoveError(ref _lblWallInsulationEvidence);
-                    if (intWallType == RdSAP_994.WallType.Main)
+                    if (intWallType == RdSAP_994.WallType.MainWall)
                     {
                         btnWallInsulationEvidenceMainDefault.IsEnabled = false;
                     }
@@ -1710,7 +1710,7 @@ namespace DralaVio.Pages
         // ----------------------
         protected void WallUValueKnownChanged(RdSAP_994.WallType intWallType)
         {
-            if (intWallType == RdSAP_994.WallType.Party) return;
+            if (intWallType == RdSAP_994.WallType.PartyWall) return;
 
             SetWall(intWallType);
 
@@ -1738,7 +1738,7 @@ namespace DralaVio.Pages
                     {
                         _lblWallInsulationThickness.IsEnabled = true;
                         UserInterface.EnableButton(ref _btnWallInsulationThickness);
-                        if (intWallType == RdSAP_994.WallType.Main)
+                        if (intWallType == RdSAP_994.WallType.MainWall)
                         {
                             btnWallInsulationThicknessMainDefault.IsEnabled = true;
                         }
@@ -1747,7 +1747,7 @@ namespace DralaVio.Pages
                     {
                         _lblWallInsulationThickness.IsEnabled = false;
                         UserInterface.DisableButton(ref _btnWallInsulationThickness);
-                        if (intWallType == RdSAP_994.WallType.Main)
+                        if (intWallType == RdSAP_994.WallType.MainWall)
                         {
                             btnWallInsulationThicknessMainDefault.IsEnabled = false;
                         }
@@ -1766,7 +1766,7 @@ namespace DralaVio.Pages
                 {
                     _lblWallInsulationThickness.IsEnabled = false;
                     UserInterface.DisableButton(ref _btnWallInsulationThickness);
-                    if (intWallType == RdSAP_994.WallType.Main)
+                    if (intWallType == RdSAP_994.WallType.MainWall)
                     {
                         btnWallInsulationThicknessMainDefault.IsEnabled = false;
                     }
@@ -1829,7 +1829,7 @@ namespace DralaVio.Pages
         // ------------------------------
         protected void WallInsulationThicknessChanged(RdSAP_994.WallType intWallType)
         {
-            if (intWallType == RdSAP_994.WallType.Party) return;
+            if (intWallType == RdSAP_994.WallType.PartyWall) return;
 
             SetWall(intWallType);
 
@@ -1847,7 +1847,7 @@ namespace DralaVio.Pages
         // -------------------------
         protected void WallThicknessKnownChanged(RdSAP_994.WallType intWallType)
         {
-            if (intWallType == RdSAP_994.WallType.Party) return;
+            if (intWallType == RdSAP_994.WallType.PartyWall) return;
 
             SetWall(intWallType);
 
@@ -1883,7 +1883,7 @@ namespace DralaVio.Pages
                 return;
             }
 
-            if (intWallType == RdSAP_994.WallType.Party)
+            if (intWallType == RdSAP_994.WallType.PartyWall)
             {
                 return;
             }
@@ -1923,7 +1923,7 @@ namespace DralaVio.Pages
         // ---------------------------
         protected void WallDryLiningPresentChanged(RdSAP_994.WallType intWallType)
         {
-            if (intWallType == RdSAP_994.WallType.Party) return;
+            if (intWallType == RdSAP_994.WallType.PartyWall) return;
 
             SetWall(intWallType);
 
@@ -1944,7 +1944,7 @@ namespace DralaVio.Pages
         {
             // The sheltered logic only concerns the alternative wall, so its controls are selected
             // regardless of which wall the caller was handling.
-            SetWall(RdSAP_994.WallType.Alternative);
+            SetWall(RdSAP_994.WallType.AlternativeWall);
 
             if (strWallConstruction == "Not Applicable")
             {
@@ -1978,7 +1978,7 @@ namespace DralaVio.Pages
         {
             if (UserInterface.EnergyMasterPage.IsCalculatorActive() == true) return;
 
-            SetWall(RdSAP_994.WallType.Alternative);
+            SetWall(RdSAP_994.WallType.AlternativeWall);
 
             double dblValue = Convert.ToDouble(_entWallArea.Text);
         }
@@ -1991,7 +1991,7 @@ namespace DralaVio.Pages
             int intPartIndex;
             intPartIndex = UserInterface.EnergyMasterPage.intPartIndex_Walls;
 
-            SetWall(RdSAP_994.WallType.Party);
+            SetWall(RdSAP_994.WallType.PartyWall);
 
             // With SetWall(Party), strWallConstruction holds the party wall button text, not the
             // main wall's.
@@ -2093,7 +2093,7 @@ namespace DralaVio.Pages
         // ---------------------------
         protected void PartyWallUValueKnownChanged()
         {
-            RdSAP_994.WallType intWallType = RdSAP_994.WallType.Party;
+            RdSAP_994.WallType intWallType = RdSAP_994.WallType.PartyWall;
 
             SetWall(intWallType);
 
@@ -2132,7 +2132,7 @@ namespace DralaVio.Pages
         // ----------------------
         protected void PartyWallUValueChanged()
         {
-            RdSAP_994.WallType intWallType = RdSAP_994.WallType.Party;
+            RdSAP_994.WallType intWallType = RdSAP_994.WallType.PartyWall;
 
             if (UserInterface.EnergyMasterPage.IsCalculatorActive() == true) return;
 
@@ -2207,7 +2207,7 @@ namespace DralaVio.Pages
             if (bInitialized == true)
             {
                 SetData();
-                WallUValueKnownChanged(RdSAP_994.WallType.Main);
+                WallUValueKnownChanged(RdSAP_994.WallType.MainWall);
                 // Any open calculator is closed, because the entry it edits may just have been
                 // disabled.
                 UserInterface.EnergyMasterPage.HidePopup_Calculator();
@@ -2218,7 +2218,7 @@ namespace DralaVio.Pages
         // -------------------
         protected void entWallUValueMain_Focused(object sender, System.EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallUValueMain, ViewModels.PopupMenu.CalculatorType.WallUValue);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallUValueMain, ViewModels.PopupMenu.CalculatorType.Energy_WallUValueMain);
         }
 
         // Button - Insulation Thickness
@@ -2266,7 +2266,7 @@ namespace DralaVio.Pages
             if (bInitialized == true)
             {
                 SetData();
-                WallThicknessKnownChanged(RdSAP_994.WallType.Main);
+                WallThicknessKnownChanged(RdSAP_994.WallType.MainWall);
                 UserInterface.EnergyMasterPage.HidePopup_Calculator();
                 ValidateData();
             }
@@ -2276,7 +2276,7 @@ namespace DralaVio.Pages
         // ----------------------
         protected void entWallThicknessMain_Focused(object sender, System.EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallThicknessMain, ViewModels.PopupMenu.CalculatorType.WallThickness);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallThicknessMain, ViewModels.PopupMenu.CalculatorType.Energy_WallThicknessMain);
         }
 
         // Switch - Dry Line Present
@@ -2286,7 +2286,7 @@ namespace DralaVio.Pages
             if (bInitialized == true)
             {
                 SetData();
-                WallDryLiningPresentChanged(RdSAP_994.WallType.Main);
+                WallDryLiningPresentChanged(RdSAP_994.WallType.MainWall);
                 UserInterface.EnergyMasterPage.HidePopup_Calculator();
             }
         }
@@ -2323,7 +2323,7 @@ namespace DralaVio.Pages
         // --------------------------
         protected void entPartyWallUValue_Focused(object sender, System.EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entPartyWallUValue, ViewModels.PopupMenu.CalculatorType.PartyWallUValue);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entPartyWallUValue, ViewModels.PopupMenu.CalculatorType.Energy_PartyWallUValue);
         }
 
         // Button - Party Wall U-Value Evidence
@@ -2360,7 +2360,7 @@ namespace DralaVio.Pages
             if (bInitialized == true)
             {
                 SetData();
-                WallUValueKnownChanged(RdSAP_994.WallType.Alternative);
+                WallUValueKnownChanged(RdSAP_994.WallType.AlternativeWall);
                 UserInterface.EnergyMasterPage.HidePopup_Calculator();
             }
         }
@@ -2369,7 +2369,7 @@ namespace DralaVio.Pages
         // -----------------------
         protected void entWallUValueAlt_Focused(object sender, System.EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallUValueAlt, ViewModels.PopupMenu.CalculatorType.WallUValueAlt);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallUValueAlt, ViewModels.PopupMenu.CalculatorType.Energy_WallUValueAlt);
         }
 
         // Button - Insulation Thickness Alt
@@ -2403,7 +2403,7 @@ namespace DralaVio.Pages
             if (bInitialized == true)
             {
                 SetData();
-                WallThicknessKnownChanged(RdSAP_994.WallType.Alternative);
+                WallThicknessKnownChanged(RdSAP_994.WallType.AlternativeWall);
                 UserInterface.EnergyMasterPage.HidePopup_Calculator();
                 ValidateData();
             }
@@ -2413,7 +2413,7 @@ namespace DralaVio.Pages
         // ----------------------------------
         protected void entWallThicknessAlt_Focused(object sender, System.EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallThicknessAlt, ViewModels.PopupMenu.CalculatorType.WallThicknessAlt);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallThicknessAlt, ViewModels.PopupMenu.CalculatorType.Energy_WallThicknessAlt);
         }
 
         // Switch - Dry Line Present Alt
@@ -2423,7 +2423,7 @@ namespace DralaVio.Pages
             if (bInitialized == true)
             {
                 SetData();
-                WallDryLiningPresentChanged(RdSAP_994.WallType.Alternative);
+                WallDryLiningPresentChanged(RdSAP_994.WallType.AlternativeWall);
                 UserInterface.EnergyMasterPage.HidePopup_Calculator();
             }
         }
@@ -2445,7 +2445,7 @@ namespace DralaVio.Pages
         // -----------------------------
         protected void entWallAreaAlt_Focused(object sender, System.EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallAreaAlt, ViewModels.PopupMenu.CalculatorType.WallAreaAlt);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWallAreaAlt, ViewModels.PopupMenu.CalculatorType.Energy_WallAreaAlt);
         }
 
         // ----------------
@@ -2457,7 +2457,7 @@ namespace DralaVio.Pages
         public void Callback_WallConstructionMain()
         {
             SetData();
-            WallConstructionChanged(RdSAP_994.WallType.Main);
+            WallConstructionChanged(RdSAP_994.WallType.MainWall);
             SetData();
             if (btnWallConstructionMain.Text != "(NOT RECORDED)")
             {
@@ -2469,7 +2469,7 @@ namespace DralaVio.Pages
         public void Callback_WallInsulationMain()
         {
             SetData();
-            WallInsulationChanged(RdSAP_994.WallType.Main);
+            WallInsulationChanged(RdSAP_994.WallType.MainWall);
             SetData();
             if (btnWallInsulationMain.Text != "(NOT RECORDED)")
             {
@@ -2479,7 +2479,7 @@ namespace DralaVio.Pages
         public void Callback_WallInsulationThicknessMain()
         {
             SetData();
-            WallInsulationThicknessChanged(RdSAP_994.WallType.Main);
+            WallInsulationThicknessChanged(RdSAP_994.WallType.MainWall);
             if (btnWallInsulationThicknessMain.Text != "(NOT RECORDED)")
             {
                 RemoveError(ref lblWallInsulationThicknessMain);
@@ -2499,7 +2499,7 @@ namespace DralaVio.Pages
         /// </summary>
         public void Callback_entWallUValueMain()
         {
-            WallUValueChanged(RdSAP_994.WallType.Main);
+            WallUValueChanged(RdSAP_994.WallType.MainWall);
             SetData();
             RemoveError(ref lblWallUValueMain);
         }
@@ -2513,7 +2513,7 @@ namespace DralaVio.Pages
         }
         public void Callback_entWallThicknessMain()
         {
-            WallThicknessChanged(RdSAP_994.WallType.Main);
+            WallThicknessChanged(RdSAP_994.WallType.MainWall);
             SetData();
             RemoveError(ref lblWallThicknessMain);
         }
@@ -2553,7 +2553,7 @@ namespace DralaVio.Pages
         public void Callback_WallConstructionAlt()
         {
             SetData();
-            WallConstructionChanged(RdSAP_994.WallType.Alternative);
+            WallConstructionChanged(RdSAP_994.WallType.AlternativeWall);
             SetData();
             if (btnWallConstructionAlt.Text != "(NOT RECORDED)")
             {
@@ -2563,7 +2563,7 @@ namespace DralaVio.Pages
         public void Callback_WallInsulationAlt()
         {
             SetData();
-            WallInsulationChanged(RdSAP_994.WallType.Alternative);
+            WallInsulationChanged(RdSAP_994.WallType.AlternativeWall);
             SetData();
             if (btnWallInsulationAlt.Text != "(NOT RECORDED)")
             {
@@ -2573,7 +2573,7 @@ namespace DralaVio.Pages
         public void Callback_WallInsulationThicknessAlt()
         {
             SetData();
-            WallInsulationThicknessChanged(RdSAP_994.WallType.Alternative);
+            WallInsulationThicknessChanged(RdSAP_994.WallType.AlternativeWall);
             if (btnWallInsulationThicknessAlt.Text != "(NOT RECORDED)")
             {
                 RemoveError(ref lblWallInsulationThicknessAlt);
@@ -2589,7 +2589,7 @@ namespace DralaVio.Pages
         }
         public void Callback_entWallUValueAlt()
         {
-            WallUValueChanged(RdSAP_994.WallType.Alternative);
+            WallUValueChanged(RdSAP_994.WallType.AlternativeWall);
             SetData();
             RemoveError(ref lblWallUValueAlt);
             HighlightInputs(false, true);
@@ -2604,7 +2604,7 @@ namespace DralaVio.Pages
         }
         public void Callback_entWallThicknessAlt()
         {
-            WallThicknessChanged(RdSAP_994.WallType.Alternative);
+            WallThicknessChanged(RdSAP_994.WallType.AlternativeWall);
             SetData();
             RemoveError(ref lblWallThicknessAlt);
         }

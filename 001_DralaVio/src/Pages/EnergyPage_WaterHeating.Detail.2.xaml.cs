@@ -1,9 +1,8 @@
 using System;
 using DralaVio.ViewModels;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 using DralaVio.Common;
-using FormsMaster = DralaVio.Common.UserInterface.MasterPage;
-using PageMaster = DralaVio.Common.UserInterface.EnergyMasterPage;
+using static DralaVio.Common.UserInterface;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -18,7 +17,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void EnableControls(bool bEnabled)
         {
-            FormsMaster.EnableControls(bEnabled);
+            MasterPage.EnableControls(bEnabled);
         }
 
         /// <summary>
@@ -219,7 +218,7 @@ namespace DralaVio.Pages
                 SetData();
 
                 // The same arguments are used for every validation on this page.
-                PageMaster.ValidateData(19, false, true);
+                EnergyMasterPage.ValidateData(19, false, true);
             }
         }
 
@@ -481,7 +480,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void btnWaterHeatingType_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_WaterHeatingType, ref btnWaterHeatingType, "Water Heating Type", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_WaterHeatingType, ref btnWaterHeatingType, "Water Heating Type", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         protected void swElectricImmersionSeparateCylinder_Toggled(object sender, ToggledEventArgs e)
@@ -532,12 +531,12 @@ namespace DralaVio.Pages
         
         protected void btnWaterHeatingFuel_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_WaterHeatingFuel, ref btnWaterHeatingFuel, "Water Heating Fuel", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_WaterHeatingFuel, ref btnWaterHeatingFuel, "Water Heating Fuel", PopupWidth.Normal, false, PopupAnimationType.None);
         }
         
         protected void btnCylinderSize_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_CylinderSize, ref btnCylinderSize, "Cylinder Volume", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_CylinderSize, ref btnCylinderSize, "Cylinder Volume", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         /// <summary>
@@ -546,17 +545,17 @@ namespace DralaVio.Pages
         /// </summary>
         protected void entOtherCylinderSize_Focused(Object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Calculator(ref entOtherCylinderSize, DralaVio.ViewModels.PopupMenu.CalculatorType.Volume, false);
+            EnergyMasterPage.ShowPopup_Calculator(ref entOtherCylinderSize, DralaVio.ViewModels.PopupMenu.CalculatorType.Energy_OtherCylinderSize, false);
         }
 
         protected void btnCylinderInsulationType_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_CylinderInsulationType, ref btnCylinderInsulationType, "Cylinder Insulation Type", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_CylinderInsulationType, ref btnCylinderInsulationType, "Cylinder Insulation Type", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         protected void btnCylinderInsulationThickness_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_CylinderInsulationThickness, ref btnCylinderInsulationThickness, "Cylinder Insulation Thickness", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_CylinderInsulationThickness, ref btnCylinderInsulationThickness, "Cylinder Insulation Thickness", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         protected void swCylinderStatPresent_Toggled(object sender, ToggledEventArgs e)
@@ -566,37 +565,37 @@ namespace DralaVio.Pages
 
         protected void btnDHWOnlySource_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_DHWOnlySource, ref btnDHWOnlySource, "Heat Source", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_DHWOnlySource, ref btnDHWOnlySource, "Heat Source", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         protected void btnDHWOnlyFuel_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_DHWOnlyFuel, ref btnDHWOnlyFuel, "Heating Fuel", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_DHWOnlyFuel, ref btnDHWOnlyFuel, "Heating Fuel", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         protected void btnDHWOnlyCharging_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_DHWOnlyCharging, ref btnDHWOnlyCharging, "Charging Method", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_DHWOnlyCharging, ref btnDHWOnlyCharging, "Charging Method", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         protected void btnDHWOnlyMainsDistributionType_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_DHWOnlyMainsDistributionType, ref btnDHWOnlyMainsDistributionType, "Heat Distribution System", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_DHWOnlyMainsDistributionType, ref btnDHWOnlyMainsDistributionType, "Heat Distribution System", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         protected void btnDHWOnlyCommunityHeatNetworkName_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_DHWOnlyCommunityHeatNetworkName, ref btnDHWOnlyCommunityHeatNetworkName, "Network Name", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_DHWOnlyCommunityHeatNetworkName, ref btnDHWOnlyCommunityHeatNetworkName, "Network Name", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         protected void btnDHWOnlyCommunityHeatNetworkCharging_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_DHWOnlyCommunityHeatNetworkCharging, ref btnDHWOnlyCommunityHeatNetworkCharging, "Charging Method", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_DHWOnlyCommunityHeatNetworkCharging, ref btnDHWOnlyCommunityHeatNetworkCharging, "Charging Method", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         protected void btnWWHRSRooms_OnButtonClicked(object sender, EventArgs e)
         {
-            PageMaster.ShowPopup_Menu(PopupType.Energy_WWHRSRooms, ref btnWWHRSRooms, "Number of Rooms with Bath and/or Shower", PopupWidth.Normal, false, PopupAnimationType.None);
+            EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_WWHRSRooms, ref btnWWHRSRooms, "Number of Rooms with Bath and/or Shower", PopupWidth.Normal, false, PopupAnimationType.None);
         }
 
         /// <summary>

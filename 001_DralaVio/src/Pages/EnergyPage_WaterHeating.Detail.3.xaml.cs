@@ -1,7 +1,7 @@
 using DralaVio.Access.Entities;
-using DralaVio.Common.UserInterface;
+using static DralaVio.Common.UserInterface;
 using DralaVio.Core.Modules;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -131,7 +131,7 @@ namespace DralaVio.Pages
             EntitySAP_WaterHeatingSystems objSAPWaterHeatingSystems = null;
             EntityPCDF_MH_CommunityHeat objPCDFCommunityHeat = null;
             EntityPCDF_FuelPrices objPCDFFuelPrice = null;
-            RdSAP_994.EnableWWHRS enableWWHRS = RdSAP_994.EnableWWHRS.Enabled_HeatPump1_And_HeatPump2;
+            RdSAP_994.EnableWWHRS enableWWHRS = RdSAP_994.EnableWWHRS.Enable;
 
             string waterHeatingFuel = string.Empty;
 
@@ -533,15 +533,15 @@ namespace DralaVio.Pages
             // that heat pump's boiler comes from the database and water is heated from it.
             if (RdSAP_994.IsBoilerEfficiencySourceDatabase_HeatPump(secondaryBoilerType1) && currentWaterHeatingType == @"From heat pump (second)")
             {
-                enableWWHRS = RdSAP_994.EnableWWHRS.Enabled_HeatPump1_And_HeatPump2;
+                enableWWHRS = RdSAP_994.EnableWWHRS.Enable;
             }
             else
             {
-                enableWWHRS = RdSAP_994.EnableWWHRS.Enabled_HeatPump1;
+                enableWWHRS = RdSAP_994.EnableWWHRS.Enable;
             }
 
             // Flue gas heat recovery buttons are always disabled from this page.
-            EnergyMasterPage.PartButtons_Show(RdSAP_994.EnableFGHRS.Disabled, enableWWHRS);
+            EnergyMasterPage.PartButtons_Show(RdSAP_994.EnableFGHRS.Disable, enableWWHRS);
 
             // Flue gas heat recovery does not apply to an electric heat pump, so any recorded unit
             // 1 or 2 is cleared to its empty values.

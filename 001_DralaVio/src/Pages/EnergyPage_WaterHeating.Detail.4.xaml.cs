@@ -5,7 +5,7 @@ using Xamarin.Forms.Xaml;
 
 using DralaVio.Core.Modules;
 using DralaVio.Access.Entities;
-using DralaVio.Common.UserInterface;
+using static DralaVio.Common.UserInterface;
 
 
 namespace DralaVio.Pages

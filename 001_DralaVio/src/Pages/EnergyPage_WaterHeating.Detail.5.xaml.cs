@@ -6,7 +6,6 @@ using Plugin.Permissions;
 using DralaVio.Core;
 using DralaVio.ViewModels;
 using DralaVio.Common;
-using DralaVio.Common.Classes;
 using DralaVio.Access.Entities;
 using DralaVio.Core.Modules;
 

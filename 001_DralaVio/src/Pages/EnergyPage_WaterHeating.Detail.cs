@@ -3,8 +3,6 @@ using Xamarin.Forms;
 
 using DralaVio.Common;
 using DralaVio.Core;
-using DralaVio.Core.Classes;
-using DralaVio.Core.Controllers;
 
 namespace DralaVio.Pages
 {

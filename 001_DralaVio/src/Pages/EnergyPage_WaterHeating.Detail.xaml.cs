@@ -1,5 +1,4 @@
 using DralaVio.Access.Entities;
-using DralaVio.Access.Lookups;
 using DralaVio.Common;
 using System;
 using Xamarin.Forms;

@@ -2,7 +2,7 @@ using System;
 using DralaVio.Access.Entities;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 using Xamarin.Forms;
 
 namespace DralaVio.Pages
@@ -1828,7 +1828,7 @@ namespace DralaVio.Pages
         protected void entDoubleGlazingUValueMain_Focused(object sender, EventArgs e)
         {
             UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entDoubleGlazingUValueMain,
-                CalculatorType.Window_DoubleGlazingUValueMain);
+                CalculatorType.Energy_DoubleGlazingUValueMain);
         }
 
         #endregion
@@ -1838,7 +1838,7 @@ namespace DralaVio.Pages
         protected void entDoubleGlazingGValueMain_Focused(object sender, EventArgs e)
         {
             UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entDoubleGlazingGValueMain,
-                CalculatorType.Window_DoubleGlazingGValueMain);
+                CalculatorType.Energy_DoubleGlazingGValueMain);
         }
 
         #endregion
@@ -2076,7 +2076,7 @@ namespace DralaVio.Pages
 
         protected void entWindowArea_Focused(object sender, EventArgs e)
         {
-            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWindowArea, CalculatorType.Window_Area);
+            UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entWindowArea, CalculatorType.Energy_WindowArea);
         }
 
         #endregion
@@ -2086,7 +2086,7 @@ namespace DralaVio.Pages
         protected void entDoubleGlazingUValue_Focused(object sender, EventArgs e)
         {
             UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entDoubleGlazingUValue,
-                CalculatorType.Window_DoubleGlazingUValue);
+                CalculatorType.Energy_DoubleGlazingUValue);
         }
 
         #endregion
@@ -2096,7 +2096,7 @@ namespace DralaVio.Pages
         protected void entDoubleGlazingGValue_Focused(object sender, EventArgs e)
         {
             UserInterface.EnergyMasterPage.ShowPopup_Calculator(ref entDoubleGlazingGValue,
-                CalculatorType.Window_DoubleGlazingGValue);
+                CalculatorType.Energy_DoubleGlazingGValue);
         }
 
         #endregion

@@ -1,9 +1,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DralaVio.Cacheable_Content;
 using DralaVio.Util;
 using DralaVio.Common;
-using DralaVio.Logic;
 using DralaVio.Core;
 
 namespace DralaVio.Pages

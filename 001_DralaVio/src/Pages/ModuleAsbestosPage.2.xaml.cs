@@ -404,7 +404,7 @@ namespace DralaVio.Pages
 
             btnSampleType = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, dblWidthEntryLongH);
 
-            btnSampleType.Clicked += btnSampleType_OnButtonClicked;
+            btnSampleType.Clicked += btnSampleType_Selection_Clicked;
 
             objGridAsbestos1.Children.Add(btnSampleType, 1, intRow);
 
@@ -427,7 +427,7 @@ namespace DralaVio.Pages
 
             btnSampleResults = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, dblWidthEntryLongH);
 
-            btnSampleResults.Clicked += btnSampleResults_OnButtonClicked;
+            btnSampleResults.Clicked += btnSampleType_Clicked;
 
             objGridAsbestos1.Children.Add(btnSampleResults, 1, intRow);
 
@@ -610,7 +610,7 @@ namespace DralaVio.Pages
             btnActionTaken = UserInterface.CreateButtonInline("Preset", true, 90);
             btnActionTaken.HorizontalOptions = LayoutOptions.EndAndExpand;
 
-            btnActionTaken.Clicked += btnActionTaken_OnButtonClicked;
+            btnActionTaken.Clicked += OnEntActionTakenClicked;
 
             objGridAsbestos1.Children.Add(btnActionTaken, 1, intRow);
 

@@ -423,7 +423,7 @@ namespace DralaVio.Pages
 
         protected void btnNav1_Clicked()
         {
-            NavButtonClicked(Asbestos.PartIndex.Part_1, ref btnNav1, ref objGridAsbestos1);
+            NavButtonClicked(Asbestos.PartIndex.Part1, ref btnNav1, ref objGridAsbestos1);
         }
 
         protected void btnNav1_OnButtonClicked(object sender, EventArgs e)
@@ -433,22 +433,22 @@ namespace DralaVio.Pages
 
         protected void btnNav2_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Asbestos.PartIndex.Part_2, ref btnNav2, ref objGridAsbestos2);
+            NavButtonClicked(Asbestos.PartIndex.Part2, ref btnNav2, ref objGridAsbestos2);
         }
 
         protected void btnNav3_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Asbestos.PartIndex.Part_3, ref btnNav3, ref objGridAsbestos3);
+            NavButtonClicked(Asbestos.PartIndex.Part3, ref btnNav3, ref objGridAsbestos3);
         }
 
         protected void btnNav4_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Asbestos.PartIndex.Part_4, ref btnNav4, ref objGridAsbestos4);
+            NavButtonClicked(Asbestos.PartIndex.Part4, ref btnNav4, ref objGridAsbestos4);
         }
 
         protected void btnNavPhoto_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Asbestos.PartIndex.PartPhoto, ref btnNavPhoto, ref objGridPhoto);
+            NavButtonClicked(Asbestos.PartIndex.Photo, ref btnNavPhoto, ref objGridPhoto);
         }
 
         protected void btnSampleID_OnButtonClicked(object sender, EventArgs e)

@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DralaVio.Core.Settings;
 using DralaVio.Core.Modules;
 using DralaVio.ViewModels;
 using DralaVio.Common;
-using DralaVio.Style;
 using DralaVio.Access.Entities;
 using Microsoft.AppCenter.Crashes;
 

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using Switch = Xamarin.Forms.Switch;
 using Xamarin.Forms;
 
 using Plugin.Connectivity;
@@ -9,7 +10,6 @@ using Plugin.Media.Abstractions;
 
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Access.Enumerations;
 
 using DralaVio.Common;
 using DralaVio.Core;

@@ -1,5 +1,5 @@
 using System;
-using DralaVio.Core.Modules.DecentHomes;
+using static DralaVio.Core.Modules.DecentHomes;
 using DralaVio.Common;
 using Xamarin.Forms;
 

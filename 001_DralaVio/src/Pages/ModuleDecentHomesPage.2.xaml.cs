@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using Switch = Xamarin.Forms.Switch;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
 using DralaVio.Access.Entities;

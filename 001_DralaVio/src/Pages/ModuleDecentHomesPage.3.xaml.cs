@@ -90,7 +90,7 @@ namespace DralaVio.Pages
 
 			// Only the DH module type labels the first part "HHSRS". Every other type labels it
 			// "PART A", in line with the B to D part labels.
-			if (intDecentHomesType == ModuleDecentHomesEnum.DH)
+			if (intDecentHomesType == ModuleDecentHomesEnum.HHSRS)
 			{
 				lblHHSRSCompliant.Text = "HHSRS " + General.BooleanToCompliant(objEntityHHSRS.Compliant);
 			}
@@ -336,9 +336,9 @@ namespace DralaVio.Pages
 				// The HHSRS entity is saved only for the DH and ALL types, and the DH entity only
 				// for FULL and ALL. A FULL survey therefore calculates HHSRS but does not save it
 				// here.
-				if (intDecentHomesType == ModuleDecentHomesEnum.DH || intDecentHomesType == ModuleDecentHomesEnum.ALL)
+				if (intDecentHomesType == ModuleDecentHomesEnum.HHSRS || intDecentHomesType == ModuleDecentHomesEnum.Both)
 					objModule.SaveDataHHSRS();
-				if (intDecentHomesType == ModuleDecentHomesEnum.FULL || intDecentHomesType == ModuleDecentHomesEnum.ALL)
+				if (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both)
 					objModule.SaveDataDH();
 				// Redraws from the module after saving, so the page reflects the calculated
 				// results.

@@ -149,8 +149,8 @@ namespace DralaVio.Pages
             lblCompliantOverrideReason.BackgroundColor = colorTransparent;
 
             // 0 - STARTING/CONDITION
-            if (intDecentHomesType == ModuleDecentHomesEnum.StartingConditionOnly ||
-                intDecentHomesType == ModuleDecentHomesEnum.StartingConditionAndDHClassification)
+            if (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes ||
+                intDecentHomesType == ModuleDecentHomesEnum.Both)
             {
                 // A dwelling type fails if it is empty or still holds the "(NOT RECORDED)"
                 // placeholder. Both checks are exact string comparisons, so case or spacing
@@ -160,7 +160,7 @@ namespace DralaVio.Pages
                     // Because no earlier section exists, this check decides the target page
                     // whenever it fails. It is the first to set the section.
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Starting;
+                        intStatusTab = PartIndex.Start;
                     // Failing labels take the page's status colours, not fixed colours, so the
                     // highlight matches the status styling used elsewhere on the page.
                     lblDwellingType.TextColor = objColorFgStatus;
@@ -169,8 +169,8 @@ namespace DralaVio.Pages
             }
 
             // 1 - HHSRS
-            if (intDecentHomesType == ModuleDecentHomesEnum.HHSRSOnly ||
-                intDecentHomesType == ModuleDecentHomesEnum.StartingConditionAndDHClassification)
+            if (intDecentHomesType == ModuleDecentHomesEnum.HHSRS ||
+                intDecentHomesType == ModuleDecentHomesEnum.Both)
             {
                 // The HHSRS block runs for HHSRSOnly and for the combined type, but not for
                 // StartingConditionOnly. Each of the 29 hazard ratings is checked separately, so
@@ -180,7 +180,7 @@ namespace DralaVio.Pages
                     // Later hazards never overwrite the section. This keeps navigation pointing at
                     // the earliest failing section.
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_1.TextColor = objColorFgStatus;
                     lblHazardA_1.BackgroundColor = objColorBgStatus;
                 }
@@ -188,7 +188,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskA_2))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_2.TextColor = objColorFgStatus;
                     lblHazardA_2.BackgroundColor = objColorBgStatus;
                 }
@@ -196,7 +196,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskA_3))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_3.TextColor = objColorFgStatus;
                     lblHazardA_3.BackgroundColor = objColorBgStatus;
                 }
@@ -204,7 +204,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskA_4))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_4.TextColor = objColorFgStatus;
                     lblHazardA_4.BackgroundColor = objColorBgStatus;
                 }
@@ -212,7 +212,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskA_5))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_5.TextColor = objColorFgStatus;
                     lblHazardA_5.BackgroundColor = objColorBgStatus;
                 }
@@ -220,7 +220,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskA_6))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_6.TextColor = objColorFgStatus;
                     lblHazardA_6.BackgroundColor = objColorBgStatus;
                 }
@@ -228,7 +228,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskA_7))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_7.TextColor = objColorFgStatus;
                     lblHazardA_7.BackgroundColor = objColorBgStatus;
                 }
@@ -236,7 +236,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskA_8))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_8.TextColor = objColorFgStatus;
                     lblHazardA_8.BackgroundColor = objColorBgStatus;
                 }
@@ -244,7 +244,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskA_9))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_9.TextColor = objColorFgStatus;
                     lblHazardA_9.BackgroundColor = objColorBgStatus;
                 }
@@ -252,7 +252,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskA_10))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardA_10.TextColor = objColorFgStatus;
                     lblHazardA_10.BackgroundColor = objColorBgStatus;
                 }
@@ -260,7 +260,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskB_11))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardB_11.TextColor = objColorFgStatus;
                     lblHazardB_11.BackgroundColor = objColorBgStatus;
                 }
@@ -268,7 +268,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskB_12))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardB_12.TextColor = objColorFgStatus;
                     lblHazardB_12.BackgroundColor = objColorBgStatus;
                 }
@@ -276,7 +276,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskB_13))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardB_13.TextColor = objColorFgStatus;
                     lblHazardB_13.BackgroundColor = objColorBgStatus;
                 }
@@ -284,7 +284,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskB_14))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardB_14.TextColor = objColorFgStatus;
                     lblHazardB_14.BackgroundColor = objColorBgStatus;
                 }
@@ -292,7 +292,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskC_15))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardC_15.TextColor = objColorFgStatus;
                     lblHazardC_15.BackgroundColor = objColorBgStatus;
                 }
@@ -300,7 +300,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskC_16))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardC_16.TextColor = objColorFgStatus;
                     lblHazardC_16.BackgroundColor = objColorBgStatus;
                 }
@@ -308,7 +308,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskC_17))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardC_17.TextColor = objColorFgStatus;
                     lblHazardC_17.BackgroundColor = objColorBgStatus;
                 }
@@ -316,7 +316,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskC_18))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardC_18.TextColor = objColorFgStatus;
                     lblHazardC_18.BackgroundColor = objColorBgStatus;
                 }
@@ -324,7 +324,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_19))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_19.TextColor = objColorFgStatus;
                     lblHazardD_19.BackgroundColor = objColorBgStatus;
                 }
@@ -332,7 +332,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_20))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_20.TextColor = objColorFgStatus;
                     lblHazardD_20.BackgroundColor = objColorBgStatus;
                 }
@@ -340,7 +340,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_21))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_21.TextColor = objColorFgStatus;
                     lblHazardD_21.BackgroundColor = objColorBgStatus;
                 }
@@ -348,7 +348,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_22))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_22.TextColor = objColorFgStatus;
                     lblHazardD_22.BackgroundColor = objColorBgStatus;
                 }
@@ -356,7 +356,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_23))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_23.TextColor = objColorFgStatus;
                     lblHazardD_23.BackgroundColor = objColorBgStatus;
                 }
@@ -364,7 +364,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_24))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_24.TextColor = objColorFgStatus;
                     lblHazardD_24.BackgroundColor = objColorBgStatus;
                 }
@@ -372,7 +372,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_25))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_25.TextColor = objColorFgStatus;
                     lblHazardD_25.BackgroundColor = objColorBgStatus;
                 }
@@ -380,7 +380,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_26))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_26.TextColor = objColorFgStatus;
                     lblHazardD_26.BackgroundColor = objColorBgStatus;
                 }
@@ -388,7 +388,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_27))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_27.TextColor = objColorFgStatus;
                     lblHazardD_27.BackgroundColor = objColorBgStatus;
                 }
@@ -396,7 +396,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_28))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_28.TextColor = objColorFgStatus;
                     lblHazardD_28.BackgroundColor = objColorBgStatus;
                 }
@@ -404,7 +404,7 @@ namespace DralaVio.Pages
                 if (DecentHomes.HHSRS_IsInvalid(objEntityHHSRS.RiskD_29))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.HHSRS;
+                        intStatusTab = PartIndex.PartA;
                     lblHazardD_29.TextColor = objColorFgStatus;
                     lblHazardD_29.BackgroundColor = objColorBgStatus;
                 }
@@ -449,15 +449,15 @@ namespace DralaVio.Pages
                         // general one.
                         blnInvalidHHSRSCommentsOnly = true;
                         if (intStatusTab == PartIndex.None)
-                            intStatusTab = PartIndex.HHSRS;
+                            intStatusTab = PartIndex.PartA;
                         lblHHSRSComments.TextColor = objColorFgStatus;
                         lblHHSRSComments.BackgroundColor = objColorBgStatus;
                     }
             }
 
             // 2 - DH CLASSIFICATION 2
-            if (intDecentHomesType == ModuleDecentHomesEnum.StartingConditionOnly ||
-                intDecentHomesType == ModuleDecentHomesEnum.StartingConditionAndDHClassification)
+            if (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes ||
+                intDecentHomesType == ModuleDecentHomesEnum.Both)
             {
                 // The DH2 block runs for StartingConditionOnly and for the combined type, but not
                 // for HHSRSOnly. Each element is judged from its age and poor-condition values
@@ -469,7 +469,7 @@ namespace DralaVio.Pages
                 {
                     // Class is reached only when no dwelling or HHSRS problem was found first.
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement1.TextColor = objColorFgStatus;
                     lblDH2KeyElement1.BackgroundColor = objColorBgStatus;
                 }
@@ -478,7 +478,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks2.SelectedIndex, btnDH2KeyWorks2.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement2.TextColor = objColorFgStatus;
                     lblDH2KeyElement2.BackgroundColor = objColorBgStatus;
                 }
@@ -487,7 +487,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks3.SelectedIndex, btnDH2KeyWorks3.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement3.TextColor = objColorFgStatus;
                     lblDH2KeyElement3.BackgroundColor = objColorBgStatus;
                 }
@@ -496,7 +496,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks4.SelectedIndex, btnDH2KeyWorks4.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement4.TextColor = objColorFgStatus;
                     lblDH2KeyElement4.BackgroundColor = objColorBgStatus;
                 }
@@ -505,7 +505,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks5.SelectedIndex, btnDH2KeyWorks5.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement5.TextColor = objColorFgStatus;
                     lblDH2KeyElement5.BackgroundColor = objColorBgStatus;
                 }
@@ -514,7 +514,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks6.SelectedIndex, btnDH2KeyWorks6.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement6.TextColor = objColorFgStatus;
                     lblDH2KeyElement6.BackgroundColor = objColorBgStatus;
                 }
@@ -523,7 +523,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks7.SelectedIndex, btnDH2KeyWorks7.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement7.TextColor = objColorFgStatus;
                     lblDH2KeyElement7.BackgroundColor = objColorBgStatus;
                 }
@@ -532,7 +532,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks8.SelectedIndex, btnDH2KeyWorks8.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement8.TextColor = objColorFgStatus;
                     lblDH2KeyElement8.BackgroundColor = objColorBgStatus;
                 }
@@ -541,7 +541,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks9.SelectedIndex, btnDH2KeyWorks9.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement9.TextColor = objColorFgStatus;
                     lblDH2KeyElement9.BackgroundColor = objColorBgStatus;
                 }
@@ -550,7 +550,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks10.SelectedIndex, btnDH2KeyWorks10.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement10.TextColor = objColorFgStatus;
                     lblDH2KeyElement10.BackgroundColor = objColorBgStatus;
                 }
@@ -559,7 +559,7 @@ namespace DralaVio.Pages
                     btnDH2KeyWorks11.SelectedIndex, btnDH2KeyWorks11.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2KeyElement11.TextColor = objColorFgStatus;
                     lblDH2KeyElement11.BackgroundColor = objColorBgStatus;
                 }
@@ -570,7 +570,7 @@ namespace DralaVio.Pages
                     btnDH2OtherWorks1.SelectedIndex, btnDH2OtherWorks1.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2OtherElement1.TextColor = objColorFgStatus;
                     lblDH2OtherElement1.BackgroundColor = objColorBgStatus;
                 }
@@ -579,7 +579,7 @@ namespace DralaVio.Pages
                     btnDH2OtherWorks2.SelectedIndex, btnDH2OtherWorks2.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2OtherElement2.TextColor = objColorFgStatus;
                     lblDH2OtherElement2.BackgroundColor = objColorBgStatus;
                 }
@@ -588,15 +588,15 @@ namespace DralaVio.Pages
                     btnDH2OtherWorks3.SelectedIndex, btnDH2OtherWorks3.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class;
+                        intStatusTab = PartIndex.PartB;
                     lblDH2OtherElement3.TextColor = objColorFgStatus;
                     lblDH2OtherElement3.BackgroundColor = objColorBgStatus;
                 }
             }
 
             // 3 - DH CLASSIFICATION 3
-            if (intDecentHomesType == ModuleDecentHomesEnum.StartingConditionOnly ||
-                intDecentHomesType == ModuleDecentHomesEnum.StartingConditionAndDHClassification)
+            if (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes ||
+                intDecentHomesType == ModuleDecentHomesEnum.Both)
             {
                 // Each DH3 element is judged from its stored answer plus the works selector's
                 // index and item count, in the same way as DH2.
@@ -605,7 +605,7 @@ namespace DralaVio.Pages
                 {
                     // Class3 wins only if no earlier section failed.
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class3;
+                        intStatusTab = PartIndex.PartC;
                     lblDH3Element1.TextColor = objColorFgStatus;
                     lblDH3Element1.BackgroundColor = objColorBgStatus;
                 }
@@ -614,7 +614,7 @@ namespace DralaVio.Pages
                                                                     btnDH3Works2.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class3;
+                        intStatusTab = PartIndex.PartC;
                     lblDH3Element2.TextColor = objColorFgStatus;
                     lblDH3Element2.BackgroundColor = objColorBgStatus;
                 }
@@ -623,7 +623,7 @@ namespace DralaVio.Pages
                                                                     btnDH3Works3.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class3;
+                        intStatusTab = PartIndex.PartC;
                     lblDH3Element3.TextColor = objColorFgStatus;
                     lblDH3Element3.BackgroundColor = objColorBgStatus;
                 }
@@ -632,7 +632,7 @@ namespace DralaVio.Pages
                                                                     btnDH3Works4.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class3;
+                        intStatusTab = PartIndex.PartC;
                     lblDH3Element4.TextColor = objColorFgStatus;
                     lblDH3Element4.BackgroundColor = objColorBgStatus;
                 }
@@ -641,7 +641,7 @@ namespace DralaVio.Pages
                                                                     btnDH3Works5.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class3;
+                        intStatusTab = PartIndex.PartC;
                     lblDH3Element5.TextColor = objColorFgStatus;
                     lblDH3Element5.BackgroundColor = objColorBgStatus;
                 }
@@ -650,15 +650,15 @@ namespace DralaVio.Pages
                                                                     btnDH3Works6.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class3;
+                        intStatusTab = PartIndex.PartC;
                     lblDH3Element6.TextColor = objColorFgStatus;
                     lblDH3Element6.BackgroundColor = objColorBgStatus;
                 }
             }
 
             // 4 - DH CLASSIFICATION 4
-            if (intDecentHomesType == ModuleDecentHomesEnum.StartingConditionOnly ||
-                intDecentHomesType == ModuleDecentHomesEnum.StartingConditionAndDHClassification)
+            if (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes ||
+                intDecentHomesType == ModuleDecentHomesEnum.Both)
             {
                 // Each DH4 element has its own check method instead of a shared one, so each can
                 // apply different rules. Every call still receives the matching works selector's
@@ -668,7 +668,7 @@ namespace DralaVio.Pages
                 {
                     // Class4 wins only if no earlier section failed.
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class4;
+                        intStatusTab = PartIndex.PartD;
                     lblDH4Element1.TextColor = objColorFgStatus;
                     lblDH4Element1.BackgroundColor = objColorBgStatus;
                 }
@@ -677,7 +677,7 @@ namespace DralaVio.Pages
                                                                 btnDH4Works2.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class4;
+                        intStatusTab = PartIndex.PartD;
                     lblDH4Element2.TextColor = objColorFgStatus;
                     lblDH4Element2.BackgroundColor = objColorBgStatus;
                 }
@@ -686,7 +686,7 @@ namespace DralaVio.Pages
                                                                 btnDH4Works3.ItemCount))
                 {
                     if (intStatusTab == PartIndex.None)
-                        intStatusTab = PartIndex.Class4;
+                        intStatusTab = PartIndex.PartD;
                     lblDH4Element3.TextColor = objColorFgStatus;
                     lblDH4Element3.BackgroundColor = objColorBgStatus;
                 }
@@ -713,15 +713,15 @@ namespace DralaVio.Pages
                 // Calls the matching navigation button handler directly to switch pages. A
                 // placeholder sender and empty event args are passed, so these handlers must not
                 // depend on the sender.
-                if (intStatusTab == PartIndex.Starting)
+                if (intStatusTab == PartIndex.Start)
                     btnNavStart_OnButtonClicked(new object(), new EventArgs());
-                else if (intStatusTab == PartIndex.HHSRS)
+                else if (intStatusTab == PartIndex.PartA)
                     btnNav1_OnButtonClicked(new object(), new EventArgs());
-                else if (intStatusTab == PartIndex.Class)
+                else if (intStatusTab == PartIndex.PartB)
                     btnNav2_OnButtonClicked(new object(), new EventArgs());
-                else if (intStatusTab == PartIndex.Class3)
+                else if (intStatusTab == PartIndex.PartC)
                     btnNav3_OnButtonClicked(new object(), new EventArgs());
-                else if (intStatusTab == PartIndex.Class4)
+                else if (intStatusTab == PartIndex.PartD)
                     btnNav4_OnButtonClicked(new object(), new EventArgs());
                 else if (intStatusTab == PartIndex.End)
                     btnNavEnd_OnButtonClicked(new object(), new EventArgs());

@@ -193,7 +193,7 @@ namespace DralaVio.Pages
             // Next step starts from this section.
             intPartIndex = intIndex;
 
-            if (intDecentHomesType == Core.Modules.ModuleDecentHomesEnum.DH4 || intDecentHomesType == Core.Modules.ModuleDecentHomesEnum.DH4)
+            if (intDecentHomesType == Core.Modules.ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == Core.Modules.ModuleDecentHomesEnum.Both)
             {
                 btnPrev.IsEnabled = ((int)intIndex > 0);
             }
@@ -211,7 +211,7 @@ namespace DralaVio.Pages
                 default:
                     // Next stays enabled until DecentHomesText, the highest section NavigateGrid
                     // will move to.
-                    btnNext.IsEnabled = ((int)intIndex < (int)PartIndex.DecentHomesText);
+                    btnNext.IsEnabled = ((int)intIndex < (int)PartIndex.End);
                     break;
             }
 
@@ -267,37 +267,37 @@ namespace DralaVio.Pages
 
             // Moves past either end are ignored and nothing changes. The casts compare the enum
             // values as ints.
-            if ((bForward && (int)intIndex <= (int)PartIndex.DecentHomesText) || (!bForward && (int)intIndex >= 0))
+            if ((bForward && (int)intIndex <= (int)PartIndex.End) || (!bForward && (int)intIndex >= 0))
             {
                 // Any index with no case here falls back to the start button and grid set above.
                 switch (intIndex)
                 {
-                    case Core.Modules.DecentHomes.PartIndex.HHSRSStart:
+                    case Core.Modules.DecentHomes.PartIndex.Start:
                         btnControl = btnNavStart;
                         objGrid = objGridStart;
                         break;
 
-                    case Core.Modules.DecentHomes.PartIndex.HHSRSPart1:
+                    case Core.Modules.DecentHomes.PartIndex.PartA:
                         btnControl = btnNav1;
                         objGrid = objGrid1;
                         break;
 
-                    case Core.Modules.DecentHomes.PartIndex.HHSRSPart2Risks:
+                    case Core.Modules.DecentHomes.PartIndex.PartB:
                         btnControl = btnNav2;
                         objGrid = objGrid2;
                         break;
 
-                    case Core.Modules.DecentHomes.PartIndex.HHSRSPart2Summary:
+                    case Core.Modules.DecentHomes.PartIndex.PartC:
                         btnControl = btnNav3;
                         objGrid = objGrid3;
                         break;
 
-                    case Core.Modules.DecentHomes.PartIndex.DecentHomesPart1Default:
+                    case Core.Modules.DecentHomes.PartIndex.PartD:
                         btnControl = btnNav4;
                         objGrid = objGrid4;
                         break;
 
-                    case Core.Modules.DecentHomes.PartIndex.DecentHomesText:
+                    case Core.Modules.DecentHomes.PartIndex.End:
                         btnControl = btnNavEnd;
                         objGrid = objGridEnd;
                         break;
@@ -319,32 +319,32 @@ namespace DralaVio.Pages
 
         protected void btnNavStart_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.HHSRSStart, ref btnNavStart, ref objGridStart);
+            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.Start, ref btnNavStart, ref objGridStart);
         }
 
         protected void btnNav1_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.HHSRSPart1, ref btnNav1, ref objGrid1);
+            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.PartA, ref btnNav1, ref objGrid1);
         }
 
         protected void btnNav2_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.HHSRSPart2Risks, ref btnNav2, ref objGrid2);
+            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.PartB, ref btnNav2, ref objGrid2);
         }
 
         protected void btnNav3_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.HHSRSPart2Summary, ref btnNav3, ref objGrid3);
+            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.PartC, ref btnNav3, ref objGrid3);
         }
 
         protected void btnNav4_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.DecentHomesPart1Default, ref btnNav4, ref objGrid4);
+            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.PartD, ref btnNav4, ref objGrid4);
         }
 
         protected void btnNavEnd_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.DecentHomesText, ref btnNavEnd, ref objGridEnd);
+            NavButtonClicked(Core.Modules.DecentHomes.PartIndex.End, ref btnNavEnd, ref objGridEnd);
         }
 
         /// <summary>

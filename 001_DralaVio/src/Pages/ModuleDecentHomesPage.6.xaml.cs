@@ -9,7 +9,6 @@ namespace DralaVio.Pages {
     using DralaVio.Core.Modules;
     using DralaVio.Access;
     using DralaVio.Access.Entities;
-    using DralaVio.Core.Enums;
     using System.Linq;
 
     public partial class ModuleDecentHomesPage : ContentPage {
@@ -547,13 +546,13 @@ namespace DralaVio.Pages {
                     } else {
                         UserInterface.NotifyLongSmall("This Dwelling is HHSRS NON-Compliant", "#9F000F", "#FFFFFF", true, true);
                     }
-                } else if (intDecentHomesType == ModuleDecentHomesEnum.Moderniso) {
+                } else if (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes) {
                     if (objEntityDH.DH2Compliant && objEntityDH.DH3Compliant && objEntityDH.DH4Compliant) {
                         UserInterface.NotifyLongSmall("This Dwelling is Decent Homes NON-Compliant", "#9F000F", "#FFFFFF", true, true);
                     } else {
                         UserInterface.NotifyLongSmall("This Dwelling is Decent Homes NON-Compliant (because HHSRS is MISSING)", "#9F000F", "#FFFFFF", true, true);
                     }
-                } else if (intDecentHomesType == ModuleDecentHomesEnum.Decency) {
+                } else if (intDecentHomesType == ModuleDecentHomesEnum.Both) {
                     if (objEntityDH.Compliant) {
                         UserInterface.NotifyLongSmall("This Dwelling is Decent Homes Compliant", "#347235", "#FFFFFF", true, true);
                     } else {

@@ -4,14 +4,9 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Common;
 
 using DralaVio.Common;
-using DralaVio.Forms;
-using DralaVio.Reports;
 
-using DralaVio.Core.Model;
-using DralaVio.Core.DataAccess;
 using DralaVio.Core.Modules;
 
 using SignaturePad.Forms;

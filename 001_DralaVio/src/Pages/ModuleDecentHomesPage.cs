@@ -2,10 +2,7 @@ using System;
 
 using DralaVio.Common;
 using DralaVio.Core;
-using DralaVio.Core.Helpers;
 using DralaVio.Core.Modules;
-using DralaVio.Core.Scripts;
-using DralaVio.Data;
 
 using Microsoft.AppCenter.Crashes;
 using Plugin.Media;
@@ -52,7 +49,7 @@ namespace DralaVio.Pages
             // type read as a Decent Homes assessment.
             if (intDecentHomesType == ModuleDecentHomesEnum.HHSRS)
                 Title = "HOUSING HEALTH AND SAFETY RATING SYSTEM (" + objModule.Property.FormattedAddress + ")";
-            else if (intDecentHomesType == ModuleDecentHomesEnum.DH2)
+            else if (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes)
                 Title = "Decent Homes Standard Assessment".ToUpper() + " (" + objModule.Property.FormattedAddress + ")";
             else
                 Title = "Decent Homes Standard Assessment".ToUpper() + " (" + objModule.Property.FormattedAddress + ")";
@@ -118,43 +115,43 @@ namespace DralaVio.Pages
 
             // The navigation bar appears only for DH2 and IRTS. An HHSRS-only assessment has a
             // single part and is opened directly on Part A at the end of the constructor.
-            objGridNav.IsVisible                = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            objGridNav.IsVisible                = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
 
             intRow                              = 0;
 
             // Begin is highlighted and enabled only for DH2 and IRTS, because those assessments
             // start on the Begin grid.
-            btnNavStart                         = CreateButtonNav ("Begin", (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS), 90);
-            btnNavStart.IsEnabled               = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            btnNavStart                         = CreateButtonNav ("Begin", (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both), 90);
+            btnNavStart.IsEnabled               = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             btnNavStart.Clicked					+= btnNavStart_OnButtonClicked;
 			objGridNav.Children.				Add (btnNavStart, 0, intRow);
 
             // Part A is highlighted only for HHSRS and is enabled for HHSRS and IRTS. A DH2
             // assessment therefore cannot open the HHSRS part from here.
             btnNav1                             = CreateButtonNav("Part A", intDecentHomesType == ModuleDecentHomesEnum.HHSRS);
-            btnNav1.IsEnabled                   = (intDecentHomesType == ModuleDecentHomesEnum.HHSRS || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            btnNav1.IsEnabled                   = (intDecentHomesType == ModuleDecentHomesEnum.HHSRS || intDecentHomesType == ModuleDecentHomesEnum.Both);
             btnNav1.Clicked                     += btnNav1_OnButtonClicked;
             objGridNav.Children.                Add(btnNav1, 1, intRow);
 
             btnNav2                             = CreateButtonNav("Part B", false);
-            btnNav2.IsEnabled                   = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            btnNav2.IsEnabled                   = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             btnNav2.Clicked                     += btnNav2_OnButtonClicked;
             objGridNav.Children.                Add(btnNav2, 2, intRow);
 
             btnNav3                             = CreateButtonNav("Part C", false);
-            btnNav3.IsEnabled                   = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            btnNav3.IsEnabled                   = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             btnNav3.Clicked                      += btnNav3_OnButtonClicked;
             objGridNav.Children.                 Add(btnNav3, 3, intRow);
 
             btnNav4                             = CreateButtonNav("Part D", false);
-            btnNav4.IsEnabled                   = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            btnNav4.IsEnabled                   = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             btnNav4.Clicked                     += btnNav4_OnButtonClicked;
             objGridNav.Children.                Add(btnNav4, 4, intRow);
 
             btnNavEnd                           = CreateButtonNav("Finish", false, 90);
             // Finish is enabled only for IRTS, the one type that shows the override and
             // final-comments grid.
-            btnNavEnd.IsEnabled                 = (intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            btnNavEnd.IsEnabled                 = (intDecentHomesType == ModuleDecentHomesEnum.Both);
             btnNavEnd.Clicked                   += btnNavEnd_OnButtonClicked;
             objGridNav.Children.                Add(btnNavEnd, 5, intRow);
 
@@ -981,7 +978,7 @@ namespace DralaVio.Pages
             // A white backing covers columns 4 to 8, behind the separators, the compliance label,
             // the indicator image and the cost. It is shown only where those items are shown.
             BoxView objShading4                 = CreateShading(Color.White);
-            objShading4.IsVisible               = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            objShading4.IsVisible               = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             objGridFooter.Children.			    Add(objShading4, 4, 9, intRow, intRow+1);
 
             btnCalculate                        = CreateButtonNav("Calculate", false, 130);
@@ -993,28 +990,28 @@ namespace DralaVio.Pages
             objGridFooter.Children.			    Add(btnSave, 1, intRow);
                         
             btnInsert                           = CreateButtonNav("Insert", false, 100);
-            btnInsert.IsVisible                 = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            btnInsert.IsVisible                 = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             btnInsert.Clicked                   += btnInsert_OnButtonClicked;
             btnInsert.TextColor                 = UserInterface.objColorEnergyLink;
             objGridFooter.Children.			    Add(btnInsert, 2, intRow);
 
             pbStatus                            = CreateProgressBar();
-            pbStatus.IsVisible                  = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            pbStatus.IsVisible                  = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             objGridFooter.Children.			    Add(pbStatus, 3, intRow);
 
             BoxView objVerticalSeparator        = CreateSeparatorVerticalNavigationButtons ();
-            objVerticalSeparator.IsVisible      = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            objVerticalSeparator.IsVisible      = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             objGridFooter.Children.				Add(objVerticalSeparator, 4, 5, intRow, intRow+1);
 
             // The compliance label and indicator image are shown only for IRTS. The cost and
             // separators are shown for both DH2 and IRTS.
             lblCompliant                        = CreateLabelDHInfo("  Non-Compliant  ", false, true);
-            lblCompliant.IsVisible              = (intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            lblCompliant.IsVisible              = (intDecentHomesType == ModuleDecentHomesEnum.Both);
             objGridFooter.Children.				Add(lblCompliant, 5, intRow);
 
             string strCompliantImage            = "GoIndicator";
             imgCompliant                        = new ImageEx { Aspect = Aspect.AspectFit, HorizontalOptions = LayoutOptions.Start, VerticalOptions = LayoutOptions.Center };
-            imgCompliant.IsVisible              = (intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            imgCompliant.IsVisible              = (intDecentHomesType == ModuleDecentHomesEnum.Both);
             imgCompliant.Source                 = ImageSource.FromFile (strCompliantImage);
             imgCompliant.FileName               = strCompliantImage;
             // The indicator is sized from the DH3 compliant column width less 6 units, so it fits
@@ -1027,13 +1024,13 @@ namespace DralaVio.Pages
             objGridFooter.Children.			    Add(imgCompliant, 6, 7, intRow - 1, intRow + 1);
 
             objVerticalSeparator                = CreateSeparatorVerticalNavigationButtons ();
-            objVerticalSeparator.IsVisible      = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            objVerticalSeparator.IsVisible      = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             objGridFooter.Children.				Add(objVerticalSeparator, 7, 8, intRow, intRow+1);
 
             // The initial cost shows zero in the device culture's currency format with no decimal
             // places. The padding spaces keep the text clear of the separators on either side.
             lblCost                             = CreateLabelDHInfo("  Cost: " + 0.ToString("C0") + "  ", false, true);
-            lblCost.IsVisible                   = (intDecentHomesType == ModuleDecentHomesEnum.DH2 || intDecentHomesType == ModuleDecentHomesEnum.IRTS);
+            lblCost.IsVisible                   = (intDecentHomesType == ModuleDecentHomesEnum.DecentHomes || intDecentHomesType == ModuleDecentHomesEnum.Both);
             objGridFooter.Children.				Add(lblCost, 8, intRow);
 
             #endregion
@@ -1101,7 +1098,7 @@ namespace DralaVio.Pages
             // Automatic for Decent Homes Select the HHSRS Element
 
             if (intDecentHomesType == ModuleDecentHomesEnum.HHSRS)
-                NavButtonClicked (DecentHomes.PartIndex.HHSRS, ref btnNav1, ref objGrid1);
+                NavButtonClicked (DecentHomes.PartIndex.PartA, ref btnNav1, ref objGrid1);
 
             // END
             

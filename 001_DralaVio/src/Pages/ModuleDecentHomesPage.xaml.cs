@@ -1,8 +1,6 @@
-using ex = DralaVio.Common.Exceptions;
 using dic = System.Collections.Generic;
 using sys = System;
 using fo = Xamarin.Forms;
-using er = DralaVio.Common.ExceptionReaction;
 using ui = DralaVio.Common;
 using acc = DralaVio.Access;
 using xl = Xamarin.Forms.Xaml;
@@ -14,7 +12,6 @@ namespace DralaVio.Pages
 	/// <summary>
 	/// Used to enter data on the DECENT HOMES MODULE.
 	/// </summary>
-	[xl.XamlFilePath("Pages\\ModuleDecentHomesPage.xaml")]
 	public partial class ModuleDecentHomesPage : fo.ContentPage
 	{
 		#region Constants

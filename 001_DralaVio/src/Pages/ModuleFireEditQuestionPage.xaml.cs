@@ -281,15 +281,15 @@ namespace DralaVio.Pages
 			{
 				entityFRAAnswer = answerEntity;
 
-				// TRI_STATE is left out of this list because its stored value needs mapping before
+				// NULLABLEBOOLEAN is left out of this list because its stored value needs mapping before
 				// it is shown.
-				if (ViewModel.Question.DataType.Equals(QuestionDataType.Radio) || ViewModel.Question.DataType.Equals(QuestionDataType.Yes_No_NA) || ViewModel.Question.DataType.Equals(QuestionDataType.Yes_No)
-					|| ViewModel.Question.DataType.Equals(QuestionDataType.Label) || ViewModel.Question.DataType.Equals(QuestionDataType.RadioChoice2) || ViewModel.Question.DataType.Equals(QuestionDataType.RadioChoice3)
-					|| ViewModel.Question.DataType.Equals(QuestionDataType.RadioChoice4) || ViewModel.Question.DataType.Equals(QuestionDataType.RadioChoice5))
+				if (ViewModel.Question.DataType.Equals(QuestionDataType.PARTIALBOOLEAN) || ViewModel.Question.DataType.Equals(QuestionDataType.UNKNOWNBOOLEAN) || ViewModel.Question.DataType.Equals(QuestionDataType.BOOLEAN)
+					|| ViewModel.Question.DataType.Equals(QuestionDataType.TARGETPRIORITY) || ViewModel.Question.DataType.Equals(QuestionDataType.EVACUATIONSTRATEGY) || ViewModel.Question.DataType.Equals(QuestionDataType.FRATYPE)
+					|| ViewModel.Question.DataType.Equals(QuestionDataType.LIKELIHOOD_RATING) || ViewModel.Question.DataType.Equals(QuestionDataType.CONSEQUENCE_RATING))
 				{
 					ViewModel.SelectedItem = entityFRAAnswer.Answer;
 				}
-				else if (ViewModel.Question.DataType.Equals(QuestionDataType.TRI_STATE))
+				else if (ViewModel.Question.DataType.Equals(QuestionDataType.NULLABLEBOOLEAN))
 				{
 					// A stored "Not Applicable" is shown as "N/A". The save path writes
 					// SelectedItem back as it is, so after a round trip the stored value reads
@@ -299,17 +299,17 @@ namespace DralaVio.Pages
 					else
 						ViewModel.SelectedItem = entityFRAAnswer.Answer;
 				}
-				else if (ViewModel.Question.DataType.Equals(QuestionDataType.Freetext) || ViewModel.Question.DataType.Equals(QuestionDataType.Identifier))
+				else if (ViewModel.Question.DataType.Equals(QuestionDataType.TEXT) || ViewModel.Question.DataType.Equals(QuestionDataType.TEXTSINGLELINE))
 				{
 					ViewModel.AnswerText = entityFRAAnswer.Answer;
 				}
-				else if (ViewModel.Question.DataType.Equals(QuestionDataType.Numeric))
+				else if (ViewModel.Question.DataType.Equals(QuestionDataType.NUMERIC))
 				{
 					// float.Parse throws on an empty or non-numeric answer. OnAppearing catches
 					// the exception and logs it, leaving the remaining fields unset.
 					ViewModel.AnswerNumeric = float.Parse(entityFRAAnswer.Answer);
 				}
-				else if (ViewModel.Question.DataType.Equals(QuestionDataType.Date) && !string.IsNullOrWhiteSpace(entityFRAAnswer.Answer))
+				else if (ViewModel.Question.DataType.Equals(QuestionDataType.DATE) && !string.IsNullOrWhiteSpace(entityFRAAnswer.Answer))
 				{
 					DateTime aDate;
 
@@ -413,23 +413,23 @@ namespace DralaVio.Pages
 			entityFRAAnswer.ModifiedOn = DateTime.Now;
 
 
-			if (ViewModel.Question.DataType.Equals(QuestionDataType.Radio) || ViewModel.Question.DataType.Equals(QuestionDataType.Yes_No_NA) || ViewModel.Question.DataType.Equals(QuestionDataType.TRI_STATE) || ViewModel.Question.DataType.Equals(QuestionDataType.Yes_No) ||
-				ViewModel.Question.DataType.Equals(QuestionDataType.Label) || ViewModel.Question.DataType.Equals(QuestionDataType.RadioChoice2) || ViewModel.Question.DataType.Equals(QuestionDataType.RadioChoice3) || ViewModel.Question.DataType.Equals(QuestionDataType.RadioChoice4) ||
-				ViewModel.Question.DataType.Equals(QuestionDataType.RadioChoice5))
+			if (ViewModel.Question.DataType.Equals(QuestionDataType.PARTIALBOOLEAN) || ViewModel.Question.DataType.Equals(QuestionDataType.UNKNOWNBOOLEAN) || ViewModel.Question.DataType.Equals(QuestionDataType.NULLABLEBOOLEAN) || ViewModel.Question.DataType.Equals(QuestionDataType.BOOLEAN) ||
+				ViewModel.Question.DataType.Equals(QuestionDataType.TARGETPRIORITY) || ViewModel.Question.DataType.Equals(QuestionDataType.EVACUATIONSTRATEGY) || ViewModel.Question.DataType.Equals(QuestionDataType.FRATYPE) || ViewModel.Question.DataType.Equals(QuestionDataType.LIKELIHOOD_RATING) ||
+				ViewModel.Question.DataType.Equals(QuestionDataType.CONSEQUENCE_RATING))
 			{
 				entityFRAAnswer.Answer = ViewModel.SelectedItem;
 			}
 			else
 			{
-				if (ViewModel.Question.DataType.Equals(QuestionDataType.Freetext) || ViewModel.Question.DataType.Equals(QuestionDataType.Identifier))
+				if (ViewModel.Question.DataType.Equals(QuestionDataType.TEXT) || ViewModel.Question.DataType.Equals(QuestionDataType.TEXTSINGLELINE))
 				{
 					entityFRAAnswer.Answer = ViewModel.AnswerText;
 				}
-				else if (ViewModel.Question.DataType.Equals(QuestionDataType.Numeric))
+				else if (ViewModel.Question.DataType.Equals(QuestionDataType.NUMERIC))
 				{
 					entityFRAAnswer.Answer = ViewModel.AnswerNumeric.ToString();
 				}
-				else if (ViewModel.Question.DataType.Equals(QuestionDataType.Date))
+				else if (ViewModel.Question.DataType.Equals(QuestionDataType.DATE))
 				{
 					// Dates are stored date-only in ISO order, which is one of the two formats
 					// LoadAnswer parses.

@@ -38,7 +38,7 @@ namespace DralaVio.Pages
                 Order = ToolbarItemOrder.Secondary,
                 Command = new Command(async () =>
                 {
-                    await SwitchPAS(fire, (int)AssessmentVersions.PAS79_1_2020);
+                    await SwitchPAS(fire, FireConstants.PAS79_1);
                 })
             });
 
@@ -49,23 +49,23 @@ namespace DralaVio.Pages
                 Order = ToolbarItemOrder.Secondary,
                 Command = new Command(async () =>
                 {
-                    await SwitchPAS(fire, (int)AssessmentVersions.PAS79_2_2020_V2);
+                    await SwitchPAS(fire, FireConstants.PAS79_2_V2);
                 })
             });
 
 
             // A property that has never had a version chosen is saved as PAS 79-2 V2 on first
             // open. Any unrecognised stored version is only titled as V2 and is not saved.
-            if (fire.ActiveAssessmentVersion == (int)AssessmentVersions.None)
+            if (fire.ActiveAssessmentVersion == 0)
             {
-                fire.UpdatePASVersion(fire.Property.Id, (int)AssessmentVersions.PAS79_2_2020_V2);
+                fire.UpdatePASVersion(fire.Property.Id, FireConstants.PAS79_2_V2);
                 Title = "Fire Risk Assessment - PAS 79-2 : 2020 V2";
             }
-            else if (fire.ActiveAssessmentVersion == (int)AssessmentVersions.PAS79_1_2020)
+            else if (fire.ActiveAssessmentVersion == FireConstants.PAS79_1)
             {
                 Title = "Fire Risk Assessment - PAS 79-1 : 2020";
             }
-            else if (fire.ActiveAssessmentVersion == (int)AssessmentVersions.PAS79_2_2020_V2)
+            else if (fire.ActiveAssessmentVersion == FireConstants.PAS79_2_V2)
             {
                 Title = "Fire Risk Assessment - PAS 79-2 : 2020 V2";
             }
@@ -338,15 +338,15 @@ namespace DralaVio.Pages
             IFire newFire = null;
             switch(version)
             {
-                case (int)AssessmentVersions.PAS79_1_2020:
+                case FireConstants.PAS79_1:
                     newFire = new DralaVio.Core.Modules.Fire2020_1(fire.Property.Id);
                     break;
 
-                case (int)AssessmentVersions.PAS79_2_2012:
+                case FireConstants.PAS79_2:
                     newFire = new DralaVio.Core.Modules.Fire(fire.Property.Id);
                     break;
 
-                case (int)AssessmentVersions.PAS79_2_2020_V2:
+                case FireConstants.PAS79_2_V2:
                     newFire = new DralaVio.Core.Modules.Fire2020_2(fire.Property.Id);
                     break;
 

@@ -9,10 +9,8 @@ using DralaVio.Util;
 using DralaVio.ViewModels;
 using DralaVio.ViewCells;
 using Plugin.ExternalMaps;
-using DralaVio.Core.Identity;
 using Microsoft.AppCenter.Analytics;
 using Rg.Plugins.Popup.Extensions;
-using DralaVio.Popups;
 
 namespace DralaVio.Pages
 {

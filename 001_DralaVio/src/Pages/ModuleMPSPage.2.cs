@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using Switch = Xamarin.Forms.Switch;
 using System.Collections.Generic;
 using System.Collections.ObjectModel; // for ObservableCollection
 using System.ComponentModel; // for System.ComponentModel.PropertyChangedEventArgs
@@ -90,7 +91,7 @@ namespace DralaVio.Pages
 
 
                 //=======================================================
-                dblHeight = Device.OnPlatform(General.BUTTON_HEIGHT, General.BUTTON_HEIGHT, 54) * 0.5 - 1;
+                dblHeight = Device.OnPlatform(UserInterface.intHeightNavGrid, UserInterface.intHeightNavGrid, 54) * 0.5 - 1;
                 // Shared height for the signature pad and the stored signature image, which sit in
                 // the same cell and so must be the same size.
                 double dblHeightH = 300;
@@ -105,9 +106,9 @@ namespace DralaVio.Pages
                     HorizontalOptions = LayoutOptions.Start,
                     RowDefinitions =
                     {
-                        new RowDefinition {Height = new GridLength(Device.OnPlatform(General.BUTTON_HEIGHT, General.BUTTON_HEIGHT, 54), GridUnitType.Absolute)},
-                        new RowDefinition {Height = new GridLength(Device.OnPlatform(General.BUTTON_HEIGHT, General.BUTTON_HEIGHT, 54), GridUnitType.Absolute)},
-                        new RowDefinition {Height = new GridLength(Device.OnPlatform(General.BUTTON_HEIGHT, General.BUTTON_HEIGHT, 54), GridUnitType.Absolute)},
+                        new RowDefinition {Height = new GridLength(Device.OnPlatform(UserInterface.intHeightNavGrid, UserInterface.intHeightNavGrid, 54), GridUnitType.Absolute)},
+                        new RowDefinition {Height = new GridLength(Device.OnPlatform(UserInterface.intHeightNavGrid, UserInterface.intHeightNavGrid, 54), GridUnitType.Absolute)},
+                        new RowDefinition {Height = new GridLength(Device.OnPlatform(UserInterface.intHeightNavGrid, UserInterface.intHeightNavGrid, 54), GridUnitType.Absolute)},
                         new RowDefinition {Height = new GridLength(1, GridUnitType.Absolute)},
                         new RowDefinition {Height = new GridLength(1, GridUnitType.Star)},
                         new RowDefinition {Height = new GridLength(1, GridUnitType.Absolute)},
@@ -211,7 +212,7 @@ namespace DralaVio.Pages
                 if (MPS.IsSurveyType_ShowElevationButton(CurrentSurveyType) == true)
                 {
                     btnElevations.IsVisible = true;
-                    this.objGridListView.RowDefinitions[1].Height = new GridLength(Device.OnPlatform(General.BUTTON_HEIGHT, General.BUTTON_HEIGHT, 54), GridUnitType.Absolute);
+                    this.objGridListView.RowDefinitions[1].Height = new GridLength(Device.OnPlatform(UserInterface.intHeightNavGrid, UserInterface.intHeightNavGrid, 54), GridUnitType.Absolute);
                 }
                 else
                 {
@@ -282,7 +283,7 @@ namespace DralaVio.Pages
                 objGridHeader = new Grid
                 {
                     VerticalOptions = LayoutOptions.Start,
-                    RowDefinitions = { new RowDefinition { Height = new GridLength(Device.OnPlatform(General.BUTTON_HEIGHT, General.BUTTON_HEIGHT, 54), GridUnitType.Absolute) },
+                    RowDefinitions = { new RowDefinition { Height = new GridLength(Device.OnPlatform(UserInterface.intHeightNavGrid, UserInterface.intHeightNavGrid, 54), GridUnitType.Absolute) },
                                         new RowDefinition { Height = new GridLength(1, GridUnitType.Absolute) }
                     },
                     ColumnDefinitions = { new ColumnDefinition { Width = new GridLength(70, GridUnitType.Absolute) },
@@ -1251,7 +1252,7 @@ namespace DralaVio.Pages
                 {
                     VerticalOptions = LayoutOptions.Start,
                     RowDefinitions = {  new RowDefinition { Height = new GridLength(1, GridUnitType.Absolute) },
-                                        new RowDefinition { Height = new GridLength(Device.OnPlatform(General.BUTTON_HEIGHT, General.BUTTON_HEIGHT, 54), GridUnitType.Absolute) }
+                                        new RowDefinition { Height = new GridLength(Device.OnPlatform(UserInterface.intHeightNavGrid, UserInterface.intHeightNavGrid, 54), GridUnitType.Absolute) }
                     },
                     ColumnDefinitions = { new ColumnDefinition { Width = new GridLength(110, GridUnitType.Absolute) },
                                             new ColumnDefinition { Width = new GridLength(110, GridUnitType.Absolute) },
@@ -1370,7 +1371,7 @@ namespace DralaVio.Pages
                 {
                     VerticalOptions = LayoutOptions.StartAndExpand,
                     HorizontalOptions = LayoutOptions.Start,
-                    RowDefinitions = {  new RowDefinition { Height = new GridLength(Device.OnPlatform(General.BUTTON_HEIGHT, General.BUTTON_HEIGHT, 54), GridUnitType.Absolute) },
+                    RowDefinitions = {  new RowDefinition { Height = new GridLength(Device.OnPlatform(UserInterface.intHeightNavGrid, UserInterface.intHeightNavGrid, 54), GridUnitType.Absolute) },
                                         new RowDefinition { Height = new GridLength(1, GridUnitType.Absolute) },
                                         new RowDefinition { Height = new GridLength(1, GridUnitType.Star) }
                     },
@@ -1431,7 +1432,7 @@ namespace DralaVio.Pages
                                         new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) },
                                         new ColumnDefinition { Width = new GridLength(75, GridUnitType.Absolute) }
                     },
-                    RowDefinitions = { new RowDefinition { Height = new GridLength(Device.OnPlatform(General.BUTTON_HEIGHT, General.BUTTON_HEIGHT, 54), GridUnitType.Absolute) },
+                    RowDefinitions = { new RowDefinition { Height = new GridLength(Device.OnPlatform(UserInterface.intHeightNavGrid, UserInterface.intHeightNavGrid, 54), GridUnitType.Absolute) },
                         new RowDefinition { Height = new GridLength(1, GridUnitType.Absolute) }
                     },
                     BackgroundColor = UserInterface.objColorBgHeader,

@@ -2213,30 +2213,30 @@ namespace DralaVio.Pages
 
                                             // Counts the 24 other rooms whose type is
                                             // Habitable_Room. The living room is not counted.
-                                            if (objOAData_992.OtherRoom1Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom2Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom3Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom4Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom5Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom6Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom7Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom8Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom9Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom10Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom11Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom12Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom13Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom14Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom15Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom16Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom17Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom18Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom19Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom20Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom21Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom22Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom23Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
-                                            if (objOAData_992.OtherRoom24Type == OA_RoomType.Habitable_Room) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom1Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom2Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom3Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom4Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom5Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom6Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom7Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom8Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom9Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom10Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom11Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom12Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom13Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom14Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom15Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom16Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom17Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom18Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom19Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom20Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom21Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom22Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom23Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
+                                            if (objOAData_992.OtherRoom24Type == OA_RoomType.OtherRoom) { intNoOfRooms++; }
 
                                             strValue = intNoOfRooms.ToString();
                                         }
@@ -2553,21 +2553,21 @@ namespace DralaVio.Pages
                                         {
                                             if (objOAData_992.ElectricityStandard_Applicable)
                                             {
-                                                strValue = General.IIf(objOAData_992.ElectricityStandard_BillType == OA_BillType.Actual, "Yes", "No");
+                                                strValue = General.IIf(objOAData_992.ElectricityStandard_BillType == OA_BillType.ActualReadings, "Yes", "No");
                                             }
                                         }
                                         else if (enmLinkedField == LinkedFieldRDSAP.Night_Storage_Tariff_Meter_Type_2_electric) // RdSAP 1.04
                                         {
                                             if (objOAData_992.ElectricityOffPeak_Applicable)
                                             {
-                                                strValue = General.IIf(objOAData_992.ElectricityOffPeak_BillType == OA_BillType.Actual, "Yes", "No");
+                                                strValue = General.IIf(objOAData_992.ElectricityOffPeak_BillType == OA_BillType.ActualReadings, "Yes", "No");
                                             }
                                         }
                                         else if (enmLinkedField == LinkedFieldRDSAP.Actual_Bill_Data_Present_2_gas) // RdSAP 1.04
                                         {
                                             if (objOAData_992.Gas_Applicable)
                                             {
-                                                strValue = General.IIf(objOAData_992.Gas_BillType == OA_BillType.Actual, "Yes", "No");
+                                                strValue = General.IIf(objOAData_992.Gas_BillType == OA_BillType.ActualReadings, "Yes", "No");
                                             }
                                         }
                                         else if (enmLinkedField == LinkedFieldRDSAP.Actual_Bill_Data_Present_2_community) // RdSAP 1.04

@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 using DralaVio.Access.Entities;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
-using DralaVio.Pages.Popups;
 using Plugin.Media;
 using SkiaSharp;
 using DralaVio.Core;
@@ -662,7 +661,7 @@ namespace DralaVio.Pages
 			    {
 				    // Non-component values are saved on every change, except digit inputs that
 				    // have a minimum or maximum range. Those are not auto-saved here.
-				    if (objLookupAttribute.InputType != InputType.DigitValue || (objLookupAttribute.MinValue == 0 && objLookupAttribute.MaxValue == 0))
+				    if (objLookupAttribute.InputType != InputType.Number || (objLookupAttribute.MinValue == 0 && objLookupAttribute.MaxValue == 0))
 				    {
 					    btnSave_Clicked();
 				    }
@@ -715,7 +714,7 @@ namespace DralaVio.Pages
 
         protected async Task<string> Value_Changed(bool bNewValue)
 		{
-			EntityMPS_LUT_Attribute objLookupAttribute = objSelectedItem.Attribute;
+			EntityMPS_LUT_Attribute objLookupAttribute = objModule.FindLookupAttribute(objSelectedItem.LookupAttributeId);
 
 			string strActionption;
 			string strValue = "";

@@ -111,7 +111,7 @@ namespace DralaVio.Pages
         /// Starts as Empty, before any attribute has been selected. The value tells the page which
         /// of the input controls declared below is in use.
         /// </summary>
-        private DralaVio.Core.Modules.MPS.InputType intInputType = DralaVio.Core.Modules.MPS.InputType.Empty;
+        private DralaVio.Core.Modules.MPS.InputType intInputType = DralaVio.Core.Modules.MPS.InputType.Unknown;
         /// <summary>
         /// A value of -1 means no row is selected. Valid row indexes are 0 or greater.
         /// </summary>

@@ -659,23 +659,23 @@ namespace DralaVio.Pages
 			}
 
 			// assigns the value from the form object
-			if (intInputType == DralaVio.Core.Modules.MPS.InputType.List)
+			if (intInputType == DralaVio.Core.Modules.MPS.InputType.Button)
 			{
 				strValue = btnValue.Text;
 			}
-			else if (intInputType == DralaVio.Core.Modules.MPS.InputType.String)
+			else if (intInputType == DralaVio.Core.Modules.MPS.InputType.Entry)
 			{
 				strValue = entValue.Text;
 			}
-			else if (intInputType == DralaVio.Core.Modules.MPS.InputType.Number)
+			else if (intInputType == DralaVio.Core.Modules.MPS.InputType.Editor)
 			{
 				strValue = edValue.Text;
 			}
-			else if (intInputType == DralaVio.Core.Modules.MPS.InputType.Bool)
+			else if (intInputType == DralaVio.Core.Modules.MPS.InputType.Switch)
 			{
 				strValue = DralaVio.Core.Modules.General.BooleanToYesNo(swValue.IsToggled);
 			}
-			else if (intInputType == DralaVio.Core.Modules.MPS.InputType.Date)
+			else if (intInputType == DralaVio.Core.Modules.MPS.InputType.DatePicker)
 			{
 				// Dates are stored as text in day/month/year order. Readers of the value must
 				// parse it the same way.

@@ -138,7 +138,7 @@ namespace DralaVio.Pages
 					},
 					ColumnDefinitions =
 					{
-						new ColumnDefinition { Width = new GridLength(this.dblWidthListView, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthListView, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(1.0, GridUnitType.Absolute) }
 					},
 					BackgroundColor = UserInterface.objColorBgHeader,
@@ -158,7 +158,7 @@ namespace DralaVio.Pages
 				// button always has a caption.
 				if (String.IsNullOrEmpty(UserInterface.PAFilter))
 				{
-					strFilter = this.strShowAllAttributes;
+					strFilter = strShowAllAttributes;
 				}
 				else
 				{
@@ -231,15 +231,15 @@ namespace DralaVio.Pages
 					ColumnDefinitions =
 					{
 						new ColumnDefinition { Width = new GridLength(70.0, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(60.0, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(1.0, GridUnitType.Star) }
 					},
@@ -257,47 +257,47 @@ namespace DralaVio.Pages
 
 				// P1 to P9 fill columns 1 to 9 at dblWidthPhotoButton each. P10 uses the 60-wide
 				// column 10, and column 11 takes the remaining space.
-				this.btnPhoto1 = UserInterface.CreateButtonNav("P1", false, this.dblWidthPhotoButton);
+				this.btnPhoto1 = UserInterface.CreateButtonNav("P1", false, dblWidthPhotoButton);
 				this.btnPhoto1.HorizontalOptions = LayoutOptions.End;
 				this.btnPhoto1.Clicked += btnPhoto1_OnButtonClicked;
 				this.objGridNav.Children.Add(this.btnPhoto1, 1, this.intRow);
 
-				this.btnPhoto2 = UserInterface.CreateButtonNav("P2", false, this.dblWidthPhotoButton);
+				this.btnPhoto2 = UserInterface.CreateButtonNav("P2", false, dblWidthPhotoButton);
 				this.btnPhoto2.HorizontalOptions = LayoutOptions.End;
 				this.btnPhoto2.Clicked += btnPhoto2_OnButtonClicked;
 				this.objGridNav.Children.Add(this.btnPhoto2, 2, this.intRow);
 
-				this.btnPhoto3 = UserInterface.CreateButtonNav("P3", false, this.dblWidthPhotoButton);
+				this.btnPhoto3 = UserInterface.CreateButtonNav("P3", false, dblWidthPhotoButton);
 				this.btnPhoto3.HorizontalOptions = LayoutOptions.End;
 				this.btnPhoto3.Clicked += btnPhoto3_OnButtonClicked;
 				this.objGridNav.Children.Add(this.btnPhoto3, 3, this.intRow);
 
-				this.btnPhoto4 = UserInterface.CreateButtonNav("P4", false, this.dblWidthPhotoButton);
+				this.btnPhoto4 = UserInterface.CreateButtonNav("P4", false, dblWidthPhotoButton);
 				this.btnPhoto4.HorizontalOptions = LayoutOptions.End;
 				this.btnPhoto4.Clicked += btnPhoto4_OnButtonClicked;
 				this.objGridNav.Children.Add(this.btnPhoto4, 4, this.intRow);
 
-				this.btnPhoto5 = UserInterface.CreateButtonNav("P5", false, this.dblWidthPhotoButton);
+				this.btnPhoto5 = UserInterface.CreateButtonNav("P5", false, dblWidthPhotoButton);
 				this.btnPhoto5.HorizontalOptions = LayoutOptions.End;
 				this.btnPhoto5.Clicked += btnPhoto5_OnButtonClicked;
 				this.objGridNav.Children.Add(this.btnPhoto5, 5, this.intRow);
 
-				this.btnPhoto6 = UserInterface.CreateButtonNav("P6", false, this.dblWidthPhotoButton);
+				this.btnPhoto6 = UserInterface.CreateButtonNav("P6", false, dblWidthPhotoButton);
 				this.btnPhoto6.HorizontalOptions = LayoutOptions.End;
 				this.btnPhoto6.Clicked += btnPhoto6_OnButtonClicked;
 				this.objGridNav.Children.Add(this.btnPhoto6, 6, this.intRow);
 
-				this.btnPhoto7 = UserInterface.CreateButtonNav("P7", false, this.dblWidthPhotoButton);
+				this.btnPhoto7 = UserInterface.CreateButtonNav("P7", false, dblWidthPhotoButton);
 				this.btnPhoto7.HorizontalOptions = LayoutOptions.End;
 				this.btnPhoto7.Clicked += btnPhoto7_OnButtonClicked;
 				this.objGridNav.Children.Add(this.btnPhoto7, 7, this.intRow);
 
-				this.btnPhoto8 = UserInterface.CreateButtonNav("P8", false, this.dblWidthPhotoButton);
+				this.btnPhoto8 = UserInterface.CreateButtonNav("P8", false, dblWidthPhotoButton);
 				this.btnPhoto8.HorizontalOptions = LayoutOptions.End;
 				this.btnPhoto8.Clicked += btnPhoto8_OnButtonClicked;
 				this.objGridNav.Children.Add(this.btnPhoto8, 8, this.intRow);
 
-				this.btnPhoto9 = UserInterface.CreateButtonNav("P9", false, this.dblWidthPhotoButton);
+				this.btnPhoto9 = UserInterface.CreateButtonNav("P9", false, dblWidthPhotoButton);
 				this.btnPhoto9.HorizontalOptions = LayoutOptions.End;
 				this.btnPhoto9.Clicked += btnPhoto9_OnButtonClicked;
 				this.objGridNav.Children.Add(this.btnPhoto9, 9, this.intRow);
@@ -354,7 +354,7 @@ namespace DralaVio.Pages
 					},
 					ColumnDefinitions =
 					{
-						new ColumnDefinition { Width = new GridLength(this.dblWidthLabel, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthLabel, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(1.0, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(200.0, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(1.0, GridUnitType.Absolute) },
@@ -379,7 +379,7 @@ namespace DralaVio.Pages
 				this.objGridPropertyAttribute.Children.Add(this.lblHeaderPropertyAttributeMode, 0, 5, this.intRow, (this.intRow + 1));
 
 				this.intRow++;
-				BoxView objLine0 = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparatorBright);
+				BoxView objLine0 = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparatorBright, 1.0);
 				this.objGridPropertyAttribute.Children.Add(objLine0, 0, 5, this.intRow, (this.intRow + 1));
 				// This skips row 3, which is only 2 high, and lands on row 4, the sub-heading row.
 				this.intRow += 2;
@@ -407,7 +407,7 @@ namespace DralaVio.Pages
 				// The separator goes on row 6, and the next step moves to row 8, the attribute
 				// number row.
 				this.intRow += 2;
-				BoxView objLineHeading = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparatorBright);
+				BoxView objLineHeading = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparatorBright, 1.0);
 				this.objGridPropertyAttribute.Children.Add(objLineHeading, 0, 5, this.intRow, (this.intRow + 1));
 				this.intRow += 2;
 
@@ -417,13 +417,13 @@ namespace DralaVio.Pages
 				this.lblLocation.IsEnabled = this.bModeUpdate;
 				this.objGridPropertyAttribute.Children.Add(this.lblLocation, 0, this.intRow);
 
-				this.btnLocation_Before = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, this.dblWidthEntryLongH);
+				this.btnLocation_Before = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, dblWidthEntryLongH);
 				this.btnLocation_Before.BackgroundColor = UserInterface.objColorBgStatus;
 				this.btnLocation_Before.IsEnabled = this.bModeUpdate;
 				this.btnLocation_Before.Clicked += btnLocationBefore_OnButtonClicked;
 				this.objGridPropertyAttribute.Children.Add(this.btnLocation_Before, 2, this.intRow);
 
-				this.btnLocation = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, this.dblWidthEntryLongH);
+				this.btnLocation = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, dblWidthEntryLongH);
 				this.btnLocation.IsEnabled = this.bModeUpdate;
 				this.btnLocation.Clicked += btnLocation_OnButtonClicked;
 				this.objGridPropertyAttribute.Children.Add(this.btnLocation, 4, this.intRow);
@@ -440,11 +440,11 @@ namespace DralaVio.Pages
 				this.lblAttribute.IsEnabled = false;
 				this.objGridPropertyAttribute.Children.Add(this.lblAttribute, 0, this.intRow);
 
-				this.entAttribute_Before = UserInterface.CreateEntryText(this.dblWidthEntryLongH, false);
+				this.entAttribute_Before = UserInterface.CreateEntryText(dblWidthEntryLongH, false);
 				this.entAttribute_Before.IsEnabled = false;
 				this.objGridPropertyAttribute.Children.Add(this.entAttribute_Before, 2, this.intRow);
 
-				this.entAttribute = UserInterface.CreateEntryText(this.dblWidthEntryLongH, false);
+				this.entAttribute = UserInterface.CreateEntryText(dblWidthEntryLongH, false);
 				this.entAttribute.IsEnabled = false;
 				this.objGridPropertyAttribute.Children.Add(this.entAttribute, 4, this.intRow);
 				this.intRow++;
@@ -470,7 +470,7 @@ namespace DralaVio.Pages
 
 				// BEFORE
 
-				this.btnValue_Before = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, this.dblWidthEntryLongH);
+				this.btnValue_Before = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, dblWidthEntryLongH);
 				this.btnValue_Before.BackgroundColor = UserInterface.objColorBgStatus;
 				this.btnValue_Before.IsEnabled = this.bModeUpdate;
 				this.btnValue_Before.Clicked += btnValueBefore_OnButtonClicked;
@@ -487,7 +487,7 @@ namespace DralaVio.Pages
 				this.entValue.IsEnabled = this.bModeUpdate;
 				this.objGridPropertyAttribute.Children.Add(this.entValue, 4, this.intRow);
 
-				this.edValue = UserInterface.CreateEditor(this.dblWidthLabelShort, this.dblWidthEntryLongH);
+				this.edValue = UserInterface.CreateEditor(dblWidthLabelShort, dblWidthEntryLongH);
 				this.edValue.IsVisible = false;
 				this.edValue.TextChanged += edValue_TextChanged;
 				this.edValue.IsEnabled = this.bModeUpdate;
@@ -499,7 +499,7 @@ namespace DralaVio.Pages
 				this.dpValue.IsEnabled = this.bModeUpdate;
 				this.objGridPropertyAttribute.Children.Add(this.dpValue, 4, this.intRow);
 
-				this.btnValue = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, this.dblWidthEntryLongH);
+				this.btnValue = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, dblWidthEntryLongH);
 				this.btnValue.Capitals = "false";
 				this.btnValue.IsEnabled = this.bModeUpdate;
 				this.btnValue.Clicked += btnValue_OnButtonClicked;
@@ -508,12 +508,12 @@ namespace DralaVio.Pages
 				// VERTICAL 1 and 2
 
 				this.intRow = 2;
-				BoxView objLineV1 = UserInterface.CreateSeparatorVertical(UserInterface.objColorSeparatorBright);
+				BoxView objLineV1 = UserInterface.CreateSeparatorVertical(UserInterface.objColorSeparatorBright, 1.0);
 				// The separators span rows 2 to 10, nine rows in total, down to the Description
 				// row.
 				this.objGridPropertyAttribute.Children.Add(objLineV1, 1, 2, this.intRow, (this.intRow + 9));
 
-				BoxView objLineV2 = UserInterface.CreateSeparatorVertical(UserInterface.objColorSeparatorBright);
+				BoxView objLineV2 = UserInterface.CreateSeparatorVertical(UserInterface.objColorSeparatorBright, 1.0);
 				this.objGridPropertyAttribute.Children.Add(objLineV2, 3, 4, this.intRow, (this.intRow + 9));
 
 				// MAINTENANCE
@@ -544,7 +544,7 @@ namespace DralaVio.Pages
 					},
 					ColumnDefinitions =
 					{
-						new ColumnDefinition { Width = new GridLength(this.dblWidthLabel, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthLabel, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(1.0, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(200.0, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(1.0, GridUnitType.Absolute) },
@@ -569,13 +569,13 @@ namespace DralaVio.Pages
 				this.lblValueNew.IsEnabled = this.bModeUpdate;
 				this.objGridMaintenance.Children.Add(this.lblValueNew, 0, this.intRow);
 
-				this.btnValueNew_Before = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, this.dblWidthEntryLongH);
+				this.btnValueNew_Before = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, dblWidthEntryLongH);
 				this.btnValueNew_Before.BackgroundColor = UserInterface.objColorBgStatus;
 				this.btnValueNew_Before.IsEnabled = this.bModeUpdate;
 				this.btnValueNew_Before.Clicked += btnValueNewBefore_OnButtonClicked;
 				this.objGridMaintenance.Children.Add(this.btnValueNew_Before, 2, this.intRow);
 
-				this.btnValueNew = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, this.dblWidthEntryLongH);
+				this.btnValueNew = UserInterface.CreateButtonActionList("(NOT RECORDED)", false, dblWidthEntryLongH);
 				this.btnValueNew.Capitals = "false";
 				this.btnValueNew.IsEnabled = this.bModeUpdate;
 				this.btnValueNew.Clicked += btnValueNew_OnButtonClicked;
@@ -782,11 +782,11 @@ namespace DralaVio.Pages
 				this.lblCompleted.IsEnabled = this.bModeUpdate;
 				this.objGridMaintenance.Children.Add(this.lblCompleted, 0, this.intRow);
 
-				this.swCompleted_Before = UserInterface.CreateSwitch();
+				this.swCompleted_Before = UserInterface.CreateSwitch(false);
 				this.swCompleted_Before.IsEnabled = false;
 				this.objGridMaintenance.Children.Add(this.swCompleted_Before, 2, this.intRow);
 
-				this.swCompleted = UserInterface.CreateSwitch();
+				this.swCompleted = UserInterface.CreateSwitch(false);
 				this.swCompleted.IsEnabled = this.bModeUpdate;
 				this.swCompleted.Toggled += swCompleted_Toggled;
 				this.objGridMaintenance.Children.Add(this.swCompleted, 4, this.intRow);
@@ -794,11 +794,11 @@ namespace DralaVio.Pages
 				// VERTICAL 1 and 2
 
 				this.intRow = 0;
-				objLineV1 = UserInterface.CreateSeparatorVertical(UserInterface.objColorSeparatorBright);
+				objLineV1 = UserInterface.CreateSeparatorVertical(UserInterface.objColorSeparatorBright, 1.0);
 				// The separators span rows 0 to 14, down to the Work Completed row.
 				this.objGridMaintenance.Children.Add(objLineV1, 1, 2, this.intRow, (this.intRow + 15));
 
-				objLineV2 = UserInterface.CreateSeparatorVertical(UserInterface.objColorSeparatorBright);
+				objLineV2 = UserInterface.CreateSeparatorVertical(UserInterface.objColorSeparatorBright, 1.0);
 				this.objGridMaintenance.Children.Add(objLineV2, 3, 4, this.intRow, (this.intRow + 15));
 
 				this.lstAttachment = new List<EntityAttachment>();
@@ -812,7 +812,7 @@ namespace DralaVio.Pages
 					RowDefinitions =
 					{
 						new RowDefinition { Height = new GridLength(2.0, GridUnitType.Absolute) },	// 0
-						new RowDefinition { Height = new GridLength(this.dblWidthPhotoButton, GridUnitType.Absolute) },  // 1
+						new RowDefinition { Height = new GridLength(dblWidthPhotoButton, GridUnitType.Absolute) },  // 1
 						new RowDefinition { Height = new GridLength(3.0, GridUnitType.Absolute) },	// 2
 						new RowDefinition { Height = GridLength.Auto },	// 3 - File Name
 						new RowDefinition { Height = GridLength.Auto },	// 4 - Description
@@ -821,8 +821,8 @@ namespace DralaVio.Pages
 					},
 					ColumnDefinitions =
 					{
-						new ColumnDefinition { Width = new GridLength(this.dblWidthLabel, GridUnitType.Absolute) },
-						new ColumnDefinition { Width = new GridLength(this.dblWidthEntryLongH, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthLabel, GridUnitType.Absolute) },
+						new ColumnDefinition { Width = new GridLength(dblWidthEntryLongH, GridUnitType.Absolute) },
 						new ColumnDefinition { Width = new GridLength(1.0, GridUnitType.Star) }
 					},
 					BackgroundColor = UserInterface.objColorGrid,
@@ -864,7 +864,7 @@ namespace DralaVio.Pages
 				this.lblFileName.VerticalOptions = LayoutOptions.Start;
 				this.objGridPhoto.Children.Add(this.lblFileName, 0, this.intRow);
 
-				this.edFileName = UserInterface.CreateEditorFilename(80, this.dblWidthEntryLongH);
+				this.edFileName = UserInterface.CreateEditorFilename(80, dblWidthEntryLongH);
 				this.edFileName.IsEnabled = false;
 				this.objGridPhoto.Children.Add(this.edFileName, 1, this.intRow);
 				this.intRow++;
@@ -1080,7 +1080,7 @@ namespace DralaVio.Pages
 			{
 				// Any failure is reported with its stack trace, and the page stays partly built
 				// and not initialized.
-				UserInterface.Alert_ErrorMessage("ModulePropertyAttributePage()", this.strClassName, objException.Message, objException.StackTrace);
+				UserInterface.Alert_ErrorMessage("ModulePropertyAttributePage()", strClassName, objException.Message, objException.StackTrace);
 			}
 		}
 	}

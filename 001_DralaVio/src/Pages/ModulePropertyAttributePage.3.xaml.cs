@@ -8,7 +8,6 @@ using System.Net.Http;
 using DralaVio.Access;
 using Plugin.Media;
 using DralaVio.Common;
-using DralaVio.Cells;
 using Plugin.Media.Abstractions;
 using Plugin.Permissions.Abstractions;
 using Plugin.Permissions;

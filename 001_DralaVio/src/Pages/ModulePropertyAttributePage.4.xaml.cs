@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 
 using DralaVio.Core.Modules;
-using DralaVio.Core.Models;
 using DralaVio.Common;
-using DralaVio.Resx;
 using DralaVio.ViewModels;
 
 namespace DralaVio.Pages

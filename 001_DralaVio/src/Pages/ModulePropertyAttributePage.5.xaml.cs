@@ -468,13 +468,13 @@ namespace DralaVio.Pages {
         private void SetData() {
             string sValue = "";
 
-            if (intInputType == PropertyAttribute.InputType.LookupList)
+            if (intInputType == PropertyAttribute.InputType.Button)
                 sValue = btnValue.Text;
-            else if (intInputType == PropertyAttribute.InputType.LookupEntry)
+            else if (intInputType == PropertyAttribute.InputType.Entry)
                 sValue = entValue.Text;
-            else if (intInputType == PropertyAttribute.InputType.Word)
+            else if (intInputType == PropertyAttribute.InputType.Editor)
                 sValue = edValue.Text;
-            else if (intInputType == PropertyAttribute.InputType.Date)
+            else if (intInputType == PropertyAttribute.InputType.DatePicker)
                 sValue = dpValue.Date.ToString("dd/MM/yyyy");
             else
                 sValue = entValue.Text;

@@ -14,7 +14,6 @@ using Plugin.ExternalMaps;
 
 namespace DralaVio.Pages
 {
-    [XamlFilePath("Pages\\ModulePropertyAttributePage.xaml")]
     public partial class ModulePropertyAttributePage : ContentPage
     {
         /// <summary>

@@ -347,13 +347,13 @@ namespace DralaVio.Pages
                 {
                     if (strAttribute.EndsWith("Notes") == true || strAttribute.EndsWith("Comments") == true)
                     {
-                        intInputType = PropertyAttribute.InputType.MultiLine;
+                        intInputType = PropertyAttribute.InputType.Editor;
                         btnValueVR.IsVisible = General.EnableVoiceRecorder;
                         edValue.IsVisible = true;
                     }
                     else
                     {
-                        intInputType = PropertyAttribute.InputType.SingleLine;
+                        intInputType = PropertyAttribute.InputType.Entry;
                         btnValueVR.IsVisible = General.EnableVoiceRecorder;
                         entValue.IsVisible = true;
 
@@ -373,7 +373,7 @@ namespace DralaVio.Pages
             }
             else if (objSelectedItem.DataType == "FreeTextMultiline")
             {
-                intInputType = PropertyAttribute.InputType.MultiLine;
+                intInputType = PropertyAttribute.InputType.Editor;
                 btnValueVR.IsVisible = General.EnableVoiceRecorder;
                 edValue.IsVisible = true;
             }
@@ -384,7 +384,7 @@ namespace DralaVio.Pages
             }
             else
             {
-                intInputType = PropertyAttribute.InputType.SingleLine;
+                intInputType = PropertyAttribute.InputType.Entry;
                 entValue.IsVisible = true;
                 entValue.Keyboard = Keyboard.Text;
             }
@@ -439,7 +439,7 @@ namespace DralaVio.Pages
             {
                 btnValue_Before.Text = strValue;
             }
-            else if (intInputType == PropertyAttribute.InputType.SingleLine)
+            else if (intInputType == PropertyAttribute.InputType.Entry)
             {
                 // "(NOT RECORDED)" is a placeholder, so it is shown as empty text in entry and
                 // editor inputs. For date inputs it is shown as the current date instead.
@@ -452,7 +452,7 @@ namespace DralaVio.Pages
                     btnValue_Before.Text = strValue;
                 }
             }
-            else if (intInputType == PropertyAttribute.InputType.MultiLine)
+            else if (intInputType == PropertyAttribute.InputType.Editor)
             {
                 lblValue.VerticalOptions = LayoutOptions.StartAndExpand;
 

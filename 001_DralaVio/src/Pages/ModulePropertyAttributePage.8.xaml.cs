@@ -616,7 +616,7 @@ namespace DralaVio.Pages
                 string strValue = "";
                 // The value is read from whichever control matches the current input type. Unknown
                 // types fall back to the entry field.
-                if (intInputType == PropertyAttribute.InputType.PickList)
+                if (intInputType == PropertyAttribute.InputType.Button)
                 {
                     strValue = btnValue.Text;
                 }
@@ -628,7 +628,7 @@ namespace DralaVio.Pages
                 {
                     strValue = edValue.Text;
                 }
-                else if (intInputType == PropertyAttribute.InputType.Date)
+                else if (intInputType == PropertyAttribute.InputType.DatePicker)
                 {
                     // Dates are stored as text in day/month/year form, for example "05/03/2024".
                     strValue = dpValue.Date.ToString("dd/MM/yyyy");
@@ -969,7 +969,7 @@ namespace DralaVio.Pages
             string strValue = btnValue_Before.Text;
             btnValue.BackgroundColor = UserInterface.objColorBgStatus;
 
-            if (intInputType == PropertyAttribute.InputType.PickList)
+            if (intInputType == PropertyAttribute.InputType.Button)
             {
                 btnValue.Text = strValue;
             }
@@ -982,7 +982,7 @@ namespace DralaVio.Pages
                 lblValue.VerticalOptions = LayoutOptions.StartAndExpand;
                 edValue.Text = strValue;
             }
-            else if (intInputType == PropertyAttribute.InputType.Date)
+            else if (intInputType == PropertyAttribute.InputType.DatePicker)
             {
                 // DateTime.Parse uses the current culture. The earlier value must be in a form
                 // that culture accepts, or this throws.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using Switch = Xamarin.Forms.Switch;
 using Plugin.FilePicker;
 using Plugin.FilePicker.Abstractions;
 using Rg.Plugins.Popup.Extensions;
@@ -78,8 +79,6 @@ namespace DralaVio.Pages
         private const int intHeightHeaderSpacer = 2;
 
         private Core.Modules.PropertyAttribute objModule;
-        private EntityPropertyAttribute objDataPropertyAttribute;
-        private EntityWork objDataWork;
         /// <summary>
         /// Starts false, meaning no custom photo filename has been set.
         /// </summary>
@@ -96,35 +95,16 @@ namespace DralaVio.Pages
         /// </summary>
         private int intCountMatching;
         private int intCountRecorded;
-        private bool bModeUpdate;
-        private bool bModeCopy;
         /// <summary>
         /// The currently selected list item, together with its position and the position of the
         /// selected photo within it.
         /// </summary>
         private PropertyAttributeCellData objSelectedItem;
-        private int intSelectedItemNumber;
-        private int intSelectedPhotoNumber;
         private int intNumPhotos;
         /// <summary>
         /// Held as a double so unit-cost values keep their fractional part.
         /// </summary>
         private double dblUnitCost;
-
-        /// <summary>
-        /// The calculator's pending state: the first operand, the operator and the second operand,
-        /// each kept as text while the user types.
-        /// </summary>
-        private string strCalcValue1;
-        private string strCalcOperator;
-        private string strCalcValue2;
-        /// <summary>
-        /// The last calculator action performed, kept so the next key press can take the previous
-        /// step into account.
-        /// </summary>
-        private string strLastAction;
-
-        private bool bApplyFilter;
 
         private AbsoluteLayout objAbsoluteLayoutMain;
         /// <summary>

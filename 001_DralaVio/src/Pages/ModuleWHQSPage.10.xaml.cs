@@ -5,12 +5,6 @@ using Plugin.Media.Abstractions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DralaVio.Core;
-using DralaVio.Components;
-using DralaVio.Extensions;
-using DralaVio.DataAccess;
-using DralaVio.POCOs;
-using DralaVio.Services;
-using DralaVio.Values;
 using System.Runtime.CompilerServices;
 
 namespace DralaVio.Pages

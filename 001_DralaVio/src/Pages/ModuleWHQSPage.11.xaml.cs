@@ -5,7 +5,6 @@ using SkiaSharp;
 using Plugin.Media.Abstractions;
 using Rg.Plugins.Popup.Extensions;
 using DralaVio.Core;
-using DralaVio.Core.Library;
 
 namespace DralaVio.Pages
 {

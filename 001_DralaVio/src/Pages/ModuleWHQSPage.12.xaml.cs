@@ -1,6 +1,5 @@
  using System;
  using DralaVio.Access;
- using DralaVio.Access.Models;
  using Rg.Plugins.Popup.Extensions;
  using Rg.Plugins.Popup.Services;
  using Xamarin.Forms;

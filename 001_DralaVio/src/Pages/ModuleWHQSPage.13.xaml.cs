@@ -1,9 +1,5 @@
 using System;
-using DralaVio.Access.Models;
-using DralaVio.Access.Objects;
 using DralaVio.Controls;
-using DralaVio.Core.TypedNotifications;
-using DralaVio.Services;
 using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,9 +1,5 @@
-using DralaVio.Abstract;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
-using DralaVio.Helpers;
-using DralaVio.Models;
-using DralaVio.AdHoc;
 using DralaVio.Access;
 using Plugin.Media;
 using Plugin.Media.Abstractions;

@@ -4,7 +4,7 @@ using Xamarin.Forms.Xaml;
 using DralaVio.Common;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
-using DralaVio.Core.Modules.WHQS;
+using static DralaVio.Core.Modules.WHQS;
 using DralaVio.Controls;
 using DralaVio.ViewModels;
 using DralaVio.Util;
@@ -64,13 +64,13 @@ namespace DralaVio.Pages
                 case "WHQS Compliant - Flat":
                     // Each group of handlers must run after its part index is set, so the order of
                     // these assignments matters.
-                    intPartIndex = PartIndex.R1;
+                    intPartIndex = PartIndex.Part1;
 
                     btnR1_1Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR1_2Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR1_3Pass_OnButtonClicked(new object(), new EventArgs());
 
-                    intPartIndex = PartIndex.R2;
+                    intPartIndex = PartIndex.Part2;
 
                     btnR2_1Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR2_2Pass_OnButtonClicked(new object(), new EventArgs());
@@ -89,7 +89,7 @@ namespace DralaVio.Pages
 
                         // The part switches between R2_8 and R2_9, so both branches set it at the
                         // same point.
-                        intPartIndex = PartIndex.R2_Circulation;
+                        intPartIndex = PartIndex.Part2b;
 
                         btnR2_9NA_OnButtonClicked(new object(), new EventArgs());
                     }
@@ -97,7 +97,7 @@ namespace DralaVio.Pages
                     {
                         btnR2_8Pass_OnButtonClicked(new object(), new EventArgs());
 
-                        intPartIndex = PartIndex.R2_Circulation;
+                        intPartIndex = PartIndex.Part2b;
 
                         btnR2_9Pass_OnButtonClicked(new object(), new EventArgs());
                     }
@@ -118,7 +118,7 @@ namespace DralaVio.Pages
                         btnR2_17NA_OnButtonClicked(new object(), new EventArgs());
                     }
 
-                    intPartIndex = PartIndex.R3;
+                    intPartIndex = PartIndex.Part3;
 
                     btnR3_1Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR3_2Pass_OnButtonClicked(new object(), new EventArgs());
@@ -128,7 +128,7 @@ namespace DralaVio.Pages
                     btnR3_10Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR3_10aPass_OnButtonClicked(new object(), new EventArgs());
 
-                    intPartIndex = PartIndex.R4;
+                    intPartIndex = PartIndex.Part4;
 
                     btnR4_1Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR4_2Pass_OnButtonClicked(new object(), new EventArgs());
@@ -137,11 +137,11 @@ namespace DralaVio.Pages
                     btnR4_9Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR4_10Pass_OnButtonClicked(new object(), new EventArgs());
 
-                    intPartIndex = PartIndex.R5;
+                    intPartIndex = PartIndex.Part5;
 
                     btnR5_1Pass_OnButtonClicked(new object(), new EventArgs());
 
-                    intPartIndex = PartIndex.R6;
+                    intPartIndex = PartIndex.Part6;
 
                     btnR6_1Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR6_2Pass_OnButtonClicked(new object(), new EventArgs());
@@ -161,7 +161,7 @@ namespace DralaVio.Pages
                     btnR6_7Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR6_8Pass_OnButtonClicked(new object(), new EventArgs());
 
-                    intPartIndex = PartIndex.R7;
+                    intPartIndex = PartIndex.Part7;
 
                     btnR7_1Pass_OnButtonClicked(new object(), new EventArgs());
                     btnR7_4Pass_OnButtonClicked(new object(), new EventArgs());

@@ -160,7 +160,7 @@ namespace DralaVio.Pages
             btnNavStart = CreateButtonNav("Begin", true, 75);
             btnNavStart.Clicked += btnNavStart_OnButtonClicked;
             objGridNav.Children.Add(btnNavStart, 0, intRow);
-            btnNav1 = CreateButtonNav("Part 1");
+            btnNav1 = CreateButtonNav("Part 1", false);
             btnNav1.Clicked += btnNav1_OnButtonClicked;
             objGridNav.Children.Add(btnNav1, 1, intRow);
             btnNav2 = CreateButtonNav("Part 2a", false, 75);
@@ -169,19 +169,19 @@ namespace DralaVio.Pages
             btnNav2b = CreateButtonNav("Part 2b", false, 75);
             btnNav2b.Clicked += btnNav2b_OnButtonClicked;
             objGridNav.Children.Add(btnNav2b, 3, intRow);
-            btnNav3 = CreateButtonNav("Part 3");
+            btnNav3 = CreateButtonNav("Part 3", false);
             btnNav3.Clicked += btnNav3_OnButtonClicked;
             objGridNav.Children.Add(btnNav3, 4, intRow);
-            btnNav4 = CreateButtonNav("Part 4");
+            btnNav4 = CreateButtonNav("Part 4", false);
             btnNav4.Clicked += btnNav4_OnButtonClicked;
             objGridNav.Children.Add(btnNav4, 5, intRow);
-            btnNav5 = CreateButtonNav("Part 5");
+            btnNav5 = CreateButtonNav("Part 5", false);
             btnNav5.Clicked += btnNav5_OnButtonClicked;
             objGridNav.Children.Add(btnNav5, 6, intRow);
-            btnNav6 = CreateButtonNav("Part 6");
+            btnNav6 = CreateButtonNav("Part 6", false);
             btnNav6.Clicked += btnNav6_OnButtonClicked;
             objGridNav.Children.Add(btnNav6, 7, intRow);
-            btnNav7 = CreateButtonNav("Part 7");
+            btnNav7 = CreateButtonNav("Part 7", false);
             btnNav7.Clicked += btnNav7_OnButtonClicked;
             objGridNav.Children.Add(btnNav7, 8, intRow);
             btnNavEnd = CreateButtonNav("Finish", false, 75);
@@ -248,7 +248,7 @@ namespace DralaVio.Pages
             objGridStart.Children.Add(lblHeaderStart, 0, 2, intRow, intRow + 1);
             intRow++;
             BoxView objSeparatorHorizontal;
-            objSeparatorHorizontal = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparator);
+            objSeparatorHorizontal = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparator, 1.0);
             objGridStart.Children.Add(objSeparatorHorizontal, 0, 2, intRow, intRow + 1);
             // Adding 2 moves past the 5-unit gap row, so nothing is placed in it.
             intRow = intRow + 2;
@@ -1827,14 +1827,14 @@ namespace DralaVio.Pages
             objGridEnd.Children.Add(lblHeaderEnd, 0, 2, intRow, intRow + 1);
             intRow++;
             BoxView objSeparatorHorizontalEnd;
-            objSeparatorHorizontalEnd = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparator);
+            objSeparatorHorizontalEnd = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparator, 1.0);
             objGridEnd.Children.Add(objSeparatorHorizontalEnd, 0, 2, intRow, intRow + 1);
             // Adding 2 skips the 5-unit gap row under the separator.
             intRow += 2;
 
             lblCompliantOverride = CreateLabel("Would you like to Make this Dwelling Compliant?");
             objGridEnd.Children.Add(lblCompliantOverride, 0, intRow);
-            swCompliantOverride = CreateSwitch();
+            swCompliantOverride = CreateSwitch(false);
             objGridEnd.Children.Add(swCompliantOverride, 1, intRow);
             // The Toggled handler is attached after the switch is placed. Any change made to the
             // switch from here on, including during LoadData, raises it.
@@ -1851,7 +1851,7 @@ namespace DralaVio.Pages
             // The voice recorder button shares column 0 of this row with the reason label. The
             // label is aligned to the top (StartAndExpand), leaving room for the button in the
             // same cell.
-            btnCompliantOverrideReason = UserInterface.CreateButtonVoiceRecorderRounded("btnCompliantOverrideReason");
+            btnCompliantOverrideReason = UserInterface.CreateButtonVoiceRecorderRounded("btnCompliantOverrideReason", false);
             // Both voice recorder buttons share one handler. The name string passed when each
             // button is created is what sets them apart.
             btnCompliantOverrideReason.Clicked += btnVoiceRecorder_OnButtonClicked;
@@ -1867,7 +1867,7 @@ namespace DralaVio.Pages
             lblComments = CreateLabel("Would you like to Make any Final Comments Regarding this Assessment?");
             lblComments.VerticalOptions = LayoutOptions.StartAndExpand;
             objGridEnd.Children.Add(lblComments, 0, intRow);
-            btnComments = UserInterface.CreateButtonVoiceRecorderRounded("btnComments");
+            btnComments = UserInterface.CreateButtonVoiceRecorderRounded("btnComments", false);
             btnComments.Clicked += btnVoiceRecorder_OnButtonClicked;
             objGridEnd.Children.Add(btnComments, 0, intRow);
             edComments = CreateEditor(150);

@@ -4,13 +4,8 @@ using Xamarin.Forms.Xaml;
 
 using DralaVio.Common;
 using DralaVio.Core;
-using DralaVio.Core.DataMembers;
-using DralaVio.Core.Modules.Features;
-using DralaVio.Core.Modules.WHQS;
-using DralaVio.Access.Lib;
+using static DralaVio.Core.Modules.WHQS;
 
-using Lib = DralaVio.Core.ClassLibrary;
-using Statics = DralaVio.Core.StaticReferences;
 using Diagnostics = System.Diagnostics;
 
 namespace DralaVio.Pages
@@ -474,7 +469,7 @@ namespace DralaVio.Pages
                 // Read once per question so the Grid2b adjustment below applies only to that
                 // question's row. On iOS, with dblQuestionHeightIOS at 40, questions 5, 6 and 8
                 // become 100 high; on other platforms they double.
-                var dblQuestionHeightOnPlatform = Device.OnPlatform(dblQuestionHeightIOS, this.dblQuestionHeight, this.dblQuestionHeight);
+                var dblQuestionHeightOnPlatform = Device.OnPlatform(dblQuestionHeightIOS, ModuleWHQSPage.dblQuestionHeight, ModuleWHQSPage.dblQuestionHeight);
 
                 // Work around for question 'Acceptable Fail Reason not visible when the explanation is larger (wraps over more than one line)
                 if (strGridName == "Grid2b")
@@ -645,32 +640,32 @@ namespace DralaVio.Pages
             objGrid.Children.Add(btnPass, 0, intRow);
 
             // 2nd column
-            btnNA = CreateButtonCompliance(AnswerType.NoAccess, bPrimary, 60);
+            btnNA = CreateButtonCompliance(AnswerType.NotApplicable, bPrimary, 60);
             btnNA.Clicked += btnNA_OnButtonClicked;
             objGrid.Children.Add(btnNA, 1, intRow);
 
             // 3rd column
-            btnNI = CreateButtonCompliance(AnswerType.NotInspectable, bPrimary, 60);
+            btnNI = CreateButtonCompliance(AnswerType.NoInformation, bPrimary, 60);
             btnNI.Clicked += btnNI_OnButtonClicked;
             objGrid.Children.Add(btnNI, 2, intRow);
 
             // 4th column
-            btnAFCost = CreateButtonCompliance(AnswerType.AcceptableFailCost, bPrimary, 60);
+            btnAFCost = CreateButtonCompliance(AnswerType.AF_Cost, bPrimary, 60);
             btnAFCost.Clicked += btnAFCost_OnButtonClicked;
             objGrid.Children.Add(btnAFCost, 3, intRow);
 
             // 5th column
-            btnAFTiming = CreateButtonCompliance(AnswerType.AcceptableFailTiming, bPrimary, 60);
+            btnAFTiming = CreateButtonCompliance(AnswerType.AF_Timing, bPrimary, 60);
             btnAFTiming.Clicked += btnAFTiming_OnButtonClicked;
             objGrid.Children.Add(btnAFTiming, 4, intRow);
 
             // 6th column
-            btnAFResident = CreateButtonCompliance(AnswerType.AcceptableFailResident, bPrimary, 60);
+            btnAFResident = CreateButtonCompliance(AnswerType.AF_Resident, bPrimary, 60);
             btnAFResident.Clicked += btnAFResident_OnButtonClicked;
             objGrid.Children.Add(btnAFResident, 5, intRow);
 
             // 7th column
-            btnAFPhysical = CreateButtonCompliance(AnswerType.AcceptableFailPhysical, bPrimary, 70);
+            btnAFPhysical = CreateButtonCompliance(AnswerType.AF_Physical, bPrimary, 70);
             btnAFPhysical.Clicked += btnAFPhysical_OnButtonClicked;
             objGrid.Children.Add(btnAFPhysical, 6, intRow);
 

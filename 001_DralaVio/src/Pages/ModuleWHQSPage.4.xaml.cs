@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using DralaVio.Access.Entities;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
-using DralaVio.Core.Modules.Tasks;
-using DralaVio.Core.Utility;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DralaVio.Core.Repositories;
 using SignaturePad.Forms;
 using DralaVio.Access;
 
@@ -300,9 +297,9 @@ namespace DralaVio.Pages;
 
 			if (intAnswer == WHQS.AnswerType.Pass) {
 				strLabel = "Pass";
-			} else if (intAnswer == WHQS.AnswerType.NA) {
+			} else if (intAnswer == WHQS.AnswerType.NotApplicable) {
 				strLabel = "NA";
-			} else if (intAnswer == WHQS.AnswerType.NI) {
+			} else if (intAnswer == WHQS.AnswerType.NoInformation) {
 				strLabel = "NI";
 			} else if (intAnswer == WHQS.AnswerType.AF_Cost) {
 				strLabel = "AF-C";

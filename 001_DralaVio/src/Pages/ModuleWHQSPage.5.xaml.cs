@@ -1,6 +1,4 @@
 using DralaVio.Core;
-using DralaVio.Core.Data;
-using DralaVio.Core.Modules.AltAccom;
 using DralaVio.Access;
 using Plugin.FilePicker;
 using Plugin.FilePicker.Abstractions;
@@ -12,7 +10,7 @@ using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 
 using DeviceMotion.Plugin;
-using DralaVio.Core.Modules.WHQS;
+using static DralaVio.Core.Modules.WHQS;
 
 namespace DralaVio.Pages
 {
@@ -331,7 +329,7 @@ namespace DralaVio.Pages
         /// </summary>
         private void LoadData()
         {
-            objModule.LoadData(out objData);
+            objModule.LoadData(ref objData);
             ShowData();
         }
 

@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using DralaVio.Access;
-using DralaVio.Access.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Common;
 using DralaVio.Core;
@@ -115,7 +114,7 @@ namespace DralaVio.Pages
 
                 // The fail handlers are driven by intPartIndex, so it is set to the energy
                 // efficiency part while they run and restored straight after.
-                intPartIndex = WHQS.PartIndex.ENERGY_EFFICIENCY;
+                intPartIndex = WHQS.PartIndex.Part3;
 
                 if ((strR3_1Class != "Fail") && (objData.R3_1Class == "Fail")) btnR3_1Fail_OnButtonClicked(new Object(), new EventArgs());
                 if ((strR3_2Class != "Fail") && (objData.R3_2Class == "Fail")) btnR3_2Fail_OnButtonClicked(new Object(), new EventArgs());

@@ -216,42 +216,42 @@ namespace DralaVio.Pages
                     btnNav = btnNavStart;
                     objGridNew = objGridStart;
                 }
-                else if (intIndex == WHQS.PartIndex.Address)
+                else if (intIndex == WHQS.PartIndex.Part1)
                 {
                     btnNav = btnNav1;
                     objGridNew = objGrid1;
                 }
-                else if (intIndex == WHQS.PartIndex.Checks)
+                else if (intIndex == WHQS.PartIndex.Part2)
                 {
                     btnNav = btnNav2;
                     objGridNew = objGrid2;
                 }
-                else if (intIndex == WHQS.PartIndex.Checks_2b)
+                else if (intIndex == WHQS.PartIndex.Part2b)
                 {
                     btnNav = btnNav2b;
                     objGridNew = objGrid2b;
                 }
-                else if (intIndex == WHQS.PartIndex.Access_Internal)
+                else if (intIndex == WHQS.PartIndex.Part3)
                 {
                     btnNav = btnNav3;
                     objGridNew = objGrid3;
                 }
-                else if (intIndex == WHQS.PartIndex.Access_External)
+                else if (intIndex == WHQS.PartIndex.Part4)
                 {
                     btnNav = btnNav4;
                     objGridNew = objGrid4;
                 }
-                else if (intIndex == WHQS.PartIndex.InstallerNeeds)
+                else if (intIndex == WHQS.PartIndex.Part5)
                 {
                     btnNav = btnNav5;
                     objGridNew = objGrid5;
                 }
-                else if (intIndex == WHQS.PartIndex.Building)
+                else if (intIndex == WHQS.PartIndex.Part6)
                 {
                     btnNav = btnNav6;
                     objGridNew = objGrid6;
                 }
-                else if (intIndex == WHQS.PartIndex.Outbuildings)
+                else if (intIndex == WHQS.PartIndex.Part7)
                 {
                     btnNav = btnNav7;
                     objGridNew = objGrid7;
@@ -283,42 +283,42 @@ namespace DralaVio.Pages
 
         protected void btnNav1_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(WHQS.PartIndex.Address, ref btnNav1, ref objGrid1);
+            NavButtonClicked(WHQS.PartIndex.Part1, ref btnNav1, ref objGrid1);
         }
 
         protected void btnNav2_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(WHQS.PartIndex.Checks, ref btnNav2, ref objGrid2);
+            NavButtonClicked(WHQS.PartIndex.Part2, ref btnNav2, ref objGrid2);
         }
 
         protected void btnNav2b_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(WHQS.PartIndex.Checks_2b, ref btnNav2b, ref objGrid2b);
+            NavButtonClicked(WHQS.PartIndex.Part2b, ref btnNav2b, ref objGrid2b);
         }
 
         protected void btnNav3_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(WHQS.PartIndex.Access_Internal, ref btnNav3, ref objGrid3);
+            NavButtonClicked(WHQS.PartIndex.Part3, ref btnNav3, ref objGrid3);
         }
 
         protected void btnNav4_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(WHQS.PartIndex.Access_External, ref btnNav4, ref objGrid4);
+            NavButtonClicked(WHQS.PartIndex.Part4, ref btnNav4, ref objGrid4);
         }
 
         protected void btnNav5_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(WHQS.PartIndex.InstallerNeeds, ref btnNav5, ref objGrid5);
+            NavButtonClicked(WHQS.PartIndex.Part5, ref btnNav5, ref objGrid5);
         }
 
         protected void btnNav6_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(WHQS.PartIndex.Building, ref btnNav6, ref objGrid6);
+            NavButtonClicked(WHQS.PartIndex.Part6, ref btnNav6, ref objGrid6);
         }
 
         protected void btnNav7_OnButtonClicked(object sender, EventArgs e)
         {
-            NavButtonClicked(WHQS.PartIndex.Outbuildings, ref btnNav7, ref objGrid7);
+            NavButtonClicked(WHQS.PartIndex.Part7, ref btnNav7, ref objGrid7);
         }
 
         protected void btnNavEnd_OnButtonClicked(object sender, EventArgs e)

@@ -1,9 +1,6 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DralaVio.Objects;
-using DralaVio.Classes;
-using DralaVio.DatabaseControl;
 
 namespace DralaVio.Pages
 {

@@ -1,6 +1,4 @@
 using DralaVio.Common;
-using DralaVio.CommonForms;
-using DralaVio.Model;
 using Xamarin.Forms;
 
 namespace DralaVio.Pages

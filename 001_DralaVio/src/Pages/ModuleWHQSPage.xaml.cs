@@ -5,6 +5,7 @@ using DralaVio.Common;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 using System.Diagnostics;
+using Switch = Xamarin.Forms.Switch;
 
 namespace DralaVio.Pages
 {

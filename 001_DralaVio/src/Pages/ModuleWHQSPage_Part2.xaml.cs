@@ -1,6 +1,4 @@
-using DralaVio.Core.Helpers;
 using DralaVio.Access;
-using DralaVio.Core.Dto;
 using Xamarin.Forms;
 
 namespace DralaVio.Pages

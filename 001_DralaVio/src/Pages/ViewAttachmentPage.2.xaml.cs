@@ -6,7 +6,6 @@ using SkiaSharp;
 using SkiaSharp.Views.Forms;
 
 using DralaVio.Common;
-using DralaVio.Core.Interfaces;
 using DralaVio.Core.Modules;
 
 namespace DralaVio.Pages
@@ -14,11 +13,6 @@ namespace DralaVio.Pages
     public partial class ViewAttachmentPage : ContentPage
     {
         #region Globals : Lists
-        /// <summary>
-        /// The mode controls what the paint handler draws. Normal = 0 is the default, and the other
-        /// three are the imprint overlays.
-        /// </summary>
-        enum PaintSurfaceMode { Normal = 0, Legend, Footnote, Data }
         PaintSurfaceMode intMode = PaintSurfaceMode.Normal;
 
         /// <summary>

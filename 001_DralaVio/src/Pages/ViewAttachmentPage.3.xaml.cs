@@ -2,8 +2,6 @@ namespace DralaVio.Pages
 {
 	using DralaVio.Common;
 	using DralaVio.Core;
-	using DralaVio.Core.BLL;
-	using DralaVio.Core.Models;
 	using DralaVio.Core.Modules;
     using Plugin.ExternalMaps;
     using SkiaSharp;

@@ -11,12 +11,8 @@ using SignaturePad.Forms;
 
 using DralaVio.Common;
 using DralaVio.Access;
-using DralaVio.Core.Models;
 using DralaVio.Core.Modules;
 using static DralaVio.Common.UserInterface;
-using static DralaVio.Common.Preferences;
-using static DralaVio.Core.Modules.Enumerations;
-using static DralaVio.Core.Modules.ColorPack;
 
 namespace DralaVio.Pages
 {
@@ -166,8 +162,8 @@ namespace DralaVio.Pages
             this.objCanvasView.InvalidateSurface();
 
             // Both sides selectors start at left-and-right each time the corrections popup opens.
-            this.btnKeystoneSides.Text = this.strSide_LeftAndRight;
-            this.btnCropSides.Text = this.strSide_LeftAndRight;
+            this.btnKeystoneSides.Text = strSide_LeftAndRight;
+            this.btnCropSides.Text = strSide_LeftAndRight;
 
             this.ShowPopup_Keystone();
         }
@@ -319,7 +315,7 @@ namespace DralaVio.Pages
             this.objCanvasView.InvalidateSurface();
 
             // The filter selection starts at the normal colour preset each time the popup opens.
-            this.btnPreset.Text = this.strPreset_Color_Normal;
+            this.btnPreset.Text = strPreset_Color_Normal;
             
             this.ShowPopup_Adjust();
         }
@@ -388,39 +384,39 @@ namespace DralaVio.Pages
                     this.btnPreset.Text = strPreset;
                     // Each preset name maps to its own paint mode. A name that matches none of
                     // them leaves intMode unchanged, but the canvas is still redrawn.
-                    if (strPreset == this.strPreset_Color_Normal) { this.intMode = PaintSurfaceMode.Preset_Color_Normal; }
-                    else if (strPreset == this.strPreset_Color_Vivid) { this.intMode = PaintSurfaceMode.Preset_Color_Vivid; }
-                    else if (strPreset == this.strPreset_Color_Muted) { this.intMode = PaintSurfaceMode.Preset_Color_Muted; }
-                    else if (strPreset == this.strPreset_Color_Warm) { this.intMode = PaintSurfaceMode.Preset_Color_Warm; }
-                    else if (strPreset == this.strPreset_Color_Cool) { this.intMode = PaintSurfaceMode.Preset_Color_Cool; }
-                    else if (strPreset == this.strPreset_Color_Pastel) { this.intMode = PaintSurfaceMode.Preset_Color_Pastel; }
-                    else if (strPreset == this.strPreset_Color_Vintage) { this.intMode = PaintSurfaceMode.Preset_Color_Vintage; }
-                    else if (strPreset == this.strPreset_Color_Brownie) { this.intMode = PaintSurfaceMode.Preset_Color_Brownie; }
-                    else if (strPreset == this.strPreset_Color_Negative) { this.intMode = PaintSurfaceMode.Preset_Color_Negative; }
-                    else if (strPreset == this.strPreset_Color_Kodachrome) { this.intMode = PaintSurfaceMode.Preset_Color_Kodachrome; }
-                    else if (strPreset == this.strPreset_Color_Technicolor) { this.intMode = PaintSurfaceMode.Preset_Color_Technicolor; }
-                    else if (strPreset == this.strPreset_Color_Polaroid) { this.intMode = PaintSurfaceMode.Preset_Color_Polaroid; }
-                    else if (strPreset == this.strPreset_Color_Predator) { this.intMode = PaintSurfaceMode.Preset_Color_Predator; }
-                    else if (strPreset == this.strPreset_Color_LSD) { this.intMode = PaintSurfaceMode.Preset_Color_LSD; }
-                    else if (strPreset == this.strPreset_Color_BGR) { this.intMode = PaintSurfaceMode.Preset_Color_BGR; }
-                    else if (strPreset == this.strPreset_Color_NightEffect) { this.intMode = PaintSurfaceMode.Preset_Color_NightEffect; }
-                    else if (strPreset == this.strPreset_Monochrome_Normal) { this.intMode = PaintSurfaceMode.Preset_Monochrome_Normal; }
-                    else if (strPreset == this.strPreset_Monochrome_HighKey) { this.intMode = PaintSurfaceMode.Preset_Monochrome_HighKey; }
-                    else if (strPreset == this.strPreset_Monochrome_LowKey) { this.intMode = PaintSurfaceMode.Preset_Monochrome_LowKey; }
-                    else if (strPreset == this.strPreset_Monochrome_SepiaTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_SepiaTone; }
-                    else if (strPreset == this.strPreset_Monochrome_PlatinumTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_PlatinumTone; }
-                    else if (strPreset == this.strPreset_Monochrome_SeleniumTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_SeleniumTone; }
-                    else if (strPreset == this.strPreset_Monochrome_RedTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_RedTone; }
-                    else if (strPreset == this.strPreset_Monochrome_BlueTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_BlueTone; }
-                    else if (strPreset == this.strPreset_Monochrome_BW) { this.intMode = PaintSurfaceMode.Preset_Monochrome_BW; }
-                    else if (strPreset == this.strPreset_Monochrome_RedFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_RedFilter; }
-                    else if (strPreset == this.strPreset_Monochrome_OrangeFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_OrangeFilter; }
-                    else if (strPreset == this.strPreset_Monochrome_YellowFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_YellowFilter; }
-                    else if (strPreset == this.strPreset_Monochrome_YellowGreenFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_YellowGreenFilter; }
-                    else if (strPreset == this.strPreset_Monochrome_GreenFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_GreenFilter; }
-                    else if (strPreset == this.strPreset_Monochrome_BlueFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_BlueFilter; }
-                    else if (strPreset == this.strPreset_Color_TEST) { this.intMode = PaintSurfaceMode.Preset_Color_TEST; }
-                    else if (strPreset == this.strPreset_Monochrome_TEST) { this.intMode = PaintSurfaceMode.Preset_Monochrome_TEST; }
+                    if (strPreset == strPreset_Color_Normal) { this.intMode = PaintSurfaceMode.Preset_Color_Normal; }
+                    else if (strPreset == strPreset_Color_Vivid) { this.intMode = PaintSurfaceMode.Preset_Color_Vivid; }
+                    else if (strPreset == strPreset_Color_Muted) { this.intMode = PaintSurfaceMode.Preset_Color_Muted; }
+                    else if (strPreset == strPreset_Color_Warm) { this.intMode = PaintSurfaceMode.Preset_Color_Warm; }
+                    else if (strPreset == strPreset_Color_Cool) { this.intMode = PaintSurfaceMode.Preset_Color_Cool; }
+                    else if (strPreset == strPreset_Color_Pastel) { this.intMode = PaintSurfaceMode.Preset_Color_Pastel; }
+                    else if (strPreset == strPreset_Color_Vintage) { this.intMode = PaintSurfaceMode.Preset_Color_Vintage; }
+                    else if (strPreset == strPreset_Color_Brownie) { this.intMode = PaintSurfaceMode.Preset_Color_Brownie; }
+                    else if (strPreset == strPreset_Color_Negative) { this.intMode = PaintSurfaceMode.Preset_Color_Negative; }
+                    else if (strPreset == strPreset_Color_Kodachrome) { this.intMode = PaintSurfaceMode.Preset_Color_Kodachrome; }
+                    else if (strPreset == strPreset_Color_Technicolor) { this.intMode = PaintSurfaceMode.Preset_Color_Technicolor; }
+                    else if (strPreset == strPreset_Color_Polaroid) { this.intMode = PaintSurfaceMode.Preset_Color_Polaroid; }
+                    else if (strPreset == strPreset_Color_Predator) { this.intMode = PaintSurfaceMode.Preset_Color_Predator; }
+                    else if (strPreset == strPreset_Color_LSD) { this.intMode = PaintSurfaceMode.Preset_Color_LSD; }
+                    else if (strPreset == strPreset_Color_BGR) { this.intMode = PaintSurfaceMode.Preset_Color_BGR; }
+                    else if (strPreset == strPreset_Color_NightEffect) { this.intMode = PaintSurfaceMode.Preset_Color_NightEffect; }
+                    else if (strPreset == strPreset_Monochrome_Normal) { this.intMode = PaintSurfaceMode.Preset_Monochrome_Normal; }
+                    else if (strPreset == strPreset_Monochrome_HighKey) { this.intMode = PaintSurfaceMode.Preset_Monochrome_HighKey; }
+                    else if (strPreset == strPreset_Monochrome_LowKey) { this.intMode = PaintSurfaceMode.Preset_Monochrome_LowKey; }
+                    else if (strPreset == strPreset_Monochrome_SepiaTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_SepiaTone; }
+                    else if (strPreset == strPreset_Monochrome_PlatinumTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_PlatinumTone; }
+                    else if (strPreset == strPreset_Monochrome_SeleniumTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_SeleniumTone; }
+                    else if (strPreset == strPreset_Monochrome_RedTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_RedTone; }
+                    else if (strPreset == strPreset_Monochrome_BlueTone) { this.intMode = PaintSurfaceMode.Preset_Monochrome_BlueTone; }
+                    else if (strPreset == strPreset_Monochrome_BW) { this.intMode = PaintSurfaceMode.Preset_Monochrome_BW; }
+                    else if (strPreset == strPreset_Monochrome_RedFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_RedFilter; }
+                    else if (strPreset == strPreset_Monochrome_OrangeFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_OrangeFilter; }
+                    else if (strPreset == strPreset_Monochrome_YellowFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_YellowFilter; }
+                    else if (strPreset == strPreset_Monochrome_YellowGreenFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_YellowGreenFilter; }
+                    else if (strPreset == strPreset_Monochrome_GreenFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_GreenFilter; }
+                    else if (strPreset == strPreset_Monochrome_BlueFilter) { this.intMode = PaintSurfaceMode.Preset_Monochrome_BlueFilter; }
+                    else if (strPreset == strPreset_Color_TEST) { this.intMode = PaintSurfaceMode.Preset_Color_TEST; }
+                    else if (strPreset == strPreset_Monochrome_TEST) { this.intMode = PaintSurfaceMode.Preset_Monochrome_TEST; }
                     // One redraw follows the resets and the mode change, so the paint pass sees
                     // all of them together.
                     this.objCanvasView.InvalidateSurface();

@@ -163,7 +163,7 @@ namespace DralaVio.Pages
                             intLineWidth = (int)this.objPaintLegendTextColor.MeasureText(strDescription);
                             intLineMaxWidth = Math.Max(intLineMaxWidth, intLineWidth);
 
-                            fltSideY2 += this.dblFontSize_Normal;
+                            fltSideY2 += dblFontSize_Normal;
                         }
 
                         fltSideY2 += 20;
@@ -219,7 +219,7 @@ namespace DralaVio.Pages
                             // rows below set it off, so the order of these assignments matters.
                             this.objPaintLegendTextColor.FakeBoldText = true;
                             canvas.DrawText(strTitle, fltBoxX, fltTextY, this.objPaintLegendTextColor);
-                            fltTextY += this.dblFontSize_Normal;
+                            fltTextY += dblFontSize_Normal;
                         }
 
                         for (intIteration = 1; intIteration <= 14; intIteration++)
@@ -254,7 +254,7 @@ namespace DralaVio.Pages
 
                                 this.objPaintLegendTextColor.FakeBoldText = false;
                                 canvas.DrawText(strDescription, fltTextX, fltTextY, this.objPaintLegendTextColor);
-                                fltTextY += this.dblFontSize_Normal;
+                                fltTextY += dblFontSize_Normal;
                             }
                         }
                     }
@@ -299,7 +299,7 @@ namespace DralaVio.Pages
                                 intLineWidth = (int)this.objPaintFootnoteTextColor.MeasureText(strFootnote);
                                 intLineMaxWidth = Math.Max(intLineMaxWidth, intLineWidth);
 
-                                fltTextY -= this.dblFontSize_Normal;
+                                fltTextY -= dblFontSize_Normal;
                             }
                         }
 
@@ -332,7 +332,7 @@ namespace DralaVio.Pages
 
                             this.objPaintFootnoteTextColor.FakeBoldText = true;
                             canvas.DrawText(strFootnote, fltTextX, fltTextY, this.objPaintFootnoteTextColor);
-                            fltTextY += this.dblFontSize_Normal;
+                            fltTextY += dblFontSize_Normal;
                         }
 
                         for (intIteration = 1; intIteration <= 5; intIteration++)
@@ -351,7 +351,7 @@ namespace DralaVio.Pages
 
                                 this.objPaintFootnoteTextColor.FakeBoldText = false;
                                 canvas.DrawText("(" + intIteration.ToString() + ") " + strFootnote, fltTextX, fltTextY, this.objPaintFootnoteTextColor);
-                                fltTextY += this.dblFontSize_Normal;
+                                fltTextY += dblFontSize_Normal;
                             }
                         }
                     }
@@ -401,7 +401,7 @@ namespace DralaVio.Pages
                             intLineWidth = (int)this.objPaintDataTextColor.MeasureText(strData_DateTime);
                             intLineMaxWidth = Math.Max(intLineMaxWidth, intLineWidth);
 
-                            fltSideY2 += this.dblFontSize_Normal;
+                            fltSideY2 += dblFontSize_Normal;
                         }
 
                         if (swShowData_UPRN.IsToggled)
@@ -409,7 +409,7 @@ namespace DralaVio.Pages
                             intLineWidth = (int)this.objPaintDataTextColor.MeasureText(strData_UPRN);
                             intLineMaxWidth = Math.Max(intLineMaxWidth, intLineWidth);
 
-                            fltSideY2 += this.dblFontSize_Normal;
+                            fltSideY2 += dblFontSize_Normal;
                         }
 
                         if (swShowData_ModuleName.IsToggled)
@@ -417,7 +417,7 @@ namespace DralaVio.Pages
                             intLineWidth = (int)this.objPaintDataTextColor.MeasureText(strData_ModuleName);
                             intLineMaxWidth = Math.Max(intLineMaxWidth, intLineWidth);
 
-                            fltSideY2 += this.dblFontSize_Normal;
+                            fltSideY2 += dblFontSize_Normal;
                         }
 
                         if (swShowData_Description.IsToggled)
@@ -425,7 +425,7 @@ namespace DralaVio.Pages
                             intLineWidth = (int)this.objPaintDataTextColor.MeasureText(strData_Description);
                             intLineMaxWidth = Math.Max(intLineMaxWidth, intLineWidth);
 
-                            fltSideY2 += this.dblFontSize_Normal;
+                            fltSideY2 += dblFontSize_Normal;
                         }
 
                         // The data block is right-aligned, with its widest line ending 20 px from
@@ -459,28 +459,28 @@ namespace DralaVio.Pages
                         if (swShowData_DateTime.IsToggled)
                         {
                             canvas.DrawText(strData_DateTime, fltTextX, fltTextY, this.objPaintDataTextColor);
-                            fltTextY += this.dblFontSize_Normal;
+                            fltTextY += dblFontSize_Normal;
 
                             canvas.DrawText(strData_Time, fltTextX, fltTextY, this.objPaintDataTextColor);
-                            fltTextY += this.dblFontSize_Normal;
+                            fltTextY += dblFontSize_Normal;
                         }
 
                         if (swShowData_UPRN.IsToggled)
                         {
                             canvas.DrawText(strData_UPRN, fltTextX, fltTextY, this.objPaintDataTextColor);
-                            fltTextY += this.dblFontSize_Normal;
+                            fltTextY += dblFontSize_Normal;
                         }
 
                         if (swShowData_ModuleName.IsToggled)
                         {
                             canvas.DrawText(strData_ModuleName, fltTextX, fltTextY, this.objPaintDataTextColor);
-                            fltTextY += this.dblFontSize_Normal;
+                            fltTextY += dblFontSize_Normal;
                         }
 
                         if (swShowData_Description.IsToggled)
                         {
                             canvas.DrawText(strData_Description, fltTextX, fltTextY, this.objPaintDataTextColor);
-                            fltTextY += this.dblFontSize_Normal;
+                            fltTextY += dblFontSize_Normal;
                         }
                     }
 

@@ -2,10 +2,7 @@
 
 namespace DralaVio.Pages {
 	public partial class ViewAttachmentPage : global::Xamarin.Forms.ContentPage {
-		
-		private void InitializeComponent() {
-			global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(global::DralaVio.Pages.ViewAttachmentPage));
-		}
+
 		/// <summary>
 		/// An exception thrown by the awaited method escapes this async void wrapper onto the UI
 		/// synchronization context, where nothing can catch it. The same applies to the other On*

@@ -12,7 +12,6 @@ using SkiaSharp;
 using SkiaSharp.Views.Forms;
 using SignaturePad.Forms;
 
-using DralaVio.Access.Managers;
 using DralaVio.Common;
 using DralaVio.Core.Modules;
 
@@ -197,30 +196,11 @@ namespace DralaVio.Pages
         private bool bAdjustInitialized;
         private int intRow;
 
-        /// <summary>
-        /// Selects what the canvas paint handler draws. Normal draws the photo with its markup, and
-        /// Keystone, Crop and Adjust each preview one edit.
-        /// </summary>
-        private enum PaintSurfaceMode
-        {
-            Normal,
-            Keystone,
-            Crop,
-            Adjust
-        }
-        private PaintSurfaceMode intMode;
 
         /// <summary>
         /// When set, the next paint of the canvas is captured so the finished drawing can be saved.
         /// </summary>
         private bool bSaveCanvas;
-        private string[] aWallMeterials;
-        private string[] aColorsFg;
-        private string[] aColorsBg;
-        private string[] aSidesKeystone;
-        private string[] aSidesCrop;
-        private string[] aPreset_TEST;
-        private string[] aPreset;
 
         private ToolbarItem objShowPhoto;
         private ToolbarItem objShowLegend;
@@ -248,14 +228,6 @@ namespace DralaVio.Pages
         private FrameEx fraCanvasView;
         private SKCanvasView objCanvasView;
         private TouchEffect objTouchEffect_CanvasView;
-        /// <summary>
-        /// In-progress strokes keyed by touch id, which lets more than one finger draw at once.
-        /// </summary>
-        private Dictionary<long, SKPath> lstPaths;
-        /// <summary>
-        /// Stack of canvas snapshots kept for Undo and Undo All.
-        /// </summary>
-        private List<SKImage> lstCanvasImage;
         private bool bBitmapLoaded;
         private int intBitmapWidth;
         private int intBitmapHeight;
@@ -474,18 +446,6 @@ namespace DralaVio.Pages
         private SliderEx slTemperature;
         private LabelEx lblTemperaturePercent;
 
-        private SKPaint objPaintStroke;
-        private SKPaint objPaintFill;
-        private SKPaint objPaintLegendBoxColor;
-        private SKPaint objPaintLegendTextColor;
-        private SKPaint objPaintLegendBackgroundColor;
-        private SKPaint objPaintLegendBorderColor;
-        private SKPaint objPaintFootnoteTextColor;
-        private SKPaint objPaintFootnoteBackgroundColor;
-        private SKPaint objPaintFootnoteBorderColor;
-        private SKPaint objPaintDataTextColor;
-        private SKPaint objPaintDataBackgroundColor;
-        private SKPaint objPaintDataBorderColor;
 
         /// <summary>
         /// Counters for the keystone, crop and adjust sliders.

@@ -1,7 +1,5 @@
 using DralaVio.Core;
 using DralaVio.Core.Modules;
-using DralaVio.Core.Modules.WHQSFields;
-using DralaVio.Core.ModuleControllers;
 using System;
 using System.Threading.Tasks;
 

@@ -60,9 +60,5 @@ namespace DralaVio.ViewCells
 			}
 
 		}
-
-		private void EntryEx_Unfocused(object sender, FocusEventArgs e)
-		{
-		}
 	}
 }

@@ -1,6 +1,5 @@
 using DralaVio.Core;
 using DralaVio.Common;
-using DralaVio.Views;
 
 using Xamarin.Forms;
 

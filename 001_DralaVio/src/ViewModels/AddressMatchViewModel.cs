@@ -147,7 +147,7 @@ namespace DralaVio.ViewModels
 
             try
             {
-                Core.Sync.Address[] results = await new Core.Sync.Sync().AddressMatch( AddressToMatch.Postcode, AddressToMatch.Address1 );
+                Core.Sync.Address[] results = await new Core.Sync.Sync().AddressSearch( AddressToMatch.Postcode, AddressToMatch.Address1 );
 
                 // A null result leaves the previous results unchanged; the count below then
                 // decides HasMatches.
@@ -180,9 +180,9 @@ namespace DralaVio.ViewModels
         protected async Task<bool> OnApplyMatch()
         {
             string result = await Interaction.ShowConfirmation(
-                HeaderText: "Update Address",
-                MessageText: "Are you sure you want to update the address using the selected matched address details?",
-                Buttons: new string[] { "Yes", "Cancel" }
+                confirmTitle: "Update Address",
+                confirmText: "Are you sure you want to update the address using the selected matched address details?",
+                actions: new string[] { "Yes", "Cancel" }
             );
 
             if ( result == "Yes" )

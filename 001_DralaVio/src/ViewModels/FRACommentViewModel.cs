@@ -168,7 +168,7 @@ namespace DralaVio.ViewModels
 		// constructor
 		public FRACommentViewModel(IFireAction action, int lifespanCode, int commentSequence, String comment, 
 			bool isAction, double cost, string priority, double quantity, String rateDescription, 
-			DateTime? actionDeadline)
+			DateTime? actionDeadline = null)
 		{
 			_fireAction = action;
 

@@ -249,12 +249,12 @@ namespace DralaVio.ViewModels
 
         protected bool ShouldShowLabel(FRAQuestion question)
         {
-            return question.DataType == QuestionDataType.LabelQuestion || question.DataType == QuestionDataType.LabelMergedQuestion;
+            return question.DataType == QuestionDataType.TEXT || question.DataType == QuestionDataType.TEXTSINGLELINE;
         }
 
         protected bool ShouldShowDatePicker(FRAQuestion question)
         {
-            return question.DataType == QuestionDataType.DateQuestion;
+            return question.DataType == QuestionDataType.DATE;
         }
 
         protected bool ShouldShowButton(FRAQuestion question, string buttonValue)
@@ -263,9 +263,9 @@ namespace DralaVio.ViewModels
             bool showButton = false;
 
             // Check for 'Yes(In part)' and Yes(In full) buttons.
-            if (question.DataType == QuestionDataType.QuestionTypeYes)
+            if (question.DataType == QuestionDataType.PARTIALBOOLEAN)
             {
-                // QuestionTypeYes falls through to the else-if chain below. For No this sets true
+                // PARTIALBOOLEAN falls through to the else-if chain below. For No this sets true
                 // again, and for the other values it leaves the result unchanged.
                 if (buttonValue == "Yes (throughout premises)" || buttonValue == "Yes (part of premises only)" || buttonValue == ButtonValueNo)
                 {
@@ -274,7 +274,7 @@ namespace DralaVio.ViewModels
             }
 
             // Check for 'Yes' and 'Unknown' and 'No' buttons.
-            if (question.DataType == QuestionDataType.QuestionTypeUnknown)
+            if (question.DataType == QuestionDataType.UNKNOWNBOOLEAN)
             {
                 if (buttonValue == ButtonValueYes || buttonValue == "Unknown" || buttonValue == ButtonValueNo)
                 {
@@ -284,14 +284,14 @@ namespace DralaVio.ViewModels
             else if (buttonValue == ButtonValueYes || buttonValue == ButtonValueNo || buttonValue == ButtonValueNA)
             {
                 //Check for valid data types for the Yes/No button situation.
-                if (question.DataType == QuestionDataType.YesNoQuestion || question.DataType == QuestionDataType.QuestionTypeYesNo || question.DataType == QuestionDataType.QuestionTypeYesNoTA)
+                if (question.DataType == QuestionDataType.NULLABLEBOOLEAN || question.DataType == QuestionDataType.BOOLEAN || question.DataType == QuestionDataType.BOOLEANBYTE)
                 {
                     //Don't show NA button for Yes and No Questions
                     if (buttonValue == ButtonValueNA)
                     {
-                        // The NA button is shown only for YesNoQuestion. The other two yes/no
+                        // The NA button is shown only for NULLABLEBOOLEAN. The other two yes/no
                         // types return early without it.
-                        if (question.DataType == QuestionDataType.QuestionTypeYesNoTA || question.DataType == QuestionDataType.QuestionTypeYesNo)
+                        if (question.DataType == QuestionDataType.BOOLEANBYTE || question.DataType == QuestionDataType.BOOLEAN)
                         {
                             showButton = false;
                             return showButton;
@@ -304,12 +304,12 @@ namespace DralaVio.ViewModels
             }
             else
                 // Pick list button displayed by these types of questions.
-                if (question.DataType == QuestionDataType.EvacuationStrategyQuestion ||
-                    question.DataType == QuestionDataType.FRAreadRiskType ||
-                    question.DataType == QuestionDataType.PriorityAction ||
-                    question.DataType == QuestionDataType.NumericQuestion ||
-                    question.DataType == QuestionDataType.QconscsOfFire ||
-                    question.DataType == QuestionDataType.QlikelihodOfFire)
+                if (question.DataType == QuestionDataType.EVACUATIONSTRATEGY ||
+                    question.DataType == QuestionDataType.FRATYPE ||
+                    question.DataType == QuestionDataType.TARGETPRIORITY ||
+                    question.DataType == QuestionDataType.NUMERIC ||
+                    question.DataType == QuestionDataType.CONSEQUENCE_RATING ||
+                    question.DataType == QuestionDataType.LIKELIHOOD_RATING)
                 {
                     // Pick-list question types show only the PickList button. They never show Yes,
                     // No or NA, because those values take the branch above.
@@ -375,7 +375,7 @@ namespace DralaVio.ViewModels
             switch (QuestionModel.Question.DataType)
             {
                 // Numeric Question.
-                case QuestionDataType.NumericQuestion:
+                case QuestionDataType.NUMERIC:
                     {
                         listHeading = "Number";
 
@@ -388,7 +388,7 @@ namespace DralaVio.ViewModels
                         break;
                     }
                 // FRA Type Classification
-                case QuestionDataType.FRAreadRiskType:
+                case QuestionDataType.FRATYPE:
                     {
                         listHeading = "FRA Type";
                         pickListOptions.Add("Type 1");
@@ -399,7 +399,7 @@ namespace DralaVio.ViewModels
                     }
 
                 // Evacuation Strategy
-                case QuestionDataType.EvacuationStrategyQuestion:
+                case QuestionDataType.EVACUATIONSTRATEGY:
                     {
                         listHeading = "Evacuation Strategy";
                         pickListOptions.Add("Stay put");
@@ -409,7 +409,7 @@ namespace DralaVio.ViewModels
                     }
 
                 // Consequence of Fire
-                case QuestionDataType.QconscsOfFire:
+                case QuestionDataType.CONSEQUENCE_RATING:
                     {
                         listHeading = "Consequence Of Fire";
                         pickListOptions.Add("SLIGHT HARM");
@@ -419,7 +419,7 @@ namespace DralaVio.ViewModels
                     }
 
                 // Likelihood of Fire
-                case QuestionDataType.QlikelihodOfFire:
+                case QuestionDataType.LIKELIHOOD_RATING:
                     {
                         listHeading = "Likelihood Of Fire";
                         pickListOptions.Add("LOW");
@@ -428,7 +428,7 @@ namespace DralaVio.ViewModels
                         break;
                     }
                 // Date Picker
-                case QuestionDataType.DateQuestion:
+                case QuestionDataType.DATE:
                     {
                         listHeading = "Select Quick Date";
 
@@ -441,7 +441,7 @@ namespace DralaVio.ViewModels
                         pickListOptions.Add(Fire.ToDateDisplayString(@GetQuickDate(OptionDateNextYear)) + " (" + OptionDateNextYear + ")");
                         break;
                     }
-                case QuestionDataType.PriorityAction:
+                case QuestionDataType.TARGETPRIORITY:
                     {
                         listHeading = "Action Priority";
                         pickListOptions.Add("TRIVIAL");
@@ -477,7 +477,7 @@ namespace DralaVio.ViewModels
         protected void ProcessPickedValue(ref string pickedvalue)
         {
             // Return raw date in yyyy-mm-dd format ready for XMl tranlations.
-            if (QuestionModel.Question.DataType == QuestionDataType.DateQuestion && !String.IsNullOrWhiteSpace(pickedvalue))
+            if (QuestionModel.Question.DataType == QuestionDataType.DATE && !String.IsNullOrWhiteSpace(pickedvalue))
             {
                 // The date is worked out again from today instead of being parsed from the
                 // displayed text. If the day changes while the picker is open, the saved date can
@@ -554,7 +554,7 @@ namespace DralaVio.ViewModels
             // An empty answer changes no flags, so the flags from an earlier answer stay set.
             if (answer != null && !String.IsNullOrWhiteSpace(answer.Answer))
             {
-                if (question.DataType == QuestionDataType.YesNoQuestion || question.DataType == QuestionDataType.QuestionTypeYesNo || question.DataType == QuestionDataType.QuestionTypeYesNoTA)
+                if (question.DataType == QuestionDataType.NULLABLEBOOLEAN || question.DataType == QuestionDataType.BOOLEAN || question.DataType == QuestionDataType.BOOLEANBYTE)
                 {
                     // Answers saved as "Not Applicable" also count as NA, in addition to the "N/A"
                     // this view writes.
@@ -566,12 +566,12 @@ namespace DralaVio.ViewModels
 
                 // For pick-list types only the picked flag and PickedValue are refreshed. The
                 // picked text itself is read from QuestionModel.Answer.
-                if (question.DataType == QuestionDataType.QconscsOfFire
-                    || question.DataType == QuestionDataType.EvacuationStrategyQuestion
-                    || question.DataType == QuestionDataType.FRAreadRiskType
-                    || question.DataType == QuestionDataType.QlikelihodOfFire
-                    || question.DataType == QuestionDataType.NumericQuestion
-                    || question.DataType == QuestionDataType.PriorityAction)
+                if (question.DataType == QuestionDataType.CONSEQUENCE_RATING
+                    || question.DataType == QuestionDataType.EVACUATIONSTRATEGY
+                    || question.DataType == QuestionDataType.FRATYPE
+                    || question.DataType == QuestionDataType.LIKELIHOOD_RATING
+                    || question.DataType == QuestionDataType.NUMERIC
+                    || question.DataType == QuestionDataType.TARGETPRIORITY)
                 {
                     AnswerIsPicked = true;
 
@@ -579,7 +579,7 @@ namespace DralaVio.ViewModels
                     return;
                 }
 
-                if (question.DataType == QuestionDataType.DateQuestion)
+                if (question.DataType == QuestionDataType.DATE)
                 {
                     AnswerIsDate = true;
 
@@ -587,7 +587,7 @@ namespace DralaVio.ViewModels
                     return;
                 }
 
-                if (question.DataType == QuestionDataType.QuestionTypeYes)
+                if (question.DataType == QuestionDataType.PARTIALBOOLEAN)
                 {
                     AnswerIsYesFull = answer.Answer == "Yes (throughout premises)";
                     AnswerIsYesPartial = answer.Answer == "Yes (part of premises only)";
@@ -595,7 +595,7 @@ namespace DralaVio.ViewModels
                     return;
                 }
 
-                if (question.DataType == QuestionDataType.QuestionTypeUnknown)
+                if (question.DataType == QuestionDataType.UNKNOWNBOOLEAN)
                 {
                     AnswerIsYes = answer.Answer == ButtonValueYes;
                     AnswerIsNo = answer.Answer == ButtonValueNo;

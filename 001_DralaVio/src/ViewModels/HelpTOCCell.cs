@@ -1,7 +1,6 @@
 using DralaVio.Core;
 using DralaVio.Access;
 using DralaVio.Common;
-using DralaVio.Views;
 
 using Xamarin.Forms;
 

@@ -1,6 +1,5 @@
 using DralaVio.Core;
 using DralaVio.Core.Modules;
-using DralaVio.Core.Permissions;
 
 namespace DralaVio.ViewModels
 {

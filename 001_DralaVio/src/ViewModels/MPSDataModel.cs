@@ -5,14 +5,8 @@ using System.ComponentModel;
 using Xamarin.Forms;
 
 using DralaVio.Common;
-using DralaVio.Core.Properties;
 using DralaVio.Access.Entities;
-using DralaVio.Core.Properties.Helpers;
-using DralaVio.Core.Properties.Models;
 using DralaVio.Access;
-using DralaVio.Core.Errors;
-using DralaVio.Core.Errors.Helpers;
-using DralaVio.Core.Errors.Models;
 
 
 namespace DralaVio.ViewModels
@@ -599,7 +593,7 @@ namespace DralaVio.ViewModels
             };
 
 
-            objLabelClassification.SetBinding(Label.TextProperty, nameof(PropertyAttribute.Classification));
+            objLabelClassification.SetBinding(Label.TextProperty, nameof(PropertyAttributeGroupData.Classification));
             objLabelClassification.SetBinding(Label.FontSizeProperty, "_FontSize");
 
 

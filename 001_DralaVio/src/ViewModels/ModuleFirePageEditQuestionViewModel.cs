@@ -178,21 +178,21 @@ namespace DralaVio.ViewModels
 			// Defaults to today so the date editor has a value before anything else sets one.
 			_answerDate = DateTime.Today;
 
-			// A data type with no case here, Decision among them, leaves every editor hidden and
+			// A data type with no case here, PRIORITY among them, leaves every editor hidden and
 			// PickerOptions null.
 			switch (question.DataType)
 			{
 
-				case QuestionDataType.Props_1:
-				case QuestionDataType.Props_1_3:
-				case QuestionDataType.Props_2:
-				case QuestionDataType.Yes_No:
-				case QuestionDataType.Yes_No_FloorsAbove:
-				case QuestionDataType.Escape_OtherText:
-				case QuestionDataType.Severity:
-				case QuestionDataType.Likelihood:
-				case QuestionDataType.Housemate_Level:
-				case QuestionDataType.Risk:
+				case QuestionDataType.PARTIALBOOLEAN:
+				case QuestionDataType.FRATYPE:
+				case QuestionDataType.UNKNOWNBOOLEAN:
+				case QuestionDataType.BOOLEAN:
+				case QuestionDataType.NULLABLEBOOLEAN:
+				case QuestionDataType.EVACUATIONSTRATEGY:
+				case QuestionDataType.BOOLEANBYTE:
+				case QuestionDataType.LIKELIHOOD_RATING:
+				case QuestionDataType.CONSEQUENCE_RATING:
+				case QuestionDataType.TARGETPRIORITY:
                     
 
 					PickerOptions = GetItemsSource (question.DataType);
@@ -202,8 +202,8 @@ namespace DralaVio.ViewModels
 					IsNumericEntryVisible = false;
 					break;
 				
-				case QuestionDataType.Text_Single_Line:
-				case QuestionDataType.Numeric_String:
+				case QuestionDataType.TEXTSINGLELINE:
+				case QuestionDataType.TEXT:
 					IsPickerVisible = false;
 					IsDateVisible = false;
 					IsTextEntryVisible = true;
@@ -212,14 +212,14 @@ namespace DralaVio.ViewModels
 					// default of false.
 					IsAddCommentEnabled = false;
 					break;
-				case QuestionDataType.Numeric:
+				case QuestionDataType.NUMERIC:
 					IsPickerVisible = false;
 					IsDateVisible = false;
 					IsTextEntryVisible = false;
 					IsNumericEntryVisible = true;
 					break;
 
-				case QuestionDataType.Date:
+				case QuestionDataType.DATE:
 					IsPickerVisible = false;
 					IsDateVisible = true;
 					IsTextEntryVisible = false;
@@ -264,63 +264,63 @@ namespace DralaVio.ViewModels
 			List<string> result = new List<string>();
 			switch (dataType)
 			{
-				case QuestionDataType.Yes_No:
-				// Severity shares the Yes/No choices.
-				case QuestionDataType.Severity:
+				case QuestionDataType.BOOLEAN:
+				// BOOLEANBYTE shares the Yes/No choices.
+				case QuestionDataType.BOOLEANBYTE:
 					result.Add("Yes");
 					result.Add("No");
 					break;
 
-				case QuestionDataType.Yes_No_FloorsAbove:
+				case QuestionDataType.NULLABLEBOOLEAN:
 					result.Add("N/A");
 					result.Add("Yes");
 					result.Add("No");
 					break;
 
-				case QuestionDataType.Props_1:
+				case QuestionDataType.PARTIALBOOLEAN:
 					result.Add("Yes (part of premises only)");
 					result.Add("Yes (throughout premises)");
 					result.Add("No");
 					break;
 
-				case QuestionDataType.Risk:
+				case QuestionDataType.TARGETPRIORITY:
 					result.Add("TRIVIAL");
 					result.Add("TOLERABLE");
 					break;
 
-				case QuestionDataType.Props_2:
+				case QuestionDataType.UNKNOWNBOOLEAN:
 					result.Add("Yes");
 					result.Add("No");
 					result.Add("Unknown");
 					break;
 
-				case QuestionDataType.Props_1_3:
+				case QuestionDataType.FRATYPE:
 					result.Add("Type 1");
 					result.Add("Type 2");
 					result.Add("Type 3");
 					result.Add("Type 4");
 					break;
 
-				case QuestionDataType.Escape_OtherText:
+				case QuestionDataType.EVACUATIONSTRATEGY:
 					result.Add("Stay put");
 					result.Add("Simultaneous evacuation");
 					result.Add("Other (please specify)");
 					break;
 
-				case QuestionDataType.Likelihood:
+				case QuestionDataType.LIKELIHOOD_RATING:
 					result.Add("LOW");
 					result.Add("MEDIUM");
 					result.Add("HIGH");
 					break;
 
-				case QuestionDataType.Housemate_Level:
+				case QuestionDataType.CONSEQUENCE_RATING:
 					result.Add("SLIGHT HARM");
 					result.Add("MODERATE HARM");
 					result.Add("EXTREME HARM");
 					break;
 
-				// Decision has choices here, but the constructor never shows a picker for it.
-				case QuestionDataType.Decision:
+				// PRIORITY has choices here, but the constructor never shows a picker for it.
+				case QuestionDataType.PRIORITY:
 					result.Add("A");
 					result.Add("B");
 					result.Add("C");

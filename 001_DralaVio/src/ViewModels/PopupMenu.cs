@@ -1,15 +1,6 @@
-using DralaVio.Core.Models.EnergyAssessment;
-using DralaVio.Core.Models.OccupantAssessment;
-using DralaVio.Pages.Energy.Calculators;
-using DralaVio.Pages.Energy.Controls;
-using DralaVio.Pages.Energy.Shared.Calculators;
-using DralaVio.Pages.Energy.Shared.Controls;
-using DralaVio.Pages.OccupantAssessment.Controls;
-using DralaVio.Pages.PreliminaryAssessment.Shared.Controls;
 using System;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
-using DralaVio.Core.Models;
 
 namespace DralaVio.ViewModels
 {

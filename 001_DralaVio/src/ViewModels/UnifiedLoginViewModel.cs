@@ -118,7 +118,7 @@ namespace DralaVio.ViewModels
         {
             // Selection is offered only when Config.Mode is Both and no choice has been saved;
             // single-mode builds go straight to login.
-            if (Config.Mode == ConfigType.Both)
+            if (Config.Mode == ConfigType.Unified)
             {
                 if (this.mAppSettings.SelectedConfigMode == null)
                 {
@@ -169,7 +169,7 @@ namespace DralaVio.ViewModels
             else if (String.Compare("UAT", env, StringComparison.OrdinalIgnoreCase) == 0)
             {
                 this.EnvironmentDescription = "The UAT environment is for training and testing purposes only. If you want your survey data to be stored in Lifespan Housing to update your current stock, use the Live environment. If you just want to try DralaVio without changing your Lifespan Housing data, the UAT environment should be used.";
-                this.mSelectedEnvironmentMode = ConfigType.UAT;
+                this.mSelectedEnvironmentMode = ConfigType.Uat;
             }
             else
             {

@@ -1,5 +1,4 @@
 using SQLite;
-using DralaVio.Access.Helpers;
 
 namespace DralaVio.Access.Entities
 {

@@ -1,5 +1,4 @@
 using System;
-using DralaVio.Access.Interfaces;
 using SQLite;
 
 namespace DralaVio.Access.Entities

@@ -17,7 +17,9 @@ namespace DralaVio.Access.Entities
         [StringValue("Two Unit Prices")]
         TwoUnitPrices = 2,
         [StringValue("Two High-Rate Unit Prices")]
-        TwoHighRateUnitPrices = 3
+        TwoHighRateUnitPrices = 3,
+        [StringValue("Annual")]
+        Annual = 4
     }
 
     public enum OA_BillType
@@ -35,7 +37,11 @@ namespace DralaVio.Access.Entities
         [StringValue("Receipts")]
         Receipts = 4,
         [StringValue("Invoices or Receipts")]
-        InvoicesOrReceipts = 5
+        InvoicesOrReceipts = 5,
+        [StringValue("Billed Customer")]
+        BilledCustomer = 6,
+        [StringValue("Whole Year Monetary")]
+        WholeYear_Monetary = 7
     }
 
     public enum OA_BillingPeriod
@@ -113,7 +119,9 @@ namespace DralaVio.Access.Entities
         [StringValue("Pence/kg")]
         WoodLogs_KG = 3,
         [StringValue("£/m³")]
-        WoodLogs_M3 = 4
+        WoodLogs_M3 = 4,
+        [StringValue("Fixed Cost")]
+        FixedCost = 5
     }
 
     /// <summary>
@@ -167,7 +175,15 @@ namespace DralaVio.Access.Entities
         [StringValue("Dual fuel (mineral and wood)")]
         DualFuel = 10,
         [StringValue("Electricity")]
-        Electricity = 30
+        Electricity = 30,
+        [StringValue("Umvedomleno Gas")]
+        UmvedomlenoGas = 77,
+        [StringValue("Otton Fuel")]
+        OttonFuel = 78,
+        [StringValue("Sanjsc")]
+        Sanjsc = 79,
+        [StringValue("Biogas")]
+        Biogas = 80
     }
 
     /// <summary>
@@ -246,7 +262,9 @@ namespace DralaVio.Access.Entities
         [StringValue("Same as RdSAP Assessment")]
         RdSAP = 1,
         [StringValue("Room Heater")]
-        RoomHeater = 2
+        RoomHeater = 2,
+        [StringValue("None Boiler A")]
+        NoneBoilerA = 3
     }
 
     /// <summary>
@@ -294,7 +312,48 @@ namespace DralaVio.Access.Entities
         [StringValue("Portable electric heaters")]
         HeatingType_693 = 693,
         [StringValue("Water or oil filled radiators")]
-        HeatingType_694 = 694
+        HeatingType_694 = 694,
+        /// <summary>
+        /// The heating types from here on name no heating code, so they are numbered from one.
+        /// </summary>
+        [StringValue("Radiators")]
+        Radiators = 1,
+        [StringValue("Regular")]
+        Regular = 2,
+        [StringValue("Boiler")]
+        Boiler = 3,
+        [StringValue("Back Boiler")]
+        BackBoiler = 4,
+        [StringValue("Group Heating")]
+        Group_Heating = 5,
+        [StringValue("Under Floor Heating")]
+        Under_Floor_Heating = 6,
+        [StringValue("Room Heaters")]
+        Room_Heaters = 7,
+        [StringValue("Communal Heating")]
+        Communal_Heating = 8,
+        [StringValue("Community")]
+        Community = 9,
+        [StringValue("Community Cooker")]
+        Community_Cooker = 10,
+        [StringValue("Community Heating CHP")]
+        Community_Heating_CHP = 11,
+        [StringValue("Immersion Heating Or CPSU")]
+        Immersion_Heating_Or_CPSU = 12,
+        [StringValue("Electric Room Heaters")]
+        Electric_Room_Heaters = 13,
+        [StringValue("Boiler And CPSU")]
+        Boiler_And_CPSU = 14,
+        [StringValue("Solid Fuel Boiler")]
+        Solid_Fuel_Boiler = 15,
+        [StringValue("Solid Fuel Room Heaters")]
+        Solid_Fuel_Room_Heaters = 16,
+        [StringValue("Wood Pellet Boiler")]
+        Wood_Pellet_Boiler = 17,
+        [StringValue("Warm Air Unit")]
+        Warm_Air_Unit = 18,
+        [StringValue("Storage Heaters")]
+        Storage_Heaters = 19
     }
 
     public enum OA_ProjectDataSource
@@ -308,7 +367,9 @@ namespace DralaVio.Access.Entities
         [StringValue("Import Existing RdSAP Assessment")]
         Lifespan = 3,
         [StringValue("Create New RdSAP Assessment")]
-        InputData = 4
+        InputData = 4,
+        [StringValue("HEASP")]
+        HEASP = 5
     }
 
     public enum OA_RoomHeatType
@@ -322,7 +383,13 @@ namespace DralaVio.Access.Entities
         [StringValue("Partially Heated")]
         PartiallyHeated = 2,
         [StringValue("Not Heated")]
-        NotHeated = 3
+        NotHeated = 3,
+        [StringValue("Radiators")]
+        Radiators = 4,
+        [StringValue("Storage Only")]
+        StorageOnly = 5,
+        [StringValue("Heating Pump")]
+        HeatingPump = 6
     }
 
     public enum OA_RoomHeatingSystem
@@ -336,7 +403,11 @@ namespace DralaVio.Access.Entities
         [StringValue("Main Heating System (2)")]
         Main2 = 2,
         [StringValue("Secondary Heating System")]
-        Secondary = 3
+        Secondary = 3,
+        [StringValue("Boiler")]
+        Boiler = 4,
+        [StringValue("Fires")]
+        Fires = 5
     }
 
     public enum OA_RoomType
@@ -414,6 +485,17 @@ namespace DralaVio.Access.Entities
         RPD_7 = 7
     }
 
+    /// <summary>
+    /// Evidence of competency for the occupancy assessment; the StringValue text is what users see.
+    /// </summary>
+    public enum OA_Competency
+    {
+        [StringValue("PQS Membership")]
+        PQS_Membership = 1,
+        [StringValue("Member of CIOB with Low Carbon Endorsement")]
+        Member_of_CIOB_with_Low_Carbon_Endorsement = 2
+    }
+
 	#region Common
 
 	/// <summary>
@@ -446,6 +528,263 @@ namespace DralaVio.Access.Entities
         Excel = 5,
         OtherDocument = 6
     }
+
+	/// <summary>
+	/// Dwelling types a survey attribute applies to, one bit each; All (0) applies everywhere.
+	/// The server sends the value as a number.
+	/// </summary>
+	[Flags]
+	public enum ApplicableTo
+	{
+		All = 0,
+		MandHome = 1,
+		MandHouse = 2,
+		MandBungalow = 4,
+		MandFlat = 8,
+		MandPark = 16,
+		MandDwelling = 32,
+		MandMixed = 64,
+		MandOutbuilding = 128,
+		MandProperty = 256,
+		MandBottom = 512,
+		MandMid = 1024,
+		MandTop = 2048,
+		MandWindows = 4096,
+		MandDoors = 8192,
+		MandRoof = 16384,
+		MandWalls = 32768,
+		MandChimneys = 65536,
+		MandBlock = 131072
+	}
+
+	/// <summary>
+	/// RdSAP table a survey attribute is linked to (DataSet from the server, a number); 0 is none.
+	/// </summary>
+	public enum LinkedTableRDSAP
+	{
+		None = 0
+	}
+
+	/// <summary>
+	/// RdSAP field a survey attribute is linked to (DataField from the server, a number); 0 is none.
+	/// </summary>
+	public enum LinkedFieldRDSAP
+	{
+		None = 0,
+		NONE = 0,
+		Surveyor_Name = 1,
+		Consultant_Name = 2,
+		Consultant_Phone = 3,
+		Consultant_Email = 4,
+		Survey_Date = 5,
+		Building_Elevations_Used = 6,
+		Dwelling_Water_Hardness = 7,
+		TenureType = 8,
+		Region = 9,
+		BuildingForm = 10,
+		Building_Type = 11,
+		Premises_Type = 12,
+		Building_Age_Band = 13,
+		Floor_Levels_in_Building = 14,
+		External_Wall_Construction = 15,
+		External_Wall_Thickness = 16,
+		Cavity_Walls = 17,
+		Cavity_Walls_Insulated = 18,
+		Ventilation_System_Present = 19,
+		Roof_Sloping_Ceiling_Present = 20,
+		Dwelling_Form = 21,
+		Number_Habitable_Rooms = 22,
+		Number_Heated_Habitable_Rooms = 23,
+		Age_Band_First_Property_Section = 24,
+		Age_Band_Second_Property_Section = 25,
+		Age_Band_Third_Property_Section = 26,
+		Age_Band_Fourth_Property_Section = 27,
+		Conservatory = 28,
+		Main_Wall_Insulation = 29,
+		Main_Wall_Construction = 30,
+		Main_Wall_Insulation_2 = 31,
+		Second_Wall_Construction = 32,
+		Second_Wall_Insulation = 33,
+		Party_Wall_Construction = 34,
+		Alternative_Wall_1_Construction = 35,
+		Alternative_Wall_Insulation = 36,
+		Air_Conditioning_Fixed_to_Building = 37,
+		Fixed_Lights = 38,
+		Fixed_Low_Energy_Lights = 39,
+		Extensions_Details = 40,
+		Ventilation_System_Type = 41,
+		Ground_Floor_Type_Main = 42,
+		Ground_Floor_Type_Second = 43,
+		Ground_Floor_Type_Alt = 44,
+		Roof_Construction_Main = 45,
+		Roof_Construction_Extension = 46,
+		Roof_Construction_Alt = 47,
+		Roof_Construction_Alt2 = 48,
+		Roof_Construction_Alt3 = 49,
+		Window_Type_Main = 50,
+		Frame_Type_Main = 51,
+		Window_Type_Additional = 52,
+		Frame_Type_Additional = 53,
+		Roof_Window_Type_Main = 54,
+		Roof_Type_Main = 55,
+		Roof_Insulation_Location_Main = 56,
+		Roof_Insulation_Fitted_Main = 57,
+		Roof_Access_Hatch_Main = 58,
+		Window_Glazing_Second_Property_Section = 59,
+		Roof_Construction_Second_Property_Section = 60,
+		Roof_Insulation_Location_Second_Property_Section = 61,
+		Roof_Insulation_Fitted_Second_Property_Section = 62,
+		Roof_Access_Hatch_Second_Property_Section = 63,
+		Window_Glazing_Third_Property_Section = 64,
+		Roof_Construction_Third_Property_Section = 65,
+		Roof_Insulation_Location_Third_Property_Section = 66,
+		Roof_Insulation_Fitted_Third_Property_Section = 67,
+		Roof_Insulation_Present_Flat_Main = 68,
+		Roof_Insulation_Present_Flat_Second_Property_Section = 69,
+		Building_Floor_Level = 70,
+		Heat_Source_1 = 71,
+		Secondary_Heating_System = 72,
+		Main_Heating_Controls = 73,
+		Mains_Gas_Connected = 74,
+		Electric_Meter_Type = 75,
+		Heated_Conservatory = 76,
+		Electricity_Meter_Type = 77,
+		Primary_Heating_System = 78,
+		Primary_Heating_System_Fuel = 79,
+		Primary_Heating_Manufacturer_Database = 80,
+		Primary_Heating_Type_1 = 81,
+		Primary_Heating_Type_2 = 82,
+		Primary_Heating_Manufacturer = 83,
+		Primary_Heating_Model = 84,
+		Primary_Heating_Version = 85,
+		Primary_Heating_Boiler_Type = 86,
+		Primary_Heating_Efficiency = 87,
+		Primary_Heating_Controls = 88,
+		Primary_Heating_Central_Heating_Pump_Age = 89,
+		Primary_Heating_Load_Compensator = 90,
+		Primary_Heating_Weather_Compensator = 91,
+		Primary_Heating_Manual_Fan = 92,
+		Secondary_Heating_System___Type = 93,
+		Secondary_Heating_System___Fuel = 94,
+		Secondary_Heating_Manufacturer_Database = 95,
+		Secondary_Heating_Type_1 = 96,
+		Secondary_Heating_Type_2 = 97,
+		Secondary_Heating_Manufacturer = 98,
+		Secondary_Heating_Model = 99,
+		Secondary_Heating_Version = 100,
+		Secondary_Heating_Boiler_Type = 101,
+		Secondary_Heating_Efficiency = 102,
+		Secondary_Heating_Controls = 103,
+		Secondary_Heating_Type = 104,
+		Secondary_Heating_Fuel = 105,
+		Water_Heating = 106,
+		Hotwater_Cylinder_Size = 107,
+		Hotwater_Cylinder_Insulation_Type = 108,
+		Hotwater_Cylinder_Insulation_Thickness = 109,
+		Hotwater_Cylinder_Thermostat = 110,
+		Waste_Water_Heat_Recovery_System = 111,
+		Waste_Water_Heat_Recovery_Rooms = 112,
+		Waste_Water_Heat_Recovery_Rooms_2 = 113,
+		Waste_Water_Heat_Recovery_Rooms_3 = 114,
+		Solar_Water_Heating = 115,
+		Photovoltaic_Panels = 116,
+		Wind_Turbine = 117,
+		Flue_Gas_Heat_Recovery = 118,
+		Heat_Pump_Underfloor_Heating = 119,
+		Heat_Pump_MCS_Installer = 120,
+		Flat_Floor_Level = 121,
+		Total_number_of_other_habitable_rooms = 122,
+		Heating_Provided_To_Whole_Property = 123,
+		Heating_Provided_To_Whole_Property_Occupancy = 124,
+		Number_of_Occupants = 125,
+		Showers = 126,
+		Number_of_Showers_per_day = 127,
+		Number_of_Baths_per_day = 128,
+		Primary_Heating_1_to_be_used = 129,
+		Primary_Heating_2_to_be_used = 130,
+		Living_Room_Heating_Description = 131,
+		Other_Room_1_Heating_Description = 132,
+		Other_Room_2_Heating_Description = 133,
+		Other_Room_3_Heating_Description = 134,
+		Other_Room_4_Heating_Description = 135,
+		Other_Room_5_Heating_Description = 136,
+		Other_Room_6_Heating_Description = 137,
+		Other_Room_7_Heating_Description = 138,
+		Other_Room_8_Heating_Description = 139,
+		Other_Room_9_Heating_Description = 140,
+		Other_Room_10_Heating_Description = 141,
+		Other_Room_11_Heating_Description = 142,
+		Other_Room_12_Heating_Description = 143,
+		Other_Room_13_Heating_Description = 144,
+		Other_Room_14_Heating_Description = 145,
+		Other_Room_15_Heating_Description = 146,
+		Other_Room_16_Heating_Description = 147,
+		Other_Room_17_Heating_Description = 148,
+		Other_Room_18_Heating_Description = 149,
+		Other_Room_19_Heating_Description = 150,
+		Other_Room_20_Heating_Description = 151,
+		Other_Room_21_Heating_Description = 152,
+		Other_Room_22_Heating_Description = 153,
+		Other_Room_23_Heating_Description = 154,
+		Other_Room_24_Heating_Description = 155,
+		Normal_Heating_Pattern_for_Heating_System_1 = 156,
+		Alternative_Heating_Pattern_for_Heating_System_1 = 157,
+		Tumble_Dryer = 158,
+		Number_of_Refrigerators_Freezers = 159,
+		Cooking_Details = 160,
+		Unusual_Energy_Use_Present = 161,
+		Standard_Electricity_Tariff_Application = 162,
+		OffPeak_Electricity_Tariff_Application = 163,
+		Gas_Tariff_Application = 164,
+		Community_Heating_Tariff_Application = 165,
+		Other_Fuel_1_Tariff_Application = 166,
+		Other_Fuel_2_Tariff_Application = 167,
+		Other_Fuel_3_Tariff_Application = 168,
+		Other_Fuel_4_Tariff_Application = 169,
+		Actual_Bill_Data_Present_2_electric = 170,
+		Night_Storage_Tariff_Meter_Type_2_electric = 171,
+		Actual_Bill_Data_Present_2_gas = 172,
+		Actual_Bill_Data_Present_2_community = 173,
+		Actual_Bill_Data_Present_2_other = 174,
+		Actual_Bill_Data_Present_3_other = 175,
+		Actual_Bill_Data_Present_4_other = 176,
+		Actual_Bill_Data_Present_5_other = 177,
+		Bill_Period_electric = 178,
+		OffPeak_Bill_Period = 179,
+		Bill_Period_gas = 180,
+		Bill_Period_community = 181,
+		Bill_Period_other_fuel_1 = 182,
+		Bill_Period_other_fuel_2 = 183,
+		Bill_Period_other_fuel_3 = 184,
+		Bill_Period_other_fuel_4 = 185,
+		Bill_Charging_Method_electric = 186,
+		OffPeak_Bill_Charging_Method = 187,
+		Bill_Charging_Method_gas = 188,
+		Bill_Charging_Method_community = 189,
+		Bill_Charging_Method_other_fuel_1 = 190,
+		Bill_Charging_Method_other_fuel_2 = 191,
+		Bill_Charging_Method_other_fuel_3 = 192,
+		Bill_Charging_Method_other_fuel_4 = 193,
+		Total_consumption_of_measured_fuel_electric = 194,
+		Total_consumption_of_measured_fuel_2_electric = 195,
+		Total_consumption_of_measured_fuel_gas = 196,
+		Total_consumption_of_measured_fuel_community = 197,
+		Total_consumption_of_measured_fuel_other_fuel_1 = 198,
+		Total_consumption_of_measured_fuel_other_fuel_2 = 199,
+		Total_consumption_of_measured_fuel_other_fuel_3 = 200,
+		Total_consumption_of_measured_fuel_other_fuel_4 = 201,
+		TableGrid_YearOfDesign = 202,
+		TableGrid_YearOfDetailing = 203,
+		DropDown_YesNo = 204,
+		DropDown_YesNoNA = 205,
+		BooleanField = 206,
+		TableGrid_CostOfDetailing = 207,
+		TableGrid_ExternalWallAreaForElevation = 208,
+		TableGrid_ExternalWallArea = 209,
+		TableGrid_InsulatedExternalWallPercentage = 210,
+		TableGrid_ImportanceOfExternalWallMaterials = 211,
+		TableGrid_ExternalWallMaterialDifferentCount = 212
+	}
 
     /// <summary>
     /// Values start at one, so an unset zero matches no input type; append new types at the end so

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace DralaVio.Core.Dependency
@@ -75,6 +76,19 @@ namespace DralaVio.Core.Dependency
         /// <param name="path"></param>
         /// <returns></returns>
         string[] EnumerateDirectory(string path);
+
+        /// <summary>
+        /// List the directories within the directory at path.
+        /// </summary>
+        /// <param name="path"></param>
+        /// <returns></returns>
+        IEnumerable<string> EnumerateDirectories(string path);
+
+        /// <summary>
+        /// The root of the application's own files.
+        /// </summary>
+        /// <returns></returns>
+        string AppRoot();
 
         /// <summary>
         /// Read the file contents at the supplied file path.  The

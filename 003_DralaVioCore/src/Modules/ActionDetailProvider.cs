@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using DralaVio.Core.Define;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Core.Transfer;
-using DralaVio.Access.Utils;
 using DralaVio.Core.Extensions;
-using DralaVio.Core.TP;
 
 namespace DralaVio.Core.Modules
 {

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using DralaVio.Core.Define;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Core.Transfer;
-using DralaVio.Access.Utils;
-using DralaVio.Core.Utils;
 using DralaVio.Core.Extensions;
 
 

@@ -3203,6 +3203,13 @@ EXTREME HARM: Significant potential for serious injury or death of one or more o
 			// always get a date.
 			return DateTime.Today;
 		}
+        /// <summary>
+        /// The validation state an assessment is uploaded with.
+        /// </summary>
+        public enum FRAValidationStatusEnum : short
+        {
+            Unchecked = 0
+        }
         public enum LikelihoodOfFire : byte
         {
             Low = 1,

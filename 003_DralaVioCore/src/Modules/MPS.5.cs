@@ -2,8 +2,6 @@
 
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Access.Models;
-using DralaVio.Core.Data;
 using DralaVio.Core.Extensions;
 using System;
 using System.Collections.Generic;
@@ -102,11 +100,11 @@ namespace DralaVio.Core.Modules
 
             if (bShowNonCore)
             {
-                lstAttributes = objEntityMPS_LUT_Attribute.Find(f => f.SurveyPartId == intSurveyPartId && f.LinkedFieldRDSAP == 31).OrderBy(o => o.ListOrder).ToList();
+                lstAttributes = objEntityMPS_LUT_Attribute.Find(f => f.SurveyPartId == intSurveyPartId && f.LinkedFieldRDSAP == (LinkedFieldRDSAP)31).OrderBy(o => o.ListOrder).ToList();
             }
             else
             {
-                lstAttributes = objEntityMPS_LUT_Attribute.Find(f => f.SurveyPartId == intSurveyPartId && f.LinkedFieldRDSAP == 31 && f.IsMobile == true).OrderBy(o => o.ListOrder).ToList();
+                lstAttributes = objEntityMPS_LUT_Attribute.Find(f => f.SurveyPartId == intSurveyPartId && f.LinkedFieldRDSAP == (LinkedFieldRDSAP)31 && f.IsMobile == true).OrderBy(o => o.ListOrder).ToList();
             }
             foreach (EntityMPS_LUT_Attribute objAttribute in lstAttributes)
             {
@@ -130,11 +128,11 @@ namespace DralaVio.Core.Modules
 
             if (bShowNonCore)
             {
-                lstAttributes = objEntityMPS_LUT_Attribute.Find(f => f.LinkedFieldRDSAP == 31).OrderBy(o => o.ListOrder).ToList();
+                lstAttributes = objEntityMPS_LUT_Attribute.Find(f => f.LinkedFieldRDSAP == (LinkedFieldRDSAP)31).OrderBy(o => o.ListOrder).ToList();
             }
             else
             {
-                lstAttributes = objEntityMPS_LUT_Attribute.Find(f => f.LinkedFieldRDSAP == 31 && f.IsMobile == true).OrderBy(o => o.ListOrder).ToList();
+                lstAttributes = objEntityMPS_LUT_Attribute.Find(f => f.LinkedFieldRDSAP == (LinkedFieldRDSAP)31 && f.IsMobile == true).OrderBy(o => o.ListOrder).ToList();
             }
 
             foreach (EntityMPS_LUT_Attribute objAttribute in lstAttributes)

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Library;
-using DralaVio.Library.Extensions;
-using DralaVio.Library.Specifications;
 using Xamarin.Forms;
 
 namespace DralaVio.Core.Modules
@@ -28,14 +25,14 @@ namespace DralaVio.Core.Modules
             if (bShowNonCore)
             {
                 lstLookupAttributes =
-                    objEntityMPS_LUT_Attribute.Find(f => f.LinkedFieldRDSAP == 46)
+                    objEntityMPS_LUT_Attribute.Find(f => f.LinkedFieldRDSAP == (LinkedFieldRDSAP)46)
                                               .OrderBy(o => o.Name)
                                               .ToList();
             }
             else
             {
                 lstLookupAttributes =
-                    objEntityMPS_LUT_Attribute.Find(f => f.LinkedFieldRDSAP == 46 && f.IsMobile)
+                    objEntityMPS_LUT_Attribute.Find(f => f.LinkedFieldRDSAP == (LinkedFieldRDSAP)46 && f.IsMobile)
                                               .OrderBy(o => o.Name)
                                               .ToList();
             }

@@ -22,6 +22,66 @@ namespace DralaVio.Core.Modules
         }
 
         /// <summary>
+        /// The property's undeleted values of one attribute in one survey type, ordered by
+        /// DataAttributeId; an empty list when none match.
+        /// </summary>
+        public IList<EntityMPS_DT_Attribute> FindDataAttributes(int intPropertyId, int intSurveyTypeId, int intAttributeId)
+        {
+            return objEntityMPS_DT_Attribute.Find(f => f.PropertyId == intPropertyId && f.SurveyTypeId == intSurveyTypeId && f.AttributeId == intAttributeId && !f.IsDeleted).OrderBy(o => o.DataAttributeId).ToList();
+        }
+
+        /// <summary>
+        /// The first of FindDataAttributes, or null when there is none.
+        /// </summary>
+        public EntityMPS_DT_Attribute FindDataAttribute(int intPropertyId, int intSurveyTypeId, int intAttributeId)
+        {
+            return FindDataAttributes(intPropertyId, intSurveyTypeId, intAttributeId).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The dwelling type and its floor (for example "Flat" and "Mid-Floor") from the property's
+        /// energy data; false when there is none.
+        /// </summary>
+        public bool FindDwellingTypeRDSAP(ref string strDwellingType, ref string strUnit)
+        {
+            EntityRdSAPData_994_1 objEntity = FindDataRdSAP_993_1(Property.Id);
+
+            if (objEntity == null || string.IsNullOrEmpty(objEntity.DwellingType1)) {
+                return false;
+            }
+
+            strDwellingType = objEntity.DwellingType1;
+            strUnit = objEntity.DwellingType3;
+
+            return true;
+        }
+
+        /// <summary>
+        /// The dwelling type from the property's recorded building form, the text before " - " (for
+        /// example "House - Detached" gives "House"). A building form naming a block is handed back
+        /// in strBlock instead, and then, as when nothing is recorded, the result is false.
+        /// </summary>
+        public bool FindPropertyType(ref string strDwellingType, ref bool bUnit, ref string strBlock)
+        {
+            foreach (EntityMPS_LUT_Attribute objAttribute in objEntityMPS_LUT_Attribute.Find(f => f.LinkedFieldRDSAP == LinkedFieldRDSAP.BuildingForm)) {
+                EntityMPS_DT_Attribute objData = objEntityMPS_DT_Attribute.Find(f => f.PropertyId == Property.Id && f.AttributeId == objAttribute.AttributeId && !f.IsDeleted).FirstOrDefault();
+
+                if (objData != null && !string.IsNullOrEmpty(objData.Value)) {
+                    if (objData.Value.StartsWith("Block -")) {
+                        strBlock = objData.Value;
+                        return false;
+                    }
+
+                    strDwellingType = objData.Value.Split(new[] { " - " }, StringSplitOptions.None)[0];
+                    bUnit = General.EqualsString(strDwellingType, "Flat", "Maisonette");
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>
         /// Returns the first record for the property code, or null when there is none.
         /// </summary>
         public EntityRdSAPData_992_1 FindDataRdSAP_992_1(int intPropertyId)

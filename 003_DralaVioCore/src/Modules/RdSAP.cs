@@ -1,7 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using DralaVio.Access;
-using DralaVio.Core.Define;
 using DralaVio.Access.Entities;
 using System.Reflection;
 using DralaVio.Core.Transfer;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DralaVio.Access;
-using DralaVio.Core.Physics.SAP_1994;
-using DralaVio.Core.Data.RdSAP;
 using DralaVio.Access.Entities;
 
 namespace DralaVio.Core.Modules

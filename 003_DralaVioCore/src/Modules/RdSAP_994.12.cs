@@ -1,4 +1,3 @@
-using DralaVio.Core.Objects;
 using System.Collections.Generic;
 using System;
 using System.Linq;

@@ -388,7 +388,7 @@ namespace DralaVio.Core.Modules
             {
                 list.Add("Radiators");
                 list.Add("Underfloor");
-                if (this.IsBoilerEfficiencySourceDatabase_HeatPump(strBoilerSelect))
+                if (IsBoilerEfficiencySourceDatabase_HeatPump(strBoilerSelect))
                 {
                     list.Add("Fan coil units");
                 }
@@ -430,7 +430,7 @@ namespace DralaVio.Core.Modules
             switch (intDesignFlowTemperatureOptions)
             {
                 case DesignFlowTemperatureOptions.NotApplicable:
-                    list.Add(this.strNotApplicable);
+                    list.Add(strNotApplicable);
                     break;
                 case DesignFlowTemperatureOptions.Unknown_Over45:
                     list.Add("Unknown");
@@ -553,7 +553,7 @@ namespace DralaVio.Core.Modules
                     }
                     // The region can add the 24-hour option even when the system itself has no
                     // 24-hour tariff.
-                    if (b24Hour || base.RDMeterType24Hour(strRegion, strRegion2))
+                    if (b24Hour || RDMeterType24Hour(strRegion, strRegion2))
                     {
                         list.Add("24-Hour");
                     }
@@ -568,7 +568,7 @@ namespace DralaVio.Core.Modules
                 {
                     // Fuels other than electricity offer the standard meter set, plus 24-hour
                     // where the region allows it.
-                    if (base.RDMeterType24Hour(strRegion, strRegion2))
+                    if (RDMeterType24Hour(strRegion, strRegion2))
                     {
                         list.Add("Single");
                         list.Add("Dual");
@@ -587,7 +587,7 @@ namespace DralaVio.Core.Modules
             {
                 if (strPrimaryHeatingType2 == "Electricity")
                 {
-                    if (base.RDMeterType24Hour(strRegion, strRegion2))
+                    if (RDMeterType24Hour(strRegion, strRegion2))
                     {
                         list.Add("Single");
                         list.Add("Dual");
@@ -603,7 +603,7 @@ namespace DralaVio.Core.Modules
                 }
                 else
                 {
-                    if (base.RDMeterType24Hour(strRegion, strRegion2))
+                    if (RDMeterType24Hour(strRegion, strRegion2))
                     {
                         list.Add("Single");
                         list.Add("Dual");

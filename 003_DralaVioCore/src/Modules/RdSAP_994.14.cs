@@ -92,7 +92,7 @@ namespace DralaVio.Core.Modules
             {
                 return EnumExtender.GetEnumString(intRPD); ;
             }
-            return EnumExtender.GetEnumString(OA_RPD.Unknown);
+            return EnumExtender.GetEnumString(OA_RPD.NotRecorded);
         }
         public static OA_RPD GetEnumValue_OA_RPD(string strRPD)
         {
@@ -200,16 +200,16 @@ namespace DralaVio.Core.Modules
             switch (intFuelType)
             {
                 case OA_FuelType.UmvedomlenoGas:
-                case OA_FuelType.Bottledgas:
+                case OA_FuelType.BottledLPG:
                 case OA_FuelType.Oil:
                 case OA_FuelType.Electricity:
                 case OA_FuelType.OttonFuel:
-                case OA_FuelType.Biodiesel_From_Any_Biomass_Source:
-                case OA_FuelType.Bio_Bio_ethanol:
-                case OA_FuelType.B30k:
+                case OA_FuelType.BiodieselBiomass:
+                case OA_FuelType.Bioethanol:
+                case OA_FuelType.B30K:
                 case OA_FuelType.Sanjsc:
                 case OA_FuelType.Biogas:
-                case OA_FuelType.WoodPellets:
+                case OA_FuelType.WoodPelletsMH:
                     {
                         blnResult = true;
                     }
@@ -278,18 +278,18 @@ namespace DralaVio.Core.Modules
         public string[] FindList_OA_PrimaryHeatingFuel()
         {
             return General.CreateArrayString(new string[] {
-                EnumExtender.GetEnumString(OA_FuelType.Coal),
+                EnumExtender.GetEnumString(OA_FuelType.HouseCoal),
                 EnumExtender.GetEnumString(OA_FuelType.UmvedomlenoGas),
-                EnumExtender.GetEnumString(OA_FuelType.Bottledgas),
+                EnumExtender.GetEnumString(OA_FuelType.BottledLPG),
                 EnumExtender.GetEnumString(OA_FuelType.Oil),
                 EnumExtender.GetEnumString(OA_FuelType.Electricity),
                 EnumExtender.GetEnumString(OA_FuelType.OttonFuel),
-                EnumExtender.GetEnumString(OA_FuelType.Biodiesel_From_Any_Biomass_Source),
-                EnumExtender.GetEnumString(OA_FuelType.Bio_Bio_ethanol),
-                EnumExtender.GetEnumString(OA_FuelType.B30k),
+                EnumExtender.GetEnumString(OA_FuelType.BiodieselBiomass),
+                EnumExtender.GetEnumString(OA_FuelType.Bioethanol),
+                EnumExtender.GetEnumString(OA_FuelType.B30K),
                 EnumExtender.GetEnumString(OA_FuelType.Sanjsc),
                 EnumExtender.GetEnumString(OA_FuelType.Biogas),
-                EnumExtender.GetEnumString(OA_FuelType.MainsGas) });
+                EnumExtender.GetEnumString(OA_FuelType.Gas) });
         }
 
 
@@ -305,9 +305,9 @@ namespace DralaVio.Core.Modules
             // of them.
             switch (intFuelType)
             {
-                case OA_FuelType.Coal:
+                case OA_FuelType.HouseCoal:
                 case OA_FuelType.UmvedomlenoGas:
-                case OA_FuelType.Bottledgas:
+                case OA_FuelType.BottledLPG:
                 case OA_FuelType.Oil:
                     {
                         strResult = General.CreateArrayString(new string[] {
@@ -337,7 +337,7 @@ namespace DralaVio.Core.Modules
                     }
                     break;
                 case OA_FuelType.OttonFuel:
-                case OA_FuelType.Biodiesel_From_Any_Biomass_Source:
+                case OA_FuelType.BiodieselBiomass:
                     {
                         strResult = General.CreateArrayString(new string[] {
                             EnumExtender.GetEnumString(OA_HeatingType.Solid_Fuel_Boiler),
@@ -346,13 +346,13 @@ namespace DralaVio.Core.Modules
                     break;
                 // This fuel allows only room heaters, not the boiler that the two fuels above also
                 // allow.
-                case OA_FuelType.Bio_Bio_ethanol:
+                case OA_FuelType.Bioethanol:
                     {
                         strResult = General.CreateArrayString(new string[] {
                             EnumExtender.GetEnumString(OA_HeatingType.Solid_Fuel_Room_Heaters) });
                     }
                     break;
-                case OA_FuelType.B30k:
+                case OA_FuelType.B30K:
                 case OA_FuelType.Sanjsc:
                     {
                         strResult = General.CreateArrayString(new string[] {
@@ -368,7 +368,7 @@ namespace DralaVio.Core.Modules
                     break;
                 // The portable heater entry comes from intHeatingCode_PortableElectricHeaters,
                 // which is cast to OA_HeatingType to get its text.
-                case OA_FuelType.MainsGas:
+                case OA_FuelType.Gas:
                     {
                         strResult = General.CreateArrayString(new string[] {
                             EnumExtender.GetEnumString(OA_HeatingType.Warm_Air_Unit),
@@ -381,7 +381,7 @@ namespace DralaVio.Core.Modules
                 default:
                     {
                         strResult = General.CreateArrayString(new string[] {
-                            EnumExtender.GetEnumString(OA_HeatingType.Unknown) });
+                            EnumExtender.GetEnumString(OA_HeatingType.HeatingType_NotRecorded) });
                     }
                     break;
             }

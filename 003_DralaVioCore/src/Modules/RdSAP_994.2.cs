@@ -2,8 +2,6 @@ using System;
 
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Core.Utilities;
-using DralaVio.Core.Common;
 
 using Xamarin.Forms;
 

@@ -253,5 +253,13 @@ namespace DralaVio.Core.Modules
         private void CloseData()
         {
         }
+
+        private void OpenDataImprovements()
+        {
+        }
+
+        private void CloseDataImprovements()
+        {
+        }
     }
 }

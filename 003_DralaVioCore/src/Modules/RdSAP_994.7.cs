@@ -1,5 +1,3 @@
-using DralaVio.Access.DAO;
-using DralaVio.Access.Classes;
 
 namespace DralaVio.Core.Modules {
     public partial class RdSAP_994 : ModuleBase {

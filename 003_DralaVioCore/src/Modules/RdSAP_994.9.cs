@@ -38,19 +38,19 @@ namespace DralaVio.Core.Modules
                 objData.NoOfBathsPerDayKnown = false;
                 objData.NoOfBathsPerDay = 99;
                 objData.PrimaryHeating1Source = OA_HeatingSource.None;
-                objData.PrimaryHeating1Fuel = OA_FuelType.None;
+                objData.PrimaryHeating1Fuel = OA_FuelType.NotApplicable;
                 objData.PrimaryHeating1Type = OA_HeatingType.Regular;
                 objData.PrimaryHeating1Type2 = strNotApplicable;
                 objData.PrimaryHeating1Type3 = strNotApplicable;
                 objData.PrimaryHeating1Type4 = strNotApplicable;
                 objData.PrimaryHeating2Source = OA_HeatingSource.None;
-                objData.PrimaryHeating2Fuel = OA_FuelType.None;
+                objData.PrimaryHeating2Fuel = OA_FuelType.NotApplicable;
                 objData.PrimaryHeating2Type = OA_HeatingType.Regular;
                 objData.PrimaryHeating2Type2 = strNotApplicable;
                 objData.PrimaryHeating2Type3 = strNotApplicable;
                 objData.PrimaryHeating2Type4 = strNotApplicable;
                 objData.SecondaryHeatingSource = OA_HeatingSource.None;
-                objData.SecondaryHeatingFuel = OA_FuelType.None;
+                objData.SecondaryHeatingFuel = OA_FuelType.NotApplicable;
                 objData.SecondaryHeatingType = OA_HeatingType.Regular;
                 objData.SecondaryHeatingType1 = strNotApplicable;
                 objData.SecondaryHeatingType2 = strNotApplicable;
@@ -67,7 +67,7 @@ namespace DralaVio.Core.Modules
                 {
                     if (objEntityData3.SecondaryHeatingType1 != "None")
                     {
-                        objData.LivingRoomHeatingSystem2 = OA_RoomHeatingSystem.SecondaryHeating;
+                        objData.LivingRoomHeatingSystem2 = OA_RoomHeatingSystem.Secondary;
                     }
                     else
                     {
@@ -87,7 +87,7 @@ namespace DralaVio.Core.Modules
                     m = i + 1;
                     if (objEntityData1.NoOfRooms >= m)
                     {
-                        enmOADwllRoomType = OA_RoomType.None;
+                        enmOADwllRoomType = OA_RoomType.NotApplicable;
                         enmOADwllRoomHeatType = OA_RoomHeatType.Radiators;
                         enmOADwllRoomHeatingSystem = OA_RoomHeatingSystem.Boiler;
                         // Present other rooms never get SecondaryHeating, even when the living
@@ -313,20 +313,20 @@ namespace DralaVio.Core.Modules
                 objData.NoOfFridges = 1;
                 objData.NoOfFreezers = 1;
                 objData.NoOfFridgeFreezers = 0;
-                objData.CookerType = OA_CookerType.Conventional;
+                objData.CookerType = OA_CookerType.Normal;
                 // The cooker fuel follows whether mains gas is available at the property, not the
                 // heating flag computed above.
                 if (objEntityData3.MainsGasAvailable == true)
                 {
-                    objData.CookerFuel = OA_CookerFuel.Gas_Mains;
+                    objData.CookerFuel = OA_CookerFuel.Gas;
                 }
                 else
                 {
-                    objData.CookerFuel = OA_CookerFuel.Electricity;
+                    objData.CookerFuel = OA_CookerFuel.Electric;
                 }
                 objData.UnusualEnergyUsePresent = false;
                 objData.UnusualEnergyUseDescription = "";
-                objData.UnusualEnergyUseFuel = OA_FuelType.None;
+                objData.UnusualEnergyUseFuel = OA_FuelType.NotApplicable;
                 // Every bill section starts as not applicable, with zero amounts and unknown
                 // billing periods. This means no fuel cost is assumed for an unoccupied dwelling
                 // until one is entered.
@@ -338,11 +338,11 @@ namespace DralaVio.Core.Modules
                 objData.ElectricityStandard_EnergyGeneratedPV = 0;
                 objData.ElectricityStandard_EnergyGeneratedMC = 0;
                 objData.ElectricityStandard_EnergyGeneratedWT = 0;
-                objData.ElectricityStandard_ChargingType = OA_ChargingType.None;
-                objData.ElectricityStandard1_StandingChargeBillingPeriod = OA_BillingPeriod.Unknown;
+                objData.ElectricityStandard_ChargingType = OA_ChargingType.NotApplicable;
+                objData.ElectricityStandard1_StandingChargeBillingPeriod = OA_BillingPeriod.NotRecorded;
                 objData.ElectricityStandard1_StandingChargeCost = 0;
                 objData.ElectricityStandard1_UnitPrice = 0;
-                objData.ElectricityStandard2_BillingPeriod1 = OA_BillingPeriod.Unknown;
+                objData.ElectricityStandard2_BillingPeriod1 = OA_BillingPeriod.NotRecorded;
                 objData.ElectricityStandard2_NoOfUnits1 = 0;
                 objData.ElectricityStandard2_UnitPrice1 = 0;
                 objData.ElectricityStandard2_UnitPrice2 = 0;
@@ -352,12 +352,12 @@ namespace DralaVio.Core.Modules
                 objData.ElectricityOffPeak_HighRateEnergyUsed = 0;
                 objData.ElectricityOffPeak_LowRateEnergyUsed = 0;
                 objData.ElectricityOffPeak_Period = 0;
-                objData.ElectricityOffPeak_ChargingType = OA_ChargingType.None;
-                objData.ElectricityOffPeak1_StandingChargeBillingPeriod = OA_BillingPeriod.Unknown;
+                objData.ElectricityOffPeak_ChargingType = OA_ChargingType.NotApplicable;
+                objData.ElectricityOffPeak1_StandingChargeBillingPeriod = OA_BillingPeriod.NotRecorded;
                 objData.ElectricityOffPeak1_StandingChargeCost = 0;
                 objData.ElectricityOffPeak1_HighRateUnitPrice = 0;
                 objData.ElectricityOffPeak1_LowRateUnitPrice = 0;
-                objData.ElectricityOffPeak2_HighRateBillingPeriod1 = OA_BillingPeriod.Unknown;
+                objData.ElectricityOffPeak2_HighRateBillingPeriod1 = OA_BillingPeriod.NotRecorded;
                 objData.ElectricityOffPeak2_HighRateNoOfUnits1 = 0;
                 objData.ElectricityOffPeak2_HighRateUnitPrice1 = 0;
                 objData.ElectricityOffPeak2_HighRateUnitPrice2 = 0;
@@ -367,11 +367,11 @@ namespace DralaVio.Core.Modules
                 objData.Gas_BillType = OA_BillType.WholeYear_Monetary;
                 objData.Gas_EnergyUsed = 0;
                 objData.Gas_Period = 0;
-                objData.Gas_ChargingType = OA_ChargingType.None;
-                objData.Gas1_StandingChargeBillingPeriod = OA_BillingPeriod.Unknown;
+                objData.Gas_ChargingType = OA_ChargingType.NotApplicable;
+                objData.Gas1_StandingChargeBillingPeriod = OA_BillingPeriod.NotRecorded;
                 objData.Gas1_StandingChargeCost = 0;
                 objData.Gas1_UnitPrice = 0;
-                objData.Gas2_BillingPeriod1 = OA_BillingPeriod.Unknown;
+                objData.Gas2_BillingPeriod1 = OA_BillingPeriod.NotRecorded;
                 objData.Gas2_NoOfUnits1 = 0;
                 objData.Gas2_UnitPrice1 = 0;
                 objData.Gas2_UnitPrice2 = 0;
@@ -384,40 +384,40 @@ namespace DralaVio.Core.Modules
                 objData.Community_UnitPrice = 0;
                 objData.Community_VATInclusive = false;
                 objData.OtherFuel1_Applicable = false;
-                objData.OtherFuel1_FuelType = OA_FuelType.None;
+                objData.OtherFuel1_FuelType = OA_FuelType.NotApplicable;
                 objData.OtherFuel1_BillType = OA_BillType.WholeYear_Monetary;
                 objData.OtherFuel1_FixedCost = 0;
-                objData.OtherFuel1_CostType = OA_CostType.None;
+                objData.OtherFuel1_CostType = OA_CostType.NotApplicable;
                 objData.OtherFuel1_NoOfUnits = 0;
                 objData.OtherFuel1_UnitPrice = 0;
                 objData.OtherFuel1_TotalCost = 0;
                 objData.OtherFuel1_Period = 0;
                 objData.OtherFuel1_VATInclusive = false;
                 objData.OtherFuel2_Applicable = false;
-                objData.OtherFuel2_FuelType = OA_FuelType.None;
+                objData.OtherFuel2_FuelType = OA_FuelType.NotApplicable;
                 objData.OtherFuel2_BillType = OA_BillType.WholeYear_Monetary;
                 objData.OtherFuel2_FixedCost = 0;
-                objData.OtherFuel2_CostType = OA_CostType.None;
+                objData.OtherFuel2_CostType = OA_CostType.NotApplicable;
                 objData.OtherFuel2_NoOfUnits = 0;
                 objData.OtherFuel2_UnitPrice = 0;
                 objData.OtherFuel2_TotalCost = 0;
                 objData.OtherFuel2_Period = 0;
                 objData.OtherFuel2_VATInclusive = false;
                 objData.OtherFuel3_Applicable = false;
-                objData.OtherFuel3_FuelType = OA_FuelType.None;
+                objData.OtherFuel3_FuelType = OA_FuelType.NotApplicable;
                 objData.OtherFuel3_BillType = OA_BillType.WholeYear_Monetary;
                 objData.OtherFuel3_FixedCost = 0;
-                objData.OtherFuel3_CostType = OA_CostType.None;
+                objData.OtherFuel3_CostType = OA_CostType.NotApplicable;
                 objData.OtherFuel3_NoOfUnits = 0;
                 objData.OtherFuel3_UnitPrice = 0;
                 objData.OtherFuel3_TotalCost = 0;
                 objData.OtherFuel3_Period = 0;
                 objData.OtherFuel3_VATInclusive = false;
                 objData.OtherFuel4_Applicable = false;
-                objData.OtherFuel4_FuelType = OA_FuelType.None;
+                objData.OtherFuel4_FuelType = OA_FuelType.NotApplicable;
                 objData.OtherFuel4_BillType = OA_BillType.WholeYear_Monetary;
                 objData.OtherFuel4_FixedCost = 0;
-                objData.OtherFuel4_CostType = OA_CostType.None;
+                objData.OtherFuel4_CostType = OA_CostType.NotApplicable;
                 objData.OtherFuel4_NoOfUnits = 0;
                 objData.OtherFuel4_UnitPrice = 0;
                 objData.OtherFuel4_TotalCost = 0;

@@ -1,6 +1,5 @@
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Core.Types;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -279,7 +278,7 @@ namespace DralaVio.Core.Modules
 
             // The tariff is worked out from the first main system's meter and boiler data only. It
             // later decides which immersion entries stay in the list.
-            string strElectricityTariff = this.RDGetElectricityTariff(strMeterType, strBoilerType1, strSystemType1_3, strSystemType1_4, "", "", "", "");
+            string strElectricityTariff = RDGetElectricityTariff(strMeterType, strBoilerType1, strSystemType1_3, strSystemType1_4, "", "", "", "");
 
             string strStoreType1 = objEntityData3._StoreType;
             string strMainType1 = objEntityData3._MainType;

@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using DralaVio.Access;
-using DralaVio.Core.Define;
 using DralaVio.Access.Entities;
 using DralaVio.Core.Transfer;
 using DralaVio.Core.Extensions;

@@ -8,25 +8,14 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 
 // Internal Modules
-using DralaVio.Data;
 using DralaVio.Core.Sync;
-using DralaVio.Core.Internal;
 using DralaVio.Core.Modules;
-using DralaVio.Core.SubModules.SAP;
-using DralaVio.Core.SubModules.SAP2012;
-using DralaVio.Core.SubModules.RSAP;
-using DralaVio.Core.SubModules.MHCLG;
-using DralaVio.Core.SubModules.WHQS;
-using DralaVio.Core.SubModules.HomeHazard;
-using DralaVio.Core.SubModules.CSE;
 using DralaVio.Core.Transfer;
 using DralaVio.Core.Dependency;
 
 // External Modules
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Access.FileService;
-using DralaVio.Access.FileService.Util;
 using DralaVio.Access.Net;
 
 

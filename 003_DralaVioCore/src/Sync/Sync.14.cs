@@ -1,9 +1,7 @@
 using DralaVio.Access;
 using DralaVio.Access.Entities;
-using DralaVio.Access.IO;
 using DralaVio.Access.Net;
 using DralaVio.Core.Modules;
-using DralaVio.Core.Threading;
 using DralaVio.Core.Transfer;
 using System;
 using System.Collections.Generic;

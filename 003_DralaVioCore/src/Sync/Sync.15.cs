@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Access.Net;
-using DralaVio.Core.Coordinator;
 using DralaVio.Core.Modules;
 using DralaVio.Core.Transfer;
 

@@ -7,7 +7,6 @@ using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Access.Net;
 using DralaVio.Core.Dependency;
-using DralaVio.Core.IO;
 using DralaVio.Core.Modules;
 using DralaVio.Core.Transfer;
 using Xamarin.Forms;

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Access.Net;
-using DralaVio.Core.Models;
 using DralaVio.Core.Transfer;
 
 namespace DralaVio.Core.Sync

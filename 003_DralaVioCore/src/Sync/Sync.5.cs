@@ -3,17 +3,6 @@
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Access.Net;
-using DralaVio.Access.Settings;
-using DralaVio.App.Document;
-using DralaVio.App.Property;
-using DralaVio.App.Record;
-using DralaVio.Core.Audit;
-using DralaVio.Core.DLQueue;
-using DralaVio.Core.Device;
-using DralaVio.Core.Duplicates;
-using DralaVio.Core.Error;
-using DralaVio.Core.Modules.HHSRS;
-using DralaVio.Core.Modules.LocalAuthority;
 using DralaVio.Core.Transfer;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DralaVio.Access;
-using DralaVio.Access.ConfigurationManagement;
 using DralaVio.Access.Entities;
 using DralaVio.Access.Net;
 using Xamarin.Forms;

@@ -14,8 +14,6 @@ using System.Diagnostics;
 
 using DralaVio.Access.Net;
 using DralaVio.Access.Entities;
-using DralaVio.Core.StaticData;
-using DralaVio.Core.Analytics;
 
 namespace DralaVio.Core.Sync
 {

@@ -4,20 +4,15 @@ using System.Linq;
 using System.Threading.Tasks;
 using DralaVio.Access.Entities;
 using DralaVio.Access.Net;
-using DralaVio.Core.Auth;
-using DralaVio.Core.Utilities;
 using DralaVio.Core.Dependency;
 using Xamarin.Forms;
 using System.Diagnostics;
 using System.Linq.Expressions;
-using DralaVio.Access.Entities.Attributes;
 using DralaVio.Core.Transfer;
 using DralaVio.Access;
-using DralaVio.Core.Utilities.Configuration;
 using System.IO;
 using System.Net;
 using System.Resources;
-using DralaVio.Access.Entities.Security;
 
 namespace DralaVio.Core.Sync
 {

@@ -5,11 +5,7 @@ using System.Threading.Tasks;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Access.Net;
-using DralaVio.Access.Utility;
-using DralaVio.Core.Repositories;
-using DralaVio.Core.Service;
 using DralaVio.Core.Transfer;
-using DralaVio.Resources;
 
 namespace DralaVio.Core.Sync
 {

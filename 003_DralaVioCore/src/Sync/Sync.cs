@@ -7,19 +7,14 @@ using System.Threading.Tasks;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Access.Net;
-using DralaVio.Core.Integrity;
-using DralaVio.Core.Integrity.External;
 using DralaVio.Core.Modules;
 using DralaVio.Core.Transfer;
-using DralaVio.Core.Utilities;
 using DralaVio.Core.Extensions;
 
 namespace DralaVio.Core.Sync
 {
 	public partial class Sync : IErrorCallback
 	{
-		public delegate void OnSyncUpdateHandler(Object sender, int progress, string category, string message, bool wasSuccessful);
-
 		#region Sync Constants
 		private const string MODULE_ATTACHMENTS = "documents";
 		private const string MODULE_ATTRIBUTES = "property attributes";
@@ -286,7 +281,7 @@ namespace DralaVio.Core.Sync
 				}
 				if (OnSyncUpdate != null)
 				{
-					OnSyncUpdate(this, 100, CategoryCore, "Download complete", wasSuccessful);
+					OnSyncUpdate(this, 100, CategoryCore, "Download complete", !wasSuccessful);
 				}
 			}
 			catch (Exception e)
@@ -295,7 +290,7 @@ namespace DralaVio.Core.Sync
 				wasSuccessful = false;
 				// Unlike the success path, this raises OnSyncUpdate without a null check, so it
 				// throws if no handler is attached.
-				OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", wasSuccessful);
+				OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", !wasSuccessful);
 				SyncHistory.AddHistoryItem(HistoryItem.Type.Error, "Sync has stopped due to the error: " + e.Message, false);
 			}
 			// Runs whether the sync succeeded or threw, pairing the BeginSyncHistory call above.
@@ -415,7 +410,7 @@ namespace DralaVio.Core.Sync
 						{
 							DorvaTor.Error("Error executing DROP TABLE command (RdSAP). " + tableName, ex);
 							overallSuccess = false;
-							OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", overallSuccess);
+							OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", !overallSuccess);
 							SyncHistory.AddHistoryItem(HistoryItem.Type.Error, ex.Message, false);
 						}
 					}
@@ -436,7 +431,7 @@ namespace DralaVio.Core.Sync
 								{
 									DorvaTor.Error("Error executing CREATE TABLE for RdSAP. " + tbl, ex);
 									overallSuccess = false;
-									OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", overallSuccess);
+									OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", !overallSuccess);
 									SyncHistory.AddHistoryItem(HistoryItem.Type.Error, ex.Message, false);
 								}
 							}
@@ -456,7 +451,7 @@ namespace DralaVio.Core.Sync
 								{
 									DorvaTor.Error("Exception running data script for RdSAP. " + tbl, ex);
 									overallSuccess = false;
-									OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", overallSuccess);
+									OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", !overallSuccess);
 									SyncHistory.AddHistoryItem(HistoryItem.Type.Error, ex.Message, false);
 								}
 							}
@@ -467,7 +462,7 @@ namespace DralaVio.Core.Sync
 
 			if (overallSuccess)
 			{
-				OnSyncUpdate(this, 100, CategoryCore, "RdSap process has been completed", overallSuccess);
+				OnSyncUpdate(this, 100, CategoryCore, "RdSap process has been completed", !overallSuccess);
 			}
 
 			// Ends the sync history without beginning one here, so the caller must have started it

@@ -1,4 +1,4 @@
-using DralaVio.Core.Transfer.TransferFRA2020_2;
+using static DralaVio.Core.Transfer.TransferFRA2020_2;
 using System;
 using System.Collections.Generic;
 

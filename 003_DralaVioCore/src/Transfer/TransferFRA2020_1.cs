@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DralaVio.Core.Modules.Fire;
+using static DralaVio.Core.Modules.Fire;
 
 namespace DralaVio.Core.Transfer
 {

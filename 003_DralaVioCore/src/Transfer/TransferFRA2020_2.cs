@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DralaVio.Core.Modules.Fire;
+using static DralaVio.Core.Modules.Fire;
 
 namespace DralaVio.Core.Transfer
 {

@@ -74,7 +74,7 @@ namespace DralaVio.Shared
         public string DeviceName()
         {
             string name = string.Empty;
-            name = $"{global::Android.OS.Build.Model} ({global::Android.OS.Build.Manufacturer})";
+            name = $"{(global::Android.OS.Build.Model)} ({(global::Android.OS.Build.Manufacturer)})";
             return name;
         }
 

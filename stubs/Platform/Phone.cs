@@ -1,0 +1,298 @@
+// Stand-in for the phone's Xamarin.Forms platform (Xamarin.Forms.Platform.Android): Forms.Init sets up
+// what the platform supplies (platform services, device info, system resources, the property store),
+// LoadApplication puts the app on the "screen" and starts it, and alerts, action sheets and prompts
+// are answered from a queue a test fills and recorded for it to read.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Xml;
+using Xamarin.Forms.Internals;
+using Xamarin.Forms.Platform.Android;
+
+namespace Xamarin.Forms
+{
+	public static class Forms
+	{
+		public static global::Android.Content.Context Context => global::Android.App.Application.Context;
+
+		public static bool IsInitialized { get; private set; }
+
+		public static void Init()
+		{
+			if (IsInitialized)
+			{
+				return;
+			}
+			Device.PlatformServices = new PlatformServices();
+			Device.Info = new PhoneDeviceInfo();
+			DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+			DependencyService.Register<IDeserializer, Deserializer>();
+			MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Forms), Page.AlertSignalName, (page, args) =>
+				args.SetResult(Phone.Answer("Alert", args.Title, args.Message, new[] { args.Accept, args.Cancel }, args.Cancel) == args.Accept && args.Accept != null));
+			MessagingCenter.Subscribe<Page, ActionSheetArguments>(typeof(Forms), Page.ActionSheetSignalName, (page, args) =>
+				args.SetResult(Phone.Answer("ActionSheet", args.Title, null, new[] { args.Destruction }.Concat(args.Buttons).Concat(new[] { args.Cancel }).ToArray(), args.Cancel)));
+			MessagingCenter.Subscribe<Page, PromptArguments>(typeof(Forms), Page.PromptSignalName, (page, args) =>
+				args.SetResult(Phone.Answer("Prompt", args.Title, args.Message, new[] { args.Accept, args.Cancel }, null)));
+			IsInitialized = true;
+		}
+	}
+}
+
+namespace Xamarin.Forms.Platform.Android
+{
+	public class Alert
+	{
+		public string Kind { get; set; }
+		public string Title { get; set; }
+		public string Message { get; set; }
+		public string[] Buttons { get; set; }
+		public string Answer { get; set; }
+	}
+
+	public static class Phone
+	{
+		private static readonly List<Alert> mAlerts = new List<Alert>();
+		private static readonly List<Uri> mOpenedUris = new List<Uri>();
+
+		// The one folder the app's files live in: DRALAVIO_DATA, or .dralavio in the user's home.
+		public static string DataFolder => System.Environment.GetEnvironmentVariable("DRALAVIO_DATA") ?? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), ".dralavio");
+
+		// What the user answers next, one entry an alert: the button text pressed (the text typed for
+		// a prompt; null backs out). With none queued the user backs out: Cancel.
+		public static ConcurrentQueue<string> Answers { get; } = new ConcurrentQueue<string>();
+
+		public static IReadOnlyList<Alert> Alerts
+		{
+			get { lock (mAlerts) return mAlerts.ToList(); }
+		}
+
+		public static IReadOnlyList<Uri> OpenedUris
+		{
+			get { lock (mOpenedUris) return mOpenedUris.ToList(); }
+		}
+
+		internal static string Answer(string strKind, string strTitle, string strMessage, string[] aButtons, string strDefault)
+		{
+			Alert objAlert = new Alert { Kind = strKind, Title = strTitle, Message = strMessage, Buttons = aButtons.Where(b => b != null).ToArray() };
+			objAlert.Answer = Answers.TryDequeue(out string strAnswer) ? strAnswer : strDefault;
+			lock (mAlerts) mAlerts.Add(objAlert);
+			return objAlert.Answer;
+		}
+
+		internal static void OpenUri(Uri uri)
+		{
+			lock (mOpenedUris) mOpenedUris.Add(uri);
+		}
+
+		// What the activity's LoadApplication and OnStart do: every page of the app that comes on
+		// screen gets a platform, then the app is started.
+		public static void LoadApplication(Application application)
+		{
+			application.DescendantAdded += (sender, e) => EnablePlatform(e.Element);
+			application.PropertyChanged += (sender, e) =>
+			{
+				if (e.PropertyName == nameof(Application.MainPage))
+				{
+					EnablePlatform(application.MainPage);
+				}
+			};
+			EnablePlatform(application.MainPage);
+			application.SendStart();
+		}
+
+		private static void EnablePlatform(Element element)
+		{
+			if (element is VisualElement objVisualElement)
+			{
+				objVisualElement.IsPlatformEnabled = true;
+				foreach (Element objChild in ((IElementController)element).LogicalChildren)
+				{
+					EnablePlatform(objChild);
+				}
+			}
+		}
+	}
+
+	internal class PlatformServices : IPlatformServices
+	{
+		public bool IsInvokeRequired => false;
+
+		public string RuntimePlatform => Device.Android;
+
+		public OSAppTheme RequestedTheme => OSAppTheme.Light;
+
+		// No UI thread of its own: what is sent to the main thread runs at once.
+		public void BeginInvokeOnMainThread(Action action)
+		{
+			action();
+		}
+
+		public Ticker CreateTicker()
+		{
+			return new PhoneTicker();
+		}
+
+		public Assembly[] GetAssemblies()
+		{
+			return AppDomain.CurrentDomain.GetAssemblies();
+		}
+
+		public string GetHash(string input)
+		{
+			return GetMD5Hash(input);
+		}
+
+		public string GetMD5Hash(string input)
+		{
+			using (MD5 objMD5 = MD5.Create())
+			{
+				return string.Concat(objMD5.ComputeHash(Encoding.UTF8.GetBytes(input)).Select(b => b.ToString("x2")));
+			}
+		}
+
+		// The sizes Android gives the named sizes, in device-independent units.
+		public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes)
+		{
+			switch (size)
+			{
+				case NamedSize.Micro: return 10;
+				case NamedSize.Small: return 14;
+				case NamedSize.Medium: return 17;
+				case NamedSize.Large: return 22;
+				case NamedSize.Body: return 16;
+				case NamedSize.Caption: return 12;
+				case NamedSize.Header: return 96;
+				case NamedSize.Title: return 24;
+				case NamedSize.Subtitle: return 16;
+				default: return 14;
+			}
+		}
+
+		public Color GetNamedColor(string name)
+		{
+			return Color.Default;
+		}
+
+		public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken)
+		{
+			return new HttpClient().GetStreamAsync(uri);
+		}
+
+		public IIsolatedStorageFile GetUserStoreForApplication()
+		{
+			throw new NotSupportedException();
+		}
+
+		// No browser here: the address is recorded for a test to read.
+		public void OpenUriAction(Uri uri)
+		{
+			Phone.OpenUri(uri);
+		}
+
+		public void StartTimer(TimeSpan interval, Func<bool> callback)
+		{
+			Task.Run(async () =>
+			{
+				do
+				{
+					await Task.Delay(interval);
+				}
+				while (callback());
+			});
+		}
+
+		public void QuitApplication()
+		{
+		}
+
+		// No native views to measure: a view asks for no room of its own.
+		public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
+		{
+			return new SizeRequest(new Size(0, 0));
+		}
+	}
+
+	// Animations are not shown: with no system timer they finish at once.
+	internal class PhoneTicker : Ticker
+	{
+		public override bool SystemEnabled => false;
+
+		protected override void EnableTimer()
+		{
+		}
+
+		protected override void DisableTimer()
+		{
+		}
+	}
+
+	// A 1280 x 800 tablet screen at density 1.
+	internal class PhoneDeviceInfo : DeviceInfo
+	{
+		public override Size PixelScreenSize => new Size(1280, 800);
+
+		public override Size ScaledScreenSize => PixelScreenSize;
+
+		public override double ScalingFactor => 1;
+	}
+
+	internal class SystemResourcesProvider : ISystemResourcesProvider
+	{
+		public IResourceDictionary GetSystemResources()
+		{
+			ResourceDictionary objResources = new ResourceDictionary();
+			objResources[Device.Styles.SubtitleStyleKey] = new Style(typeof(Label)) { Setters = { new Setter { Property = Label.FontSizeProperty, Value = 16.0 } } };
+			return objResources;
+		}
+	}
+
+	// Application.Current.Properties kept in a file under the data folder, as the phone keeps them in
+	// the app's own storage, so they last from one start to the next.
+	internal class Deserializer : IDeserializer
+	{
+		private static readonly object mLock = new object();
+
+		private static string PropertyStore => Path.Combine(Phone.DataFolder, "PropertyStore.forms");
+
+		public Task<IDictionary<string, object>> DeserializePropertiesAsync()
+		{
+			lock (mLock)
+			{
+				if (!File.Exists(PropertyStore))
+				{
+					return Task.FromResult<IDictionary<string, object>>(null);
+				}
+				using (FileStream objStream = File.OpenRead(PropertyStore))
+				using (XmlDictionaryReader objReader = XmlDictionaryReader.CreateBinaryReader(objStream, XmlDictionaryReaderQuotas.Max))
+				{
+					return Task.FromResult((IDictionary<string, object>)new DataContractSerializer(typeof(Dictionary<string, object>)).ReadObject(objReader));
+				}
+			}
+		}
+
+		public Task SerializePropertiesAsync(IDictionary<string, object> properties)
+		{
+			lock (mLock)
+			{
+				Directory.CreateDirectory(Phone.DataFolder);
+				string strTemp = PropertyStore + ".tmp";
+				using (FileStream objStream = File.Create(strTemp))
+				using (XmlDictionaryWriter objWriter = XmlDictionaryWriter.CreateBinaryWriter(objStream))
+				{
+					new DataContractSerializer(typeof(Dictionary<string, object>)).WriteObject(objWriter, new Dictionary<string, object>(properties));
+				}
+				File.Move(strTemp, PropertyStore, true);
+			}
+			return Task.CompletedTask;
+		}
+	}
+}

@@ -1,0 +1,35 @@
+// Stand-in for Xam.Plugin.ExternalMaps (opens the phone's maps app at an address): the maps app
+// opens.
+using System.Threading.Tasks;
+using Plugin.ExternalMaps.Abstractions;
+
+namespace Plugin.ExternalMaps
+{
+	public static class CrossExternalMaps
+	{
+		public static IExternalMaps Current { get; } = new ExternalMapsImplementation();
+	}
+
+	public class ExternalMapsImplementation : IExternalMaps
+	{
+		public Task<bool> NavigateTo(string name, string street, string city, string state, string zip, string country, string countryCode, NavigationType navigationType = NavigationType.Default)
+		{
+			return Task.FromResult(true);
+		}
+	}
+}
+
+namespace Plugin.ExternalMaps.Abstractions
+{
+	public interface IExternalMaps
+	{
+		Task<bool> NavigateTo(string name, string street, string city, string state, string zip, string country, string countryCode, NavigationType navigationType = NavigationType.Default);
+	}
+
+	public enum NavigationType
+	{
+		Default,
+		Driving,
+		Walking
+	}
+}
