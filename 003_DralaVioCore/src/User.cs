@@ -31,6 +31,8 @@ namespace DralaVio.Core
         public bool ExistsInDatabase { get; set; }
 
         public bool CanAccessRetrofit { get; set; }
+
+        public bool IsStaff { get; set; }
         #endregion
 
         private static User mInstance;
@@ -218,6 +220,7 @@ namespace DralaVio.Core
                 this.Surname = entity.Surname;
                 this.CompanyName = entity.CompanyName;
                 this.CanAccessRetrofit = entity.HasRetrofitEnabled;
+                this.IsStaff = entity.IsStaff;
                 this.ExistsInDatabase = true;
             }
         }
@@ -237,6 +240,7 @@ namespace DralaVio.Core
                 this.Surname = entity.Surname;
                 this.CompanyName = entity.CompanyName;
                 this.CanAccessRetrofit = entity.HasRetrofitEnabled;
+                this.IsStaff = entity.IsStaff;
                 this.ExistsInDatabase = true;
             }
         }

@@ -107,13 +107,13 @@ namespace DralaVio.Controls
             string desc = string.Empty;
             switch (h.SyncType)
             {
-                case History.Type.MobileToUsrn:
+                case History.Type.AddressDownload:
                     desc = "Your address download completed ";
                     break;
-                case History.Type.UsrnToMobile:
+                case History.Type.AddressUpload:
                     desc = "Your address upload completed ";
                     break;
-                case History.Type.LifespanData:
+                case History.Type.CoreDownload:
                     desc = "Your Lifespan core data download completed ";
                     break;
                 default:

@@ -118,34 +118,35 @@ namespace DralaVio.Controls
 
             switch (module)
             {
-                case ModuleEnum.Attributes_and_Works:
+                case ModuleEnum.PropertyAttribute:
                     label = "Attributes and/or Works";
                     plural = true;
                     break;
                 case ModuleEnum.DecentHomes:
                     label = "Decent Homes";
                     break;
-                case ModuleEnum.EnergyAssess_9p94:
+                case ModuleEnum.Energy:
                     label = "RdSAP (v9.94)";
                     break;
-                case ModuleEnum.FRA:
+                case ModuleEnum.Fire:
                     label = "FRA";
                     break;
-                case ModuleEnum.Attachments:
+                case ModuleEnum.Attachment:
                     label = "Attachments";
                     plural = true;
                     break;
-                case ModuleEnum.EnergyAssess_SAP2012:
-                case ModuleEnum.EnergyAssess_SAP2015:
-                case ModuleEnum.FireRiskAssessment:
+                case ModuleEnum.WHQS:
+                case ModuleEnum.SHQS:
+                case ModuleEnum.Asbestos:
+                case ModuleEnum.HHSRS:
                     // These modules show their enum member name as it stands.
                     label = module.ToString();
                     break;
-                case ModuleEnum.MobileSurvey:
+                case ModuleEnum.MPS:
                     label = "Mobile Survey";
                     break;
-                // None leaves the label empty, so nothing is added for it.
-                case ModuleEnum.None:
+                // The address leaves the label empty, so nothing is added for it.
+                case ModuleEnum.PropertyAddress:
                     break;
             }
 

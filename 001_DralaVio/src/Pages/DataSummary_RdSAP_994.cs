@@ -1,7 +1,7 @@
 using DralaVio.Access.Entities;
 using DralaVio.Core.Modules;
-using DralaVio.Core.User;
-using DralaVio.Common.UserInterface;
+using static DralaVio.Core.User;
+using static DralaVio.Common.UserInterface;
 
 namespace DralaVio.Pages
 {
@@ -2624,7 +2624,7 @@ namespace DralaVio.Pages
 			{
 				strDataValidated = "Not Actioned";
 			}
-			else if (SelectedAddress.DataValidated_Energy == DataValidated.Unsuccessful)
+			else if (SelectedAddress.DataValidated_Energy == DataValidated.Invalid)
 			{
 				strDataValidated = "Unsuccessful";
 			}

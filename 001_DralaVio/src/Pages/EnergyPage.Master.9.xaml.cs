@@ -42,7 +42,7 @@ namespace DralaVio.Pages
             Energy6 = RdSAP_994.intPageIndex_FindEPC,
             Energy20 = RdSAP_994.intPageIndex_OA_ProportionOfHeat,
             Energy21 = RdSAP_994.intPageIndex_OA_HeatingPatterns,
-            Energy24 = 44
+            Energy24 = RdSAP_994.intPageIndex_OA_FuelBillInfo
         }
 
         const string strPageTitle_PhotographViewer = "31.  EPC Photo Viewer";
@@ -660,9 +660,9 @@ namespace DralaVio.Pages
 
             UserInterface.Module_RdSAP_994.GetData(ref objEntity1, ref objEntity2, ref objEntity3);
             PartButtons_Show();
-            PartButtons_Select();
 
             mMasterEnergy.UpdateDetail(intIndex);
+            PartButtons_Select();
 
             ChangeStatus();
 
@@ -946,6 +946,18 @@ namespace DralaVio.Pages
             else if (intPopupType == PopupType.Energy_PreviousEPC_Reason)
             {
                 lstItems.AddRange(objModule.FindList_PreviousEPC_Reason());
+            }
+            else if (intPopupType == PopupType.Energy_PhotographSelect)
+            {
+                lstItems.AddRange(objModule.GetPhotographsList());
+            }
+            else if (intPopupType == PopupType.Energy_PhotographPreset)
+            {
+                lstItems.AddRange(objModule.FindLookupDescription(RdSAP_994.strCategory_Photographs).Select(o => o.Description));
+            }
+            else if (intPopupType == PopupType.Energy_PhotographType)
+            {
+                lstItems.AddRange(new string[] { "All Photos", "Mandatory Photos", "Applicable Photos", "Optional Photos", "User Defined Photos" });
             }
             else if (intPopupType == PopupType.Energy_FlueType)
             {

@@ -9,7 +9,6 @@ using Microsoft.AppCenter.Crashes;
 using DralaVio.Common;
 using DralaVio.Access;
 using DralaVio.Core.Modules;
-using DralaVio.Core.Classes;
 using DeviceMotion.Plugin;
 
 #pragma warning disable CS0612 // Type or member is obsolete

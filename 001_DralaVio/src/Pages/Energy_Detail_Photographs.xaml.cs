@@ -8,7 +8,7 @@ using DralaVio.Core.Modules;
 using DralaVio.Common;
 using DralaVio.Access.Entities;
 
-using DralaVio.ViewModels.PopupMenu;
+using static DralaVio.ViewModels.PopupMenu;
 
 namespace DralaVio.Pages
 {

@@ -4,14 +4,11 @@ using Xamarin.Forms.Xaml;
 using Rg.Plugins.Popup;
 using Rg.Plugins.Popup.Extensions;
 using DralaVio.Common;
-using DralaVio.Interface;
 using DralaVio.Core;
 using DralaVio.Util;
 using DralaVio.ViewModels;
-using DralaVio.ViewModels.PopupMenu;
-using DralaVio.Cells;
+using static DralaVio.ViewModels.PopupMenu;
 using DralaVio.Core.Modules;
-using DralaVio.Utilities;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 

@@ -1308,12 +1308,12 @@ namespace DralaVio.Pages
                 objGridFooter.Children.Add(objIndicator, 5, intRow);
 
                 // status 
-                if (objModule.Property.DataValidated_EEMPreDesign == DataValidated.isValidatedBoth)
+                if (objModule.Property.DataValidated_EEMPreDesign == DataValidated.Valid)
                 {
                     lblStatus = UserInterface.CreateLabel("Data Validation: Successful");
                     lblStatus.TextColor = UserInterface.objColorPass;
                 }
-                else if (objModule.Property.DataValidated_EEMPreDesign == DataValidated.isNotValidated)
+                else if (objModule.Property.DataValidated_EEMPreDesign == DataValidated.Invalid)
                 {
                     lblStatus = UserInterface.CreateLabel("Data Validation: Unsuccessful");
                     lblStatus.TextColor = UserInterface.objColorFail;

@@ -32,6 +32,7 @@ namespace DralaVio.Pages
 		/// True while the pad holds a signature not yet saved to a file.
 		/// </summary>
 		private bool bChangeSignature;
+		private string strSignatureFileName = "";
 		private bool bShowExternal;
 		private bool bHomePage;
 		private bool ShowHelp;
@@ -616,6 +617,7 @@ namespace DralaVio.Pages
 			lblSignatureDeclaration.Text = lblSpecialInstructions.Text;
 			dblUnitCost = 0;
 
+			strSignatureFileName = "";
 			if (objSelectedItem.HasExistingDataAttribute)
 			{
 				EntityMPS_DT_Attribute objDataAttribute = objModule.FindDataAttributes(objModule.GetPropertyId(), CurrentSurveyType.SurveyTypeId, objSelectedItem.LookupAttributeId)
@@ -623,6 +625,7 @@ namespace DralaVio.Pages
 				if (objDataAttribute != null)
 				{
 					edComments.Text = objDataAttribute.Comments;
+					strSignatureFileName = objDataAttribute.Value ?? "";
 				}
 			}
 
@@ -653,9 +656,9 @@ namespace DralaVio.Pages
 			}
 
 			// A stored signature is shown as its image until it is cleared.
-			bool bHasSignature = (intInputType == MPS.InputType.Signature) && strValue != "" && File.Exists(strValue);
+			bool bHasSignature = (intInputType == MPS.InputType.Signature) && strSignatureFileName != "" && File.Exists(strSignatureFileName);
 			bChangeSignature = !bHasSignature;
-			imgSignature.Source = bHasSignature ? ImageSource.FromFile(strValue) : null;
+			imgSignature.Source = bHasSignature ? ImageSource.FromFile(strSignatureFileName) : null;
 			imgSignature.IsVisible = bHasSignature;
 			btnClearSignature.IsVisible = bHasSignature;
 			objSignaturePad.IsVisible = !bHasSignature;
@@ -707,7 +710,7 @@ namespace DralaVio.Pages
 			else
 			{
 				lblHeaderPhoto.Text = "Photographic Record (" + intSelectedPhotoNumber + ")";
-				SelectPhoto();
+				ShowPhoto();
 			}
 		}
 
@@ -807,10 +810,14 @@ namespace DralaVio.Pages
 
 		/// <summary>
 		/// Shows the selected slot: its file and description, or a generated description for an
-		/// empty slot.
+		/// empty slot. The photo editor calls it to show the photo it saved.
 		/// </summary>
-		protected void SelectPhoto()
+		public void ShowPhoto()
 		{
+			if (intSelectedPhotoNumber == 0)
+			{
+				return;
+			}
 			EntityMPS_DT_Attachment objAttachment = lstAttachment[intSelectedPhotoNumber - 1];
 			imgPhoto.AttachmentId = objAttachment.AttachmentId;
 			imgPhoto.FileName = objAttachment.FileName;
@@ -907,7 +914,7 @@ namespace DralaVio.Pages
 			objModule.DataAttachmentId = objAttachment.AttachmentId;
 			objModule.SaveDataAttachment(ref objAttachment);
 			lstAttachment[intSelectedPhotoNumber - 1] = objAttachment;
-			SelectPhoto();
+			ShowPhoto();
 
 			MPSCellData objListItem = null;
 			int intCount = objModule.CountAttachments(objSelectedItem.DataAttributeId);
@@ -1056,7 +1063,7 @@ namespace DralaVio.Pages
 		{
 			if (!bChangeSignature)
 			{
-				return imgSignature.IsVisible ? objSelectedItem.Value : null;
+				return imgSignature.IsVisible ? strSignatureFileName : null;
 			}
 			if (objSignaturePad.IsBlank)
 			{
@@ -1070,7 +1077,7 @@ namespace DralaVio.Pages
 				objStream.CopyTo(objFile);
 			}
 			bChangeSignature = false;
-			objSelectedItem.Value = strFileName;
+			strSignatureFileName = strFileName;
 			imgSignature.Source = ImageSource.FromFile(strFileName);
 			imgSignature.IsVisible = true;
 			btnClearSignature.IsVisible = true;

@@ -379,7 +379,7 @@ namespace DralaVio.Pages
 				this.objGridPropertyAttribute.Children.Add(this.lblHeaderPropertyAttributeMode, 0, 5, this.intRow, (this.intRow + 1));
 
 				this.intRow++;
-				BoxView objLine0 = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparatorBright, 1.0);
+				BoxView objLine0 = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparatorBright);
 				this.objGridPropertyAttribute.Children.Add(objLine0, 0, 5, this.intRow, (this.intRow + 1));
 				// This skips row 3, which is only 2 high, and lands on row 4, the sub-heading row.
 				this.intRow += 2;
@@ -407,7 +407,7 @@ namespace DralaVio.Pages
 				// The separator goes on row 6, and the next step moves to row 8, the attribute
 				// number row.
 				this.intRow += 2;
-				BoxView objLineHeading = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparatorBright, 1.0);
+				BoxView objLineHeading = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparatorBright);
 				this.objGridPropertyAttribute.Children.Add(objLineHeading, 0, 5, this.intRow, (this.intRow + 1));
 				this.intRow += 2;
 
@@ -782,11 +782,11 @@ namespace DralaVio.Pages
 				this.lblCompleted.IsEnabled = this.bModeUpdate;
 				this.objGridMaintenance.Children.Add(this.lblCompleted, 0, this.intRow);
 
-				this.swCompleted_Before = UserInterface.CreateSwitch(false);
+				this.swCompleted_Before = UserInterface.CreateSwitch();
 				this.swCompleted_Before.IsEnabled = false;
 				this.objGridMaintenance.Children.Add(this.swCompleted_Before, 2, this.intRow);
 
-				this.swCompleted = UserInterface.CreateSwitch(false);
+				this.swCompleted = UserInterface.CreateSwitch();
 				this.swCompleted.IsEnabled = this.bModeUpdate;
 				this.swCompleted.Toggled += swCompleted_Toggled;
 				this.objGridMaintenance.Children.Add(this.swCompleted, 4, this.intRow);

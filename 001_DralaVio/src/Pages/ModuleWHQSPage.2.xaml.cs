@@ -248,7 +248,7 @@ namespace DralaVio.Pages
             objGridStart.Children.Add(lblHeaderStart, 0, 2, intRow, intRow + 1);
             intRow++;
             BoxView objSeparatorHorizontal;
-            objSeparatorHorizontal = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparator, 1.0);
+            objSeparatorHorizontal = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparator);
             objGridStart.Children.Add(objSeparatorHorizontal, 0, 2, intRow, intRow + 1);
             // Adding 2 moves past the 5-unit gap row, so nothing is placed in it.
             intRow = intRow + 2;
@@ -1827,7 +1827,7 @@ namespace DralaVio.Pages
             objGridEnd.Children.Add(lblHeaderEnd, 0, 2, intRow, intRow + 1);
             intRow++;
             BoxView objSeparatorHorizontalEnd;
-            objSeparatorHorizontalEnd = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparator, 1.0);
+            objSeparatorHorizontalEnd = UserInterface.CreateSeparatorHorizontal(UserInterface.objColorSeparator);
             objGridEnd.Children.Add(objSeparatorHorizontalEnd, 0, 2, intRow, intRow + 1);
             // Adding 2 skips the 5-unit gap row under the separator.
             intRow += 2;
@@ -1851,7 +1851,7 @@ namespace DralaVio.Pages
             // The voice recorder button shares column 0 of this row with the reason label. The
             // label is aligned to the top (StartAndExpand), leaving room for the button in the
             // same cell.
-            btnCompliantOverrideReason = UserInterface.CreateButtonVoiceRecorderRounded("btnCompliantOverrideReason", false);
+            btnCompliantOverrideReason = UserInterface.CreateButtonVoiceRecorderRounded("btnCompliantOverrideReason");
             // Both voice recorder buttons share one handler. The name string passed when each
             // button is created is what sets them apart.
             btnCompliantOverrideReason.Clicked += btnVoiceRecorder_OnButtonClicked;
@@ -1867,7 +1867,7 @@ namespace DralaVio.Pages
             lblComments = CreateLabel("Would you like to Make any Final Comments Regarding this Assessment?");
             lblComments.VerticalOptions = LayoutOptions.StartAndExpand;
             objGridEnd.Children.Add(lblComments, 0, intRow);
-            btnComments = UserInterface.CreateButtonVoiceRecorderRounded("btnComments", false);
+            btnComments = UserInterface.CreateButtonVoiceRecorderRounded("btnComments");
             btnComments.Clicked += btnVoiceRecorder_OnButtonClicked;
             objGridEnd.Children.Add(btnComments, 0, intRow);
             edComments = CreateEditor(150);

@@ -188,7 +188,7 @@ namespace DralaVio.ViewModels
                     // With a title present, the name moves down 20 (large) or 16 (small) to sit
                     // under the title in the same grid cell.
                     if (string.IsNullOrWhiteSpace(strTitle)) dblTranslationY = 0d;
-                    else dblTranslationY = Modules.General.IIf(LargeText, (double)20, (double)16);
+                    else dblTranslationY = Core.Modules.General.IIf(LargeText, (double)20, (double)16);
                 }
 
                 this._HeightRequest = dblHeightRequest;

@@ -117,6 +117,62 @@ namespace DralaVio.Core.Modules
 			return PhotographsList.Count;
 		}
 
+		/// <summary>
+		/// The EPC photographs of this property are its attachments of type "Energy".
+		/// </summary>
+		public IList<EntityAttachment> FindDataAttachment()
+		{
+			return objAccessAttachment.Find(f => f.PropertyId == Property.Id && f.AttachmentType == "Energy" && f.IsDeleted == false).OrderBy(o => o.AttachmentId).ToList();
+		}
+
+		/// <summary>
+		/// Makes the photograph with this description the current one, or a new photograph with
+		/// it when there is none yet.
+		/// </summary>
+		public void LoadDataAttachment(ref EntityAttachment objData, string strDescription)
+		{
+			objData = FindDataAttachment().FirstOrDefault(o => o.Description == strDescription);
+
+			if (objData == null)
+			{
+				objData = new EntityAttachment { PropertyId = Property.Id, FileName = "", Description = strDescription, FileType = "Image", AttachmentType = "Energy" };
+			}
+
+			objEntityAttachment = objData;
+			intAttachmentId = objData.AttachmentId;
+		}
+
+		public EntityAttachment GetDataAttachment()
+		{
+			return objEntityAttachment;
+		}
+
+		public void SetDataAttachment(EntityAttachment objData)
+		{
+			objEntityAttachment = objData;
+		}
+
+		/// <summary>
+		/// Inserts the current photograph the first time, and updates it after that.
+		/// </summary>
+		public bool SaveDataAttachment()
+		{
+			objEntityAttachment.AttachmentId = intAttachmentId;
+			objEntityAttachment.ModifiedOn = DateTime.Now;
+
+			if (intAttachmentId > 0 && objAccessAttachment.Exists(f => f.AttachmentId == intAttachmentId))
+			{
+				objAccessAttachment.Update(objEntityAttachment);
+			}
+			else
+			{
+				objAccessAttachment.Insert(objEntityAttachment);
+				intAttachmentId = objEntityAttachment.AttachmentId;
+			}
+
+			return true;
+		}
+
 		public string FindPhotographCategory(string strPhotoDescription)
 		{
 			// The result stays empty when the description matches no category.

@@ -24,7 +24,7 @@ namespace DralaVio.Core.Sync
         /// so a blank field here clears the stored one. The record's UPRN is written into
         /// address.GovernmentUPRN, not this class's GovernmentUPRN property.
         /// </summary>
-        public void ApplyTo(Address address)
+        public void ApplyTo(Core.Address address)
         {
             address.GovernmentUPRN = UPRN;
             address.Address1 = Address1;

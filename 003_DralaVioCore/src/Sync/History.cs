@@ -121,7 +121,10 @@ namespace DralaVio.Core.Sync
 
         }
 
-        public void AddHistoryItem(HistoryItem.Type itemType, String description, Boolean isSuccess)
+        /// <summary>
+        /// Items written without a flag are failure notes, so the flag defaults to false.
+        /// </summary>
+        public void AddHistoryItem(HistoryItem.Type itemType, String description, Boolean isSuccess = false)
         {
             HistoryItem item = new HistoryItem(this, itemType, description, isSuccess);
             HistoryItems.Add(item);

@@ -34,7 +34,7 @@ namespace DralaVio.Core.Sync {
                     LifespanDatabaseAccess<EntityAddress>.Create().Find((Expression <Func<EntityAddress, bool>>) (f => f.UPRN.ToLower() == uprn.ToLower()));
                 if (addressList != null && addressList.Count > 0)
                 {
-                    Address address = new Address(addressList.First<EntityAddress>());
+                    Core.Address address = new Core.Address(addressList.First<EntityAddress>());
                     bool isModified = address.IsModified;
                     // A modified address is sent with Put to its own UPRN, and a new one with Post
                     // to the collection. When both flags are set, Put wins. When neither is set,
@@ -189,7 +189,7 @@ namespace DralaVio.Core.Sync {
             return result;
         }
 
-        private async Task<bool> UploadPropertyLocations(Address address)
+        private async Task<bool> UploadPropertyLocations(Core.Address address)
         {
             bool retVal = false;
             DorvaTor.Debug("Uploading Address locations...");

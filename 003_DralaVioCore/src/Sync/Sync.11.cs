@@ -246,7 +246,7 @@ namespace DralaVio.Core.Sync
 		}
 
 		/* WHQS */
-		private async Task<bool> UploadWHQS(Address address)
+		private async Task<bool> UploadWHQS(Core.Address address)
 		{
 			try
 			{

@@ -19,7 +19,7 @@ namespace DralaVio.Core.Sync
 		/// stop the rest. Returns true only if every pending attachment was uploaded, so an address
 		/// with none pending returns true.
 		/// </summary>
-		private async Task<bool> UploadAttachmentsByAddress(Address address)
+		private async Task<bool> UploadAttachmentsByAddress(Core.Address address)
 		{
 			var dbEntityAttachment = LifespanDatabaseAccess<EntityAttachment>.Create();
 
@@ -51,7 +51,7 @@ namespace DralaVio.Core.Sync
 		/// false if any group fails. Items that fail keep their pending state, so a later sync
 		/// retries them.
 		/// </summary>
-		private async Task<bool> UploadPropertyAttributesByAddress(Address address)
+		private async Task<bool> UploadPropertyAttributesByAddress(Core.Address address)
 		{
 			var uploadRestService = new RestService(User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
 			bool hasFailure = false;

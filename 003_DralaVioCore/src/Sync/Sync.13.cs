@@ -19,7 +19,7 @@ namespace DralaVio.Core.Sync
         /// </summary>
         /// <param name="address">Address to upload works for.</param>
         /// <returns>Returns if the process ran successfully.</returns>
-        private async Task<bool> UploadWorks(Address address)
+        private async Task<bool> UploadWorks(Core.Address address)
         {
             bool result = false;
             // This service is built without an error callback, unlike the one in
@@ -167,7 +167,7 @@ namespace DralaVio.Core.Sync
         /// </summary>
         /// <param name="address">Address to upload Decent Homes assessment for.</param>
         /// <returns>True if it worked.  False if it didn't.</returns>
-        private async Task<bool> UploadDecentHomes(Address address)
+        private async Task<bool> UploadDecentHomes(Core.Address address)
         {
             bool result = false;
             try

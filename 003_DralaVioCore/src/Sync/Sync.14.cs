@@ -15,7 +15,7 @@ namespace DralaVio.Core.Sync
 {
     public partial class Sync : IErrorCallback
     {
-        private async Task<bool> UploadHHSRSAssessment(Address address)
+        private async Task<bool> UploadHHSRSAssessment(Core.Address address)
         {
             {
                 // Stays false when LoadDataHHSRS fails, so the caller sees a failure even though
@@ -90,7 +90,7 @@ namespace DralaVio.Core.Sync
             }
         }
 
-        private async Task<bool> UploadRdSAPSAssessment(Address address)
+        private async Task<bool> UploadRdSAPSAssessment(Core.Address address)
         {
             var success = false;
             // Unlike the HHSRS upload, this try also covers the database query, so a
@@ -154,7 +154,7 @@ namespace DralaVio.Core.Sync
             return success;
         }
 
-        private async Task<bool> UploadRdSAP994Assessment(Address address)
+        private async Task<bool> UploadRdSAP994Assessment(Core.Address address)
         {
             var success = false;
             // This mirrors the 9.93 upload but uses the 9.94 entity, transfer object and URL
@@ -216,7 +216,7 @@ namespace DralaVio.Core.Sync
             return success;
         }
 
-        private async Task<bool> UploadAsbestos(Address address)
+        private async Task<bool> UploadAsbestos(Core.Address address)
         {
             {
                 var success = false;

@@ -24,7 +24,7 @@ namespace DralaVio.Core.Sync
               /// A failure on one item is recorded and the loop moves on to the rest.
               /// </summary>
               private async Task<bool> DoUploadAsbestosAssessments(
-		     Address address)
+		     Core.Address address)
 	  {
 		    int uploadCount = 0;
 
@@ -112,7 +112,7 @@ namespace DralaVio.Core.Sync
 		    // A null result from the database query counts as nothing to upload.
 		    return true;
 	  }
-              private async Task<bool> DoUploadFRA(Address address)
+              private async Task<bool> DoUploadFRA(Core.Address address)
         {
             bool uploadResult = false;
 
@@ -269,7 +269,7 @@ namespace DralaVio.Core.Sync
               /// Sends every new or modified action plan item for the address in a single PUT, so
               /// the items succeed or fail together.
               /// </summary>
-              private async Task<bool> DoUploadFRAActionPlan(Address address)
+              private async Task<bool> DoUploadFRAActionPlan(Core.Address address)
         {
             IList<EntityFRAActionPlanItem> entities =
                 LifespanDatabaseAccess<EntityFRAActionPlanItem>.Create()

@@ -26,7 +26,7 @@ namespace DralaVio.Core.Sync
 
         #region FILE METHODS - EXPORT / IMPORT
 
-        private async Task<bool> UploadFRA(Address address)
+        private async Task<bool> UploadFRA(Core.Address address)
         {
             bool success = false;
             FireRiskAssessment fraManager = new FireRiskAssessment();
@@ -73,7 +73,7 @@ namespace DralaVio.Core.Sync
             return success;
         }
 
-        private async Task<bool> UploadFRAActionPlan(Address address)
+        private async Task<bool> UploadFRAActionPlan(Core.Address address)
         {
             bool success = false;
             FireRiskAssessment fraManager = new FireRiskAssessment();
@@ -192,59 +192,13 @@ namespace DralaVio.Core.Sync
             return uploaded;
         }
 
-        private async Task<bool> UploadMobileSurvey(Address address)
-        {
-            bool success = false;
-            SurveyManager surveyMngr = new SurveyManager();
-            Dependency.IServiceUtility service = DependencyService.Get<Dependency.IServiceUtility>();
-            IFileSystem fs = DependencyService.Get<IFileSystem>();
-
-            string[] msFiles = surveyMngr.GetMobileSurveyFiles(address);
-            Stack<string> completed = new Stack<string>();
-
-            if (msFiles != null && msFiles.Length > 0)
-            {
-                string fileName = string.Empty;
-
-                DorvaTor.Debug("Uploading MobileSurvey files...");
-                foreach (string file in msFiles)
-                {
-                    DorvaTor.Debug("Uploading MobileSurvey file: " + file);
-
-                    TransferAttachmentFile attachmentFile = new TransferAttachmentFile()
-                    {
-                        UPRN = address.UPRN,
-                        SurveyType = "mobilesurvey",
-                        FilePath = file,
-                        InputCode = Convert.ToInt32(LookupAttributeInputType.FilePath)
-                    };
-
-                    // Only the last file's result is kept, because each pass overwrites success.
-                    // An empty or null file list returns false, not true.
-                    if (await this.DoUploadSurveyFile(attachmentFile))
-                    {
-                        success = true;
-                    }
-                    else
-                    {
-                        success = false;
-                    }
-
-                    fileName = service.GetFileName(file);
-                    completed.Push(fileName);
-                }
-            }
-
-            return success;
-        }        
-
         /// <summary>
         /// Deal with file uploading.
         /// </summary>
         /// <param name="service"></param>
         /// <param name="address"></param>
         /// <param name="attachmentFile"></param>
-        private async Task<bool> DoUploadAttachmentFile(RestService service, Address address, UploadAttachmentFile attachmentFile)
+        private async Task<bool> DoUploadAttachmentFile(RestService service, Core.Address address, UploadAttachmentFile attachmentFile)
         {
             DorvaTor.Debug("Sync.DoUploadAttachmentFile() - attachmentFile.FilePath = " + attachmentFile.FilePath);
 
@@ -295,7 +249,7 @@ namespace DralaVio.Core.Sync
         /// Create attachment records where signatures have been recorded.
         /// </summary>
         /// <param name="address"></param>
-        private void CreateAttachmentsFromSignatures(Address address)
+        private void CreateAttachmentsFromSignatures(Core.Address address)
         {
             DorvaTor.Debug("Creating attachments from signature for property " + address.UPRN + "...");
 
@@ -372,7 +326,7 @@ namespace DralaVio.Core.Sync
         /// Request DEA data for an address.
         /// </summary>
         /// <param name="address"></param>
-        private async Task RequestLifespanDEASync(Address address)
+        private async Task RequestLifespanDEASync(Core.Address address)
         {
             try
             {
@@ -403,7 +357,7 @@ namespace DralaVio.Core.Sync
         /// <returns>The result of the call</returns>
         /// <param name="address">The address to lodge</param>
         /// <param name="previousProject">If lodging an update, the id of the previous project to supercede.</param>
-        public async Task<int> LodgeAssessment(Address address, int previousProject)
+        public async Task<int> LodgeAssessment(Core.Address address, int previousProject)
         {
             // -1 means not lodged. The caller gets -1 for transport errors, for a failed response
             // that has no error body, and for a success without details.
@@ -537,7 +491,7 @@ namespace DralaVio.Core.Sync
 
         #region HELPER METHODS
 
-        private void SendUpdate(string category, string msg, int progress, bool isSuccess)
+        private void SendUpdate(string category, string msg, int progress, bool isSuccess = true)
         {
             // Progress is sent only when a listener is subscribed, and the logging happens only in
             // that case too. The last argument inverts isSuccess because the event carries an
@@ -714,7 +668,7 @@ namespace DralaVio.Core.Sync
             return RestService.Url(Config.Active.UrlApi, Config.Active.UrlApiVersion, "properties", RestService.Encode(uprn.Trim()), api, RestService.Encode(id), "?t=" + userToken);
         }
 
-        protected string GetServiceUrlForAddress(string api, string uprn, string id, string extraPart, bool altURL)
+        protected string GetServiceUrlForAddress(string api, string uprn, string id, string extraPart, bool altURL = false)
         {
             var userToken = RestService.CreateToken(Config.Active.ApiKey, User.LoggedInUser.Username, string.Empty);
 

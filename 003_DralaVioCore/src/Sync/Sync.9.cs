@@ -40,7 +40,7 @@ namespace DralaVio.Core.Sync
                     // nothing and returns true.
                     if (matchingFRA.ActiveFRAVersion == 3)
                     {
-                        var fire = new Fire(new Address(address));
+                        var fire = new Fire(new Core.Address(address));
                         var fra2020_Version2 = await restService.Get<TransferFRA2020_2>(GetServiceUrlForAddress("fra2020", address.UPRN) +
                         "&part=2");
 
@@ -53,7 +53,7 @@ namespace DralaVio.Core.Sync
                     }
                     else if (matchingFRA.ActiveFRAVersion == 4)
                     {
-                        var fire = new Fire2020_1(new Address(address));
+                        var fire = new Fire2020_1(new Core.Address(address));
                         var fra2020_Version2 = await restService.Get<TransferFRA2020_1>(GetServiceUrlForAddress("fra2020_1", address.UPRN) +
                         "&part=1");
 
@@ -65,7 +65,7 @@ namespace DralaVio.Core.Sync
                     }
                     else if (matchingFRA.ActiveFRAVersion == 5)
                     {
-                        var fire = new Fire2020_2(new Address(address));
+                        var fire = new Fire2020_2(new Core.Address(address));
                         var fra2020Version2 = await restService.Get<TransferFRA2020_V2>(GetServiceUrlForAddress("fra2020_2", address.UPRN) +
                         "&part=2");
 

@@ -21,7 +21,7 @@ namespace DralaVio.Core.Sync
         /// </summary>
         /// <param name="address">data about the property from Minimum Property Data</param>
         /// <returns>Returns true on success, false on error.</returns>
-        public async Task<bool> UploadMobileSurvey(Address address)
+        public async Task<bool> UploadMobileSurvey(Core.Address address)
         {
             // Returns true only when every survey type for the address was either unchanged or
             // accepted by the server; any failure gives false. The variable name reads the
@@ -221,7 +221,7 @@ group by FileName,a.AttributeId
                                     if (!serviceUtility.DoesFileExist(dtAttachment.FileName))
                                     {
                                         DorvaTor.Info("UPRN: " + address.UPRN + " File " + dtAttachment.FileName + " does not exist.");
-                                        SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "UPRN : " + address.UPRN + " File " + dtAttachment.FileName + " does not exist.", showwarning: false);
+                                        SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "UPRN : " + address.UPRN + " File " + dtAttachment.FileName + " does not exist.", isSuccess: false);
                                         continue;
                                     }
 
@@ -289,7 +289,7 @@ group by FileName,a.AttributeId
                                 b_IsSuccess = false;
                                 var attachmentFileName = System.IO.Path.GetFileName(ua.FilePath);
                                 DorvaTor.Error("Error While uploading/Attachment file " + attachmentFileName + " UPRN : " + address.UPRN, exp);
-                                SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Attachment details were uploaded successfully, however the file '" + attachmentFileName + "' could not be uploaded. UPRN : " + address.UPRN, showwarning: false);
+                                SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Attachment details were uploaded successfully, however the file '" + attachmentFileName + "' could not be uploaded. UPRN : " + address.UPRN, isSuccess: false);
                                 continue;
                             }
                         }
@@ -352,14 +352,14 @@ group by FileName,a.AttributeId
                         {
                             errorMessage += rse.Error.Message;
                         }
-                        this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, errorMessage, showwarning: false);
+                        this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, errorMessage, isSuccess: false);
                         // Continue - try uploading other surveys.
                         continue;
                     }
                     catch (Exception extp)
                     {
                         DorvaTor.Error($"Error While uploading Mobile Survey '{surveyType.Description}' ({surveyType.SurveyTypeId}). UPRN : {address.UPRN}", extp);
-                        SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "Error While uploading Mobile Survey " + surveyType.Description + ". UPRN : " + address.UPRN + ", " + extp.Message, showwarning: false);
+                        SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "Error While uploading Mobile Survey " + surveyType.Description + ". UPRN : " + address.UPRN + ", " + extp.Message, isSuccess: false);
                         // Continue - try uploading other surveys.
                         continue;
                     }
@@ -375,7 +375,7 @@ group by FileName,a.AttributeId
             {
                 b_HasError = false;
                 DorvaTor.Error("Error While uploading Mobile Surveys. UPRN : " + address.UPRN, exp);
-                SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "Error While uploading Mobile Surveys. UPRN :  " + address.UPRN + ", " + exp.Message, showwarning: false);
+                SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "Error While uploading Mobile Surveys. UPRN :  " + address.UPRN + ", " + exp.Message, isSuccess: false);
             }
 
             return b_HasError;

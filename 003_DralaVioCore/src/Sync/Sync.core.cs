@@ -27,7 +27,7 @@ namespace DralaVio.Core.Sync
             {
                 // The "&" appends to a query string that GetServiceUrl already builds, so only
                 // mobile attributes are requested.
-                var entities = await IssueGetRequest<EntityLookupAttribute>(GetServiceUrl("attributes") + "&IsMobile=true", doDeserialization: false);
+                var entities = await IssueGetRequest<EntityLookupAttribute>(GetServiceUrl("attributes") + "&IsMobile=true", singleInstance: false);
 
                 if (entities != null && entities.Count() > 0)
                 {
@@ -90,7 +90,7 @@ namespace DralaVio.Core.Sync
 			var wasSuccessful = false;
 			try
 			{
-                var entities = await IssueGetRequest<EntityLookupValue>(GetServiceUrl("values"), doDeserialization:false);
+                var entities = await IssueGetRequest<EntityLookupValue>(GetServiceUrl("values"), singleInstance: false);
 
 				var accessAttributes = LifespanDatabaseAccess<EntityLookupValue>.Create(con);
 				accessAttributes.CanDelete = false;
@@ -277,7 +277,7 @@ namespace DralaVio.Core.Sync
             var wasSuccessful = false;
             try
             {
-                var entities = await IssueGetRequest<EntityLookupRate>(GetServiceUrl("rates"), doDeserialization: false);
+                var entities = await IssueGetRequest<EntityLookupRate>(GetServiceUrl("rates"), singleInstance: false);
 
                 if (entities != null && entities.Count() > 0)
                 {
@@ -389,7 +389,7 @@ namespace DralaVio.Core.Sync
 				// Compliance links depend on rates already being stored locally.
 				var ratemap = accessRates.GetAll().ToDictionary(k => k.Reference, v => v.RateId, StringComparer.CurrentCultureIgnoreCase);
 
-				var entities = await IssueGetRequest<TransferComplianceLink>(GetServiceUrl("compliancelinks"),doDeserialization: false);
+				var entities = await IssueGetRequest<TransferComplianceLink>(GetServiceUrl("compliancelinks"),singleInstance: false);
 
 				var accessLinks = LifespanDatabaseAccess<EntityComplianceLink>.Create(con);
 				// Compliance links are rebuilt from scratch each sync and are not matched to
@@ -452,7 +452,7 @@ namespace DralaVio.Core.Sync
 				var accessLocation = LifespanDatabaseAccess<EntityLocation>.Create(con);
 				var accessLocationGroup = LifespanDatabaseAccess<EntityLocationGroup>.Create(con);
 
-				var entities = await IssueGetRequest<TransferLocation>(GetServiceUrl("locations")+ "&IsMobile=true",doDeserialization:false);
+				var entities = await IssueGetRequest<TransferLocation>(GetServiceUrl("locations")+ "&IsMobile=true",singleInstance: false);
 				if (entities!=null && entities.Count() > 0)
 				{
 					DorvaTor.Info("Location : Number of locations returned - " + entities.Count());
@@ -574,7 +574,7 @@ namespace DralaVio.Core.Sync
 
                 DorvaTor.Info("Location Group : Calling API ........");
 
-                var entities = await IssueGetRequest<TransferLocation>(GetServiceUrl("locations") + "&IsMobile=true", doDeserialization: false);
+                var entities = await IssueGetRequest<TransferLocation>(GetServiceUrl("locations") + "&IsMobile=true", singleInstance: false);
 
 
                 if (entities != null && entities.Count() > 0)
