@@ -109,14 +109,14 @@ namespace DralaVio.Core
         public Address(string strUPRN)
 		{
 			LifespanDatabaseAccess<EntityAddress> dbAccess = LifespanDatabaseAccess<EntityAddress>.Create();
-			EntityAddress objEntityAddress = dbAccess.Get(strUPRN);
+			EntityAddress objEntityAddress = dbAccess.Find(f => f.UPRN == strUPRN).FirstOrDefault();
 			if (objEntityAddress == null) 
 			{
 				mEntity = InitData ();
 			}
 			else 
 			{
-                mEntity = dbAccess.Get(strUPRN);
+                mEntity = dbAccess.Find(f => f.UPRN == strUPRN).FirstOrDefault();
 			}
 		}
 

@@ -13,5 +13,6 @@ namespace DralaVio.Access.Entities
 		public int Id { get;set; }
 		public string Name { get;set; }
 		public int Group_Id { get;set; }
+		public bool IsMobile { get;set; }
 	}
 }

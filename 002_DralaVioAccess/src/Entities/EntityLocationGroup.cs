@@ -19,5 +19,10 @@ namespace DralaVio.Access.Entities
         /// Stored by SQLite-net as an integer column.
         /// </summary>
         public Boolean IsMobile { get; set; }
+
+        /// <summary>
+        /// The Id of the group this one sits under; 0 for a top-level group.
+        /// </summary>
+        public int ParentId { get; set; }
     }
 }

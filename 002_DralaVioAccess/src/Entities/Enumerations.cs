@@ -526,7 +526,8 @@ namespace DralaVio.Access.Entities
         PDF = 3,
         Word = 4,
         Excel = 5,
-        OtherDocument = 6
+        OtherDocument = 6,
+        Signature = 7
     }
 
 	/// <summary>

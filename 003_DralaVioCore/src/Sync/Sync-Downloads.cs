@@ -65,7 +65,7 @@ namespace DralaVio.Core.Sync
 							// The lookup attribute is mapped to this property's own attribute
 							// record, because the stored work refers to the property attribute's
 							// Id, not to the lookup Id.
-							var matchingEntityAttributes = attributes.Where(a => a.PropertyAttributeLookupAttributeId == lookAttribute.First().Id);
+							var matchingEntityAttributes = attributes.Where(a => a.AttributeId == lookAttribute.First().Id);
 
 							if (matchingEntityAttributes != null && matchingEntityAttributes.Count() > 0)
 							{
@@ -92,7 +92,7 @@ namespace DralaVio.Core.Sync
 							// With completion-date sync on, the last completion date takes
 							// priority over the planned action date. If neither is set, ActionDate
 							// keeps its default value.
-							if (AppProperties.SyncWorkCompletionDates) {
+							if (AppProperties.SyncWorkCompletionDates == Settings.SyncSettingCompletionDates.LastCompletion) {
 								if (work.LastCompletionDate.HasValue) {
 									entity.ActionDate = work.LastCompletionDate.Value;
 								} else if (work.ActionDate.HasValue) {

@@ -13,6 +13,42 @@ namespace DralaVio.Core.Sync {
 
         #region Upload Functions
 
+        /// <summary>Uploads each address with the modules the user may use, then the global
+        /// files, and counts how each address went.</summary>
+        public async Task<Sync.UploadResult> UploadAddresses(IList<string> uprns)
+        {
+            Sync.UploadResult result = new Sync.UploadResult() { RequestedUploadCount = (uint) uprns.Count };
+            this.SyncHistory.BeginSyncHistory(History.Type.AddressUpload);
+            IList<string> modules = User.LoggedInUser.GetPermissions();
+            int done = 0;
+
+            foreach (string uprn in uprns)
+            {
+                this.SendUpdate(CategoryAddresses, "Uploading UPRN '" + uprn + "'...", done * 100 / uprns.Count);
+                switch (await this.UploadSurvey(uprn, modules))
+                {
+                    case Sync.UploadState.Success:
+                        result.SuccessfulUploadCount++;
+                        break;
+                    case Sync.UploadState.Partial:
+                        result.PartialUploadCount++;
+                        break;
+                    default:
+                        result.FailedUploadCount++;
+                        break;
+                }
+                done++;
+            }
+
+            await this.UploadGlobalFiles();
+            result.IsPartialUpload = result.PartialUploadCount > 0;
+            bool success = result.SuccessfulUploadCount == result.RequestedUploadCount;
+            this.SendUpdate(CategoryAddresses, "Upload complete", 100, success);
+            this.SyncHistory.EndSyncHistory(success);
+            return result;
+        }
+
+
         /// <summary>Uploads the given survey and all associated data to the server.  Any changes made to the
         /// data are persisted.</summary>
         /// <param name="uprn">The UPRN of the survey to upload.</param>
@@ -28,7 +64,7 @@ namespace DralaVio.Core.Sync {
             bool flag2 = false;
             try
             {
-                await this.UploadSurvey(uprn);
+                await this.StartSurvey(uprn);
                 flag2 = true;
                 IList<EntityAddress> addressList =
                     LifespanDatabaseAccess<EntityAddress>.Create().Find((Expression <Func<EntityAddress, bool>>) (f => f.UPRN.ToLower() == uprn.ToLower()));
@@ -77,13 +113,13 @@ namespace DralaVio.Core.Sync {
                             switch (current)
                             {
                               case MODULE_ATTACHMENTS:
-                                flag5 = await this.UploadAttachments(address);
+                                flag5 = await this.UploadAttachmentsByAddress(address);
                                 break;
                               // The second upload runs even when the first fails; the module
                               // counts as uploaded only if both succeed. The FRA case below works
                               // the same way.
                               case MODULE_ATTRIBUTES:
-                                flag5 = await this.UploadPropertyAttributes(address);
+                                flag5 = await this.UploadPropertyAttributesByAddress(address);
                                 flag3 = flag5;
                                 flag5 = await this.UploadWorks(address);
                                 flag5 = flag3 && flag5;
@@ -92,25 +128,25 @@ namespace DralaVio.Core.Sync {
                                 flag5 = await this.UploadDecentHomes(address);
                                 break;
                               case MODULE_HHSRS:
-                                flag5 = await this.UploadHHSRS(address);
+                                flag5 = await this.UploadHHSRSAssessment(address);
                                 break;
                               // Both RdSAP keys run both uploads, so selecting both modules sends
                               // the data twice and counts twice in num. Both calls always run even
                               // if the first fails.
                               case MODULE_RDSAP:
                               case MODULE_RDSAP994:
-                                flag5 = await this.UploadRdSAP(address);
+                                flag5 = await this.UploadRdSAPSAssessment(address);
                                 flag3 = flag5;
-                                flag5 = await this.UploadRdSAP994(address);
+                                flag5 = await this.UploadRdSAP994Assessment(address);
                                 flag5 = flag3 && flag5;
                                 break;
                               case MODULE_ASBESTOS:
                                 flag5 = await this.UploadAsbestos(address);
                                 break;
                               case MODULE_FRA:
-                                flag5 = await this.UploadFRA(address);
+                                flag5 = await this.DoUploadFRA(address);
                                 flag3 = flag5;
-                                flag5 = await this.UploadFRAActionPlan(address);
+                                flag5 = await this.DoUploadFRAActionPlan(address);
                                 flag5 = flag3 && flag5;
                                 break;
                               case MODULE_WHQS:
@@ -235,7 +271,7 @@ namespace DralaVio.Core.Sync {
                                 if (retVal)
                                 {
                                     loc.ModifiedOn = new DateTime?();
-                                    pl_access.Update((EntityBase) loc);
+                                    pl_access.Update(loc);
                                 }
                                 else
                                     this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, string.Format("Could not upload property location for UPRN '{0}'", (object) address.UPRN), false);

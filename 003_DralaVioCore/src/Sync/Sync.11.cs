@@ -245,6 +245,28 @@ namespace DralaVio.Core.Sync
 			
 		}
 
+		/// <summary>
+		/// Tells the server how the upload of the survey ended (Success, Partial or Failed). A
+		/// failure to send it is only logged, since the survey data itself has gone already.
+		/// </summary>
+		private async Task UpdateSurveyState(string uprn, UploadState state)
+		{
+			try
+			{
+				RestService restService = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+				TransferSurvey transferSurvey = new TransferSurvey() { UPRN = uprn, StateName = state.ToString() };
+
+				if (!await restService.Put<TransferSurvey>(GetServiceUrlForAddress("survey", uprn, "state"), transferSurvey))
+				{
+					DorvaTor.Info("Survey State could not be uploaded for UPRN " + uprn);
+				}
+			}
+			catch (Exception ex)
+			{
+				DorvaTor.Error("Error uploading the survey state.", ex);
+			}
+		}
+
 		/* WHQS */
 		private async Task<bool> UploadWHQS(Core.Address address)
 		{

@@ -46,6 +46,43 @@ namespace DralaVio.Core.Sync
 		}
 
 		/// <summary>
+		/// Sends one attachment's details to the property's photographs, then its file (resized as
+		/// every upload is) to the content address that the download reads it from. Only when both
+		/// succeed is the attachment marked as sent, so a failed one is tried again next time.
+		/// </summary>
+		private async Task<bool> DoUploadAttachment(Core.Address address, AttachmentObj attachment)
+		{
+			try
+			{
+				var service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+				TransferAttachment transfer = attachment.ToTransferObject();
+
+				if (!await service.Put(GetServiceUrlForAddress("photographs", address.UPRN), transfer))
+				{
+					WriteServiceFailedHistoryItem(HistoryItem.Type.Upload, "Could not upload attachment '" + transfer.FileName + "' for UPRN '" + address.UPRN + "'.", service);
+					return false;
+				}
+
+				byte[] file = await GetResizedImage(attachment.Entity.FileName);
+				if (!await service.PutFile(GetServiceUrlForAddress("attachments", address.UPRN, transfer.FileName, "content", true), file))
+				{
+					SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "Attachment details were uploaded successfully, however the file '" + transfer.FileName + "' could not be uploaded. UPRN : " + address.UPRN);
+					return false;
+				}
+
+				attachment.ClearModified();
+				attachment.Save();
+				return true;
+			}
+			catch (Exception ex)
+			{
+				DorvaTor.Error("Error uploading attachment.", ex);
+				SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "Could not upload attachment for UPRN '" + address.UPRN + "'. " + ex.Message);
+				return false;
+			}
+		}
+
+		/// <summary>
 		/// Sends pending attribute changes for one address in three groups: deletes one at a time,
 		/// then all new attributes in one POST, then all changed attributes in one PUT. Returns
 		/// false if any group fails. Items that fail keep their pending state, so a later sync

@@ -224,7 +224,7 @@ namespace DralaVio.Core.Sync
                 // get Asbestos records
                 IList<EntityAsbestos> tasks = LifespanDatabaseAccess<EntityAsbestos>.Create()
                     .Find(f =>
-                        f.PropertyID == address.Id &&
+                        f.PropertyId == address.Id &&
                         (f.DownloadedOn == null || f.ModifiedOn != null)
                         );
 
@@ -252,7 +252,7 @@ namespace DralaVio.Core.Sync
                             var service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
                             // The final URL segment is the Id from the transfer object, which
                             // gives each asbestos upload its own resource path.
-                            success = await service.Put(GetServiceUrlForAddress("asbestos", address.UPRN, RdSAPData.Id), RdSAPData);
+                            success = await service.Put(GetServiceUrlForAddress("asbestos", address.UPRN, RdSAPData.SampleID), RdSAPData);
 
                             if (!success)
                             {

@@ -23,7 +23,7 @@ namespace DralaVio.Core.Sync
 		/// <summary>
 		/// Ordered from worst to best outcome.
 		/// </summary>
-		private enum UploadState
+		public enum UploadState
 		{
 			Failed = 0,
 			Partial = 1,

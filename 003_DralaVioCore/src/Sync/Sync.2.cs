@@ -26,100 +26,6 @@ namespace DralaVio.Core.Sync
 
         #region FILE METHODS - EXPORT / IMPORT
 
-        private async Task<bool> UploadFRA(Core.Address address)
-        {
-            bool success = false;
-            FireRiskAssessment fraManager = new FireRiskAssessment();
-            Dependency.IServiceUtility service = DependencyService.Get<Dependency.IServiceUtility>();
-            IFileSystem fs = DependencyService.Get<IFileSystem>();
-
-            string[] fraFiles = fraManager.GetFraFiles(address);
-            Stack<string> completed = new Stack<string>();
-
-            if (fraFiles != null && fraFiles.Length > 0)
-            {
-                string fileName = string.Empty;
-
-                DorvaTor.Debug("Uploading fireriskassessment files...");
-                foreach (string file in fraFiles)
-                {
-                    DorvaTor.Debug("Uploading fireriskassessment file: " + file);
-
-                    TransferAttachmentFile attachmentFile = new TransferAttachmentFile()
-                    {
-                        UPRN = address.UPRN,
-                        SurveyType = "fireriskassessment",
-                        FilePath = file,
-                        InputCode = Convert.ToInt32(LookupAttributeInputType.FilePath)
-                    };
-
-                    // Only the last file's result decides the return value, because each iteration
-                    // overwrites success. A failure followed by a success reports success, and an
-                    // empty or null file list returns false.
-                    if (await this.DoUploadFRAFile(attachmentFile))
-                    {
-                        success = true;
-                    }
-                    else
-                    {
-                        success = false;
-                    }
-
-                    fileName = service.GetFileName(file);
-                    completed.Push(fileName);
-                }
-            }
-
-            return success;
-        }
-
-        private async Task<bool> UploadFRAActionPlan(Core.Address address)
-        {
-            bool success = false;
-            FireRiskAssessment fraManager = new FireRiskAssessment();
-            Dependency.IServiceUtility service = DependencyService.Get<Dependency.IServiceUtility>();
-            IFileSystem fs = DependencyService.Get<IFileSystem>();
-
-            string[] fraFiles = fraManager.GetFraActionPlanFiles(address);
-            Stack<string> completed = new Stack<string>();
-
-            if (fraFiles != null && fraFiles.Length > 0)
-            {
-                string fileName = string.Empty;
-
-                DorvaTor.Debug("Uploading fireriskassessment files...");
-                foreach (string file in fraFiles)
-                {
-                    DorvaTor.Debug("Uploading fireriskassessment file: " + file);
-
-                    TransferAttachmentFile attachmentFile = new TransferAttachmentFile()
-                    {
-                        UPRN = address.UPRN,
-                        SurveyType = "fireriskassessment",
-                        FilePath = file,
-                        InputCode = Convert.ToInt32(LookupAttributeInputType.FilePath),
-                        FileName = service.GetFileName(file)
-                    };
-
-                    // Only the last file's result is kept, so earlier failures are hidden by a
-                    // later success. An empty list returns false.
-                    if (await this.DoUploadFRAFile(attachmentFile))
-                    {
-                        success = true;
-                    }
-                    else
-                    {
-                        success = false;
-                    }
-
-                    fileName = service.GetFileName(file);
-                    completed.Push(fileName);
-                }
-            }
-
-            return success;
-        }
-
         /// <summary>
         /// Upload all (non-uploaded) global files.
         /// </summary>
@@ -265,7 +171,7 @@ namespace DralaVio.Core.Sync
                 FROM MPS_DT_Attribute DA
 			    INNER JOIN MPS_LUT_Attribute LA ON LA.AttributeId = DA.AttributeId
 	    WHERE DA.IsDeleted=0 AND DA.PropertyId=" + address.Id.ToString() +
-                " AND LA.InputType = " + ((int)LookupAttributeInputType.Signature).ToString();
+                " AND LA.InputType = " + ((int)InputType.Signature).ToString();
 
             IList<EntityMPS_DT_Attribute> signatures = lifespanSimple.ReadIntoList<EntityMPS_DT_Attribute>(sql);
             foreach (EntityMPS_DT_Attribute signature in signatures)

@@ -23,7 +23,7 @@ namespace DralaVio.Core.Sync
         /// </summary>
         /// <param name="progress">Percentage complete figure to use for updates.</param>
         /// <returns>Boolean True/False if the download operation was successful.</returns>
-        private async Task<bool> PerformSurveyDownloadAsync(int progress)
+        private async Task<bool> PerformSurveyDownloadAsync(LifespanSharedConnection con, int progress, int progressStep)
         {
             // Assume error status until proved otherwise....
             bool downloadSucess = false;
@@ -375,6 +375,28 @@ namespace DralaVio.Core.Sync
             SendUpdate(CategoryCore, "Mobile Surveys download complete.", progress + progressStep, downloadSucess);
             // This is reached only on success, so the method either returns true or throws.
             return downloadSucess;
+        }
+
+        /// <summary>
+        /// Keeps the duplicate lookup value with the lowest ValueId, points the survey data that
+        /// used the others at it, and deletes the others.
+        /// </summary>
+        private EntityMPS_LUT_Value ResolveDuplicateMobileSurveyValues(LifespanSharedConnection con, IList<EntityMPS_LUT_Value> values)
+        {
+            var valueDatabase = LifespanDatabaseAccess<EntityMPS_LUT_Value>.Create(con);
+            var dataDatabase = LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create(con);
+            var kept = values.OrderBy(o => o.ValueId).First();
+
+            foreach (var duplicate in values.Where(w => w.ValueId != kept.ValueId))
+            {
+                foreach (var data in dataDatabase.Find(f => f.ValueId == duplicate.ValueId))
+                {
+                    data.ValueId = kept.ValueId;
+                    dataDatabase.Update(data);
+                }
+                valueDatabase.Delete(duplicate);
+            }
+            return kept;
         }
     }
 }

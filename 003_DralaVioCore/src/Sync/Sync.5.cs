@@ -315,5 +315,39 @@ namespace DralaVio.Core.Sync
 
             return success;
         }
+
+        /// <summary>
+        /// Keeps the duplicate survey type with the lowest SurveyTypeId, points the survey data
+        /// that used the others at it, and deletes the others. Returns the list holding only the
+        /// kept type.
+        /// </summary>
+        private IList<EntityMPS_LUT_SurveyType> CleanupMobileSurveyTypes(LifespanSharedConnection con, LifespanDatabaseAccess<EntityMPS_LUT_SurveyType> surveyTypes, IList<EntityMPS_LUT_SurveyType> types)
+        {
+            var dataAttributes = LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create(con);
+            var dataAttachments = LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create(con);
+            var dataSurveys = LifespanDatabaseAccess<EntityMPS_DT_Surveys>.Create(con);
+            var kept = types.OrderBy(o => o.SurveyTypeId).First();
+
+            foreach (var duplicate in types.Where(w => w.SurveyTypeId != kept.SurveyTypeId))
+            {
+                foreach (var data in dataAttributes.Find(f => f.SurveyTypeId == duplicate.SurveyTypeId))
+                {
+                    data.SurveyTypeId = kept.SurveyTypeId;
+                    dataAttributes.Update(data);
+                }
+                foreach (var data in dataAttachments.Find(f => f.SurveyTypeId == duplicate.SurveyTypeId))
+                {
+                    data.SurveyTypeId = kept.SurveyTypeId;
+                    dataAttachments.Update(data);
+                }
+                foreach (var data in dataSurveys.Find(f => f.SurveyTypeId == duplicate.SurveyTypeId))
+                {
+                    data.SurveyTypeId = kept.SurveyTypeId;
+                    dataSurveys.Update(data);
+                }
+                surveyTypes.Delete(duplicate);
+            }
+            return new List<EntityMPS_LUT_SurveyType> { kept };
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace DralaVio.Core.Sync
 	{
 		const string FULL = "Address List";
 
-		private async Task<bool> DownloadAddressList()
+		public async Task<bool> DownloadAddressList()
 		{
 			var reportSuccess = true;
 
@@ -125,7 +125,7 @@ namespace DralaVio.Core.Sync
 							DorvaTor.Error("Creating new address...");
 							databaseAccess.Insert(property);
 
-							await DownloadPropertyLocations(transaction, property);
+							await SyncLocations(property, transaction);
 
 							transaction.TransactionCommit();
 						}
@@ -233,6 +233,57 @@ namespace DralaVio.Core.Sync
 			}
 
 			return addresses.ToArray ();
+		}
+
+		/// <summary>
+		/// Downloads each address with the modules the user may use, one after another, and
+		/// returns how many came down in full.
+		/// </summary>
+		public async Task<int> DownloadAddresses(IList<Address> addresses)
+		{
+			SyncHistory.BeginSyncHistory(History.Type.AddressDownload);
+			IList<string> modules = User.LoggedInUser.GetPermissions();
+			int downloaded = 0;
+			int done = 0;
+
+			foreach (var address in addresses)
+			{
+				SendUpdate(CategoryAddresses, "Downloading UPRN '" + address.UPRN + "'...", done * 100 / addresses.Count);
+				if (await DownloadAddress(address.UPRN, modules))
+				{
+					downloaded++;
+				}
+				done++;
+			}
+
+			SendUpdate(CategoryAddresses, "Download complete", 100, downloaded == addresses.Count);
+			SyncHistory.EndSyncHistory(downloaded == addresses.Count);
+			return downloaded;
+		}
+
+		/// <summary>
+		/// Downloads every address on the survey list (surveylists/{Reference}) and returns how
+		/// many came down in full.
+		/// </summary>
+		public async Task<int> DownloadSurveyList(SurveyList surveyList)
+		{
+			IList<Address> addresses;
+			try
+			{
+				var service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+				addresses = await service.Get<IList<Address>>(GetServiceUrl("surveylists", surveyList.Reference.ToString()));
+			}
+			catch (RestServiceException ex)
+			{
+				DorvaTor.Error("Failed to fetch the addresses of survey list '" + surveyList.Name + "'.", ex);
+				SyncHistory.BeginSyncHistory(History.Type.AddressDownload);
+				SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Survey list '" + surveyList.Name + "' could not be downloaded. " + (ex.HasError ? ex.Error.Message : ex.Message));
+				SyncHistory.EndSyncHistory(false);
+				SendUpdate(CategorySurveyLists, "An error occurred downloading the survey list.", 100, false);
+				return 0;
+			}
+
+			return (addresses == null) ? 0 : await DownloadAddresses(addresses);
 		}
 	}
 }

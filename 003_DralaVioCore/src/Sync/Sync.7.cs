@@ -8,6 +8,7 @@ using System.IO;
 using Xamarin.Forms;
 
 using DralaVio.Access;
+using DralaVio.Core.Modules;
 using DralaVio.Core.Transfer;
 
 using System.Diagnostics;
@@ -92,7 +93,7 @@ namespace DralaVio.Core.Sync
 
                     // Locations are always downloaded, whatever modules were chosen, and before
                     // any module so that module data can attach to them.
-                    await DownloadPropertyLocations(con, property);
+                    await SyncLocations(property, con);
 
                     // Attachments are fetched before the module loop and their outcome does not
                     // feed into result, so they never block the commit.
@@ -100,7 +101,7 @@ namespace DralaVio.Core.Sync
                     {
                         DorvaTor.Debug("Downloading Attachments...");
 
-                        await DownloadAttachments(con, property);
+                        await SyncAttachment(property, con);
                     }
 
                     // A module name with no matching case is ignored, and an empty list downloads
@@ -115,14 +116,14 @@ namespace DralaVio.Core.Sync
 
                                 // Works are only fetched once attributes have loaded, since they
                                 // follow on from the attribute data.
-                                bool attributes = await DownloadPropertyAttributes(con, property);
+                                bool attributes = await DownloadPropertyAttributes(property, con);
                                 result &= attributes;
 
                                 if (attributes)
                                 {
                                     DorvaTor.Debug("Downloading Works...");
 
-                                    result &= await DownloadWorks(con, property);
+                                    result &= await DownloadWorkForAddress(property, con);
                                 }
 
                                 break;
@@ -130,7 +131,7 @@ namespace DralaVio.Core.Sync
 
                                 DorvaTor.Debug("Downloading Decent Homes...");
 
-                                result &= await DownloadDecentHomes(con, property);
+                                result &= await DownloadDecentHomesData(property, con);
 
                                 break;
                             case MODULE_RDSAP:
@@ -158,7 +159,7 @@ namespace DralaVio.Core.Sync
 
                                 DorvaTor.Debug("Downloading Asbestos...");
 
-                                result &= await DownloadAsbestos(con, property);
+                                result &= await DownloadAsbestosForAddress(property, con);
 
                                 break;
                             case MODULE_MOBILESURVEY:
@@ -174,8 +175,8 @@ namespace DralaVio.Core.Sync
 
                                 DorvaTor.Debug("Downloading FRA...");
 
-                                result &= await DownloadFireAssessmentVersion(con, property);
-                                result &= await DownloadFire(con, property);
+                                result &= await DownloadFRAverionForAddress(property, con);
+                                result &= await SyncDownloadFRA(con, property);
                                 result &= await DownloadFRAActionPlan(con, property);
 
                                 break;
@@ -219,121 +220,195 @@ namespace DralaVio.Core.Sync
         }
 
         /// <summary>
-        /// Imports every location the server returns for the address through the caller's
-        /// connection, so all writes share the caller's transaction. Groups and parameters are
-        /// replaced wholesale for each location.
+        /// Replaces the property's RdSAP 9.93 assessment with the server's copy.
         /// </summary>
-        public async Task DownloadPropertyLocations(LifespanSharedConnection connection, EntityAddress entityAddress)
+        private async Task<bool> DownloadRdSAP(LifespanSharedConnection con, EntityAddress property)
         {
-            DorvaTor.Debug ("Downloading Property Locations...");
-
-            LifespanDatabaseAccess<EntityLocation> daLocation = LifespanDatabaseAccess<EntityLocation>.Create (connection);
-            LifespanDatabaseAccess<EntityLocationGroup> daLocationGroup = LifespanDatabaseAccess<EntityLocationGroup> .Create (connection);
-            LifespanDatabaseAccess<EntityLocationParameter> daLocationParameter = LifespanDatabaseAccess<EntityLocationParameter>.Create (connection);
-
-            RestService service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
-
-            var locations = await service.Get<TransferLocation[]>(GetServiceUrl("locations", entityAddress.UPRN));
-
-            foreach (TransferLocation location in locations)
+            try
             {
-                // Import locations.
-
-                DorvaTor.Debug("Importing Location '" + location.ItemName + "'");
-
-                // IDs are compared case-insensitively, so a location already on the device is
-                // updated rather than inserted again.
-                Expression<Func<EntityLocation, bool>> fxLocation = f => f.ID.ToLower () == location.ID.ToLower ();
-
-                EntityLocation exLocation = daLocation.Find (fxLocation).FirstOrDefault ();
-
-                if (exLocation == null)
+                var service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+                var data = await service.Get<TransferRdSAPData>(GetServiceUrlForAddress("rdsap", property.UPRN, "993", "data"));
+                if (data != null)
                 {
-                    exLocation = new EntityLocation ();
-                    exLocation.ID = location.ID;
+                    RdSAP.FromTransferObject(property.Id, data).Save(con);
                 }
+                return true;
+            }
+            catch (RestServiceException ex)
+            {
+                return DownloadModuleFailed(ex, property, "RdSAP 9.93");
+            }
+        }
 
-                // Every downloaded location is attached to this address, even if it was previously
-                // held under another one.
-                exLocation.AddressID = entityAddress.UPRN;
-                exLocation.LocationTypeID = location.Type;
-                exLocation.LocationName = location.ItemName;
-                exLocation.IsOnMap = location.IsOnMap;
-                exLocation.ModifiedOn = null;
-                exLocation.DownloadedOn = DateTime.Now;
-
-                // RefNo is cleared on every download, whether the location is new or existing.
-                exLocation.RefNo = null;
-
-                exLocation.propLevel = location.propLevel;
-                exLocation.propFloor = location.propFloor;
-                exLocation.propLocation = location.propLocation;
-                exLocation.propLength = location.propLength;
-                exLocation.propWidth = location.propWidth;
-                exLocation.propRadius = location.propRadius;
-                exLocation.propDepth = location.propDepth;
-                exLocation.propArea = location.propArea;
-                exLocation.propVolume = location.propVolume;
-                exLocation.propRYear = location.propRYear;
-
-                int ab = daLocation.InsertOrUpdate (exLocation);
-
-                // Import location groups.
-
-                DorvaTor.Debug ("Importing Location Groups for " + location.LogicalReference);
-
-                // All existing groups for the location are deleted first, so groups the server no
-                // longer sends do not linger; null Groups leaves the location with none.
-                Expression<Func<EntityLocationGroup, bool>> fxLocationG = f => f.ParentID.ToLower () == location.ID.ToLower ();
-
-                daLocationGroup.Delete (fxLocationG);
-
-                if (location.Groups != null)
+        /// <summary>
+        /// Replaces the property's RdSAP 9.94 assessment and its occupancy assessment with the
+        /// server's copy.
+        /// </summary>
+        private async Task<bool> DownloadRdSAP994(LifespanSharedConnection con, EntityAddress property)
+        {
+            try
+            {
+                var service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+                var data = await service.Get<TransferRdSAP994Data>(GetServiceUrlForAddress("rdsap", property.UPRN, "994", "data"));
+                if (data != null)
                 {
-                    foreach (TransferLocationGroup lg in location.Groups)
+                    RdSAP_994.FromTransferObject(property.Id, data).Save(con);
+                }
+                return true;
+            }
+            catch (RestServiceException ex)
+            {
+                return DownloadModuleFailed(ex, property, "RdSAP 9.94");
+            }
+        }
+
+        /// <summary>
+        /// Replaces the property's WHQS assessment with the server's copy.
+        /// </summary>
+        private async Task<bool> DownloadWHQS(LifespanSharedConnection con, EntityAddress property)
+        {
+            try
+            {
+                var service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+                var data = await service.Get<TransferWHQS>(GetServiceUrlForAddress(MODULE_WHQS, property.UPRN));
+                if (data != null)
+                {
+                    WHQS.FromTransferObject(property.Id, data).Save(con);
+                }
+                return true;
+            }
+            catch (RestServiceException ex)
+            {
+                return DownloadModuleFailed(ex, property, "WHQS");
+            }
+        }
+
+        /// <summary>
+        /// Replaces the property's fire risk action plan with the server's items.
+        /// </summary>
+        private async Task<bool> DownloadFRAActionPlan(LifespanSharedConnection con, EntityAddress property)
+        {
+            try
+            {
+                var service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+                var items = await service.Get<TransferFRAActionPlanItem[]>(GetServiceUrlForAddress("fraactionplan", property.UPRN));
+                if (items != null)
+                {
+                    var access = LifespanDatabaseAccess<EntityFRAActionPlanItem>.Create(con);
+                    foreach (var existing in access.Find(f => f.PropertyId == property.Id))
                     {
-                        DorvaTor.Debug ("Group:" + location.LogicalReference + "/" + lg.GroupType + "." + lg.OrderIndex);
-
-                        EntityLocationGroup exLocationG = new EntityLocationGroup ();
-
-                        exLocationG.ParentID = location.ID;
-
-                        exLocationG.GroupTypeID = lg.GroupType;
-                        exLocationG.OrderIndex = lg.OrderIndex;
-
-                        int ac = daLocationGroup.InsertOrUpdate (exLocationG);
+                        access.Delete(existing);
+                    }
+                    foreach (var item in items)
+                    {
+                        // The key is built as FraComments.SaveActionData builds it.
+                        var entity = new EntityFRAActionPlanItem(property.Id + "." + item.LifespanReference + "." + item.ActionSequence, property.Id, item.QuestionReference, item.LifespanReference, item.ActionSequence, item.Priority, item.Quantity, item.Cost, item.RateDescription, item.DeadlineDate);
+                        entity.DownloadedOn = DateTime.Now;
+                        access.Insert(entity);
                     }
                 }
+                return true;
+            }
+            catch (RestServiceException ex)
+            {
+                return DownloadModuleFailed(ex, property, "FRA Action Plan");
+            }
+        }
 
-                // Import location parameters.
+        /// <summary>
+        /// Replaces the property's mobile survey data, survey type by survey type, with what the
+        /// server holds for it (values, components and attachments).
+        /// </summary>
+        private async Task<bool> DownloadMobileSurvey(LifespanSharedConnection con, EntityAddress property)
+        {
+            var surveyTypes = LifespanDatabaseAccess<EntityMPS_LUT_SurveyType>.Create(con).Find(f => f.IsMobile);
+            var surveys = LifespanDatabaseAccess<EntityMPS_DT_Surveys>.Create(con);
+            var dataAttributes = LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create(con);
+            var dataComponents = LifespanDatabaseAccess<EntityMPS_DT_Component>.Create(con);
+            var lookupComponents = LifespanDatabaseAccess<EntityMPS_LUT_Component>.Create(con);
+            var service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
+            bool result = true;
 
-                DorvaTor.Debug ("Importing Location Parameters");
-
-                // Remove existing parameter data.
-
-                Expression<Func<EntityLocationParameter, bool>> fxLocationP = f => f.LocationID.ToLower () == location.ID.ToLower ();
-
-                daLocationParameter.Delete (fxLocationP);
-
-                if (location.ExtraData != null)
+            foreach (var surveyType in surveyTypes)
+            {
+                try
                 {
-                    foreach (TransferLocationParameter p in location.ExtraData)
+                    var survey = await service.Get<TransferMobileSurvey>(GetServiceUrlForAddress("mobile/survey", property.UPRN, surveyType.Description));
+                    if (survey == null || survey.Values == null)
                     {
-                        DorvaTor.Debug ("Parameter:" + location.LogicalReference + "/" + p.ParameterTypeID +"= "+ p.Value);
-
-                        EntityLocationParameter exLocationP = new EntityLocationParameter ();
-
-                        exLocationP.LocationID = location.ID;
-
-                        exLocationP.ParameterTypeID = p.ParameterTypeID;
-                        exLocationP.Value = p.Value;
-
-                        // Plain Insert is enough here because every row for this location was just
-                        // deleted above.
-                        daLocationParameter.Insert (exLocationP);
+                        continue;
                     }
+
+                    foreach (var value in survey.Values)
+                    {
+                        var dataAttribute = dataAttributes.Find(f => f.PropertyId == property.Id && f.SurveyTypeId == surveyType.SurveyTypeId && f.AttributeId == value.InputCode).FirstOrDefault() ?? new EntityMPS_DT_Attribute { PropertyId = property.Id, SurveyTypeId = surveyType.SurveyTypeId, AttributeId = value.InputCode };
+                        dataAttribute.Value = value.Value;
+                        dataAttribute.Comments = value.Comments;
+                        dataAttribute.IsDeleted = false;
+                        dataAttribute.DataChanged = false;
+                        dataAttribute.ModifiedOn = null;
+                        dataAttribute.DownloadedOn = DateTime.Now;
+                        dataAttributes.InsertOrUpdate(dataAttribute);
+                    }
+
+                    if (survey.Components != null)
+                    {
+                        foreach (var component in survey.Components)
+                        {
+                            var dataAttribute = dataAttributes.Find(f => f.PropertyId == property.Id && f.SurveyTypeId == surveyType.SurveyTypeId && f.AttributeId == component.InputCode).FirstOrDefault();
+                            var lookupComponent = lookupComponents.Find(f => f.AttributeId == component.InputCode && f.Reference == component.Reference).FirstOrDefault();
+                            // A component is kept only when its value and its lookup are both
+                            // known here, as the upload needs both to send it again.
+                            if (dataAttribute == null || lookupComponent == null)
+                            {
+                                continue;
+                            }
+                            var dataComponent = dataComponents.Find(f => f.DataAttributeId == dataAttribute.DataAttributeId && f.ComponentId == lookupComponent.ComponentId).FirstOrDefault() ?? new EntityMPS_DT_Component { DataAttributeId = dataAttribute.DataAttributeId, ComponentId = lookupComponent.ComponentId };
+                            dataComponent.Quantity = component.Quantity;
+                            dataComponent.Cost = component.Cost;
+                            dataComponent.Priority = component.Priority;
+                            dataComponent.Condition = component.Condition;
+                            dataComponent.ActionDate = component.ActionDate;
+                            dataComponent.Completed = component.Completed;
+                            dataComponent.ModifiedOn = null;
+                            dataComponent.DownloadedOn = DateTime.Now;
+                            dataComponents.InsertOrUpdate(dataComponent);
+                        }
+                    }
+
+                    if (!surveys.Exists(f => f.PropertyId == property.Id && f.SurveyTypeId == surveyType.SurveyTypeId))
+                    {
+                        surveys.Insert(new EntityMPS_DT_Surveys { PropertyId = property.Id, SurveyTypeId = surveyType.SurveyTypeId });
+                    }
+
+                    if (survey.Attachments != null && survey.Attachments.Count > 0)
+                    {
+                        await SyncDownloadSurveyAttachments(con, property, surveyType, survey.Attachments);
+                    }
+                }
+                catch (RestServiceException ex)
+                {
+                    result &= DownloadModuleFailed(ex, property, "Mobile Survey " + surveyType.Description);
                 }
             }
+            return result;
+        }
+
+        /// <summary>
+        /// A 404 means the server holds nothing for the module, which is no failure; any other
+        /// error is written to the history and fails the download.
+        /// </summary>
+        private bool DownloadModuleFailed(RestServiceException ex, EntityAddress property, string module)
+        {
+            if (ex.StatusCode == System.Net.HttpStatusCode.NotFound)
+            {
+                DorvaTor.Error("DOWNLOAD - " + module + " - Not found. UPRN : " + property.UPRN, ex);
+                return true;
+            }
+
+            DorvaTor.Error("DOWNLOAD - " + module + " - Service error. UPRN : " + property.UPRN, ex);
+            SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "UPRN : '" + property.UPRN + "' Service Error - " + module + " failed to download.", false);
+            return false;
         }
 
         #endregion

@@ -380,5 +380,13 @@ group by FileName,a.AttributeId
 
             return b_HasError;
         }
+
+        /// <summary>
+        /// A survey value is sent when it was created here (never downloaded) or edited since.
+        /// </summary>
+        private bool PredicateWhereDataToUpdate(EntityMPS_DT_Attribute dtAttribute)
+        {
+            return !dtAttribute.DownloadedOn.HasValue || dtAttribute.ModifiedOn.HasValue;
+        }
     }
 }

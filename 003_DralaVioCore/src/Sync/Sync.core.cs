@@ -512,7 +512,7 @@ namespace DralaVio.Core.Sync
 								location.Name = item.Name;
 								// The group Id must already be known here, which is why the group
 								// is saved first.
-								location.LocationGroupId = locationGroup.Id;
+								location.Group_Id = locationGroup.Id;
 								// Locations are matched by name across all groups,
 								// case-insensitively. A location that appears under a different
 								// group is updated with that group's Id.
@@ -541,7 +541,8 @@ namespace DralaVio.Core.Sync
 				{
 					DorvaTor.Info("Location Group : No data returned from API");
 				}
-				SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Location download complete", true);
+				wasSuccessful = true;
+				SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Location download complete", wasSuccessful);
 			}
 			catch (SyncException ex)
 			{
@@ -557,6 +558,14 @@ namespace DralaVio.Core.Sync
             SendUpdate(CategoryCore, "Location downloaded", progress+progressStep,wasSuccessful);
             return wasSuccessful;
         }
+        /// <summary>
+        /// The stored location group of that name (ignoring case), or null when there is none.
+        /// </summary>
+        private EntityLocationGroup GetParentLocationGroup(string name)
+        {
+            return LifespanDatabaseAccess<EntityLocationGroup>.Create().Find(f => f.Name.ToLower() == name.ToLower()).FirstOrDefault();
+        }
+
         /// <summary>
         /// Upserts location groups only, by name, ignoring case. It sets no parent links and stores
         /// no locations from the response.
@@ -630,6 +639,91 @@ namespace DralaVio.Core.Sync
             return wasSuccessful;
         }
         
+        /// <summary>
+        /// Replaces the six asbestos lookup tables with the server's lists (lookupasbestos/action,
+        /// element, location1, location2, material and priority).
+        /// </summary>
+        private async Task<bool> DownloadLookupAsbestos(LifespanSharedConnection con, int progress, int progressStep)
+        {
+            SendUpdate(CategoryCore, "Downloading Asbestos Lookups...", progress);
+
+            var wasSuccessful = false;
+            try
+            {
+                await ReplaceLookupTable<EntityLookupAsbestosAction>(con, GetServiceUrl(Api.LookupAsbestos, "action"));
+                await ReplaceLookupTable<EntityLookupAsbestosElement>(con, GetServiceUrl(Api.LookupAsbestos, "element"));
+                await ReplaceLookupTable<EntityLookupAsbestosLocation1>(con, GetServiceUrl(Api.LookupAsbestos, "location1"));
+                await ReplaceLookupTable<EntityLookupAsbestosLocation2>(con, GetServiceUrl(Api.LookupAsbestos, "location2"));
+                await ReplaceLookupTable<EntityLookupAsbestosMaterial>(con, GetServiceUrl(Api.LookupAsbestos, "material"));
+                await ReplaceLookupTable<EntityLookupAsbestosPriority>(con, GetServiceUrl(Api.LookupAsbestos, "priority"));
+
+                wasSuccessful = true;
+                SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Asbestos Lookups downloaded", wasSuccessful);
+            }
+            catch (Exception ex)
+            {
+                SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Asbestos Lookups download failed. " + ex.Message, wasSuccessful);
+                throw;
+            }
+
+            SendUpdate(CategoryCore, "Asbestos Lookups downloaded", progress + progressStep);
+            return wasSuccessful;
+        }
+
+        /// <summary>
+        /// Replaces the FRA action plan priorities with the server's list.
+        /// </summary>
+        private async Task<bool> DownloadLookupFRAActionPriorities(LifespanSharedConnection con, int progress, int progressStep)
+        {
+            SendUpdate(CategoryCore, "Downloading FRA Action Priorities...", progress);
+
+            var wasSuccessful = false;
+            try
+            {
+                var priorities = await IssueGetRequest<TransferLookupFRAActionPriority>(GetServiceUrl(Api.LookupFRAActionPriorities));
+
+                // A null reply (nothing held on the server) leaves the stored priorities as they are.
+                if (priorities != null)
+                {
+                    var access = LifespanDatabaseAccess<EntityLookupFRAActionPriorities>.Create(con);
+                    access.DeleteAll();
+                    foreach (var priority in priorities)
+                    {
+                        access.Insert(new EntityLookupFRAActionPriorities { PriorityCode = priority.PriorityCode, PriorityValue = priority.PriorityValue, TimeframeInMonths = priority.TimeframeInMonths, TimeframeInDays = priority.TimeframeInDays });
+                    }
+                }
+
+                wasSuccessful = true;
+                SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "FRA Action Priorities downloaded", wasSuccessful);
+            }
+            catch (Exception ex)
+            {
+                SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "FRA Action Priorities download failed. " + ex.Message, wasSuccessful);
+                throw;
+            }
+
+            SendUpdate(CategoryCore, "FRA Action Priorities downloaded", progress + progressStep);
+            return wasSuccessful;
+        }
+
+        /// <summary>
+        /// Replaces every row of a lookup table with the list at url; a null reply (nothing held on
+        /// the server) leaves the table as it is.
+        /// </summary>
+        private async Task ReplaceLookupTable<T>(LifespanSharedConnection con, string url) where T : EntityBase, new()
+        {
+            var entities = await IssueGetRequest<T>(url);
+            if (entities != null)
+            {
+                var access = LifespanDatabaseAccess<T>.Create(con);
+                access.DeleteAll();
+                foreach (var entity in entities)
+                {
+                    access.Insert(entity);
+                }
+            }
+        }
+
         #endregion
 	}
 }

@@ -263,16 +263,16 @@ namespace DralaVio.Core.Sync
 					wasSuccessful = wasSuccessful & await DownloadLookupAsbestos(connection, progress, progressStep);
 
 					progress += progressStep;
-					wasSuccessful = wasSuccessful & await DownloadLookupMobileSurveys(connection, progress, progressStep);
+					wasSuccessful = wasSuccessful & await PerformSurveyDownloadAsync(connection, progress, progressStep);
 
 					progress += progressStep;
-					wasSuccessful = wasSuccessful & await DownloadLookupMobileSurveyDefinitions(connection, progress, progressStep);
+					wasSuccessful = wasSuccessful & await AppendSurveyorSurveyDefinition(progress, progressStep, connection);
 
 					progress += progressStep;
 					wasSuccessful = wasSuccessful & await DownloadLookupFRAActionPriorities(connection, progress, progressStep);
 
 					progress += progressStep;
-					wasSuccessful = wasSuccessful & await DownloadLookupFRAQuestions(connection, progress, progressStep);
+					wasSuccessful = wasSuccessful & await AppendLookupFRAQuestionSync(progress, progressStep, connection);
 
 					if (wasSuccessful)
 					{

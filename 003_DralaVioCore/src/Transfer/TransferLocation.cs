@@ -11,5 +11,11 @@ namespace DralaVio.Core.Transfer
             /// Flag stating whether the location belongs to the mobile app.
             /// </summary>
             public bool IsMobile { get; set; }
+            /// <summary>
+            /// In the core data's group list: the name of the parent group, and the group's
+            /// locations (Name and IsMobile).
+            /// </summary>
+            public string Parent { get; set; }
+            public DralaVio.Access.Entities.EntityLocation[] Locations { get; set; }
 		}
 	}

@@ -23,6 +23,8 @@ namespace DralaVio.Head
 			global::Xamarin.Forms.Forms.Init();
 
 			DependencyService.Register<Core.Dependency.IServiceUtility, ServiceUtility>();
+			DependencyService.Register<Core.Dependency.ILogger, Logger>();
+			DependencyService.Register<Access.Dependencies.ILogger, Logger>();
 			DependencyService.Register<Core.Dependency.IImageMeta, ImageMeta>();
 			DependencyService.Register<Core.Dependency.IFileSystem, FileSystem>();
 			DependencyService.Register<Access.ISQLite, SQLiteAndroid>();
