@@ -82,7 +82,8 @@ namespace DralaVio.Pages
                 Module_RdSAP_994.bShowPrimaryHeatingEmitterType = false;
                 Module_RdSAP_994.bShowPumpAge = false;
                 // This is the starting option only. Heat pumps on 55°C wet systems raise it to
-                // Unknown_Over45_Maximum45_Maximum35, and condensing gas boilers raise it to Unknown_Over45_Maximum35.
+                // Unknown_Over45_Maximum45_Maximum35, and condensing gas boilers raise it to
+                // Unknown_Over45_Maximum35.
                 Module_RdSAP_994.intDesignFlowTemperatureOptions = RdSAP_994.DesignFlowTemperatureOptions.NotApplicable;
 
                 // Find Boiler in PCDF

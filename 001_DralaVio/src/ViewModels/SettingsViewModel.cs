@@ -88,11 +88,11 @@ namespace DralaVio.ViewModels {
 
         protected string GetSettingSyncCompletionDates() {
             switch (AppProperties.SyncWorkCompletionDates) {
-                // The Length member is shown as the next replacement date and the Value member as
-                // the last completion date.
-                case SyncSettingCompletionDates.Length:
+                // NextReplacement is shown as the next replacement date and LastCompletion as the
+                // last completion date.
+                case SyncSettingCompletionDates.NextReplacement:
                     return "Store Next Replacement Date";
-                case SyncSettingCompletionDates.Value:
+                case SyncSettingCompletionDates.LastCompletion:
                     return "Store Last Completion Date (if available)";
                 default:
                     return "Store Next Replacement Date";
@@ -102,23 +102,23 @@ namespace DralaVio.ViewModels {
         protected void SetSettingSyncCompletionDates(string selection) {
             switch (selection) {
                 case "Store Next Replacement Date":
-                    AppProperties.SyncWorkCompletionDates = SyncSettingCompletionDates.Length;
+                    AppProperties.SyncWorkCompletionDates = SyncSettingCompletionDates.NextReplacement;
                     break;
                 case "Store Last Completion Date (if available)":
-                    AppProperties.SyncWorkCompletionDates = SyncSettingCompletionDates.Value;
+                    AppProperties.SyncWorkCompletionDates = SyncSettingCompletionDates.LastCompletion;
                     break;
-                // A null or unrecognised selection is stored as Length instead of being rejected.
+                // A null or unrecognised selection is stored as NextReplacement instead of being rejected.
                 default:
-                    AppProperties.SyncWorkCompletionDates = SyncSettingCompletionDates.Length;
+                    AppProperties.SyncWorkCompletionDates = SyncSettingCompletionDates.NextReplacement;
                     break;
             }
         }
 
         protected string GetSettingSyncCoreData() {
             switch (AppProperties.SyncCoreData) {
-                case SyncSettingCoreData.Download:
+                case SyncSettingCoreData.WhenEmpty:
                     return "On first address download only";
-                case SyncSettingCoreData.Sync:
+                case SyncSettingCoreData.Always:
                     return "On every address download";
                 default:
                     return "On first address download only";
@@ -128,14 +128,14 @@ namespace DralaVio.ViewModels {
         protected void SetSettingSyncCoreData(string selection) {
             switch (selection) {
                 case "On first address download only":
-                    AppProperties.SyncCoreData = SyncSettingCoreData.Download;
+                    AppProperties.SyncCoreData = SyncSettingCoreData.WhenEmpty;
                     break;
                 case "On every address download":
-                    AppProperties.SyncCoreData = SyncSettingCoreData.Sync;
+                    AppProperties.SyncCoreData = SyncSettingCoreData.Always;
                     break;
-                // Any unmatched selection, null included, is stored as Download.
+                // Any unmatched selection, null included, is stored as WhenEmpty.
                 default:
-                    AppProperties.SyncCoreData = SyncSettingCoreData.Download;
+                    AppProperties.SyncCoreData = SyncSettingCoreData.WhenEmpty;
                     break;
             }
         }

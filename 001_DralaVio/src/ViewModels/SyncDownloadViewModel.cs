@@ -93,7 +93,7 @@ namespace DralaVio.ViewModels
                 }
 
 				// PCDF is offered only when the sync setting is exactly yes.
-				if (AppProperties.SyncShowPCDF == SyncSettingYesNo.yes)
+				if (AppProperties.SyncShowPCDF == SyncSettingYesNo.Yes)
 				{
 					options.Add(OPTION_PCDF);
 				}
@@ -623,7 +623,7 @@ namespace DralaVio.ViewModels
                             });
                     };
                 AppAudit.AuditAction(string.Format("Downloaded {0} Addresses (Address Only)", SelectedAddresses.Count));
-                if (!await sync.SyncAddressOnlyList())
+                if (!await sync.DownloadAddressList())
                 {
                     MessagingCenter.Send(this, "DownloadFailed");
                 }

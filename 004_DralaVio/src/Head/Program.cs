@@ -1,9 +1,11 @@
 using System;
+using System.Globalization;
 using DralaVio.Common;
 using DralaVio.Droid.Dependencies;
 using DralaVio.Droid.Services;
 using DralaVio.Shared;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 
 namespace DralaVio.Head
 {
@@ -12,13 +14,19 @@ namespace DralaVio.Head
 	{
 		public static void Main(string[] args)
 		{
-			Start();
+			App objApp = Start();
 			Console.In.ReadToEnd();
+			// Stdin closed: the user leaves the app, which Android puts to sleep, saving its properties.
+			objApp.SendSleepAsync().Wait();
 		}
 
-		// Popup and Forms set up, the platform services registered (the app names no [assembly: Dependency]).
-		public static void Start()
+		// What MainActivity does on a phone: Popup and Forms set up, then the app loaded and started. The
+		// platform services are registered here, as the app names no [assembly: Dependency].
+		public static App Start()
 		{
+			// The phone's language and region: a phone in the UK.
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+			CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentUICulture = new CultureInfo("en-GB");
 			Rg.Plugins.Popup.Popup.Init();
 			global::Xamarin.Forms.Forms.Init();
 
@@ -37,6 +45,10 @@ namespace DralaVio.Head
 			DependencyService.Register<IClipboard, Clipboard>();
 			DependencyService.Register<ISpeechToText, SpeechToText>();
 			DependencyService.Register<ITextToSpeech, TextToSpeech>();
+
+			App objApp = new App();
+			Phone.LoadApplication(objApp);
+			return objApp;
 		}
 	}
 }

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using DralaVio.Access;
+using DralaVio.Droid.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+// Forms is static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DralaVio.Tests
+{
+	// The app started as the head starts it (Program.Start), in a data folder of its own that goes with the test.
+	public sealed class AppHost : IDisposable
+	{
+		private static readonly string mRunFolder = Path.Combine(Path.GetTempPath(), "dralavio-tests-" + Environment.ProcessId);
+		private readonly int mAlertsBefore;
+
+		// No test writes into the user's own data folder.
+		[ModuleInitializer]
+		internal static void UseRunFolder()
+		{
+			Environment.SetEnvironmentVariable("DRALAVIO_DATA", mRunFolder);
+		}
+
+		public AppHost()
+		{
+			// The shared connection opens the database again once its file is gone.
+			string strDatabase = new SQLiteAndroid().GetDatabasePath(DralaVioDatabase.DatabaseName);
+			if (File.Exists(strDatabase))
+			{
+				File.Delete(strDatabase);
+			}
+			Folder = Path.Combine(mRunFolder, Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("DRALAVIO_DATA", Folder);
+			Phone.Answers.Clear();
+			mAlertsBefore = Phone.Alerts.Count;
+			App = Head.Program.Start();
+		}
+
+		public string Folder { get; }
+
+		public App App { get; private set; }
+
+		public Page Page => App.MainPage;
+
+		// Alerts, action sheets and prompts shown since the start, with the answer each got.
+		public IReadOnlyList<Alert> Alerts => Phone.Alerts.Skip(mAlertsBefore).ToList();
+
+		// The buttons (or the text for a prompt) the user presses next, in order.
+		public void Answer(params string[] aAnswers)
+		{
+			foreach (string strAnswer in aAnswers)
+			{
+				Phone.Answers.Enqueue(strAnswer);
+			}
+		}
+
+		// The app is left as the head leaves it (put to sleep, which saves its properties) and started again.
+		public async Task Restart()
+		{
+			await App.SendSleepAsync();
+			App = Head.Program.Start();
+		}
+
+		// Fills in the login page, sets "Keep me signed in" and taps Login; done once Login can be tapped again.
+		public async Task SignIn(string strUsername, string strPassword, bool bKeepSignedIn = false)
+		{
+			Page objLoginPage = Page;
+			Entry[] aEntries = Find<Entry>(objLoginPage).ToArray();
+			aEntries.Single(e => !e.IsPassword).Text = strUsername;
+			aEntries.Single(e => e.IsPassword).Text = strPassword;
+			Find<Switch>(objLoginPage).Single().IsToggled = bKeepSignedIn;
+			Button btnLogin = Find<Button>(objLoginPage).Single(b => b.Text == "Login");
+			btnLogin.SendClicked();
+			for (int intWait = 0; !btnLogin.IsEnabled && intWait < 600; intWait++)
+			{
+				await Task.Delay(50);
+			}
+			Assert.True(btnLogin.IsEnabled, "Login did not finish");
+		}
+
+		// The views and pages of the kind asked for, under an element (a page's content, a navigation
+		// stack, a master and its detail).
+		public static IEnumerable<T> Find<T>(Element objElement) where T : Element
+		{
+			if (objElement is T objFound)
+			{
+				yield return objFound;
+			}
+			foreach (Element objChild in ((IElementController)objElement).LogicalChildren)
+			{
+				foreach (T objInner in Find<T>(objChild))
+				{
+					yield return objInner;
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("DRALAVIO_DATA", mRunFolder);
+			Directory.Delete(Folder, true);
+		}
+	}
+}
