@@ -28,6 +28,7 @@ var files = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
 var globalFiles = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
 var devices = new JsonArray();
 var lodgements = new Dictionary<int, JsonObject>();
+var started = new Dictionary<string, JsonNode>(StringComparer.OrdinalIgnoreCase);
 var gate = new object();
 
 var app = WebApplication.CreateBuilder(args).Build();
@@ -145,12 +146,18 @@ IResult Dispatch(string method, List<string> seg, IQueryCollection query, byte[]
 			{
 				return Error(409, ErrPropertyExists, "Property " + (string)sent["UPRN"] + " already exists or has no UPRN.");
 			}
-			var added = new JsonObject { ["Modules"] = new JsonArray(), ["Data"] = new JsonObject() };
+			var added = new JsonObject { ["Modules"] = new JsonArray(), ["Data"] = new JsonObject { ["survey"] = started.Remove((string)sent["UPRN"], out var survey) ? survey : null } };
 			CopyAddress(sent, added);
 			properties.Add(added);
 			return Results.Ok();
 		}
 		var property = seg.Count > 1 ? Find(seg[1]) : null;
+		if (property == null && seg.Count == 3 && seg[2].Equals("survey", StringComparison.OrdinalIgnoreCase) && method == "PUT")
+		{
+			// A property made on the device starts its survey before it is added (POST properties).
+			started[seg[1]] = Body();
+			return Results.Ok();
+		}
 		if (property == null)
 		{
 			return Error(404, ErrProperty, "Property " + seg.ElementAtOrDefault(1) + " not found.");
@@ -233,7 +240,7 @@ IResult PropertyData(string method, JsonObject property, List<string> rest, IQue
 		string fileKey = uprn + "/" + key;
 		if (method == "PUT")
 		{
-			if (!int.TryParse(query["ic"], out _))
+			if (key.StartsWith("mobile/") && !int.TryParse(query["ic"], out _))
 			{
 				return Error(400, ErrRequest, "The input code (ic) is missing or not a number.");
 			}
@@ -242,13 +249,10 @@ IResult PropertyData(string method, JsonObject property, List<string> rest, IQue
 		}
 		return files.TryGetValue(fileKey, out var stored) ? Results.Bytes(stored, "application/octet-stream") : Error(404, ErrAttachNotFound, "Attachment " + rest.Last() + " not found.");
 	}
-	if (key == "attachments" && method == "POST")
+	if (key == "photographs" && method == "PUT")
 	{
-		// A document: its bytes come inline, its details join the photographs list.
-		var sent = Body().AsObject();
-		files[uprn + "/attachments/content/" + ((string)sent["FileName"]).ToLowerInvariant()] = Convert.FromBase64String((string)sent["InlineFile"] ?? "");
-		sent.Remove("InlineFile");
-		Upsert(List("photographs"), sent, "FileName");
+		// A document's details join the photographs list; its file follows to attachments/content.
+		Upsert(List("photographs"), Body().AsObject(), "FileName");
 		return Results.Ok();
 	}
 	if (key == "propertyattributes" || key == "attributes" && method == "GET")

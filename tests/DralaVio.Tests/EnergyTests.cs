@@ -1,8 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
+using DralaVio.Common;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
+using DralaVio.Pages;
+using DralaVio.ViewModels;
+using Xamarin.Forms;
 using Xunit;
 
 namespace DralaVio.Tests
@@ -10,6 +17,85 @@ namespace DralaVio.Tests
 	// The RdSAP 9.94 energy assessment (jobs J30-J36).
 	public class EnergyTests
 	{
+		// Signs in, creates a property, selects it on the main screen and taps its energy button.
+		private static async Task<EnergyPage> OpenEnergyAssessment(AppHost objHost, string strUPRN)
+		{
+			await objHost.SignIn("surveyor", "Surveyor#2024");
+			Address objAddress = Address.NewAddress(strUPRN, "1 Test Street", "CF10 1AA");
+			NavigationPage objNavigation = Assert.IsType<NavigationPage>(objHost.Page);
+			MainPage objMain = Assert.IsType<MainPage>(objNavigation.CurrentPage);
+			objMain.UpdateDetail(objAddress);
+
+			Assert.True(false, objMain.Detail.GetType().Name + " " + General.PermissionEnergy + " " + User.IsUserLoggedIn + " " + AppHost.Find<View>(objMain.Detail).Count() + " " + string.Join(",", User.LoggedInUser.AddressModules(objAddress).Select(o => o.Name)));
+			AppHost.Find<Button>(objMain.Detail).Single(b => b.Text == RdSAP_994.strSubTitle).SendClicked();
+			for (int intWait = 0; !(objNavigation.CurrentPage is EnergyPage) && intWait < 100; intWait++)
+			{
+				await Task.Delay(50);
+			}
+			return Assert.IsType<EnergyPage>(objNavigation.CurrentPage);
+		}
+
+		// The rows of the popup menu the master page shows over the detail page.
+		private static ListView PopupMenu(EnergyPage objEnergy)
+		{
+			return AppHost.Find<ListView>(objEnergy.Detail).Single(l => l.ItemsSource is IEnumerable<PopupMenuCellData> && l.IsVisible && ((View)l.Parent.Parent.Parent).IsVisible);
+		}
+
+		private static void Tap(ListView lvMenu, string strItem)
+		{
+			List<string> lstItems = ((IEnumerable<PopupMenuCellData>)lvMenu.ItemsSource).Select(o => o.Name).ToList();
+			Assert.Contains(strItem, lstItems);
+			lvMenu.NotifyRowTapped(lstItems.IndexOf(strItem), null);
+		}
+
+		private static Button Button(EnergyPage objEnergy, string strText)
+		{
+			return AppHost.Find<Button>(objEnergy.Detail).First(b => b.Text == strText);
+		}
+
+		[Fact]
+		public async Task Validate_ListsTheInputsNotRecordedAndOpensThePageOfTheOnePicked()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				Assert.IsType<Energy_Detail_AddressDetails>(objEnergy.Detail);
+
+				Button(objEnergy, "Validate").SendClicked();
+
+				ListView lvErrors = PopupMenu(objEnergy);
+				List<string> lstErrors = ((IEnumerable<PopupMenuCellData>)lvErrors.ItemsSource).Select(o => o.Name).ToList();
+				Assert.Contains("3. Classification", lstErrors);
+				Assert.Contains(RdSAP_994.strError_TransactionType, lstErrors);
+				Assert.DoesNotContain(RdSAP_994.strError_AgeBandExtension, lstErrors);
+				Assert.Equal(DataValidated.Invalid, UserInterface.SelectedAddress.DataValidated_Energy);
+				Assert.Equal("  Assessment NOT Completed", ((Energy_Master)objEnergy.Master).lblStatus.Text);
+
+				Tap(lvErrors, RdSAP_994.strError_TransactionType);
+
+				Assert.IsType<Energy_Detail_Classification>(objEnergy.Detail);
+			}
+		}
+
+		[Fact]
+		public async Task AnInputPickedFromItsMenu_IsSavedWithTheAssessment()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+
+				AppHost.Find<Button>(objEnergy.Detail).Single(b => b.Text == RdSAP_994.strAnalysisType_EPC || b.Text == RdSAP_994.strNotRecorded && b.IsVisible && b.WidthRequest == 295).SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_EPCandSCS);
+				Button(objEnergy, "Save").SendClicked();
+
+				EntityRdSAPData_994_1 objSaved = LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
+				Assert.Equal(RdSAP_994.strAnalysisType_EPCandSCS, objSaved.AnalysisType);
+				Assert.NotNull(objSaved.ModifiedOn);
+				Assert.Single(LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId));
+			}
+		}
+
 		[Fact]
 		public void EPCPhotograph_IsKeptOnceAsTheAddressesEnergyAttachment()
 		{

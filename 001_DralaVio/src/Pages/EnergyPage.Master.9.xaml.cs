@@ -959,6 +959,38 @@ namespace DralaVio.Pages
             {
                 lstItems.AddRange(new string[] { "All Photos", "Mandatory Photos", "Applicable Photos", "Optional Photos", "User Defined Photos" });
             }
+            else if (intPopupType == PopupType.Energy_PrimaryHeatingType3 || intPopupType == PopupType.Energy_PrimaryHeatingType4 || intPopupType == PopupType.Energy_BoilerManufacturer ||
+                     intPopupType == PopupType.Energy_BoilerModel || intPopupType == PopupType.Energy_BoilerVersion || intPopupType == PopupType.Energy_PrimaryHeatingEmitterType || intPopupType == PopupType.Energy_MeterType)
+            {
+                // The choices follow what is already recorded for the main heating system on
+                // screen (page 14 is system 1, page 15 system 2).
+                bool bSystem1 = (intPageIndex != RdSAP_994.intPageIndex_MainHeating2);
+                objModule.GetData(ref objEntity1, ref objEntity2, ref objEntity3);
+                string strType1 = bSystem1 ? objEntity3.PrimaryHeatingType1 : objEntity3.PrimaryHeatingType1_2;
+                string strType2 = bSystem1 ? objEntity3.PrimaryHeatingType2 : objEntity3.PrimaryHeatingType2_2;
+                string strType3 = bSystem1 ? objEntity3.PrimaryHeatingType3 : objEntity3.PrimaryHeatingType3_2;
+                string strType4 = bSystem1 ? objEntity3.PrimaryHeatingType4 : objEntity3.PrimaryHeatingType4_2;
+                string strBoilerSelect = bSystem1 ? objEntity3.BoilerSelect : objEntity3.BoilerSelect_2;
+                string strBoilerManufacturer = bSystem1 ? objEntity3.BoilerManufacturer : objEntity3.BoilerManufacturer_2;
+                string strBoilerModel = bSystem1 ? objEntity3.BoilerModel : objEntity3.BoilerModel_2;
+
+                if (intPopupType == PopupType.Energy_PrimaryHeatingType3) lstItems.AddRange(objModule.FindList_PrimaryHeatingType3(strType1, strType2));
+                else if (intPopupType == PopupType.Energy_PrimaryHeatingType4) lstItems.AddRange(objModule.FindList_PrimaryHeatingType4(strType1, strType2, strType3));
+                else if (intPopupType == PopupType.Energy_BoilerManufacturer) lstItems.AddRange(objModule.FindList_BoilerManufacturer(bSystem1, strType2, strBoilerSelect));
+                else if (intPopupType == PopupType.Energy_BoilerModel) lstItems.AddRange(objModule.FindList_BoilerModel(bSystem1, strType2, strBoilerSelect, strBoilerManufacturer));
+                else if (intPopupType == PopupType.Energy_BoilerVersion) lstItems.AddRange(objModule.FindList_BoilerVersion(bSystem1, strType2, strBoilerSelect, strBoilerManufacturer, strBoilerModel));
+                else if (intPopupType == PopupType.Energy_PrimaryHeatingEmitterType) lstItems.AddRange(objModule.FindList_PrimaryHeatingEmitterType(bSystem1, strBoilerSelect));
+                else lstItems.AddRange(objModule.FindList_MeterType(strType1, strType2, strBoilerSelect, strType3, strType4, objEntity1.Region, objEntity1.Region2));
+            }
+            else if (intPopupType == PopupType.Energy_SecondaryHeatingType2)
+            {
+                objModule.GetData3(ref objEntity3);
+                lstItems.AddRange(objModule.FindList_SecondaryHeatingType2(objEntity3.SecondaryHeatingType1));
+            }
+            else if (intPopupType == PopupType.Energy_CommunityHeatingName)
+            {
+                lstItems.AddRange(objModule.FindList_CommunityHeatingName(false));
+            }
             else if (intPopupType == PopupType.Energy_FlueType)
             {
                 lstItems.AddRange(objModule.FindList_FlueType());
