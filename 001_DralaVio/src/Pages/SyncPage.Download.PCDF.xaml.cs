@@ -17,9 +17,9 @@ namespace DralaVio.Pages
         {
             base.OnAppearing();
 
-            // The null source makes every SyncDownloadViewModel's "PCDFDownloadFailed" message
+            // The null source makes every SyncDownloadViewModel's "DownloadFailed" message
             // trigger the alert, but only while this page is shown.
-            MessagingCenter.Subscribe<SyncDownloadViewModel>(this, "PCDFDownloadFailed",
+            MessagingCenter.Subscribe<SyncDownloadViewModel>(this, "DownloadFailed",
                     OnMessage, null);
         }
 
@@ -29,7 +29,7 @@ namespace DralaVio.Pages
 
             // The sender type and message name must match the Subscribe exactly, or alerts keep
             // arriving after the page disappears.
-            MessagingCenter.Unsubscribe<SyncDownloadViewModel>(this, "PCDFDownloadFailed");
+            MessagingCenter.Unsubscribe<SyncDownloadViewModel>(this, "DownloadFailed");
         }
 
         #region Private methods

@@ -165,6 +165,7 @@ namespace DralaVio.Core.Modules
 			//Store the entites to the repository only one row is needed to be stored, updates can
 			//overwrite the table values.
 
+			repositoryED_Version.DeleteAll ();
 			repositoryED_Version.Insert (new EntityED_Version() {Code = 1, EDDate = data.EDDate, EDVersion = data.EDVersion} );
 
 			SaveEntities (repositoryED_RPD, data.RPD);
@@ -207,6 +208,7 @@ namespace DralaVio.Core.Modules
 			//Store the entites to the repository only one row is needed to be stored, updates can
 			//overwrite the table values.
 
+			repositoryPCDF_Version.DeleteAll ();
 			repositoryPCDF_Version.Insert (new EntityPCDF_Version (){Code = 1, PCDFDate = data.PCDFDate, PCDFVersion = data.PCDFVersion} );
 
 			SaveEntities (repositoryPCDF_Amendments, data.Amendments);
