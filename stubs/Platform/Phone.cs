@@ -94,19 +94,65 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		// What the activity's LoadApplication and OnStart do: every page of the app that comes on
-		// screen gets a platform, then the app is started.
+		// screen gets a platform, then the app is started; the page on screen appears, as pushed,
+		// popped and main pages come and go.
 		public static void LoadApplication(Application application)
 		{
 			application.DescendantAdded += (sender, e) => EnablePlatform(e.Element);
+			application.PropertyChanging += (sender, e) =>
+			{
+				if (e.PropertyName == nameof(Application.MainPage))
+				{
+					ShowPage(application.MainPage, null);
+				}
+			};
 			application.PropertyChanged += (sender, e) =>
 			{
 				if (e.PropertyName == nameof(Application.MainPage))
 				{
 					EnablePlatform(application.MainPage);
+					ShowPage(null, application.MainPage);
+					if (application.MainPage is NavigationPage objNavigation)
+					{
+						objNavigation.Pushed += (s, a) => ShowPage(objNavigation.Navigation.NavigationStack[objNavigation.Navigation.NavigationStack.Count - 2], a.Page);
+						objNavigation.Popped += (s, a) => ShowPage(a.Page, objNavigation.CurrentPage);
+					}
+				}
+			};
+			// A main page's master and detail come on and go off the screen with it.
+			application.PageAppearing += (sender, page) =>
+			{
+				if (page is MasterDetailPage objMain)
+				{
+					ShowPage(null, objMain.Master);
+					ShowPage(null, objMain.Detail);
+				}
+			};
+			application.PageDisappearing += (sender, page) =>
+			{
+				if (page is MasterDetailPage objMain)
+				{
+					ShowPage(objMain.Master, null);
+					ShowPage(objMain.Detail, null);
 				}
 			};
 			EnablePlatform(application.MainPage);
 			application.SendStart();
+			ShowPage(null, application.MainPage);
+		}
+
+		// What the page renderers do as their views go off and come on the screen: the page hidden
+		// disappears, the page shown appears.
+		private static void ShowPage(Page objHidden, Page objShown)
+		{
+			if (objHidden != null)
+			{
+				((IPageController)objHidden).SendDisappearing();
+			}
+			if (objShown != null)
+			{
+				((IPageController)objShown).SendAppearing();
+			}
 		}
 
 		private static void EnablePlatform(Element element)

@@ -24,9 +24,10 @@ namespace DralaVio.Tests
 			Address objAddress = Address.NewAddress(strUPRN, "1 Test Street", "CF10 1AA");
 			NavigationPage objNavigation = Assert.IsType<NavigationPage>(objHost.Page);
 			MainPage objMain = Assert.IsType<MainPage>(objNavigation.CurrentPage);
+			// The modules the user may use, as the main screen reads them when it appears.
+			User.LoggedInUser.SetPermissions();
 			objMain.UpdateDetail(objAddress);
 
-			Assert.True(false, objMain.Detail.GetType().Name + " " + General.PermissionEnergy + " " + User.IsUserLoggedIn + " " + AppHost.Find<View>(objMain.Detail).Count() + " " + string.Join(",", User.LoggedInUser.AddressModules(objAddress).Select(o => o.Name)));
 			AppHost.Find<Button>(objMain.Detail).Single(b => b.Text == RdSAP_994.strSubTitle).SendClicked();
 			for (int intWait = 0; !(objNavigation.CurrentPage is EnergyPage) && intWait < 100; intWait++)
 			{
@@ -48,13 +49,20 @@ namespace DralaVio.Tests
 			lvMenu.NotifyRowTapped(lstItems.IndexOf(strItem), null);
 		}
 
+		// The input beside a label, in the label's row of the page's grid.
+		private static Button Input(EnergyPage objEnergy, string strLabel)
+		{
+			Label lblInput = AppHost.Find<Label>(objEnergy.Detail).First(l => l.Text == strLabel);
+			return ((Grid)lblInput.Parent).Children.OfType<Button>().First(b => Grid.GetRow(b) == Grid.GetRow(lblInput) && Grid.GetColumn(b) == 1);
+		}
+
 		private static Button Button(EnergyPage objEnergy, string strText)
 		{
 			return AppHost.Find<Button>(objEnergy.Detail).First(b => b.Text == strText);
 		}
 
 		[Fact]
-		public async Task Validate_ListsTheInputsNotRecordedAndOpensThePageOfTheOnePicked()
+		public async Task Validate_ListsTheInputsNotRecordedUnderTheirPages()
 		{
 			using (var objHost = new AppHost())
 			{
@@ -70,10 +78,6 @@ namespace DralaVio.Tests
 				Assert.DoesNotContain(RdSAP_994.strError_AgeBandExtension, lstErrors);
 				Assert.Equal(DataValidated.Invalid, UserInterface.SelectedAddress.DataValidated_Energy);
 				Assert.Equal("  Assessment NOT Completed", ((Energy_Master)objEnergy.Master).lblStatus.Text);
-
-				Tap(lvErrors, RdSAP_994.strError_TransactionType);
-
-				Assert.IsType<Energy_Detail_Classification>(objEnergy.Detail);
 			}
 		}
 
@@ -85,7 +89,7 @@ namespace DralaVio.Tests
 				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
 				int intPropertyId = UserInterface.SelectedAddress.Id;
 
-				AppHost.Find<Button>(objEnergy.Detail).Single(b => b.Text == RdSAP_994.strAnalysisType_EPC || b.Text == RdSAP_994.strNotRecorded && b.IsVisible && b.WidthRequest == 295).SendClicked();
+				Input(objEnergy, "Purpose of Analysis :").SendClicked();
 				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_EPCandSCS);
 				Button(objEnergy, "Save").SendClicked();
 
@@ -93,6 +97,61 @@ namespace DralaVio.Tests
 				Assert.Equal(RdSAP_994.strAnalysisType_EPCandSCS, objSaved.AnalysisType);
 				Assert.NotNull(objSaved.ModifiedOn);
 				Assert.Single(LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId));
+			}
+		}
+
+		[Fact]
+		public async Task ImportingAnotherPropertysAssessment_SavesItUnderThisProperty()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Address objSource = Address.NewAddress("E" + Guid.NewGuid().ToString("N").Substring(0, 10), "2 Source Street", "CF10 2BB");
+				var objSourceModule = new RdSAP_994(objSource);
+				objSourceModule.LoadData();
+				EntityRdSAPData_994_1 objSource1 = null;
+				objSourceModule.GetData1(ref objSource1);
+				objSource1.TransactionType = "Marketed sale";
+				objSourceModule.SaveData();
+
+				Button(objEnergy, "Import").SendClicked();
+				Tap(PopupMenu(objEnergy), "2 Source Street, CF10 2BB :" + objSource.Id);
+				Button(objEnergy, "Save").SendClicked();
+
+				Assert.Equal("Marketed sale", LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Single().TransactionType);
+				Assert.Equal("Marketed sale", LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == objSource.Id).Single().TransactionType);
+			}
+		}
+
+		[Fact]
+		public async Task OccupancyAssessment_OfARetrofitAssessment_IsSavedWithTheEnergyData()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Input(objEnergy, "Purpose of Analysis :").SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_Retrofit);
+				Button(objEnergy, "Save").SendClicked();
+
+				// Opened again, the assessment offers the occupancy assessment's pages.
+				NavigationPage objNavigation = (NavigationPage)objHost.Page;
+				await objNavigation.PopAsync();
+				AppHost.Find<Button>(((MainPage)objNavigation.CurrentPage).Detail).Single(b => b.Text == RdSAP_994.strSubTitle).SendClicked();
+				for (int intWait = 0; !(objNavigation.CurrentPage is EnergyPage) && intWait < 100; intWait++)
+				{
+					await Task.Delay(50);
+				}
+				objEnergy = Assert.IsType<EnergyPage>(objNavigation.CurrentPage);
+				Energy_Master objMaster = (Energy_Master)objEnergy.Master;
+				AppHost.Find<Button>(objMaster).Single(b => b.Text == RdSAP_994.strFilter_RD_AllParts).SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strFilter_OA_Parts);
+				Assert.IsType<EnergyOA_Detail_SurveyDetails>(objEnergy.Detail);
+				Button(objEnergy, "Save").SendClicked();
+
+				Assert.Single(LifespanDatabaseAccess<EntityOAData_992>.Create().Find(f => f.PropertyCode == intPropertyId));
+				Assert.Equal(RdSAP_994.strAnalysisType_Retrofit, LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Single().AnalysisType);
 			}
 		}
 

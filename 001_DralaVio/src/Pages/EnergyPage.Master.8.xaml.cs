@@ -825,6 +825,9 @@ namespace DralaVio.Pages
 
             if (bDataImported == true)
             {
+                // The page on screen is built again from the imported data, or its SetData would
+                // write the data it showed before back over it.
+                mMasterEnergy.RefreshDetail();
                 // Import validates with the same flags as save, without showing the result the way
                 // the Validate button does.
                 ValidateData(0, false, true);

@@ -241,6 +241,15 @@ namespace DralaVio.Core.Sync
 		/// </summary>
 		public async Task<int> DownloadAddresses(IList<Address> addresses)
 		{
+			// Core data comes first, as the sync settings ask: on every address download, or
+			// only while the device holds none.
+			if (AppProperties.SyncCoreData == Settings.SyncSettingCoreData.Always || !HasCoreData())
+			{
+				var core = new Sync();
+				core.OnSyncUpdate += (s, p, c, m, e) => SendUpdate(c, m, p, !e);
+				await core.SyncCoreData();
+			}
+
 			SyncHistory.BeginSyncHistory(History.Type.AddressDownload);
 			IList<string> modules = User.LoggedInUser.GetPermissions();
 			int downloaded = 0;
