@@ -147,7 +147,8 @@ namespace DralaVio.Core
             switch (Fire.GetActiveAssessmentVersion(address.Id))
             {
             case 0:
-                return new Fire(address);
+                // The Fire page saves a property with no version as PAS 79-2 V2 on first open.
+                return new Fire2020_2(address);
                 
             case 4:
                 return new Fire2020_1(address);

@@ -98,6 +98,8 @@ namespace Xamarin.Forms.Platform.Android
 		// popped and main pages come and go.
 		public static void LoadApplication(Application application)
 		{
+			// The app's private files folder (the Personal folder on the phone) lies in the data folder.
+			System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(DataFolder, "files")).FullName);
 			application.DescendantAdded += (sender, e) => EnablePlatform(e.Element);
 			application.PropertyChanging += (sender, e) =>
 			{

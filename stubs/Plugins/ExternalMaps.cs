@@ -1,6 +1,8 @@
-// Stand-in for Xam.Plugin.ExternalMaps (opens the phone's maps app at an address): the maps app
-// opens.
+// Stand-in for Xam.Plugin.ExternalMaps (opens the phone's maps app at an address): the maps app is
+// handed a search for the place, as a geo address the phone opens (the phone stand-in records it).
+using System;
 using System.Threading.Tasks;
+using Xamarin.Forms;
 using Plugin.ExternalMaps.Abstractions;
 
 namespace Plugin.ExternalMaps
@@ -14,6 +16,7 @@ namespace Plugin.ExternalMaps
 	{
 		public Task<bool> NavigateTo(string name, string street, string city, string state, string zip, string country, string countryCode, NavigationType navigationType = NavigationType.Default)
 		{
+			Device.OpenUri(new Uri("geo:0,0?q=" + Uri.EscapeDataString(name)));
 			return Task.FromResult(true);
 		}
 	}

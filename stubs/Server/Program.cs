@@ -179,11 +179,6 @@ IResult Dispatch(string method, List<string> seg, IQueryCollection query, byte[]
 		}
 		return PropertyData(method, property, seg.Skip(2).ToList(), query, body, Body);
 	}
-	if (first == "locations" && seg.Count == 2 && !lookups.ContainsKey(path))
-	{
-		var property = Find(seg[1]);
-		return property == null ? Error(404, ErrProperty, "Property " + seg[1] + " not found.") : Json(property["Locations"]?.DeepClone() ?? new JsonArray());
-	}
 	if (path == "pcdf/994" && method == "GET")
 	{
 		return Json(pcdf.DeepClone());

@@ -33,7 +33,23 @@ namespace DralaVio.Tests
 			{
 				await Task.Delay(50);
 			}
-			return Assert.IsType<EnergyPage>(objNavigation.CurrentPage);
+			EnergyPage objEnergy = Assert.IsType<EnergyPage>(objNavigation.CurrentPage);
+			Shown(objEnergy);
+			// The country and region of the property's postcode, from the PCDF data (J18).
+			LifespanDatabaseAccess<EntityPCDF_Postcodes>.Create().Insert(new EntityPCDF_Postcodes { Postcode = "CF10", Country = "Wales", Region = "Wales" });
+			Button(objEnergy, "Find Country/Rgn").SendClicked();
+			return objEnergy;
+		}
+
+		// As the phone's renderer does when a detail page comes on screen: the one it replaced goes off.
+		private static void Shown(EnergyPage objEnergy, Page objReplaced = null)
+		{
+			if (objReplaced != null && objReplaced != objEnergy.Detail)
+			{
+				((IPageController)objReplaced).SendDisappearing();
+			}
+			((IPageController)objEnergy.Master).SendAppearing();
+			((IPageController)objEnergy.Detail).SendAppearing();
 		}
 
 		// The rows of the popup menu the master page shows over the detail page.
@@ -58,11 +74,12 @@ namespace DralaVio.Tests
 
 		private static Button Button(EnergyPage objEnergy, string strText)
 		{
-			return AppHost.Find<Button>(objEnergy.Detail).First(b => b.Text == strText);
+			// The footer's buttons come after the page's own.
+			return AppHost.Find<Button>(objEnergy.Detail).Last(b => b.Text == strText);
 		}
 
 		[Fact]
-		public async Task Validate_ListsTheInputsNotRecordedUnderTheirPages()
+		public async Task Validate_ListsTheInputsNotRecordedAndOpensThePageOfTheOnePicked()
 		{
 			using (var objHost = new AppHost())
 			{
@@ -78,6 +95,12 @@ namespace DralaVio.Tests
 				Assert.DoesNotContain(RdSAP_994.strError_AgeBandExtension, lstErrors);
 				Assert.Equal(DataValidated.Invalid, UserInterface.SelectedAddress.DataValidated_Energy);
 				Assert.Equal("  Assessment NOT Completed", ((Energy_Master)objEnergy.Master).lblStatus.Text);
+
+				// The error picked opens its page.
+				Tap(lvErrors, RdSAP_994.strError_TransactionType);
+
+				Assert.IsType<Energy_Detail_Classification>(objEnergy.Detail);
+				Assert.Same(objEnergy.Detail, UserInterface.EnergyDetailPage_Classification);
 			}
 		}
 
@@ -90,11 +113,11 @@ namespace DralaVio.Tests
 				int intPropertyId = UserInterface.SelectedAddress.Id;
 
 				Input(objEnergy, "Purpose of Analysis :").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_EPCandSCS);
+				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
 				Button(objEnergy, "Save").SendClicked();
 
 				EntityRdSAPData_994_1 objSaved = LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
-				Assert.Equal(RdSAP_994.strAnalysisType_EPCandSCS, objSaved.AnalysisType);
+				Assert.Equal(RdSAP_994.strAnalysisType_SCS, objSaved.AnalysisType);
 				Assert.NotNull(objSaved.ModifiedOn);
 				Assert.Single(LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId));
 			}
@@ -115,8 +138,10 @@ namespace DralaVio.Tests
 				objSource1.TransactionType = "Marketed sale";
 				objSourceModule.SaveData();
 
+				Page objAddressPage = objEnergy.Detail;
 				Button(objEnergy, "Import").SendClicked();
 				Tap(PopupMenu(objEnergy), "2 Source Street, CF10 2BB :" + objSource.Id);
+				Shown(objEnergy, objAddressPage);
 				Button(objEnergy, "Save").SendClicked();
 
 				Assert.Equal("Marketed sale", LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Single().TransactionType);
@@ -144,14 +169,124 @@ namespace DralaVio.Tests
 					await Task.Delay(50);
 				}
 				objEnergy = Assert.IsType<EnergyPage>(objNavigation.CurrentPage);
-				Energy_Master objMaster = (Energy_Master)objEnergy.Master;
-				AppHost.Find<Button>(objMaster).Single(b => b.Text == RdSAP_994.strFilter_RD_AllParts).SendClicked();
+				Shown(objEnergy);
+				Page objAddressPage = objEnergy.Detail;
+				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == RdSAP_994.strFilter_RD_AllParts).SendClicked();
 				Tap(PopupMenu(objEnergy), RdSAP_994.strFilter_OA_Parts);
 				Assert.IsType<EnergyOA_Detail_SurveyDetails>(objEnergy.Detail);
+				Shown(objEnergy, objAddressPage);
 				Button(objEnergy, "Save").SendClicked();
 
 				Assert.Single(LifespanDatabaseAccess<EntityOAData_992>.Create().Find(f => f.PropertyCode == intPropertyId));
 				Assert.Equal(RdSAP_994.strAnalysisType_Retrofit, LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Single().AnalysisType);
+			}
+		}
+
+		[Fact]
+		public async Task EPCPhotograph_PickedFromTheGallery_IsSavedWithItsPhotoType()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Input(objEnergy, "Purpose of Analysis :").SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+
+				Page objAddressPage = objEnergy.Detail;
+				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == "Ξ").SendClicked();
+				Tap(PopupMenu(objEnergy), "25.  Take EPC Photograph");
+				Assert.IsType<Energy_Detail_Photographs>(objEnergy.Detail);
+				Shown(objEnergy, objAddressPage);
+
+				Editor edFileName = AppHost.Find<Editor>(objEnergy.Detail).Single();
+				Button(objEnergy, "Gallery").SendClicked();
+				for (int intWait = 0; string.IsNullOrEmpty(edFileName.Text) && intWait < 100; intWait++)
+				{
+					await Task.Delay(50);
+				}
+				AppHost.Find<Entry>(objEnergy.Detail).First(e => Grid.GetRow(e) == Grid.GetRow(AppHost.Find<Label>(objEnergy.Detail).First(l => l.Text == "Photo Type :"))).Text = "Front Elevation";
+				Button(objEnergy, "Save").SendClicked();
+
+				EntityAttachment objPhoto = Assert.Single(LifespanDatabaseAccess<EntityAttachment>.Create().Find(f => f.PropertyId == intPropertyId && f.AttachmentType == "Energy"));
+				Assert.Equal("EPC - Front Elevation", objPhoto.Description);
+				Assert.Equal(edFileName.Text, objPhoto.FileName);
+				Assert.True(System.IO.File.Exists(objPhoto.FileName) || System.IO.File.Exists(System.IO.Path.Combine(new DralaVio.Shared.FileSystem().FolderPathImages, objPhoto.FileName)));
+			}
+		}
+
+		[Fact]
+		public async Task Presets_ChangedOnTheirPage_AreKeptForTheNextStart()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				Input(objEnergy, "Purpose of Analysis :").SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+
+				Page objAddressPage = objEnergy.Detail;
+				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == "Ξ").SendClicked();
+				Tap(PopupMenu(objEnergy), "30.  Change Presets");
+				Assert.IsType<Energy_Detail_ChangePresets>(objEnergy.Detail);
+				Shown(objEnergy, objAddressPage);
+				Input(objEnergy, "Purpose of Analysis :").SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_Retrofit);
+				Assert.Equal(RdSAP_994.strAnalysisType_Retrofit, RdSAP_994.AnalysisType_Default);
+
+				await objHost.Restart();
+
+				Assert.Equal(RdSAP_994.strAnalysisType_Retrofit, RdSAP_994.AnalysisType_Default);
+			}
+		}
+
+		[Fact]
+		public async Task Lodgement_SendsTheAssessmentAndRetrievesItsEPCResults()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				Address objAddress = UserInterface.SelectedAddress;
+				Input(objEnergy, "Purpose of Analysis :").SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+
+				Page objAddressPage = objEnergy.Detail;
+				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == "Ξ").SendClicked();
+				Tap(PopupMenu(objEnergy), "28.  Calculate Energy Ratings and Lodge EPC");
+				Assert.IsType<Energy_Detail_Lodgement>(objEnergy.Detail);
+				Shown(objEnergy, objAddressPage);
+
+				Button(objEnergy, "Send Data Now").SendClicked();
+				for (int intWait = 0; (objAddress.RdSAPProjectID ?? 0) <= 0 && intWait < 100; intWait++)
+				{
+					await Task.Delay(50);
+				}
+				Assert.True(objAddress.RdSAPProjectID > 0);
+
+				Button(objEnergy, "Retrieve Results").SendClicked();
+				Button(objEnergy, "Retrieve Results Now").SendClicked();
+				for (int intWait = 0; string.IsNullOrEmpty(objAddress.RRN) && intWait < 100; intWait++)
+				{
+					await Task.Delay(50);
+				}
+				Assert.Equal(string.Format("0000-0000-0000-0000-{0:0000}", objAddress.RdSAPProjectID), objAddress.RRN);
+				Assert.Equal(objAddress.RRN, LifespanDatabaseAccess<EntityAddress>.Create().Get(objAddress.Id).RRN);
+			}
+		}
+
+		[Fact]
+		public async Task FindEPC_ShowsTheEPCRegisterOfTheCountry()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+
+				Button(objEnergy, "Find EPC").SendClicked();
+
+				Assert.IsType<Energy_Detail_FindEPC>(objEnergy.Detail);
+				WebView wvRegister = AppHost.Find<WebView>(objEnergy.Detail).Single();
+				Assert.Equal("https://www.epcregister.com/reportSearchAddressByPostcode.html", ((UrlWebViewSource)wvRegister.Source).Url);
+				// Prev goes back to the page the register was opened from.
+				Button(objEnergy, "◄ Prev").SendClicked();
+				Assert.IsType<Energy_Detail_AddressDetails>(objEnergy.Detail);
 			}
 		}
 

@@ -1,67 +1,239 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Common;
+using DralaVio.Controls;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
+using Sync = DralaVio.Core.Sync.Sync;
 using DralaVio.Pages;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace DralaVio.Tests
 {
 	// Fire risk assessment (jobs J37, J38), from the selected property's Fire button.
 	public class FireTests
 	{
-		private readonly ITestOutputHelper o;
-		public FireTests(ITestOutputHelper o) { this.o = o; }
+		// Flat 3, 8 Castle Road: on the server with the fire module and an outstanding FRA work.
+		private const string strUPRN = "100100000002";
 
-		// Signs in, selects a new property in the main screen's list and taps its module button.
-		internal static async Task<Page> OpenModule(AppHost objHost, string strModule)
+		// Signs in, downloads the property (with the core data), selects it in the main screen's
+		// list and taps its module button; the module page pushed is returned.
+		internal static async Task<Page> OpenModule(AppHost objHost, string strUPRN, ModuleEnum enmModule)
 		{
 			await objHost.SignIn("surveyor", "Surveyor#2024");
-			string strUPRN = "F" + Guid.NewGuid().ToString("N").Substring(0, 10);
-			LifespanDatabaseAccess<EntityAddress>.Create().Insert(new EntityAddress { UPRN = strUPRN, Address1 = "1 Test Street", Postcode = "CF10 1AA" });
+			Assert.Equal(1, await new Sync().DownloadAddresses(await new Sync().Search(strUPRN)));
 			NavigationPage objNavigation = (NavigationPage)objHost.Page;
 			MainPage objMain = (MainPage)objNavigation.CurrentPage;
+			// The list reloads as the main screen appears again after the sync page.
 			General.AddressListRefresh = true;
 			((IPageController)objMain.Master).SendDisappearing();
 			((IPageController)objMain.Master).SendAppearing();
 			ListView lvAddresses = AppHost.Find<ListView>(objMain.Master).Single();
-			Console.WriteLine("DBG " + objMain.Master.GetType().Name + " " + string.Join(",", ((IEnumerable)lvAddresses.ItemsSource).Cast<Address>().Select(a => a.UPRN)) + " / " + string.Join(",", AppHost.Find<Button>(objMain.Detail).Select(b => b.Text)));
 			lvAddresses.SelectedItem = ((IEnumerable)lvAddresses.ItemsSource).Cast<Address>().Single(a => a.UPRN == strUPRN);
-			AppHost.Find<Button>(objMain.Detail).Single(b => b.Text == strModule).SendClicked();
-			for (int intWait = 0; objNavigation.CurrentPage == objMain && intWait < 100; intWait++)
-			{
-				await Task.Delay(50);
-			}
+			AppHost.Find<Button>(objMain.Detail).Single(b => ((ModuleBase)b.CommandParameter).ModuleType == enmModule).SendClicked();
+			await Until(() => objNavigation.CurrentPage != objMain);
 			return objNavigation.CurrentPage;
 		}
 
+		internal static async Task Until(Func<bool> fnDone)
+		{
+			for (int intWait = 0; !fnDone() && intWait < 200; intWait++)
+			{
+				await Task.Delay(50);
+			}
+			Assert.True(fnDone(), "Timed out");
+		}
+
+		internal static void Activate(Page objPage, string strText)
+		{
+			((IMenuItemController)objPage.ToolbarItems.Single(t => t.Text == strText)).Activate();
+		}
+
+		// Taps a classification in the master list; the list of the detail page it shows is returned.
+		private static ListView SelectClassification(ModuleFirePage objFire, int intNumber)
+		{
+			ListView lvClassifications = AppHost.Find<ListView>(objFire.Master).Single();
+			lvClassifications.SelectedItem = Classification(objFire, intNumber);
+			return AppHost.Find<ListView>(objFire.Detail).First();
+		}
+
+		private static FRAClassification Classification(ModuleFirePage objFire, int intNumber)
+		{
+			ListView lvClassifications = AppHost.Find<ListView>(objFire.Master).Single();
+			return ((IEnumerable)lvClassifications.ItemsSource).Cast<FRAClassificationGroup>().SelectMany(g => g).Single(c => c.ClassificationNumber == intNumber);
+		}
+
+		// The row of a list as the phone shows it.
+		private static View Row(ListView lvList, int intRow)
+		{
+			return ((ViewCell)lvList.TemplatedItems[intRow]).View;
+		}
+
+		private static void Tap(Element objElement, string strText)
+		{
+			AppHost.Find<Button>(objElement).Single(b => b.Text == strText && b.IsVisible).SendClicked();
+		}
+
+		// Taps a question and, on the question editor, writes a comment and marks it as an action.
+		private static async Task<ModuleFireEditQuestionPage> AddAction(AppHost objHost, ListView lvQuestions, int intRow, string strComment)
+		{
+			NavigationPage objNavigation = (NavigationPage)objHost.Page;
+			lvQuestions.NotifyRowTapped(intRow, null);
+			await Until(() => objNavigation.CurrentPage is ModuleFireEditQuestionPage);
+			ModuleFireEditQuestionPage objEdit = (ModuleFireEditQuestionPage)objNavigation.CurrentPage;
+			FRAComment objComment = AppHost.Find<FRAComment>(objEdit).Single();
+			Editor edComment = AppHost.Find<Editor>(objComment).Single();
+			edComment.Text = strComment;
+			edComment.SendCompleted();
+			AppHost.Find<Switch>(objComment).Single().IsToggled = true;
+			return objEdit;
+		}
+
 		[Fact]
-		public async Task Probe()
+		public async Task Assessment_SavesInlineAnswersQuestionEditsCommentsActionsAndPhotos()
 		{
 			using (var objHost = new AppHost())
 			{
-				Page p = await OpenModule(objHost, "Fire");
-				await new DralaVio.Core.Sync.Sync().SyncCoreData();
-				var fire = (ModuleFirePage)p;
-				var lvc = AppHost.Find<ListView>(fire.Master).Single();
-				foreach (var g in (IEnumerable)lvc.ItemsSource) { var grp = (FRAClassificationGroup)g; o.WriteLine("G " + grp.CategoryHeading + ": " + string.Join(" | ", grp.Select(c => c.ClassificationNumber + " " + c.Name + " q=" + c.FRAQuestions.Count + " " + c.Status))); }
-				var first = ((IEnumerable)lvc.ItemsSource).Cast<FRAClassificationGroup>().SelectMany(g => g).First(c => c.FRAQuestions.Count > 0);
-				lvc.SelectedItem = first;
-				o.WriteLine("detail " + fire.Detail.GetType().Name);
-				var lvq = AppHost.Find<ListView>(fire.Detail).Single();
-				var items = ((IEnumerable)lvq.ItemsSource).Cast<object>().ToList();
-				o.WriteLine("questions " + items.Count);
-				var cell = (ViewCell)lvq.TemplatedItems[0];
-				o.WriteLine("cell buttons " + string.Join(",", AppHost.Find<Button>(cell.View).Where(b => b.IsVisible).Select(b => b.Text)));
-				foreach (var q in first.FRAQuestions) o.WriteLine("Q " + q.QuestionId + " " + q.DataType + " " + q.CommentsMandatory + " " + q.AllowComments + " " + q.QuestionText);
-				foreach (var a in objHost.Alerts) o.WriteLine("alert: " + a.Kind + "|" + a.Title + "|" + a.Message + " => " + a.Answer);
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				NavigationPage objNavigation = (NavigationPage)objHost.Page;
+				int intPropertyId = UserInterface.SelectedPropertyId;
+				ListView lvQuestions = SelectClassification(objFire, 7);
+				int[] aReferences = Classification(objFire, 7).FRAQuestions.Select(q => q.LifespanReferenceCode).ToArray();
+
+				Tap(Row(lvQuestions, 0), "Yes");
+				ModuleFireEditQuestionPage objEdit = await AddAction(objHost, lvQuestions, 1, "Fuse board cover missing");
+				AppHost.Find<Picker>(objEdit).First().SelectedItem = "No";
+				FRAComment objComment = AppHost.Find<FRAComment>(objEdit).Single();
+				AppHost.Find<Entry>(objComment).ElementAt(1).Text = "2";
+				AppHost.Find<Picker>(objComment).First().SelectedItem = "Medium";
+				AppHost.Find<Button>(objComment).First(b => b.Command != null).SendClicked();
+				Tap(PopupNavigation.Instance.PopupStack.Last(), "Camera");
+				await Until(() => LifespanDatabaseAccess<EntityFRAPhotos>.Create().GetAll().Count == 1);
+				await objNavigation.PopAsync();
+				Activate(objFire, "Add Photo");
+				await Until(() => LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Count == 2);
+
+				Dictionary<int, string> dicAnswers = new FRAAnswer().GetAnswers(intPropertyId).ToDictionary(a => a.LifespanReference, a => a.Answer);
+				Assert.Equal("Yes", dicAnswers[aReferences[0]]);
+				Assert.Equal("No", dicAnswers[aReferences[1]]);
+				Assert.Equal("Fuse board cover missing", FraComments.GetComment(intPropertyId, aReferences[1]));
+				EntityFRAActionPlanItem objAction = LifespanDatabaseAccess<EntityFRAActionPlanItem>.Create().GetAll().Single();
+				Assert.Equal((aReferences[1], 1, "Medium", 2.0, "Fire door works"), (objAction.LifespanReference, objAction.ActionSequence, objAction.Priority, objAction.Quantity, objAction.RateDescription));
+				EntityFRAPhotos objPhoto = LifespanDatabaseAccess<EntityFRAPhotos>.Create().GetAll().Single();
+				List<EntityAttachment> lstAttachments = LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().ToList();
+				Assert.All(lstAttachments, a => Assert.True(a.AttachmentType == "FRA" && a.PropertyId == intPropertyId && System.IO.File.Exists(a.FileName)));
+				Assert.Equal(objPhoto.AttachmentId, lstAttachments.Single(a => a.Description != "FRA General Photograph").AttachmentId);
+				Assert.Empty(objHost.Alerts);
+			}
+		}
+
+		[Fact]
+		public async Task SwitchTemplate_ReopensTheAssessmentOnThePickedPASVersion()
+		{
+			using (var objHost = new AppHost())
+			{
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				NavigationPage objNavigation = (NavigationPage)objHost.Page;
+
+				Activate(objFire, "Switch PAS Template - PAS 79-1 :2020");
+				await Until(() => objNavigation.CurrentPage != objFire);
+
+				ModuleFirePage objSwitched = Assert.IsType<ModuleFirePage>(objNavigation.CurrentPage);
+				Assert.Equal("Fire Risk Assessment - PAS 79-1 : 2020", objSwitched.Title);
+				Assert.DoesNotContain(objFire, objNavigation.Navigation.NavigationStack);
+				Assert.Equal(FireConstants.PAS79_1, LifespanDatabaseAccess<EntityFra>.Create().GetAll().Single(f => f.PropertyId == UserInterface.SelectedPropertyId).ActiveFRAVersion);
+				Assert.Contains(Classification(objSwitched, 7).FRAQuestions, q => q.LifespanReferenceCode / 100000 == 92);
+			}
+		}
+
+		[Fact]
+		public async Task Validate_ListsUnansweredQuestionsMissingCommentsAndIncompleteActions()
+		{
+			using (var objHost = new AppHost())
+			{
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				NavigationPage objNavigation = (NavigationPage)objHost.Page;
+				Tap(Row(SelectClassification(objFire, 4), 0), "No");
+				Tap(Row(SelectClassification(objFire, 16), 0), "Yes");
+				await AddAction(objHost, SelectClassification(objFire, 7), 1, "Test the fixed installation");
+				await objNavigation.PopAsync();
+
+				Activate(objFire, "Validate FRA");
+				await Until(() => objHost.Alerts.Count == 3);
+
+				string[] aMessages = objHost.Alerts.Select(a => a.Message).ToArray();
+				Assert.StartsWith("The following questions are unanswered", aMessages[0]);
+				Assert.Contains("16.2 - Comments and deficiencies observed", aMessages[0]);
+				Assert.DoesNotContain("\n4.1 - ", aMessages[0]);
+				Assert.StartsWith("The following questions have incomplete mandatory comments", aMessages[1]);
+				Assert.Contains("Including Process Hazards That Impact On General Fire Precautions :\n16.1 - Are there any other significant fire hazards that ....\n", aMessages[1]);
+				Assert.Contains("Electrical Sources Of Ignition :\n7.2a - Have fixed installation(s) been periodically inspe....\n", aMessages[2]);
+				Assert.Equal("ic_status_ok", Classification(objFire, 4).Status);
+				Assert.Equal("ic_status_warn", Classification(objFire, 16).Status);
+			}
+		}
+
+		[Fact]
+		public async Task Validate_RefusesWhileOneQuestionIsUnanswered()
+		{
+			using (var objHost = new AppHost())
+			{
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				int intPropertyId = UserInterface.SelectedPropertyId;
+				// Every question answered, with the comments that are mandatory, but 21.1.
+				foreach (FRAQuestion objQuestion in AppHost.Find<ListView>(objFire.Master).Single().ItemsSource.Cast<FRAClassificationGroup>().SelectMany(g => g).SelectMany(c => c.FRAQuestions))
+				{
+					if (objQuestion.QuestionId != "21.1")
+					{
+						new FRAAnswer().SaveAnswerData(new EntityFRAAnswer { PropertyId = intPropertyId, LifespanReference = objQuestion.LifespanReferenceCode, Answer = "Yes" });
+					}
+					if (objQuestion.CommentsMandatory)
+					{
+						new FraComments().SaveCommentsData(new EntityFRAComments { PropertyId = intPropertyId, LifespanReference = objQuestion.LifespanReferenceCode, Sequence = 1, Comments = "Seen" });
+					}
+				}
+
+				Activate(objFire, "Validate FRA");
+				await Until(() => objHost.Alerts.Count == 1);
+
+				Assert.Equal("The following questions are unanswered : \n\n\nMeans Of Giving Warning In Case Of Fire :\n21.1 - Is a reasonable fire detection and fire alarm syst....\n", objHost.Alerts.Single().Message);
+				Assert.Equal("ic_status_warn", Classification(objFire, 21).Status);
+			}
+		}
+
+		[Fact]
+		public async Task ActionPlan_EditsAreSavedAndOutstandingWorkIsCompleted()
+		{
+			using (var objHost = new AppHost())
+			{
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				NavigationPage objNavigation = (NavigationPage)objHost.Page;
+				await AddAction(objHost, SelectClassification(objFire, 7), 1, "Test the fixed installation");
+				await objNavigation.PopAsync();
+
+				ListView lvActions = SelectClassification(objFire, 1001);
+				Assert.IsType<ModuleFirePageDetailActions>(objFire.Detail);
+				Entry enQuantity = AppHost.Find<Entry>(Row(lvActions, 0)).ElementAt(1);
+				enQuantity.Text = "4";
+				enQuantity.SendCompleted();
+				Assert.Equal(4, LifespanDatabaseAccess<EntityFRAActionPlanItem>.Create().GetAll().Single().Quantity);
+
+				ListView lvOutstanding = SelectClassification(objFire, 1002);
+				Assert.IsType<ModuleFirePageDetailActionsOutstanding>(objFire.Detail);
+				Assert.Equal("Replace the flat entrance door with a self-closing fire door", AppHost.Find<Label>(Row(lvOutstanding, 0)).First().Text);
+				Tap(Row(lvOutstanding, 0), "Complete");
+
+				EntityWork objWork = LifespanDatabaseAccess<EntityWork>.Create().GetAll().Single();
+				Assert.True(objWork.Completed);
+				Assert.NotNull(objWork.ModifiedOn);
+				Assert.False(AppHost.Find<Button>(Row(lvOutstanding, 0)).Single().IsEnabled);
 			}
 		}
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using DralaVio.Access;
@@ -6,9 +7,14 @@ using DralaVio.Access.Entities;
 using DralaVio.Access.Net;
 using DralaVio.Controls;
 using DralaVio.Core;
+using DralaVio.Core.Dependency;
+using DralaVio.Core.Modules;
+using DralaVio.Core.Sync.Diagnostics;
 using DralaVio.Core.Sync.Settings;
 using DralaVio.Core.Transfer;
+using DralaVio.Droid.Services;
 using DralaVio.Pages;
+using SkiaSharp;
 using Xamarin.Forms;
 using Xunit;
 
@@ -18,15 +24,17 @@ namespace DralaVio.Tests
 	// "Synchronise", its tabs and toolbar driven as the user does, on the server stand-in.
 	public class SyncTests
 	{
-		// Signs in and taps "Synchronise"; the sync page is shown as the phone shows a pushed page.
+		// Signs in (unless done) and taps "Synchronise"; the sync page is shown as the phone shows a pushed page.
 		private static async Task<SyncPage> OpenSync(AppHost objHost)
 		{
-			await objHost.SignIn("surveyor", "Surveyor#2024");
+			if (objHost.Page is UnifiedLoginPage)
+			{
+				await objHost.SignIn("surveyor", "Surveyor#2024");
+			}
 			Main_Master objMaster = AppHost.Find<Main_Master>(objHost.Page).Single();
 			((IMenuItemController)objMaster.ToolbarItems.Single(t => t.Text == "Synchronise")).Activate();
 			NavigationPage objNavigation = (NavigationPage)objHost.Page;
 			await Until(() => objNavigation.CurrentPage is SyncPage);
-			((IPageController)objNavigation.CurrentPage).SendAppearing();
 			return (SyncPage)objNavigation.CurrentPage;
 		}
 
@@ -50,11 +58,27 @@ namespace DralaVio.Tests
 			((IMenuItemController)objPage.ToolbarItems.Single(t => t.Text == strText)).Activate();
 		}
 
-		// Taps the rows of a page's multi-select list that match, as they show on the screen.
+		// Shows a tab of the sync page.
+		private static T Show<T>(SyncPage objSync) where T : Page
+		{
+			T objTab = objSync.Children.OfType<T>().Single();
+			objSync.CurrentPage = objTab;
+			((IPageController)objTab).SendAppearing();
+			return objTab;
+		}
+
+		// The rows of a page's list as the screen shows them.
+		private static Cell[] Rows(Element objPage)
+		{
+			ListView objList = AppHost.Find<ListView>(objPage).Single();
+			return ((ITemplatedItemsView<Cell>)objList).TemplatedItems.ToArray();
+		}
+
+		// Taps the rows of a page's multi-select list that match.
 		private static void TapRows<T>(Element objPage, Func<T, bool> fnWhich)
 		{
 			ListView objList = AppHost.Find<ListView>(objPage).Single();
-			foreach (Cell objRow in ((ITemplatedItemsView<Cell>)objList).TemplatedItems.ToList())
+			foreach (Cell objRow in Rows(objPage))
 			{
 				var objItem = (WrappedSelection<T>)objRow.BindingContext;
 				if (fnWhich(objItem.Item))
@@ -85,6 +109,13 @@ namespace DralaVio.Tests
 			string strToken = RestService.CreateToken(Config.Active.ApiKey, User.LoggedInUser.Username);
 			return new RestService(User.LoggedInUser.Username, User.LoggedInUser.PasswordHash)
 				.Get<T>(RestService.Url(Config.Active.UrlApi, Config.Active.UrlApiVersion, strPath, "?t=" + strToken));
+		}
+
+		// A property brought onto the device from the server, as a search and download does.
+		private static async Task<EntityAddress> Downloaded(string strUPRN)
+		{
+			await new Core.Sync.Sync().DownloadAddresses(await new Core.Sync.Sync().Search(strUPRN));
+			return LifespanDatabaseAccess<EntityAddress>.Create().Find(a => a.UPRN == strUPRN).Single();
 		}
 
 		private static int Count(string strTable)
@@ -227,6 +258,227 @@ namespace DralaVio.Tests
 				var objOnServer = await OnServer<TransferRdSAPPCDF>("pcdf/994");
 				Assert.Equal(objOnServer.FuelPrices.Count, Count("PCDF_FuelPrices"));
 				Assert.Equal(objOnServer.PCDFVersion, LifespanDatabaseAccess<EntityPCDF_Version>.Create().GetAll().Single().PCDFVersion);
+			}
+		}
+
+		[Fact]
+		public async Task Upload_SendsTheChangedSurveysWithTheirPhotosAndClearsTheChanges()
+		{
+			using (var objHost = new AppHost())
+			{
+				await objHost.SignIn("surveyor", "Surveyor#2024");
+				EntityAddress objAddress = await Downloaded("100100000002");
+				var objAttributes = LifespanDatabaseAccess<EntityPropertyAttribute>.Create();
+				EntityPropertyAttribute objValue = objAttributes.Find(p => p.PropertyId == objAddress.Id).First();
+				objValue.Value = "Timber Single Glazed";
+				objValue.ModifiedOn = DateTime.Now;
+				objAttributes.Update(objValue);
+				string strPhoto = Path.Combine(Directory.CreateDirectory(AttachmentObj.GetAttachmentPath()).FullName, "front.jpg");
+				using (var objBitmap = new SKBitmap(8, 8))
+				using (FileStream objFile = File.Create(strPhoto))
+				{
+					objBitmap.Encode(objFile, SKEncodedImageFormat.Jpeg, 90);
+				}
+				var objPhoto = new Attachment(new Core.Address(objAddress.Id));
+				objPhoto.InitData().FileName = strPhoto;
+				objPhoto.SaveData();
+
+				SyncPage objSync = await OpenSync(objHost);
+				SyncPage_Upload objUpload = Show<SyncPage_Upload>(objSync);
+				Rows(objUpload);
+				AppHost.Find<Switch>(objUpload.Master).First().IsToggled = true;
+				objHost.Answer("Yes");
+				Tap(objUpload, "Upload");
+				await Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
+
+				Assert.Equal("Upload Complete", objHost.Alerts.Last().Title);
+				Assert.Contains(await OnServer<TransferPropertyAttribute[]>("properties/100100000002/PropertyAttributes"), a => a.Value == "Timber Single Glazed");
+				Assert.Contains(await OnServer<TransferAttachment[]>("properties/100100000002/photographs"), a => a.FileName == "front.jpg");
+				Assert.Null(objAttributes.Get(objValue.Id).ModifiedOn);
+				Assert.Empty(Core.ModifiedAddresses.FindChanges().Addresses);
+			}
+		}
+
+		[Fact]
+		public async Task Upload_ThatTheServerRefuses_SaysSoAndKeepsTheChanges()
+		{
+			using (var objHost = new AppHost())
+			{
+				await objHost.SignIn("surveyor", "Surveyor#2024");
+				// A property made on this device under a UPRN the server holds for another.
+				LifespanDatabaseAccess<EntityAddress>.Create().Insert(new EntityAddress { UPRN = "100100000005", Address1 = "1 New Street", Postcode = "CF10 1AA", ModifiedOn = DateTime.Now });
+
+				SyncPage objSync = await OpenSync(objHost);
+				SyncPage_Upload objUpload = Show<SyncPage_Upload>(objSync);
+				Rows(objUpload);
+				AppHost.Find<Switch>(objUpload.Master).First().IsToggled = true;
+				objHost.Answer("Yes");
+				Tap(objUpload, "Upload");
+				await Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
+
+				Assert.Equal("Upload Failed", objHost.Alerts.Last().Title);
+				Assert.NotEqual("1 New Street", (await OnServer<EntityAddress>("properties/100100000005")).Address1);
+				Assert.Equal("100100000005", Core.ModifiedAddresses.FindChanges().Addresses.Single().UPRN);
+			}
+		}
+
+		[Fact]
+		public async Task ForceUpload_MarksTheChosenModulesOfTheChosenPropertiesAsChanged()
+		{
+			using (var objHost = new AppHost())
+			{
+				await objHost.SignIn("surveyor", "Surveyor#2024");
+				EntityAddress objAddress = await Downloaded("100100000001");
+				Assert.Empty(Core.ModifiedAddresses.FindChanges().Addresses);
+
+				SyncPage objSync = await OpenSync(objHost);
+				Activate(objSync, "Enable Force Upload");
+				SyncPage_Force objForce = Show<SyncPage_Force>(objSync);
+				Rows(objForce.Master);
+				AppHost.Find<Switch>(objForce.Master).First().IsToggled = true;
+				AppHost.Find<Switch>(objForce.Detail).First().IsToggled = true;
+				Tap(objForce, "Update");
+				await Until(() => objHost.Alerts.Any());
+
+				Assert.Equal("Complete", objHost.Alerts.Single().Title);
+				Assert.All(LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Find(p => p.PropertyId == objAddress.Id), p => Assert.NotNull(p.ModifiedOn));
+				Assert.Equal("100100000001", Core.ModifiedAddresses.FindChanges().Addresses.Single().UPRN);
+			}
+		}
+
+		[Fact]
+		public async Task History_ShowsEachSyncWithItsStepsAndClears()
+		{
+			using (var objHost = new AppHost())
+			{
+				await objHost.SignIn("surveyor", "Surveyor#2024");
+				await new Core.Sync.Sync().SyncCoreData();
+
+				SyncPage objSync = await OpenSync(objHost);
+				SyncPage_History objHistory = Show<SyncPage_History>(objSync);
+				CollectionView objList = AppHost.Find<CollectionView>(objHistory).Single();
+				objList.SelectedItem = ((System.Collections.IEnumerable)objList.ItemsSource).Cast<System.Collections.IEnumerable>().Single().Cast<Core.Sync.History>().Single();
+
+				Assert.Contains(AppHost.Find<Label>(objHistory.Detail), l => l.Text == "Attributes downloaded");
+				objHost.Answer("Yes");
+				Tap(objHistory, "Clear History");
+				await Until(() => Count("SyncHistory") == 0);
+				Assert.True(AppHost.Find<Label>(objHistory.Master).Single(l => l.Text == "There is no sync history.").IsVisible);
+			}
+		}
+
+		[Fact]
+		public async Task Settings_AreKeptAsChosen()
+		{
+			using (var objHost = new AppHost())
+			{
+				SyncPage objSync = await OpenSync(objHost);
+				Activate(objSync, "Settings");
+				NavigationPage objNavigation = (NavigationPage)objHost.Page;
+				await Until(() => objNavigation.CurrentPage is SettingsPage);
+
+				Picker[] aPickers = AppHost.Find<Picker>(objNavigation.CurrentPage).ToArray();
+				aPickers[0].SelectedItem = "Store Last Completion Date (if available)";
+				aPickers[1].SelectedItem = "On every address download";
+				aPickers[2].SelectedItem = "Yes";
+
+				var objProperties = new AppProperties();
+				Assert.Equal(SyncSettingCompletionDates.LastCompletion, objProperties.SyncWorkCompletionDates);
+				Assert.Equal(SyncSettingCoreData.Always, objProperties.SyncCoreData);
+				Assert.Equal(SyncSettingYesNo.Yes, objProperties.SyncShowPCDF);
+			}
+		}
+
+		[Fact]
+		public async Task BackupAndRestore_PutsTheBackedUpDatabaseBack()
+		{
+			using (var objHost = new AppHost())
+			{
+				SyncPage objSync = await OpenSync(objHost);
+				string strDocuments = DependencyService.Get<IFileSystem>().FolderPathDocuments;
+				objHost.Answer("Yes");
+				Activate(objSync, "Backup Database");
+				await Until(() => objHost.Alerts.Count == 2);
+				Assert.Equal("Backup Complete", objHost.Alerts[1].Title);
+
+				string strBackup = Directory.GetFiles(strDocuments, "Lifespan_*.bak").Single();
+				File.Copy(strBackup, Path.Combine(strDocuments, Diagnostic.RestoreFileName));
+				LifespanDatabaseAccess<EntityAddress>.Create().Insert(new EntityAddress { UPRN = "T1", Address1 = "After the backup" });
+				objHost.Answer("Yes", "Yes");
+				Activate(objSync, "Restore From Backup");
+				await Until(() => objHost.Alerts.Count == 5);
+
+				Assert.Equal("Your restore completed successfully.", objHost.Alerts[4].Message);
+				using (var objRestored = new SQLite.SQLiteConnection(new SQLiteAndroid().GetDatabasePath(DralaVioDatabase.DatabaseName)))
+				{
+					Assert.Equal(0, objRestored.Table<EntityAddress>().Count());
+					Assert.Equal("surveyor", objRestored.Table<EntityUser>().Single().Username);
+				}
+			}
+		}
+
+		[Fact]
+		public async Task ResetData_EmptiesTheDeviceAndKeepsTheUserSignedIn()
+		{
+			using (var objHost = new AppHost())
+			{
+				await objHost.SignIn("surveyor", "Surveyor#2024");
+				await Downloaded("100100000003");
+
+				SyncPage objSync = await OpenSync(objHost);
+				objHost.Answer("Yes", "Yes");
+				Activate(objSync, "Reset Data");
+				await Until(() => objHost.Alerts.Count == 3);
+
+				Assert.Equal("Lifespan Data Reset", objHost.Alerts[2].Title);
+				Assert.Equal(0, Count("Address"));
+				Assert.Equal("surveyor", User.FromId(User.LoggedInUser.Id).Username);
+				Assert.Single(Directory.GetFiles(DependencyService.Get<IFileSystem>().FolderPathDocuments, "*_before_data_reset.bak"));
+			}
+		}
+
+		[Fact]
+		public async Task Diagnostics_SwitchesLoggingAndSendsAndFetchesTheDatabase()
+		{
+			using (var objHost = new AppHost())
+			{
+				SyncPage objSync = await OpenSync(objHost);
+				objHost.Answer("Enable Logging");
+				Activate(objSync, "Diagnostics");
+				await Until(() => objHost.Alerts.Count == 2);
+				Assert.Equal("Logging has successfully been enabled.", objHost.Alerts[1].Message);
+				Assert.True(DorvaTor.IsEnabled());
+
+				objHost.Answer("Upload My Database (to Lifespan Support)", "Yes");
+				Activate(objSync, "Diagnostics");
+				await Until(() => objHost.Alerts.Count == 5);
+				Assert.Equal("The upload has completed and was successful", objHost.Alerts[4].Message);
+
+				objHost.Answer("Download Database (from Lifespan Support)", "Yes", "Yes", "No");
+				Activate(objSync, "Diagnostics");
+				await Until(() => objHost.Alerts.Count == 9);
+				Assert.Equal("Restore Support Version", objHost.Alerts[8].Title);
+				Assert.True(File.Exists(Path.Combine(DependencyService.Get<IFileSystem>().FolderPathDocuments, Diagnostic.RestoreFileName)));
+			}
+		}
+
+		[Fact]
+		public async Task BrowseFolders_ListsTheAppFoldersAndOpensOne()
+		{
+			using (var objHost = new AppHost())
+			{
+				SyncPage objSync = await OpenSync(objHost);
+				Activate(objSync, "Browse Folders");
+				NavigationPage objNavigation = (NavigationPage)objHost.Page;
+				await Until(() => objNavigation.CurrentPage is DiagnosticsFileBrowser);
+				Page objBrowser = objNavigation.CurrentPage;
+
+				Tap(objBrowser, "Private App Folder");
+				ListView objList = AppHost.Find<ListView>(objBrowser).Single();
+				objList.SelectedItem = Rows(objBrowser).OfType<TextCell>().Single(c => Path.GetFileName(c.Text) == "databases").BindingContext;
+
+				Assert.Equal("databases", Path.GetFileName(AppHost.Find<Label>(objBrowser).Single().Text));
+				Assert.Equal(new[] { "..", DralaVioDatabase.DatabaseName }, Rows(objBrowser).OfType<TextCell>().Select(c => Path.GetFileName(c.Text)).Take(2));
 			}
 		}
 	}

@@ -828,6 +828,7 @@ namespace DralaVio.Pages
                 // The page on screen is built again from the imported data, or its SetData would
                 // write the data it showed before back over it.
                 mMasterEnergy.RefreshDetail();
+                Detail_Appearing();
                 // Import validates with the same flags as save, without showing the result the way
                 // the Validate button does.
                 ValidateData(0, false, true);

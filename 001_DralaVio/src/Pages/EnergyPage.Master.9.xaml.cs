@@ -662,6 +662,7 @@ namespace DralaVio.Pages
             PartButtons_Show();
 
             mMasterEnergy.UpdateDetail(intIndex);
+            Detail_Appearing();
             PartButtons_Select();
 
             ChangeStatus();
@@ -670,6 +671,56 @@ namespace DralaVio.Pages
             if (UserInterface.IsOrientationLandscape() == false)
             {
                 UserInterface.EnergyPage.IsPresented = false;
+            }
+        }
+
+        /// <summary>
+        /// Runs the appearing steps of the detail page just built, so it is registered with
+        /// UserInterface at once: what follows a change of page (reloading a part, marking a
+        /// validation error) reaches the new page, not the one it replaced.
+        /// </summary>
+        protected void Detail_Appearing()
+        {
+            switch (UserInterface.EnergyPage.Detail)
+            {
+                case Energy_Detail_AddressDetails objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_SurveyDetails objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Classification objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_GeneralDetails objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_FlatsAndMaisonettes objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Walls objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Dimensions objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Windows objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Doors objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Floors objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Roofs objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_RoomsInRoof objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Conservatory objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_MainHeating objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_CommunityHeating objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_CommunityHeatNetwork objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_SecondaryHeating objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_WaterHeating objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_EnergySaving objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_SpecialFeatures objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Addenda objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_CavityWalls objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Notes objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Photographs objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_DataSummary objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_PhotographsSummary objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_Lodgement objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_ChangePresets objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_PhotographViewer objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_FindEPC objPage: objPage.OnAppearing_Execute(); break;
+                case EnergyOA_Detail_SurveyDetails objPage: objPage.OnAppearing_Execute(); break;
+                case EnergyOA_Detail_Occupants objPage: objPage.OnAppearing_Execute(); break;
+                case EnergyOA_Detail_HeatingSystems objPage: objPage.OnAppearing_Execute(); break;
+                case EnergyOA_Detail_ProportionOfHeat objPage: objPage.OnAppearing_Execute(); break;
+                case EnergyOA_Detail_HeatingPatterns objPage: objPage.OnAppearing_Execute(); break;
+                case EnergyOA_Detail_Appliances objPage: objPage.OnAppearing_Execute(); break;
+                case EnergyOA_Detail_FuelBill objPage: objPage.OnAppearing_Execute(); break;
+                case Energy_Detail_BLANK objPage: objPage.OnAppearing_Execute(); break;
             }
         }
 
@@ -882,6 +933,13 @@ namespace DralaVio.Pages
         {
             List<string> lstItems = new List<string>();
             RdSAP_994 objModule = UserInterface.Module_RdSAP_994;
+            PopupType intInputType;
+
+            // A preset's menu offers what the menu of its input offers.
+            if (intPopupType.ToString().EndsWith("_Default") && Enum.TryParse(intPopupType.ToString().Replace("_Default", ""), out intInputType))
+            {
+                return ShowPopup_Menu_Items(intInputType);
+            }
 
             if (intPopupType == PopupType.Energy_Settings)
             {
@@ -942,6 +1000,10 @@ namespace DralaVio.Pages
             {
                 lstItems.AddRange(new string[] { RdSAP_994.strAnalysisType_EPC, RdSAP_994.strAnalysisType_EPCandSCS, RdSAP_994.strAnalysisType_EPCandECO, RdSAP_994.strAnalysisType_EPCandOther,
                     RdSAP_994.strAnalysisType_SCS, RdSAP_994.strAnalysisType_ECO, RdSAP_994.strAnalysisType_Other, RdSAP_994.strAnalysisType_Retrofit });
+            }
+            else if (intPopupType == PopupType.Energy_RPD)
+            {
+                lstItems.AddRange(LifespanDatabaseAccess<EntityED_RPD>.Create().GetAll().OrderBy(o => o.Code).Select(o => o.EnglishText));
             }
             else if (intPopupType == PopupType.Energy_PreviousEPC_Reason)
             {

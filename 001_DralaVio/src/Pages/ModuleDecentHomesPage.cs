@@ -41,6 +41,8 @@ namespace DralaVio.Pages
 
             objModule                   = module;
             intDecentHomesType          = module.DecentHomesType;
+            objColorFgStatus            = UserInterface.objColorFgStatus;
+            objColorBgStatus            = UserInterface.objColorBgStatus;
 
             // Registers this page as the current module page before any row helpers run.
             UserInterface.ModulePage    = this;
