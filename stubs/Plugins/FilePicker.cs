@@ -1,4 +1,5 @@
-// Stand-in for Xamarin.Plugin.FilePicker (the phone's file chooser): no file is chosen.
+// Stand-in for Xamarin.Plugin.FilePicker (the phone's file chooser): the file the user picks is the one
+// a test puts in NextFile; with none, the choice is cancelled.
 using System.Threading.Tasks;
 using Plugin.FilePicker.Abstractions;
 
@@ -11,9 +12,13 @@ namespace Plugin.FilePicker
 
 	public class FilePickerImplementation : IFilePicker
 	{
+		public static string NextFile { get; set; }
+
 		public Task<FileData> PickFile()
 		{
-			return Task.FromResult<FileData>(null);
+			FileData objFile = (NextFile == null) ? null : new FileData { FilePath = NextFile };
+			NextFile = null;
+			return Task.FromResult(objFile);
 		}
 	}
 }
