@@ -291,6 +291,53 @@ namespace DralaVio.Tests
 		}
 
 		[Fact]
+		public async Task DataSummary_ShowsWhatWasEntered_BriefAndDetailed()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				Input(objEnergy, "Purpose of Analysis :").SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+
+				Page objAddressPage = objEnergy.Detail;
+				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == "Ξ").SendClicked();
+				Tap(PopupMenu(objEnergy), "26.  Data Input Summary");
+				Assert.IsType<Energy_Detail_DataSummary>(objEnergy.Detail);
+				Shown(objEnergy, objAddressPage);
+				WebView wvSummary = AppHost.Find<WebView>(objEnergy.Detail).Single();
+				string strBrief = ((HtmlWebViewSource)wvSummary.Source).Html;
+				Assert.Contains("1 Test Street", strBrief);
+				Assert.Contains(RdSAP_994.strAnalysisType_SCS, strBrief);
+
+				Button(objEnergy, "Detailed Summary").SendClicked();
+
+				string strDetailed = ((HtmlWebViewSource)wvSummary.Source).Html;
+				Assert.NotEqual(strBrief, strDetailed);
+				Assert.Contains("1 Test Street", strDetailed);
+			}
+		}
+
+		[Fact]
+		public async Task Settings_ChosenFromTheSettingsMenu_AreKept()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				Input(objEnergy, "Purpose of Analysis :").SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+				Energy_Master objMaster = (Energy_Master)objEnergy.Master;
+				Assert.True(objMaster.UseCalculator);
+
+				objMaster.ToolbarItems.Single(t => t.Text == "Settings").Command.Execute(null);
+				Tap(PopupMenu(objEnergy), "Do NOT Use Popup Calculator for Numeric Inputs");
+
+				Assert.False(objMaster.UseCalculator);
+				await objHost.Restart();
+				Assert.Equal("False", Application.Current.Properties["Energy_UseCalculator"]);
+			}
+		}
+
+		[Fact]
 		public void EPCPhotograph_IsKeptOnceAsTheAddressesEnergyAttachment()
 		{
 			Head.Program.Start();

@@ -23,15 +23,20 @@ namespace DralaVio.Tests
 		// Flat 3, 8 Castle Road: on the server with the fire module and an outstanding FRA work.
 		private const string strUPRN = "100100000002";
 
-		// Signs in, downloads the property (with the core data), selects it in the main screen's
-		// list and taps its module button; the module page pushed is returned.
-		internal static async Task<Page> OpenModule(AppHost objHost, string strUPRN, ModuleEnum enmModule)
+		// Signs in, downloads the property (and another, with the core data), selects it in the main
+		// screen's list and taps its module button; the module page pushed is returned.
+		internal static async Task<Page> OpenModule(AppHost objHost, string strUPRN, ModuleEnum enmModule, string strOtherUPRN = null)
 		{
 			await objHost.SignIn("surveyor", "Surveyor#2024");
-			Assert.Equal(1, await new Sync().DownloadAddresses(await new Sync().Search(strUPRN)));
+			List<Core.Sync.Address> lstFound = (await new Sync().Search(strUPRN)).ToList();
+			if (strOtherUPRN != null)
+			{
+				lstFound.AddRange(await new Sync().Search(strOtherUPRN));
+			}
+			Assert.Equal(lstFound.Count, await new Sync().DownloadAddresses(lstFound));
 			NavigationPage objNavigation = (NavigationPage)objHost.Page;
 			MainPage objMain = (MainPage)objNavigation.CurrentPage;
-			// The list reloads as the main screen appears again after the sync page.
+			// As after a download on the sync page, the list reloads when the main screen appears again.
 			General.AddressListRefresh = true;
 			((IPageController)objMain.Master).SendDisappearing();
 			((IPageController)objMain.Master).SendAppearing();
@@ -104,6 +109,12 @@ namespace DralaVio.Tests
 				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
 				NavigationPage objNavigation = (NavigationPage)objHost.Page;
 				int intPropertyId = UserInterface.SelectedPropertyId;
+				ListView lvAssessment = SelectClassification(objFire, 0);
+				List<FRAQuestion> lstAssessment = Classification(objFire, 0).FRAQuestions.ToList();
+				objHost.Answer("Type 3");
+				Tap(Row(lvAssessment, 0), "NOT SET");
+				objHost.Answer(Fire.ToDateDisplayString(DateTime.Today) + " (TODAY)");
+				Tap(Row(lvAssessment, lstAssessment.FindIndex(q => q.LifespanReferenceCode == 9300010)), "NOT SET");
 				ListView lvQuestions = SelectClassification(objFire, 7);
 				int[] aReferences = Classification(objFire, 7).FRAQuestions.Select(q => q.LifespanReferenceCode).ToArray();
 
@@ -121,16 +132,18 @@ namespace DralaVio.Tests
 				await Until(() => LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Count == 2);
 
 				Dictionary<int, string> dicAnswers = new FRAAnswer().GetAnswers(intPropertyId).ToDictionary(a => a.LifespanReference, a => a.Answer);
+				Assert.Equal(("Type 3", DateTime.Today.ToString("yyyy-MM-dd")), (dicAnswers[lstAssessment[0].LifespanReferenceCode], dicAnswers[9300010]));
 				Assert.Equal("Yes", dicAnswers[aReferences[0]]);
 				Assert.Equal("No", dicAnswers[aReferences[1]]);
 				Assert.Equal("Fuse board cover missing", FraComments.GetComment(intPropertyId, aReferences[1]));
 				EntityFRAActionPlanItem objAction = LifespanDatabaseAccess<EntityFRAActionPlanItem>.Create().GetAll().Single();
 				Assert.Equal((aReferences[1], 1, "Medium", 2.0, "Fire door works"), (objAction.LifespanReference, objAction.ActionSequence, objAction.Priority, objAction.Quantity, objAction.RateDescription));
+				Assert.Equal(DateTime.Today.AddDays(90), objAction.DeadlineDate);
 				EntityFRAPhotos objPhoto = LifespanDatabaseAccess<EntityFRAPhotos>.Create().GetAll().Single();
 				List<EntityAttachment> lstAttachments = LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().ToList();
 				Assert.All(lstAttachments, a => Assert.True(a.AttachmentType == "FRA" && a.PropertyId == intPropertyId && System.IO.File.Exists(a.FileName)));
 				Assert.Equal(objPhoto.AttachmentId, lstAttachments.Single(a => a.Description != "FRA General Photograph").AttachmentId);
-				Assert.Empty(objHost.Alerts);
+				Assert.DoesNotContain(objHost.Alerts, a => a.Kind == "Alert");
 			}
 		}
 

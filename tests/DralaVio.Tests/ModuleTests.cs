@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using DralaVio.Access;
 using DralaVio.Access.Entities;
@@ -10,40 +11,37 @@ using DralaVio.Common;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
 using DralaVio.Pages;
+using DralaVio.Shared;
 using DralaVio.ViewModels;
+using Plugin.FilePicker;
+using SignaturePad.Forms;
 using Xamarin.Forms;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace DralaVio.Tests
 {
+	// The survey modules (jobs J27-J29 and J40), each opened from its button on the main screen
+	// for a new property, with the lookups downloaded as the app downloads its core data.
 	public class ModuleTests
 	{
-		private readonly ITestOutputHelper o;
-		public ModuleTests(ITestOutputHelper o) { this.o = o; Log = o.WriteLine; }
-
-		static Action<string> Log;
 		private static async Task<Page> OpenModule(AppHost objHost, string strModule)
 		{
 			await objHost.SignIn("surveyor", "Surveyor#2024");
-			await new DralaVio.Core.Sync.Sync().SyncCoreData();
+			Assert.True(await new Core.Sync.Sync().SyncCoreData());
 			Address objAddress = Address.NewAddress("M" + Guid.NewGuid().ToString("N").Substring(0, 10), "1 Test Street", "CF10 1AA");
 			NavigationPage objNavigation = (NavigationPage)objHost.Page;
 			MainPage objMain = (MainPage)objNavigation.CurrentPage;
 			User.LoggedInUser.SetPermissions();
 			objMain.UpdateDetail(objAddress);
-			Log("btns " + string.Join("|", AppHost.Find<Button>(objMain.Detail).Select(b => b.Text)) + " detail " + objMain.Detail.GetType());
 			AppHost.Find<Button>(objMain.Detail).Single(b => b.Text == strModule).SendClicked();
-			for (int intWait = 0; objNavigation.CurrentPage == objMain && intWait < 100; intWait++)
-			{
-				await Task.Delay(50);
-			}
+			await Until(() => objNavigation.CurrentPage != objMain);
 			return objNavigation.CurrentPage;
 		}
 
+		// A control of the page by its name (the pages build their views in code).
 		private static T Control<T>(Page objPage, string strName)
 		{
-			return (T)objPage.GetType().GetField(strName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(objPage);
+			return (T)objPage.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objPage);
 		}
 
 		// Taps the row of a list (grouped or not) whose item matches.
@@ -82,6 +80,18 @@ namespace DralaVio.Tests
 			TapRow<PopupMenuCellData>(Control<ListView>(objPage, "lvGeneral"), c => c.Name == strRow);
 		}
 
+		// Taps a button of the page and answers the action sheet it opens.
+		private static void Choose(AppHost objHost, Page objPage, string strButton, string strAnswer)
+		{
+			objHost.Answer(strAnswer);
+			Control<Button>(objPage, strButton).SendClicked();
+		}
+
+		private static void Tap(Page objPage, string strButton)
+		{
+			Control<Button>(objPage, strButton).SendClicked();
+		}
+
 		[Fact]
 		public async Task AttributeSurvey_SavesTheComponentItsWorkAndPhoto_AndDeletesThem()
 		{
@@ -101,10 +111,10 @@ namespace DralaVio.Tests
 				{
 					AppHost.Find<Button>(objPage).Last(b => b.Text == strKey).SendClicked();
 				}
-				Control<Button>(objPage, "btnSave").SendClicked();
+				Tap(objPage, "btnSave");
 				// A photo in the first slot is saved as it is taken.
-				Control<Button>(objPage, "btnPhoto1").SendClicked();
-				Control<Button>(objPage, "btnCamera").SendClicked();
+				Tap(objPage, "btnPhoto1");
+				Tap(objPage, "btnCamera");
 				await Until(() => LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Count == 1);
 
 				EntityPropertyAttribute objAttribute = LifespanDatabaseAccess<EntityPropertyAttribute>.Create().GetAll().Single();
@@ -118,7 +128,7 @@ namespace DralaVio.Tests
 				Assert.Empty(objHost.Alerts);
 
 				objHost.Answer("Yes");
-				Control<Button>(objPage, "btnDelete").SendClicked();
+				Tap(objPage, "btnDelete");
 				await Until(() => !File.Exists(objPhoto.FileName));
 
 				Assert.True(LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Get(objAttribute.Id).IsDeleted);
@@ -135,7 +145,7 @@ namespace DralaVio.Tests
 				Page objPage = await OpenModule(objHost, "PropertyAttribute");
 				TapRow<PropertyAttributeCellData>(Control<ListView>(objPage, "lvAttributes"), c => c.Attribute == "Kitchen Condition");
 				Pick(objPage, "btnLocation", "Kitchen Condition (1)");
-				Control<Button>(objPage, "btnSave").SendClicked();
+				Tap(objPage, "btnSave");
 
 				Assert.Equal("IMPORTANT : You MUST Complete ALL the Highlighted Fields Before Proceeeding.", objHost.Alerts.Single().Message);
 				Assert.Equal(UserInterface.objColorBgStatus, Control<Label>(objPage, "lblValue").BackgroundColor);
@@ -144,65 +154,144 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Answers the action sheet a button of the page opens.
-		private static void Choose(AppHost objHost, Page objPage, string strButton, string strAnswer)
-		{
-			objHost.Answer(strAnswer);
-			Control<Button>(objPage, strButton).SendClicked();
-		}
-
 		[Fact]
-		public async Task DecentHomes_Probe()
+		public async Task DecentHomes_ShowsComplianceAndCosts_AndSavesBothAssessments()
 		{
 			using (var objHost = new AppHost())
 			{
 				Page objPage = await OpenModule(objHost, "Decent Homes");
 				Choose(objHost, objPage, "btnDwellingType", "House or Bungalow");
 				Choose(objHost, objPage, "btnRiskA_1", "2 - Typical");
-				Control<Button>(objPage, "btnRiskAll").SendClicked();
+				Tap(objPage, "btnRiskAll");
 				Choose(objHost, objPage, "btnDH2KeyAge1", "10");
-				Control<Button>(objPage, "btnDH2AgeAll").SendClicked();
-				Control<Switch>(objPage, "swDH3Compliant1").IsToggled = true;
-				Control<Button>(objPage, "btnDH3CompliantAll").SendClicked();
+				Tap(objPage, "btnDH2AgeAll");
+				Tap(objPage, "btnDH3CompliantAll");
+				// An old kitchen: the kitchen facility fails, with its replacement as the linked works.
+				Choose(objHost, objPage, "btnDH2OtherAge1", "Old");
+				Choose(objHost, objPage, "btnDH3Works1", "Kitchen Units=Kitchen replacement");
 				Choose(objHost, objPage, "btnDH4Type1", "A1 - Gas/Oil Central Heating System");
 				Choose(objHost, objPage, "btnDH4Type2", "B2 - Cavity Wall - Insulated");
 				Choose(objHost, objPage, "btnDH4Type3", "C4 - 200mm or Greater");
-				int intNotes = DralaVio.Shared.Notify.Messages.Count;
-				Control<Button>(objPage, "btnCalculate").SendClicked();
-				o.WriteLine("notes: " + string.Join(" | ", DralaVio.Shared.Notify.Messages.Skip(intNotes)));
-				foreach (var f in objPage.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)) if (f.GetValue(objPage) is Label l && l.BackgroundColor != Color.Transparent && l.BackgroundColor != Color.Default) o.WriteLine("HL " + f.Name + " " + l.Text);
-				foreach (var f in objPage.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)) if (f.GetValue(objPage) is Button b && f.Name.StartsWith("btnDH")) o.WriteLine("B " + f.Name + " " + b.Text);
-				Control<Button>(objPage, "btnSave").SendClicked();
-				await Task.Delay(300);
-				foreach (var a in objHost.Alerts) o.WriteLine("alert: " + a.Kind + "|" + a.Title + "|" + (a.Message ?? "").Replace("\n", " ") + " => " + a.Answer);
-				o.WriteLine("cur " + ((NavigationPage)objHost.Page).CurrentPage.GetType().Name);
-				foreach (var d in LifespanDatabaseAccess<EntityDecentHomes>.Create().GetAll()) o.WriteLine("DH " + d.DwellingType + " " + d.DH1Compliant + d.DH2Compliant + d.DH3Compliant + d.DH4Compliant + d.Compliant + " " + d.TotalCost + " " + d.ModifiedOn);
-				foreach (var d in LifespanDatabaseAccess<EntityHHSRS>.Create().GetAll()) o.WriteLine("HHSRS " + d.RiskD_29 + " " + d.TotalScore + " " + d.Compliant + " " + d.ModifiedOn);
+				Tap(objPage, "btnCalculate");
+
+				Assert.Equal("This Dwelling is Decent Homes Compliant", Notify.Messages.Last());
+				Assert.Equal(4500.ToString("C0"), Control<Label>(objPage, "lblDH3Cost1").Text);
+
+				Tap(objPage, "btnSave");
+				EntityDecentHomes objDH = LifespanDatabaseAccess<EntityDecentHomes>.Create().GetAll().Single();
+				Assert.Equal((true, false, 4500f, 4500f), (objDH.Compliant, objDH.DH3_1, objDH.DH3TotalCost, objDH.TotalCost));
+				Assert.NotNull(objDH.ModifiedOn);
+				EntityHHSRS objHHSRS = LifespanDatabaseAccess<EntityHHSRS>.Create().GetAll().Single();
+				Assert.Equal(("2 - Typical", true), (objHHSRS.RiskD_29, objHHSRS.Compliant));
+				Assert.IsType<MainPage>(((NavigationPage)objHost.Page).CurrentPage);
 			}
 		}
 
 		[Fact]
-		public async Task WHQS_Probe()
+		public async Task HHSRS_OneSevereHazard_MakesTheDwellingNonCompliant()
+		{
+			using (var objHost = new AppHost())
+			{
+				Page objPage = await OpenModule(objHost, "HHSRS");
+				Choose(objHost, objPage, "btnRiskA_1", "2 - Typical");
+				Tap(objPage, "btnRiskAll");
+				Choose(objHost, objPage, "btnRiskD_24", "5 - Severe");
+				Control<Editor>(objPage, "edHHSRSComments").Text = "Exposed wiring by the cooker.";
+				Tap(objPage, "btnCalculate");
+
+				Assert.Equal("This Dwelling is HHSRS NON-Compliant", Notify.Messages.Last());
+
+				Tap(objPage, "btnSave");
+				EntityHHSRS objHHSRS = LifespanDatabaseAccess<EntityHHSRS>.Create().GetAll().Single();
+				Assert.Equal(("5 - Severe", false, (short)1), (objHHSRS.RiskD_24, objHHSRS.Compliant, objHHSRS.TotalNonCompliantAttributes));
+				Assert.Empty(LifespanDatabaseAccess<EntityDecentHomes>.Create().GetAll());
+			}
+		}
+
+		[Fact]
+		public async Task WHQS_FromAPreset_InWelsh_ShowsComplianceAndSaves()
 		{
 			using (var objHost = new AppHost())
 			{
 				Page objPage = await OpenModule(objHost, "WHQS");
-				o.WriteLine("title " + objPage.Title + " tb " + string.Join("|", objPage.ToolbarItems.Select(t => t.Text)));
 				Choose(objHost, objPage, "btnPreset", "WHQS Compliant - House");
 				((IMenuItemController)objPage.ToolbarItems.Single(t => t.Text == "Cymraeg")).Activate();
-				o.WriteLine("title " + objPage.Title + " tb " + string.Join("|", objPage.ToolbarItems.Select(t => t.Text)));
-				Control<Button>(objPage, "btnR1_1Fail").SendClicked();
-				Control<Button>(objPage, "btnCalculate").SendClicked();
-				Control<Button>(objPage, "btnR1_2Fail").SendClicked();
-				Control<Button>(objPage, "btnCalculate").SendClicked();
-				await Task.Delay(300);
-				foreach (var f in objPage.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)) if (f.GetValue(objPage) is Label l && l.BackgroundColor == UserInterface.objColorBgStatus) o.WriteLine("HL " + f.Name + " " + l.Text);
-				foreach (var f in objPage.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)) if (f.GetValue(objPage) is Editor l && false) o.WriteLine("ED " + f.Name + " " + l.Text);
-				Control<Button>(objPage, "btnSave").SendClicked();
-				await Task.Delay(300);
-				foreach (var a in objHost.Alerts) o.WriteLine("alert: " + a.Kind + "|" + a.Title + "|" + (a.Message ?? "").Replace("\n", " ") + " => " + a.Answer);
-				o.WriteLine("cur " + ((NavigationPage)objHost.Page).CurrentPage.GetType().Name);
-				foreach (var d in LifespanDatabaseAccess<EntityWhqs>.Create().GetAll()) o.WriteLine("W " + d.Compliant + " " + d.R1_1Class + " " + d.R1Compliant + " " + d.ModifiedOn);
+				Control<Editor>(objPage, "edComments").Text = "Arolwg llawn.";
+				Tap(objPage, "btnCalculate");
+
+				Assert.StartsWith("SAFON ANSAWDD TAI CYMRU", objPage.Title);
+				Assert.Equal("Mae'r annedd hon yn bodloni SATC.", objHost.Alerts.Last().Message);
+
+				Tap(objPage, "btnSave");
+				EntityWhqs objWHQS = LifespanDatabaseAccess<EntityWhqs>.Create().GetAll().Single();
+				Assert.Equal((true, "Pass", "Arolwg llawn."), (objWHQS.Compliant, objWHQS.R1_1Class, objWHQS.Comments));
+				Assert.NotNull(objWHQS.ModifiedOn);
+			}
+		}
+
+		[Fact]
+		public async Task WHQS_AFailedRequirement_FailsTheDwellingOnlyWhenItsAlternativeFailsToo()
+		{
+			using (var objHost = new AppHost())
+			{
+				Page objPage = await OpenModule(objHost, "WHQS");
+				Choose(objHost, objPage, "btnPreset", "WHQS Compliant - House");
+				Tap(objPage, "btnNav1");
+				// R1_1 and R1_3 are alternatives, R1_2 stands alone.
+				Tap(objPage, "btnR1_1Fail");
+				Tap(objPage, "btnCalculate");
+				Tap(objPage, "btnR1_2Fail");
+				Tap(objPage, "btnCalculate");
+
+				Assert.Equal(new[] { "This dwelling meets the WHQS.", "This dwelling does not meet the WHQS." }, objHost.Alerts.Skip(1).Select(a => a.Message));
+			}
+		}
+
+		[Fact]
+		public async Task MPS_SavesValuesComponentSignaturePhotoAndFile()
+		{
+			using (var objHost = new AppHost())
+			{
+				objHost.Answer("Stock Condition");
+				Page objPage = await OpenModule(objHost, "MultiPartAssessment");
+				ListView lvAttributes = Control<ListView>(objPage, "lvAttributes");
+				TapRow<MPSCellData>(lvAttributes, c => c.Attribute == "Roof Condition");
+				Choose(objHost, objPage, "btnValue", "Poor");
+				Control<Editor>(objPage, "edComments").Text = "Slipped slates";
+				Tap(objPage, "btnSave");
+				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().Count == 1);
+				Tap(objPage, "btnPhoto1");
+				Tap(objPage, "btnCamera");
+				string strPlan = Path.Combine(objHost.Folder, "roof plan.pdf");
+				File.WriteAllText(strPlan, "%PDF-1.4");
+				FilePickerImplementation.NextFile = strPlan;
+				Tap(objPage, "btnPhoto2");
+				Tap(objPage, "btnSelectFile");
+				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().Count == 2);
+
+				TapRow<MPSCellData>(lvAttributes, c => c.Attribute == "Roof Covering Works");
+				Choose(objHost, objPage, "btnValue", "Required");
+				Choose(objHost, objPage, "btnValueNew", "External Re-roof");
+				Choose(objHost, objPage, "btnCondition", "D - Poor");
+				Choose(objHost, objPage, "btnPriority", "2 - High Cost");
+				Tap(objPage, "btnSave");
+				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Component>.Create().GetAll().Count == 1);
+
+				TapRow<MPSCellData>(lvAttributes, c => c.Attribute == "Declaration");
+				AppHost.Find<SignaturePadView>(objPage).Single().Strokes.Add(new List<Point> { new Point(10, 10), new Point(200, 120) });
+				Tap(objPage, "btnSave");
+				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().Count == 3);
+
+				List<EntityMPS_DT_Attribute> lstValues = LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().OrderBy(a => a.AttributeId).ToList();
+				Assert.Equal(("Poor", "Slipped slates", "Required"), (lstValues[0].Value, lstValues[0].Comments, lstValues[1].Value));
+				Assert.All(lstValues, a => Assert.True(a.DataChanged));
+				Assert.True(File.Exists(lstValues[2].Value), "The signature is kept as a file");
+				EntityMPS_DT_Component objComponent = LifespanDatabaseAccess<EntityMPS_DT_Component>.Create().GetAll().Single();
+				Assert.Equal((lstValues[1].DataAttributeId, "D - Poor", "2 - High Cost", 1f, 9000f), (objComponent.DataAttributeId, objComponent.Condition, objComponent.Priority, objComponent.Quantity, objComponent.Cost));
+				List<EntityMPS_DT_Attachment> lstFiles = LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().OrderBy(f => f.AttachmentId).ToList();
+				Assert.Equal(new[] { FileType.Image, FileType.PDF }, lstFiles.Select(f => f.FileType));
+				Assert.All(lstFiles, f => Assert.Equal((lstValues[0].DataAttributeId, true), (f.DataAttributeId, File.Exists(f.FileName))));
+				Assert.Empty(objHost.Alerts.Where(a => a.Kind != "ActionSheet"));
 			}
 		}
 

@@ -287,6 +287,7 @@ namespace DralaVio.Tests
 				SyncPage_Upload objUpload = Show<SyncPage_Upload>(objSync);
 				Rows(objUpload);
 				AppHost.Find<Switch>(objUpload.Master).First().IsToggled = true;
+				Assert.Contains("100100000002", ((HtmlWebViewSource)AppHost.Find<WebView>(objUpload.Detail).Single().Source).Html);
 				objHost.Answer("Yes");
 				Tap(objUpload, "Upload");
 				await Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
@@ -296,6 +297,11 @@ namespace DralaVio.Tests
 				Assert.Contains(await OnServer<TransferAttachment[]>("properties/100100000002/photographs"), a => a.FileName == "front.jpg");
 				Assert.Null(objAttributes.Get(objValue.Id).ModifiedOn);
 				Assert.Empty(Core.ModifiedAddresses.FindChanges().Addresses);
+				// The photo comes back as it was sent.
+				byte[] aSent = File.ReadAllBytes(strPhoto);
+				File.Delete(strPhoto);
+				await Downloaded("100100000002");
+				Assert.Equal(aSent, File.ReadAllBytes(strPhoto));
 			}
 		}
 
@@ -305,6 +311,7 @@ namespace DralaVio.Tests
 			using (var objHost = new AppHost())
 			{
 				await objHost.SignIn("surveyor", "Surveyor#2024");
+				await new Core.Sync.Sync().SyncCoreData();
 				// A property made on this device under a UPRN the server holds for another.
 				LifespanDatabaseAccess<EntityAddress>.Create().Insert(new EntityAddress { UPRN = "100100000005", Address1 = "1 New Street", Postcode = "CF10 1AA", ModifiedOn = DateTime.Now });
 
@@ -316,7 +323,7 @@ namespace DralaVio.Tests
 				Tap(objUpload, "Upload");
 				await Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
 
-				Assert.Equal("Upload Failed", objHost.Alerts.Last().Title);
+				Assert.Equal("An error occurred during the upload that caused the it to stop.", objHost.Alerts.Last().Message);
 				Assert.NotEqual("1 New Street", (await OnServer<EntityAddress>("properties/100100000005")).Address1);
 				Assert.Equal("100100000005", Core.ModifiedAddresses.FindChanges().Addresses.Single().UPRN);
 			}
@@ -459,6 +466,11 @@ namespace DralaVio.Tests
 				await Until(() => objHost.Alerts.Count == 9);
 				Assert.Equal("Restore Support Version", objHost.Alerts[8].Title);
 				Assert.True(File.Exists(Path.Combine(DependencyService.Get<IFileSystem>().FolderPathDocuments, Diagnostic.RestoreFileName)));
+
+				objHost.Answer("Disable Logging", "Yes");
+				Activate(objSync, "Diagnostics");
+				await Until(() => objHost.Alerts.Count == 12);
+				Assert.False(DorvaTor.IsEnabled());
 			}
 		}
 
