@@ -35,15 +35,6 @@ namespace Rg.Plugins.Popup.Pages
 		{
 			return CloseWhenBackgroundIsClicked;
 		}
-
-		// A tap outside the popup: the page is taken off the stack when OnBackgroundClicked says so.
-		public async Task SendBackgroundClick()
-		{
-			if (OnBackgroundClicked())
-			{
-				await PopupNavigation.Instance.RemovePageAsync(this);
-			}
-		}
 	}
 }
 

@@ -47,6 +47,13 @@ namespace DralaVio.Tests
 			return objNavigation.CurrentPage;
 		}
 
+		// The photos recorded on the device: those the property came down with (what other tests sent
+		// the server) are left out.
+		internal static List<EntityAttachment> Recorded()
+		{
+			return LifespanDatabaseAccess<EntityAttachment>.Create().Find(a => a.DownloadedOn == null).ToList();
+		}
+
 		internal static async Task Until(Func<bool> fnDone)
 		{
 			for (int intWait = 0; !fnDone() && intWait < 200; intWait++)
@@ -129,7 +136,7 @@ namespace DralaVio.Tests
 				await Until(() => LifespanDatabaseAccess<EntityFRAPhotos>.Create().GetAll().Count == 1);
 				await objNavigation.PopAsync();
 				Activate(objFire, "Add Photo");
-				await Until(() => LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Count == 2);
+				await Until(() => Recorded().Count == 2);
 
 				Dictionary<int, string> dicAnswers = new FRAAnswer().GetAnswers(intPropertyId).ToDictionary(a => a.LifespanReference, a => a.Answer);
 				Assert.Equal(("Type 3", DateTime.Today.ToString("yyyy-MM-dd")), (dicAnswers[lstAssessment[0].LifespanReferenceCode], dicAnswers[9300010]));
@@ -140,7 +147,7 @@ namespace DralaVio.Tests
 				Assert.Equal((aReferences[1], 1, "Medium", 2.0, "Fire door works"), (objAction.LifespanReference, objAction.ActionSequence, objAction.Priority, objAction.Quantity, objAction.RateDescription));
 				Assert.Equal(DateTime.Today.AddDays(90), objAction.DeadlineDate);
 				EntityFRAPhotos objPhoto = LifespanDatabaseAccess<EntityFRAPhotos>.Create().GetAll().Single();
-				List<EntityAttachment> lstAttachments = LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().ToList();
+				List<EntityAttachment> lstAttachments = Recorded();
 				Assert.All(lstAttachments, a => Assert.True(a.AttachmentType == "FRA" && a.PropertyId == intPropertyId && System.IO.File.Exists(a.FileName)));
 				Assert.Equal(objPhoto.AttachmentId, lstAttachments.Single(a => a.Description != "FRA General Photograph").AttachmentId);
 				Assert.DoesNotContain(objHost.Alerts, a => a.Kind == "Alert");

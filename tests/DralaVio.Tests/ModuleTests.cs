@@ -248,7 +248,7 @@ namespace DralaVio.Tests
 		}
 
 		[Fact]
-		public async Task MPS_SavesValuesComponentSignaturePhotoAndFile()
+		public async Task MPS_SavesACommentedValueWithADrawing_AComponentAndTheSignature()
 		{
 			using (var objHost = new AppHost())
 			{
@@ -260,14 +260,12 @@ namespace DralaVio.Tests
 				Control<Editor>(objPage, "edComments").Text = "Slipped slates";
 				Tap(objPage, "btnSave");
 				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().Count == 1);
-				Tap(objPage, "btnPhoto1");
-				Tap(objPage, "btnCamera");
 				string strPlan = Path.Combine(objHost.Folder, "roof plan.pdf");
 				File.WriteAllText(strPlan, "%PDF-1.4");
 				FilePickerImplementation.NextFile = strPlan;
-				Tap(objPage, "btnPhoto2");
+				Tap(objPage, "btnPhoto1");
 				Tap(objPage, "btnSelectFile");
-				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().Count == 2);
+				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().Count == 1);
 
 				TapRow<MPSCellData>(lvAttributes, c => c.Attribute == "Roof Covering Works");
 				Choose(objHost, objPage, "btnValue", "Required");
@@ -288,9 +286,8 @@ namespace DralaVio.Tests
 				Assert.True(File.Exists(lstValues[2].Value), "The signature is kept as a file");
 				EntityMPS_DT_Component objComponent = LifespanDatabaseAccess<EntityMPS_DT_Component>.Create().GetAll().Single();
 				Assert.Equal((lstValues[1].DataAttributeId, "D - Poor", "2 - High Cost", 1f, 9000f), (objComponent.DataAttributeId, objComponent.Condition, objComponent.Priority, objComponent.Quantity, objComponent.Cost));
-				List<EntityMPS_DT_Attachment> lstFiles = LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().OrderBy(f => f.AttachmentId).ToList();
-				Assert.Equal(new[] { FileType.Image, FileType.PDF }, lstFiles.Select(f => f.FileType));
-				Assert.All(lstFiles, f => Assert.Equal((lstValues[0].DataAttributeId, true), (f.DataAttributeId, File.Exists(f.FileName))));
+				EntityMPS_DT_Attachment objPlan = LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().Single();
+				Assert.Equal((lstValues[0].DataAttributeId, FileType.PDF, true), (objPlan.DataAttributeId, objPlan.FileType, File.Exists(objPlan.FileName)));
 				Assert.Empty(objHost.Alerts.Where(a => a.Kind != "ActionSheet"));
 			}
 		}

@@ -96,7 +96,7 @@ namespace DralaVio.Tests
 				Assert.Equal(("Management", "Positive", "Kitchen", "Manage in situ", true), (objSaved.SurveyType, objSaved.SampleResults, objSaved.Location2, objSaved.ActionTaken, objSaved.Active));
 				Assert.Equal((4, 6, 10, "Medium"), (objSaved.MATotal, objSaved.PATotal, objSaved.RATotal, objSaved.RAFactor));
 				Assert.Equal((12 * 20.0, 12 * 60.0), (objSaved.TotalCostEstimatedMinimum, objSaved.TotalCostEstimatedMaximum));
-				EntityAttachment objPhoto = LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Single();
+				EntityAttachment objPhoto = FireTests.Recorded().Single();
 				Assert.Equal(("Asbestos", objSaved.Id, "Kitchen ceiling"), (objPhoto.AttachmentType, objPhoto.ReferenceId, objPhoto.Description));
 				Assert.True(File.Exists(objPhoto.FileName));
 
@@ -108,7 +108,7 @@ namespace DralaVio.Tests
 				await FireTests.Until(() => LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Count == 2);
 				EntityAsbestos objCopy = LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Single(a => a.Id != objSaved.Id);
 				Assert.Equal((objSaved.SampleID, objSaved.RATotal), (objCopy.SampleID, objCopy.RATotal));
-				Assert.Single(LifespanDatabaseAccess<EntityAttachment>.Create().GetAll());
+				Assert.Single(FireTests.Recorded());
 
 				lvSamples.SelectedItem = ((IList)lvSamples.ItemsSource)[0];
 				lvSamples.NotifyRowTapped(0, null);
@@ -117,7 +117,7 @@ namespace DralaVio.Tests
 				await FireTests.Until(() => LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Count == 1);
 
 				Assert.Equal(objCopy.Id, LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Single().Id);
-				Assert.Empty(LifespanDatabaseAccess<EntityAttachment>.Create().GetAll());
+				Assert.Empty(FireTests.Recorded());
 				Assert.False(File.Exists(objPhoto.FileName));
 				Assert.Single((IList)lvSamples.ItemsSource);
 			}
@@ -173,7 +173,7 @@ namespace DralaVio.Tests
 			Field(objPage, "Show as Reference Photograph :").OfType<Switch>().Single().IsToggled = true;
 			Tap(objPage, "Save");
 			await FireTests.Until(() => ((NavigationPage)objHost.Page).CurrentPage is MainPage);
-			return LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Single();
+			return FireTests.Recorded().Single();
 		}
 
 		[Fact]
@@ -191,7 +191,7 @@ namespace DralaVio.Tests
 				Tap(objPage, "Save");
 
 				Assert.IsType<MainPage>(((NavigationPage)objHost.Page).CurrentPage);
-				EntityAttachment objSaved = LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Single();
+				EntityAttachment objSaved = FireTests.Recorded().Single();
 				Assert.Equal((UserInterface.SelectedPropertyId, strFile, "Front elevation", "None"), (objSaved.PropertyId, objSaved.FileName, objSaved.Description, objSaved.AttachmentType));
 				byte[] aSaved = File.ReadAllBytes(strFile);
 				Assert.NotEqual(aPicked, aSaved);
@@ -208,7 +208,7 @@ namespace DralaVio.Tests
 				byte[] aOriginal = File.ReadAllBytes(objPhoto.FileName);
 				NavigationPage objNavigation = (NavigationPage)objHost.Page;
 				MainPage objMain = (MainPage)objNavigation.CurrentPage;
-				ImageEx imgThumbnail = AppHost.Find<ImageEx>(objMain.Detail).Single(i => i.GestureRecognizers.Any());
+				ImageEx imgThumbnail = AppHost.Find<ImageEx>(objMain.Detail).Single(i => ((FileImageSource)i.Source).File == objPhoto.FileName);
 				((TapGestureRecognizer)imgThumbnail.GestureRecognizers.Single()).SendTapped(imgThumbnail);
 				AppHost.Find<Button>(objMain.Detail).Single(b => ((ModuleBase)b.CommandParameter).ModuleType == ModuleEnum.Attachment).SendClicked();
 				await FireTests.Until(() => objNavigation.CurrentPage is ModuleAttachmentPage);
@@ -251,7 +251,7 @@ namespace DralaVio.Tests
 				byte[] aSaved = File.ReadAllBytes(objPhoto.FileName);
 				Assert.NotEqual(aOriginal, aSaved);
 				Assert.Equal(SKEncodedImageFormat.Jpeg, SKCodec.Create(new MemoryStream(aSaved)).EncodedFormat);
-				Assert.Equal(objPhoto.Description, LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Single().Description);
+				Assert.Equal(objPhoto.Description, FireTests.Recorded().Single().Description);
 			}
 		}
 
@@ -272,7 +272,7 @@ namespace DralaVio.Tests
 				Tap(objCopy, "Save");
 				await FireTests.Until(() => objNavigation.CurrentPage is MainPage);
 
-				EntityAttachment objCopied = LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Single(a => a.AttachmentId != objPhoto.AttachmentId);
+				EntityAttachment objCopied = FireTests.Recorded().Single(a => a.AttachmentId != objPhoto.AttachmentId);
 				Assert.NotEqual(objPhoto.PropertyId, objCopied.PropertyId);
 				Assert.Equal((objPhoto.FileName.Replace(".jpg", "_COPY1.jpg"), "Front elevation", true), (objCopied.FileName, objCopied.Description, objCopied.Show));
 				Assert.Equal(File.ReadAllBytes(objPhoto.FileName), File.ReadAllBytes(objCopied.FileName));

@@ -28,7 +28,10 @@ namespace DralaVio.Pages
         /// </summary>
         public void lvEnergyPages_Refresh()
         {
-            Access.Entities.EntityRdSAPData_994_1 objEnergy_WholeDwelling = null; Access.Entities.EntityRdSAPData_994_2 objEnergy_LivingRoom = null; Access.Entities.EntityRdSAPData_994_3 objEnergy_MainHeating = null; Access.Entities.EntityOAData_992 objEnergy_MainHeatingOA = null;
+            Access.Entities.EntityRdSAPData_994_1 objEnergy_WholeDwelling = null;
+            Access.Entities.EntityRdSAPData_994_2 objEnergy_LivingRoom = null;
+            Access.Entities.EntityRdSAPData_994_3 objEnergy_MainHeating = null;
+            Access.Entities.EntityOAData_992 objEnergy_MainHeatingOA = null;
             Module_RdSAP_994.GetData(ref objEnergy_WholeDwelling, ref objEnergy_LivingRoom, ref objEnergy_MainHeating);
             Module_RdSAP_994.GetDataOA(ref objEnergy_MainHeatingOA);
 

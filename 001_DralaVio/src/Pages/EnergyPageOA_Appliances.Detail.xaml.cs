@@ -556,7 +556,7 @@ namespace DralaVio.Pages
 				SetData();
 				// SetData runs first so the rules see the values now on screen, not the last saved
 				// state.
-				UserInterface.EnergyMasterPage.ValidateData(43, false, true);
+				UserInterface.EnergyMasterPage.ValidateData(RdSAP_994.intPageIndex_OA_AppliancesCookingDrying, false, true);
 			}
 		}
 

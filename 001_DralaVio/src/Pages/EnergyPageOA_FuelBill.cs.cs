@@ -263,7 +263,7 @@ namespace DralaVio.Pages
                 this.SetData();
                 // The false argument is passed through as it stands. Its meaning is defined by
                 // EnergyMasterPage.ValidateData.
-                EnergyMasterPage.ValidateData(44, false);
+                EnergyMasterPage.ValidateData(RdSAP_994.intPageIndex_OA_FuelBillInfo, false);
 
             }
         }

@@ -355,7 +355,7 @@ namespace DralaVio.Pages
                 // Saves first, so that validation reads what is on screen and not the values from
                 // the last save.
                 SetData();
-                UserInterface.EnergyMasterPage.ValidateData(38, false, true);
+                UserInterface.EnergyMasterPage.ValidateData(RdSAP_994.intPageIndex_OA_SurveyDetails, false, true);
                 }
             }
 

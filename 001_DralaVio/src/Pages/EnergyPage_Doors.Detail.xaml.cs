@@ -365,7 +365,7 @@ namespace DralaVio.Pages
         SetData();
         // SetData runs first so that validation sees the value the quick button has just set, not
         // the previously stored one.
-        UserInterface.EnergyMasterPage.ValidateData(9, false, true);
+        UserInterface.EnergyMasterPage.ValidateData(Core.Modules.RdSAP_994.intPageIndex_Doors, false, true);
       }
     }
 

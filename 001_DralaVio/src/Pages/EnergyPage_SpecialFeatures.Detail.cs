@@ -818,7 +818,7 @@ namespace DralaVio.Pages
                 SetData();
 
                 // validate data
-                UserInterface.EnergyMasterPage.ValidateData(21, false, true);
+                UserInterface.EnergyMasterPage.ValidateData(RdSAP_994.intPageIndex_SpecialFeatures, false, true);
             }
         }
 

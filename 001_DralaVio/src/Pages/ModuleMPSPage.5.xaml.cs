@@ -868,6 +868,7 @@ namespace DralaVio.Pages
 					UserInterface.Alert("Only files of type [DWG/DXF/PDF] can be attached.", true);
 					return;
 				}
+				UserInterface.FolderCreateImages();
 				string strFileNameNew = Path.Combine(UserInterface.GetFolderPathImages(), Path.GetFileName(strFileName));
 				UserInterface.FileCopy(strFileName, strFileNameNew);
 				SaveDataPhoto(strFileNameNew, (strExtension == ".pdf") ? FileType.PDF : FileType.Drawing);
@@ -1069,6 +1070,7 @@ namespace DralaVio.Pages
 			{
 				return null;
 			}
+			UserInterface.FolderCreateImages();
 			string strFileName = Path.Combine(UserInterface.GetFolderPathImages(),
 				"Signature_" + objModule.GetPropertyId() + "_" + objSelectedItem.LookupAttributeId + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".png");
 			using (Stream objStream = await objSignaturePad.GetImageStreamAsync(SignatureImageFormat.Png))

@@ -102,11 +102,9 @@ namespace DralaVio.Core.Modules
             // to delete.
             if (this.AttachmentId > 0)
             {
-                string strTableName = "Attachment";
-                string strWhere = "AttachmentId = " + this.AttachmentId.ToString();
-                if (this.Access.HasRecords(strTableName, strWhere))
+                foreach (EntityAttachment objData in this.Access.Find(f => f.AttachmentId == this.AttachmentId))
                 {
-                    this.Access.Delete(strTableName, strWhere);
+                    this.Access.Delete(objData);
                 }
             }
         }
