@@ -246,7 +246,7 @@ namespace DralaVio.Pages
         /// </summary>
         protected void LargeText_Clicked_Detail()
         {
-            double dblFontSize = LargeText ? 18.0 : 14.0;
+            double dblFontSize = LargeText ? UserInterface.FONT_SIZE_LARGE : UserInterface.FONT_SIZE;
 
             lblTitle_Detail.FontSize = dblFontSize;
             lblPageStatus.FontSize = dblFontSize;

@@ -32,7 +32,6 @@ namespace DralaVio.Head
 
 			DependencyService.Register<Core.Dependency.IServiceUtility, ServiceUtility>();
 			DependencyService.Register<Core.Dependency.ILogger, Logger>();
-			DependencyService.Register<Access.Dependencies.ILogger, Logger>();
 			DependencyService.Register<Core.Dependency.IImageMeta, ImageMeta>();
 			DependencyService.Register<Core.Dependency.IFileSystem, FileSystem>();
 			DependencyService.Register<Access.ISQLite, SQLiteAndroid>();

@@ -10,7 +10,7 @@ namespace DralaVio.Shared
     /// Logging is on only while the LOG folder exists. The enabled flag and the file name are
     /// refreshed only when IsEnabled runs.
     /// </summary>
-    public class Logger : ILogger, DralaVio.Access.Dependencies.ILogger
+    public class Logger : ILogger
     {
         const string LOG_FOLDER = "LOG";
         string mLogFile;
