@@ -76,8 +76,8 @@ namespace DralaVio.Tests
 			var objFire = new Fire(objAddress, ModuleEnum.Fire);
 			Assert.Equal(0, Fire.GetActiveAssessmentVersion(objAddress.Id));
 
-			objFire.UpdatePASVersion(objAddress.Id, (int)LifespanData.AssessmentType.FRAv2020_1);
-			objFire.UpdatePASVersion(objAddress.Id, (int)LifespanData.AssessmentType.FRAv2020_2);
+			objFire.UpdatePASVersion(objAddress.Id, FireConstants.PAS79_1);
+			objFire.UpdatePASVersion(objAddress.Id, FireConstants.PAS79_2_V2);
 
 			Assert.Equal(5, Fire.GetActiveAssessmentVersion(objAddress.Id));
 			Assert.Single(LifespanDatabaseAccess<EntityFra>.Create().Find(f => f.PropertyId == objAddress.Id));

@@ -197,15 +197,15 @@ namespace DralaVio.Core.Modules {
 				int assessment_version = Fire.GetActiveAssessmentVersion(action.PropertyId);
 
 				switch (assessment_version) {
-					case (int)LifespanData.AssessmentType.FRAv2020_1:
+					case FireConstants.PAS79_1:
 						fire = new Fire2020_1(action.PropertyId);
 						break;
-					case (int)LifespanData.AssessmentType.FRAv2:
+					case FireConstants.PAS79_2:
 						// Both the FRAv2 case and any unrecognised version build a Fire, so only
 						// the two 2020 versions get their own question set.
 						fire = new Fire(action.PropertyId);
 						break;
-					case (int)LifespanData.AssessmentType.FRAv2020_2:
+					case FireConstants.PAS79_2_V2:
 						fire = new Fire2020_2(action.PropertyId);
 						break;
 					default:
