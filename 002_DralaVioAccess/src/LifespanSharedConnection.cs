@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using SQLite;
 using Xamarin.Forms;
 
@@ -10,7 +11,7 @@ namespace DralaVio.Access
 	/// objects created with the same handle share its transaction: TransactionBegin, then
 	/// TransactionCommit or TransactionRollback; disposing the handle rolls back a transaction it
 	/// began and did not end. The connection itself stays open for the app's lifetime and is
-	/// opened again, with its tables, when the database file has been deleted.
+	/// opened again, with its tables, when the database file has been deleted or replaced.
 	/// </summary>
 	public class LifespanSharedConnection : IDisposable
 	{
@@ -27,7 +28,7 @@ namespace DralaVio.Access
 		}
 
 		/// <summary>
-		/// The open connection; a deleted database file is created again with its tables.
+		/// The open connection; a deleted database file is created again with its tables, a replaced one opened again.
 		/// </summary>
 		public SQLiteConnection Connection
 		{
@@ -35,7 +36,7 @@ namespace DralaVio.Access
 			{
 				lock (mLock)
 				{
-					if (mConnection == null || !File.Exists(mDatabasePath))
+					if (mConnection == null || !File.Exists(mDatabasePath) || HasMoved(mConnection))
 					{
 						mConnection?.Dispose();
 						mConnection = null;
@@ -49,6 +50,28 @@ namespace DralaVio.Access
 				}
 			}
 		}
+
+		/// <summary>
+		/// Whether the file the connection has open was deleted, moved or replaced since it was
+		/// opened (a restored backup), as SQLite's SQLITE_FCNTL_HAS_MOVED tells.
+		/// </summary>
+		private static bool HasMoved(SQLiteConnection db)
+		{
+			IntPtr pMoved = Marshal.AllocHGlobal(sizeof(int));
+			try
+			{
+				Marshal.WriteInt32(pMoved, 0);
+				sqlite3_file_control(db.Handle.DangerousGetHandle(), "main", 20, pMoved);
+				return Marshal.ReadInt32(pMoved) != 0;
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(pMoved);
+			}
+		}
+
+		[DllImport("e_sqlite3")]
+		private static extern int sqlite3_file_control(IntPtr db, [MarshalAs(UnmanagedType.LPStr)] string zDbName, int op, IntPtr pArg);
 
 		/// <summary>
 		/// Begins a transaction, or a save point inside one that is already open.

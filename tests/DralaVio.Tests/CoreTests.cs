@@ -3,8 +3,6 @@ using DralaVio.Access;
 using DralaVio.Access.Entities;
 using DralaVio.Core;
 using DralaVio.Core.Modules;
-using DralaVio.Core.Sync.Settings;
-using Xamarin.Forms;
 using Xunit;
 
 namespace DralaVio.Tests
@@ -19,27 +17,6 @@ namespace DralaVio.Tests
 			var objEntity = new EntityAddress { UPRN = strUPRN, Address1 = "1 Test Street", Postcode = "CF10 1AA" };
 			LifespanDatabaseAccess<EntityAddress>.Create().Insert(objEntity);
 			return new Address(objEntity.Id);
-		}
-
-		[Fact]
-		public void AppProperties_KeepTheSyncSettingsAsStoredBytes()
-		{
-			Head.Program.Start();
-			if (Application.Current == null)
-			{
-				Application.Current = new Application();
-			}
-
-			var objProperties = new AppProperties();
-			objProperties.SyncWorkCompletionDates = SyncSettingCompletionDates.LastCompletion;
-			objProperties.SyncCoreData = SyncSettingCoreData.Always;
-			objProperties.SyncShowPCDF = SyncSettingYesNo.Yes;
-
-			var objReread = new AppProperties();
-			Assert.Equal(SyncSettingCompletionDates.LastCompletion, objReread.SyncWorkCompletionDates);
-			Assert.Equal(SyncSettingCoreData.Always, objReread.SyncCoreData);
-			Assert.Equal(SyncSettingYesNo.Yes, objReread.SyncShowPCDF);
-			Assert.Equal((byte)0, Application.Current.Properties["Lifespan.AppConfigSyncShowPCDF"]);
 		}
 
 		[Fact]

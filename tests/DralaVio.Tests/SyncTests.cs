@@ -416,6 +416,7 @@ namespace DralaVio.Tests
 				await Until(() => objHost.Alerts.Count == 5);
 
 				Assert.Equal("Your restore completed successfully.", objHost.Alerts[4].Message);
+				Assert.Empty(LifespanDatabaseAccess<EntityAddress>.Create().GetAll());
 				using (var objRestored = new SQLite.SQLiteConnection(new SQLiteAndroid().GetDatabasePath(DralaVioDatabase.DatabaseName)))
 				{
 					Assert.Equal(0, objRestored.Table<EntityAddress>().Count());
