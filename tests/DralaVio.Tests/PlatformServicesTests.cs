@@ -12,6 +12,30 @@ namespace DralaVio.Tests
 	// The rules of the platform services that jobs rest on.
 	public class PlatformServicesTests
 	{
+		[Fact]
+		public void FileSystem_WorksOnFilesInTheAppsFolders()
+		{
+			IFileSystem objFileSystem = new FileSystem();
+			Assert.True(objFileSystem.FolderCreateImages());
+			Assert.True(objFileSystem.FolderCreateDocuments());
+			Assert.StartsWith(Phone.DataFolder, objFileSystem.FolderPathImages);
+			Assert.StartsWith(Phone.DataFolder, objFileSystem.FolderPathDocuments);
+
+			string strFile = Path.Combine(objFileSystem.FolderPathImages, Guid.NewGuid() + ".jpg");
+			string strCopy = Path.Combine(objFileSystem.FolderPathDocuments, Guid.NewGuid() + ".jpg");
+			string strRenamed = strCopy + ".bak";
+			objFileSystem.FileWrite(strFile, new byte[] { 1, 2, 3 });
+			objFileSystem.FileCopy(strFile, strCopy);
+			objFileSystem.FileRename(strCopy, strRenamed);
+
+			Assert.Equal(new byte[] { 1, 2, 3 }, objFileSystem.FileRead(strRenamed));
+			Assert.False(objFileSystem.FileExists(strCopy));
+			Assert.Equal(Path.GetFileName(strRenamed), objFileSystem.GetFileName(strRenamed));
+			Assert.True(objFileSystem.FileDelete(strFile));
+			Assert.False(objFileSystem.FileDelete(strFile));
+			Assert.True(objFileSystem.FileDelete(strRenamed));
+		}
+
 		[Theory]
 		[InlineData(400, 0, 400, 300)]
 		[InlineData(400, 100, 133, 100)]
