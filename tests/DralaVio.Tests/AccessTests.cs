@@ -14,6 +14,7 @@ namespace DralaVio.Tests
 	// The database access and the HTTP client of 002_DralaVioAccess.
 	public class AccessTests
 	{
+		// Rule: entities are stored, read, changed and deleted, and a rolled-back transaction leaves nothing.
 		[Fact]
 		public void DatabaseAccess_RoundTripsAnEntityAndRollsBackAnUncommittedTransaction()
 		{
@@ -42,6 +43,7 @@ namespace DralaVio.Tests
 			Assert.Null(objAccess.Get(objAddress.Id));
 		}
 
+		// Rule (error path): a refused request raises its status and the service's error.
 		[Fact]
 		public async Task RestService_RaisesTheStatusAndTheServicesErrorOnA404()
 		{

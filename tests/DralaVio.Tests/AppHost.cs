@@ -1,11 +1,15 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using DralaVio.Access;
+using DralaVio.Core;
+using DralaVio.Core.Modules;
 using DralaVio.Droid.Services;
+using DralaVio.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -83,6 +87,36 @@ namespace DralaVio.Tests
 				await Task.Delay(50);
 			}
 			Assert.True(btnLogin.IsEnabled, "Login did not finish");
+		}
+
+		// Taps the module button of that name on the main screen's detail, after selecting the property, where
+		// one is given, in the main screen's list (reloaded, as when the main screen comes back into view); the
+		// module's page is returned once it is pushed.
+		public async Task<Page> OpenModule(string strModule, string strUPRN = null)
+		{
+			NavigationPage objNavigation = (NavigationPage)Page;
+			MainPage objMain = (MainPage)objNavigation.CurrentPage;
+			if (strUPRN != null)
+			{
+				General.AddressListRefresh = true;
+				((IPageController)objMain.Master).SendDisappearing();
+				((IPageController)objMain.Master).SendAppearing();
+				ListView lvAddresses = Find<ListView>(objMain.Master).Single();
+				lvAddresses.SelectedItem = ((IEnumerable)lvAddresses.ItemsSource).Cast<Address>().Single(a => a.UPRN == strUPRN);
+			}
+			Find<Button>(objMain.Detail).Single(b => b.Text == strModule).SendClicked();
+			await Until(() => objNavigation.CurrentPage != objMain);
+			return objNavigation.CurrentPage;
+		}
+
+		// Waits for what the app does in the background; the test fails if it is not done within 30 seconds.
+		public static async Task Until(Func<bool> fnDone)
+		{
+			for (int intWait = 0; !fnDone() && intWait < 600; intWait++)
+			{
+				await Task.Delay(50);
+			}
+			Assert.True(fnDone(), "Timed out");
 		}
 
 		// The views and pages of the kind asked for, under an element (a page's content, a navigation

@@ -19,6 +19,7 @@ namespace DralaVio.Tests
 			return new Address(objEntity.Id);
 		}
 
+		// Rule: a property photo is saved, found by its attachment type and deleted.
 		[Fact]
 		public void Attachment_SavesFindsAndDeletesAPropertyPhoto()
 		{
@@ -46,6 +47,7 @@ namespace DralaVio.Tests
 			Assert.False(new Attachment(objAddress) { AttachmentId = objModule.AttachmentId }.LoadData(ref objLoaded));
 		}
 
+		// Rule: a property keeps one active PAS version row, however often it changes.
 		[Fact]
 		public void Fire_KeepsOneActiveAssessmentVersionRowPerProperty()
 		{

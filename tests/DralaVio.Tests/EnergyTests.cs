@@ -18,22 +18,12 @@ namespace DralaVio.Tests
 	public class EnergyTests
 	{
 		// Signs in, creates a property, selects it on the main screen and taps its energy button.
-		private static async Task<EnergyPage> OpenEnergyAssessment(AppHost objHost, string strUPRN)
+		private static async Task<EnergyPage> OpenEnergyAssessment(AppHost objHost)
 		{
 			await objHost.SignIn("surveyor", "Surveyor#2024");
-			Address objAddress = Address.NewAddress(strUPRN, "1 Test Street", "CF10 1AA");
-			NavigationPage objNavigation = Assert.IsType<NavigationPage>(objHost.Page);
-			MainPage objMain = Assert.IsType<MainPage>(objNavigation.CurrentPage);
-			// The modules the user may use, as the main screen reads them when it appears.
-			User.LoggedInUser.SetPermissions();
-			objMain.UpdateDetail(objAddress);
-
-			AppHost.Find<Button>(objMain.Detail).Single(b => b.Text == RdSAP_994.strSubTitle).SendClicked();
-			for (int intWait = 0; !(objNavigation.CurrentPage is EnergyPage) && intWait < 100; intWait++)
-			{
-				await Task.Delay(50);
-			}
-			EnergyPage objEnergy = Assert.IsType<EnergyPage>(objNavigation.CurrentPage);
+			string strUPRN = "E" + Guid.NewGuid().ToString("N").Substring(0, 10);
+			Address.NewAddress(strUPRN, "1 Test Street", "CF10 1AA");
+			EnergyPage objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle, strUPRN));
 			Shown(objEnergy);
 			// The country and region of the property's postcode, from the PCDF data (J18).
 			LifespanDatabaseAccess<EntityPCDF_Postcodes>.Create().Insert(new EntityPCDF_Postcodes { Postcode = "CF10", Country = "Wales", Region = "Wales" });
@@ -72,18 +62,38 @@ namespace DralaVio.Tests
 			return ((Grid)lblInput.Parent).Children.OfType<Button>().First(b => Grid.GetRow(b) == Grid.GetRow(lblInput) && Grid.GetColumn(b) == 1);
 		}
 
+		// Taps the input beside a label and picks an option from its menu.
+		private static void Pick(EnergyPage objEnergy, string strLabel, string strOption)
+		{
+			Input(objEnergy, strLabel).SendClicked();
+			Tap(PopupMenu(objEnergy), strOption);
+		}
+
+		// Picks a page from a menu of the master page (its "Ξ" menu unless another button is given); the
+		// page shown comes on screen in place of the one before.
+		private static T ShowPage<T>(EnergyPage objEnergy, string strItem, string strButton = "Ξ") where T : Page
+		{
+			Page objReplaced = objEnergy.Detail;
+			AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == strButton).SendClicked();
+			Tap(PopupMenu(objEnergy), strItem);
+			T objPage = Assert.IsType<T>(objEnergy.Detail);
+			Shown(objEnergy, objReplaced);
+			return objPage;
+		}
+
 		private static Button Button(EnergyPage objEnergy, string strText)
 		{
 			// The footer's buttons come after the page's own.
 			return AppHost.Find<Button>(objEnergy.Detail).Last(b => b.Text == strText);
 		}
 
+		// J30: validation lists what is missing and opens the page of the input picked.
 		[Fact]
 		public async Task Validate_ListsTheInputsNotRecordedAndOpensThePageOfTheOnePicked()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
 				Assert.IsType<Energy_Detail_AddressDetails>(objEnergy.Detail);
 
 				Button(objEnergy, "Validate").SendClicked();
@@ -104,16 +114,16 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30: an input picked from its menu is saved.
 		[Fact]
 		public async Task AnInputPickedFromItsMenu_IsSavedWithTheAssessment()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
 				int intPropertyId = UserInterface.SelectedAddress.Id;
 
-				Input(objEnergy, "Purpose of Analysis :").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
 				Button(objEnergy, "Save").SendClicked();
 
 				EntityRdSAPData_994_1 objSaved = LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
@@ -123,12 +133,13 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J32: import another property's assessment.
 		[Fact]
 		public async Task ImportingAnotherPropertysAssessment_SavesItUnderThisProperty()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
 				int intPropertyId = UserInterface.SelectedAddress.Id;
 				Address objSource = Address.NewAddress("E" + Guid.NewGuid().ToString("N").Substring(0, 10), "2 Source Street", "CF10 2BB");
 				var objSourceModule = new RdSAP_994(objSource);
@@ -149,32 +160,22 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J31: the occupancy assessment of a retrofit assessment.
 		[Fact]
 		public async Task OccupancyAssessment_OfARetrofitAssessment_IsSavedWithTheEnergyData()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
 				int intPropertyId = UserInterface.SelectedAddress.Id;
-				Input(objEnergy, "Purpose of Analysis :").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_Retrofit);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_Retrofit);
 				Button(objEnergy, "Save").SendClicked();
 
 				// Opened again, the assessment offers the occupancy assessment's pages.
-				NavigationPage objNavigation = (NavigationPage)objHost.Page;
-				await objNavigation.PopAsync();
-				AppHost.Find<Button>(((MainPage)objNavigation.CurrentPage).Detail).Single(b => b.Text == RdSAP_994.strSubTitle).SendClicked();
-				for (int intWait = 0; !(objNavigation.CurrentPage is EnergyPage) && intWait < 100; intWait++)
-				{
-					await Task.Delay(50);
-				}
-				objEnergy = Assert.IsType<EnergyPage>(objNavigation.CurrentPage);
+				await ((NavigationPage)objHost.Page).PopAsync();
+				objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle));
 				Shown(objEnergy);
-				Page objAddressPage = objEnergy.Detail;
-				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == RdSAP_994.strFilter_RD_AllParts).SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strFilter_OA_Parts);
-				Assert.IsType<EnergyOA_Detail_SurveyDetails>(objEnergy.Detail);
-				Shown(objEnergy, objAddressPage);
+				ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
 				Button(objEnergy, "Save").SendClicked();
 
 				Assert.Single(LifespanDatabaseAccess<EntityOAData_992>.Create().Find(f => f.PropertyCode == intPropertyId));
@@ -182,28 +183,21 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J33: an EPC photograph from the gallery.
 		[Fact]
 		public async Task EPCPhotograph_PickedFromTheGallery_IsSavedWithItsPhotoType()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
 				int intPropertyId = UserInterface.SelectedAddress.Id;
-				Input(objEnergy, "Purpose of Analysis :").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
 
-				Page objAddressPage = objEnergy.Detail;
-				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == "Ξ").SendClicked();
-				Tap(PopupMenu(objEnergy), "25.  Take EPC Photograph");
-				Assert.IsType<Energy_Detail_Photographs>(objEnergy.Detail);
-				Shown(objEnergy, objAddressPage);
+				ShowPage<Energy_Detail_Photographs>(objEnergy, "25.  Take EPC Photograph");
 
 				Editor edFileName = AppHost.Find<Editor>(objEnergy.Detail).Single();
 				Button(objEnergy, "Gallery").SendClicked();
-				for (int intWait = 0; string.IsNullOrEmpty(edFileName.Text) && intWait < 100; intWait++)
-				{
-					await Task.Delay(50);
-				}
+				await AppHost.Until(() => !string.IsNullOrEmpty(edFileName.Text));
 				AppHost.Find<Entry>(objEnergy.Detail).First(e => Grid.GetRow(e) == Grid.GetRow(AppHost.Find<Label>(objEnergy.Detail).First(l => l.Text == "Photo Type :"))).Text = "Front Elevation";
 				Button(objEnergy, "Save").SendClicked();
 
@@ -214,22 +208,17 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J34: change the energy presets.
 		[Fact]
 		public async Task Presets_ChangedOnTheirPage_AreKeptForTheNextStart()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
-				Input(objEnergy, "Purpose of Analysis :").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
 
-				Page objAddressPage = objEnergy.Detail;
-				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == "Ξ").SendClicked();
-				Tap(PopupMenu(objEnergy), "30.  Change Presets");
-				Assert.IsType<Energy_Detail_ChangePresets>(objEnergy.Detail);
-				Shown(objEnergy, objAddressPage);
-				Input(objEnergy, "Purpose of Analysis :").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_Retrofit);
+				ShowPage<Energy_Detail_ChangePresets>(objEnergy, "30.  Change Presets");
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_Retrofit);
 				Assert.Equal(RdSAP_994.strAnalysisType_Retrofit, RdSAP_994.AnalysisType_Default);
 
 				await objHost.Restart();
@@ -238,46 +227,36 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J36: send for lodgement and retrieve the EPC results.
 		[Fact]
 		public async Task Lodgement_SendsTheAssessmentAndRetrievesItsEPCResults()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
 				Address objAddress = UserInterface.SelectedAddress;
-				Input(objEnergy, "Purpose of Analysis :").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
 
-				Page objAddressPage = objEnergy.Detail;
-				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == "Ξ").SendClicked();
-				Tap(PopupMenu(objEnergy), "28.  Calculate Energy Ratings and Lodge EPC");
-				Assert.IsType<Energy_Detail_Lodgement>(objEnergy.Detail);
-				Shown(objEnergy, objAddressPage);
+				ShowPage<Energy_Detail_Lodgement>(objEnergy, "28.  Calculate Energy Ratings and Lodge EPC");
 
 				Button(objEnergy, "Send Data Now").SendClicked();
-				for (int intWait = 0; (objAddress.RdSAPProjectID ?? 0) <= 0 && intWait < 100; intWait++)
-				{
-					await Task.Delay(50);
-				}
-				Assert.True(objAddress.RdSAPProjectID > 0);
+				await AppHost.Until(() => objAddress.RdSAPProjectID > 0);
 
 				Button(objEnergy, "Retrieve Results").SendClicked();
 				Button(objEnergy, "Retrieve Results Now").SendClicked();
-				for (int intWait = 0; string.IsNullOrEmpty(objAddress.RRN) && intWait < 100; intWait++)
-				{
-					await Task.Delay(50);
-				}
+				await AppHost.Until(() => !string.IsNullOrEmpty(objAddress.RRN));
 				Assert.Equal(string.Format("0000-0000-0000-0000-{0:0000}", objAddress.RdSAPProjectID), objAddress.RRN);
 				Assert.Equal(objAddress.RRN, LifespanDatabaseAccess<EntityAddress>.Create().Get(objAddress.Id).RRN);
 			}
 		}
 
+		// J35: find an existing EPC on the register.
 		[Fact]
 		public async Task FindEPC_ShowsTheEPCRegisterOfTheCountry()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
 
 				Button(objEnergy, "Find EPC").SendClicked();
 
@@ -290,20 +269,16 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30: the data input summary, brief and detailed.
 		[Fact]
 		public async Task DataSummary_ShowsWhatWasEntered_BriefAndDetailed()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
-				Input(objEnergy, "Purpose of Analysis :").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
 
-				Page objAddressPage = objEnergy.Detail;
-				AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == "Ξ").SendClicked();
-				Tap(PopupMenu(objEnergy), "26.  Data Input Summary");
-				Assert.IsType<Energy_Detail_DataSummary>(objEnergy.Detail);
-				Shown(objEnergy, objAddressPage);
+				ShowPage<Energy_Detail_DataSummary>(objEnergy, "26.  Data Input Summary");
 				WebView wvSummary = AppHost.Find<WebView>(objEnergy.Detail).Single();
 				string strBrief = ((HtmlWebViewSource)wvSummary.Source).Html;
 				Assert.Contains("1 Test Street", strBrief);
@@ -317,14 +292,14 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30: the energy settings menu.
 		[Fact]
 		public async Task Settings_ChosenFromTheSettingsMenu_AreKept()
 		{
 			using (var objHost = new AppHost())
 			{
-				EnergyPage objEnergy = await OpenEnergyAssessment(objHost, "E" + Guid.NewGuid().ToString("N").Substring(0, 10));
-				Input(objEnergy, "Purpose of Analysis :").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strAnalysisType_SCS);
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
 				Energy_Master objMaster = (Energy_Master)objEnergy.Master;
 				Assert.True(objMaster.UseCalculator);
 
@@ -337,6 +312,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// Rule (J33): an EPC photograph saved again stays one energy attachment.
 		[Fact]
 		public void EPCPhotograph_IsKeptOnceAsTheAddressesEnergyAttachment()
 		{

@@ -23,9 +23,12 @@ namespace DralaVio.Tests
 		// Flat 3, 8 Castle Road: on the server with the fire module and an outstanding FRA work.
 		private const string strUPRN = "100100000002";
 
-		// Signs in, downloads the property (and another, with the core data), selects it in the main
-		// screen's list and taps its module button; the module page pushed is returned.
-		internal static async Task<Page> OpenModule(AppHost objHost, string strUPRN, ModuleEnum enmModule, string strOtherUPRN = null)
+		// The name of its Fire button: a property with no assessment yet opens on PAS 79-2 V2.
+		private const string strFire = "Fire2020_2";
+
+		// Signs in, downloads the property (and another, with the core data) and opens the module of that name
+		// from its button.
+		internal static async Task<Page> OpenModule(AppHost objHost, string strUPRN, string strModule, string strOtherUPRN = null)
 		{
 			await objHost.SignIn("surveyor", "Surveyor#2024");
 			List<Core.Sync.Address> lstFound = (await new Sync().Search(strUPRN)).ToList();
@@ -34,17 +37,7 @@ namespace DralaVio.Tests
 				lstFound.AddRange(await new Sync().Search(strOtherUPRN));
 			}
 			Assert.Equal(lstFound.Count, await new Sync().DownloadAddresses(lstFound));
-			NavigationPage objNavigation = (NavigationPage)objHost.Page;
-			MainPage objMain = (MainPage)objNavigation.CurrentPage;
-			// As after a download on the sync page, the list reloads when the main screen appears again.
-			General.AddressListRefresh = true;
-			((IPageController)objMain.Master).SendDisappearing();
-			((IPageController)objMain.Master).SendAppearing();
-			ListView lvAddresses = AppHost.Find<ListView>(objMain.Master).Single();
-			lvAddresses.SelectedItem = ((IEnumerable)lvAddresses.ItemsSource).Cast<Address>().Single(a => a.UPRN == strUPRN);
-			AppHost.Find<Button>(objMain.Detail).Single(b => ((ModuleBase)b.CommandParameter).ModuleType == enmModule).SendClicked();
-			await Until(() => objNavigation.CurrentPage != objMain);
-			return objNavigation.CurrentPage;
+			return await objHost.OpenModule(strModule, strUPRN);
 		}
 
 		// The photos recorded on the device: those the property came down with (what other tests sent
@@ -52,15 +45,6 @@ namespace DralaVio.Tests
 		internal static List<EntityAttachment> Recorded()
 		{
 			return LifespanDatabaseAccess<EntityAttachment>.Create().Find(a => a.DownloadedOn == null).ToList();
-		}
-
-		internal static async Task Until(Func<bool> fnDone)
-		{
-			for (int intWait = 0; !fnDone() && intWait < 200; intWait++)
-			{
-				await Task.Delay(50);
-			}
-			Assert.True(fnDone(), "Timed out");
 		}
 
 		internal static void Activate(Page objPage, string strText)
@@ -98,7 +82,7 @@ namespace DralaVio.Tests
 		{
 			NavigationPage objNavigation = (NavigationPage)objHost.Page;
 			lvQuestions.NotifyRowTapped(intRow, null);
-			await Until(() => objNavigation.CurrentPage is ModuleFireEditQuestionPage);
+			await AppHost.Until(() => objNavigation.CurrentPage is ModuleFireEditQuestionPage);
 			ModuleFireEditQuestionPage objEdit = (ModuleFireEditQuestionPage)objNavigation.CurrentPage;
 			FRAComment objComment = AppHost.Find<FRAComment>(objEdit).Single();
 			Editor edComment = AppHost.Find<Editor>(objComment).Single();
@@ -108,12 +92,13 @@ namespace DralaVio.Tests
 			return objEdit;
 		}
 
+		// J37: record a fire risk assessment.
 		[Fact]
 		public async Task Assessment_SavesInlineAnswersQuestionEditsCommentsActionsAndPhotos()
 		{
 			using (var objHost = new AppHost())
 			{
-				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, strFire));
 				NavigationPage objNavigation = (NavigationPage)objHost.Page;
 				int intPropertyId = UserInterface.SelectedPropertyId;
 				ListView lvAssessment = SelectClassification(objFire, 0);
@@ -133,10 +118,10 @@ namespace DralaVio.Tests
 				AppHost.Find<Picker>(objComment).First().SelectedItem = "Medium";
 				AppHost.Find<Button>(objComment).First(b => b.Command != null).SendClicked();
 				Tap(PopupNavigation.Instance.PopupStack.Last(), "Camera");
-				await Until(() => LifespanDatabaseAccess<EntityFRAPhotos>.Create().GetAll().Count == 1);
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityFRAPhotos>.Create().GetAll().Count == 1);
 				await objNavigation.PopAsync();
 				Activate(objFire, "Add Photo");
-				await Until(() => Recorded().Count == 2);
+				await AppHost.Until(() => Recorded().Count == 2);
 
 				Dictionary<int, string> dicAnswers = new FRAAnswer().GetAnswers(intPropertyId).ToDictionary(a => a.LifespanReference, a => a.Answer);
 				Assert.Equal(("Type 3", DateTime.Today.ToString("yyyy-MM-dd")), (dicAnswers[lstAssessment[0].LifespanReferenceCode], dicAnswers[9300010]));
@@ -154,16 +139,17 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J37: switch the PAS template.
 		[Fact]
 		public async Task SwitchTemplate_ReopensTheAssessmentOnThePickedPASVersion()
 		{
 			using (var objHost = new AppHost())
 			{
-				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, strFire));
 				NavigationPage objNavigation = (NavigationPage)objHost.Page;
 
 				Activate(objFire, "Switch PAS Template - PAS 79-1 :2020");
-				await Until(() => objNavigation.CurrentPage != objFire);
+				await AppHost.Until(() => objNavigation.CurrentPage != objFire);
 
 				ModuleFirePage objSwitched = Assert.IsType<ModuleFirePage>(objNavigation.CurrentPage);
 				Assert.Equal("Fire Risk Assessment - PAS 79-1 : 2020", objSwitched.Title);
@@ -173,12 +159,13 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J37: validation lists unanswered questions, missing comments and incomplete actions.
 		[Fact]
 		public async Task Validate_ListsUnansweredQuestionsMissingCommentsAndIncompleteActions()
 		{
 			using (var objHost = new AppHost())
 			{
-				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, strFire));
 				NavigationPage objNavigation = (NavigationPage)objHost.Page;
 				Tap(Row(SelectClassification(objFire, 4), 0), "No");
 				Tap(Row(SelectClassification(objFire, 16), 0), "Yes");
@@ -186,7 +173,7 @@ namespace DralaVio.Tests
 				await objNavigation.PopAsync();
 
 				Activate(objFire, "Validate FRA");
-				await Until(() => objHost.Alerts.Count == 3);
+				await AppHost.Until(() => objHost.Alerts.Count == 3);
 
 				string[] aMessages = objHost.Alerts.Select(a => a.Message).ToArray();
 				Assert.StartsWith("The following questions are unanswered", aMessages[0]);
@@ -200,12 +187,13 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// Rule (J37): with comments and actions complete, one unanswered question alone is reported.
 		[Fact]
 		public async Task Validate_RefusesWhileOneQuestionIsUnanswered()
 		{
 			using (var objHost = new AppHost())
 			{
-				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, strFire));
 				int intPropertyId = UserInterface.SelectedPropertyId;
 				// Every question answered, with the comments that are mandatory, but 21.1.
 				foreach (FRAQuestion objQuestion in AppHost.Find<ListView>(objFire.Master).Single().ItemsSource.Cast<FRAClassificationGroup>().SelectMany(g => g).SelectMany(c => c.FRAQuestions))
@@ -221,19 +209,20 @@ namespace DralaVio.Tests
 				}
 
 				Activate(objFire, "Validate FRA");
-				await Until(() => objHost.Alerts.Count == 1);
+				await AppHost.Until(() => objHost.Alerts.Count == 1);
 
 				Assert.Equal("The following questions are unanswered : \n\n\nMeans Of Giving Warning In Case Of Fire :\n21.1 - Is a reasonable fire detection and fire alarm syst....\n", objHost.Alerts.Single().Message);
 				Assert.Equal("ic_status_warn", Classification(objFire, 21).Status);
 			}
 		}
 
+		// J38: the action plan and outstanding works.
 		[Fact]
 		public async Task ActionPlan_EditsAreSavedAndOutstandingWorkIsCompleted()
 		{
 			using (var objHost = new AppHost())
 			{
-				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, ModuleEnum.Fire));
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, strFire));
 				NavigationPage objNavigation = (NavigationPage)objHost.Page;
 				await AddAction(objHost, SelectClassification(objFire, 7), 1, "Test the fixed installation");
 				await objNavigation.PopAsync();

@@ -35,15 +35,6 @@ namespace DralaVio.Tests
 			return ((Grid)lblField.Parent).Children.OfType<T>().First(v => Grid.GetRow(v) == Grid.GetRow(lblField));
 		}
 
-		private static async Task Until(Func<bool> objCondition)
-		{
-			for (int intWait = 0; !objCondition() && intWait < 200; intWait++)
-			{
-				await Task.Delay(50);
-			}
-			Assert.True(objCondition());
-		}
-
 		// Signs in and puts properties in the local address list (as a download would), shown in full.
 		private static async Task<int[]> SignInWithProperties(AppHost objHost, params EntityAddress[] aAddresses)
 		{
@@ -83,6 +74,7 @@ namespace DralaVio.Tests
 			return Navigation(objHost).CurrentPage;
 		}
 
+		// J3: find and select a property.
 		[Fact]
 		public async Task FilterByAPickedPostcode_ListsItsPropertiesAndSelectingOneShowsItInTheDetail()
 		{
@@ -100,6 +92,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J3 (error path): a search with no text.
 		[Fact]
 		public async Task SearchingWithNoSearchText_IsRefusedAndTheListStays()
 		{
@@ -114,6 +107,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J3: the large address cells of the list.
 		[Fact]
 		public async Task LargeAddressCells_AreKeptForTheNextStart()
 		{
@@ -149,6 +143,7 @@ namespace DralaVio.Tests
 			return objPage;
 		}
 
+		// J4: create a property.
 		[Fact]
 		public async Task CreatingAProperty_SavesItsAddressSurveyDetailsAndSurveyType()
 		{
@@ -168,6 +163,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J4 (error path): a required field left empty.
 		[Fact]
 		public async Task SavingAPropertyWithARequiredFieldEmpty_IsRefusedWithTheFieldHighlightedAndNothingWritten()
 		{
@@ -187,6 +183,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J5: match a property to a Government UPRN.
 		[Fact]
 		public async Task MatchingToAGovernmentUPRN_CopiesTheChosenAddressOntoTheLockedProperty()
 		{
@@ -200,11 +197,11 @@ namespace DralaVio.Tests
 
 				ButtonOf(objPage, "Find Matches").SendClicked();
 				ListView lvResults = AppHost.Find<ListView>(objPage).Single();
-				await Until(() => ((IEnumerable)lvResults.ItemsSource).Cast<Core.Sync.Address>().Any());
+				await AppHost.Until(() => ((IEnumerable)lvResults.ItemsSource).Cast<Core.Sync.Address>().Any());
 				lvResults.SelectedItem = ((IEnumerable)lvResults.ItemsSource).Cast<Core.Sync.Address>().Single(a => a.UPRN == "200000000001");
 				objHost.Answer("Yes");
 				ButtonOf(objPage, "Save").SendClicked();
-				await Until(() => Navigation(objHost).CurrentPage is MainPage);
+				await AppHost.Until(() => Navigation(objHost).CurrentPage is MainPage);
 
 				EntityAddress objSaved = LifespanDatabaseAccess<EntityAddress>.Create().Get(aIds[0]);
 				Assert.Equal(("P1", "200000000001", "12 Church Street", "Cardiff"), (objSaved.UPRN, objSaved.GovernmentUPRN, objSaved.Address1, objSaved.Address3));
@@ -212,6 +209,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J5 (error path): no region for the postcode.
 		[Fact]
 		public async Task FindingMatchesWithNoRegionForThePostcode_ShowsTheReasonOnThePage()
 		{
@@ -223,11 +221,12 @@ namespace DralaVio.Tests
 
 				ButtonOf(objPage, "Find Matches").SendClicked();
 
-				await Until(() => AppHost.Find<Label>(objPage).Any(l => l.IsVisible && l.Text == "Cannot determine region from postcode"));
+				await AppHost.Until(() => AppHost.Find<Label>(objPage).Any(l => l.IsVisible && l.Text == "Cannot determine region from postcode"));
 				Assert.False(ButtonOf(objPage, "Save").IsEnabled);
 			}
 		}
 
+		// J6: delete a property.
 		[Fact]
 		public async Task DeletingTheSelectedProperty_RemovesItWithItsModuleDataAndFiles()
 		{
@@ -252,6 +251,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J7: delete modules from a property.
 		[Fact]
 		public async Task DeletingChosenModules_RemovesThoseAndKeepsTheRest()
 		{
@@ -276,6 +276,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J8: copy modules to other properties.
 		[Fact]
 		public async Task CopyingTheAttributeSurvey_CopiesTheCloneableAttributesToTheChosenPropertyOnly()
 		{
@@ -302,6 +303,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J8 (error path): no property chosen.
 		[Fact]
 		public async Task CopyingWithNoPropertyChosen_IsRefusedAndNothingIsCopied()
 		{
@@ -321,6 +323,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J9: a property's appointment.
 		[Fact]
 		public async Task AnAppointment_IsSavedShownInTheScheduleAndDeleted()
 		{
@@ -344,6 +347,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J10: navigate to a property.
 		[Fact]
 		public async Task NavigatingToTheProperty_OpensTheMapsAtItsAddressAndPostcode()
 		{
@@ -358,6 +362,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J11: help and getting started.
 		[Fact]
 		public async Task HelpAndGettingStarted_OpenTheHelpDocumentAndShowTheGuide()
 		{
@@ -377,6 +382,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J12: the app preferences.
 		[Fact]
 		public async Task APreferenceChosenInSettings_IsKeptForTheNextStart()
 		{
@@ -393,6 +399,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J13: reinitialise the local database.
 		[Fact]
 		public async Task ReinitialisingTheDatabase_LeavesOnlyTheReferenceData()
 		{

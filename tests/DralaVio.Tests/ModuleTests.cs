@@ -24,18 +24,14 @@ namespace DralaVio.Tests
 	// for a new property, with the lookups downloaded as the app downloads its core data.
 	public class ModuleTests
 	{
+		// Signs in, fetches the lookups, creates a property and opens the module of that name from its button.
 		private static async Task<Page> OpenModule(AppHost objHost, string strModule)
 		{
 			await objHost.SignIn("surveyor", "Surveyor#2024");
 			Assert.True(await new Core.Sync.Sync().SyncCoreData());
-			Address objAddress = Address.NewAddress("M" + Guid.NewGuid().ToString("N").Substring(0, 10), "1 Test Street", "CF10 1AA");
-			NavigationPage objNavigation = (NavigationPage)objHost.Page;
-			MainPage objMain = (MainPage)objNavigation.CurrentPage;
-			User.LoggedInUser.SetPermissions();
-			objMain.UpdateDetail(objAddress);
-			AppHost.Find<Button>(objMain.Detail).Single(b => b.Text == strModule).SendClicked();
-			await Until(() => objNavigation.CurrentPage != objMain);
-			return objNavigation.CurrentPage;
+			string strUPRN = "M" + Guid.NewGuid().ToString("N").Substring(0, 10);
+			Address.NewAddress(strUPRN, "1 Test Street", "CF10 1AA");
+			return await objHost.OpenModule(strModule, strUPRN);
 		}
 
 		// A control of the page by its name (the pages build their views in code).
@@ -92,6 +88,7 @@ namespace DralaVio.Tests
 			Control<Button>(objPage, strButton).SendClicked();
 		}
 
+		// J27: the attribute survey.
 		[Fact]
 		public async Task AttributeSurvey_SavesTheComponentItsWorkAndPhoto_AndDeletesThem()
 		{
@@ -115,7 +112,7 @@ namespace DralaVio.Tests
 				// A photo in the first slot is saved as it is taken.
 				Tap(objPage, "btnPhoto1");
 				Tap(objPage, "btnCamera");
-				await Until(() => LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Count == 1);
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityAttachment>.Create().GetAll().Count == 1);
 
 				EntityPropertyAttribute objAttribute = LifespanDatabaseAccess<EntityPropertyAttribute>.Create().GetAll().Single();
 				Assert.Equal(("Kitchen Units (1)", "Fitted kitchen", true), (objAttribute.Location, objAttribute.Value, objAttribute.DataChanged));
@@ -129,7 +126,7 @@ namespace DralaVio.Tests
 
 				objHost.Answer("Yes");
 				Tap(objPage, "btnDelete");
-				await Until(() => !File.Exists(objPhoto.FileName));
+				await AppHost.Until(() => !File.Exists(objPhoto.FileName));
 
 				Assert.True(LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Get(objAttribute.Id).IsDeleted);
 				Assert.Empty(LifespanDatabaseAccess<EntityWork>.Create().GetAll());
@@ -137,6 +134,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J27 (error path): a save with no value.
 		[Fact]
 		public async Task AttributeSurvey_SaveWithNoValue_IsRefusedWithTheFieldHighlighted()
 		{
@@ -154,6 +152,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J28: the Decent Homes assessment.
 		[Fact]
 		public async Task DecentHomes_ShowsComplianceAndCosts_AndSavesBothAssessments()
 		{
@@ -187,6 +186,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J28: the HHSRS assessment; rule: one severe hazard fails the dwelling.
 		[Fact]
 		public async Task HHSRS_OneSevereHazard_MakesTheDwellingNonCompliant()
 		{
@@ -208,6 +208,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J29: the WHQS assessment.
 		[Fact]
 		public async Task WHQS_FromAPreset_InWelsh_ShowsComplianceAndSaves()
 		{
@@ -229,6 +230,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// Rule (J29): a failed requirement with an alternative.
 		[Fact]
 		public async Task WHQS_AFailedRequirement_FailsTheDwellingOnlyWhenItsAlternativeFailsToo()
 		{
@@ -247,6 +249,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J40: the multi-part survey: values, files, components and the signature.
 		[Fact]
 		public async Task MPS_SavesACommentedValueWithADrawing_AComponentAndTheSignature()
 		{
@@ -259,13 +262,13 @@ namespace DralaVio.Tests
 				Choose(objHost, objPage, "btnValue", "Poor");
 				Control<Editor>(objPage, "edComments").Text = "Slipped slates";
 				Tap(objPage, "btnSave");
-				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().Count == 1);
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().Count == 1);
 				string strPlan = Path.Combine(objHost.Folder, "roof plan.pdf");
 				File.WriteAllText(strPlan, "%PDF-1.4");
 				FilePickerImplementation.NextFile = strPlan;
 				Tap(objPage, "btnPhoto1");
 				Tap(objPage, "btnSelectFile");
-				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().Count == 1);
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().Count == 1);
 
 				TapRow<MPSCellData>(lvAttributes, c => c.Attribute == "Roof Covering Works");
 				Choose(objHost, objPage, "btnValue", "Required");
@@ -273,12 +276,12 @@ namespace DralaVio.Tests
 				Choose(objHost, objPage, "btnCondition", "D - Poor");
 				Choose(objHost, objPage, "btnPriority", "2 - High Cost");
 				Tap(objPage, "btnSave");
-				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Component>.Create().GetAll().Count == 1);
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityMPS_DT_Component>.Create().GetAll().Count == 1);
 
 				TapRow<MPSCellData>(lvAttributes, c => c.Attribute == "Declaration");
 				AppHost.Find<SignaturePadView>(objPage).Single().Strokes.Add(new List<Point> { new Point(10, 10), new Point(200, 120) });
 				Tap(objPage, "btnSave");
-				await Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().Count == 3);
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().Count == 3);
 
 				List<EntityMPS_DT_Attribute> lstValues = LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().OrderBy(a => a.AttributeId).ToList();
 				Assert.Equal(("Poor", "Slipped slates", "Required"), (lstValues[0].Value, lstValues[0].Comments, lstValues[1].Value));
@@ -288,17 +291,41 @@ namespace DralaVio.Tests
 				Assert.Equal((lstValues[1].DataAttributeId, "D - Poor", "2 - High Cost", 1f, 9000f), (objComponent.DataAttributeId, objComponent.Condition, objComponent.Priority, objComponent.Quantity, objComponent.Cost));
 				EntityMPS_DT_Attachment objPlan = LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().Single();
 				Assert.Equal((lstValues[0].DataAttributeId, FileType.PDF, true), (objPlan.DataAttributeId, objPlan.FileType, File.Exists(objPlan.FileName)));
-				Assert.Empty(objHost.Alerts.Where(a => a.Kind != "ActionSheet"));
+				Assert.DoesNotContain(objHost.Alerts, a => a.Kind != "ActionSheet");
 			}
 		}
 
-		private static async Task Until(Func<bool> fnDone)
+		// J40 (error path): a number out of range; a photo from the camera.
+		[Fact]
+		public async Task MPS_RefusesANumberOutOfItsRange_AndSavesAValueAndACameraPhoto()
 		{
-			for (int intWait = 0; !fnDone() && intWait < 200; intWait++)
+			using (var objHost = new AppHost())
 			{
-				await Task.Delay(50);
+				objHost.Answer("Stock Condition");
+				Page objPage = await OpenModule(objHost, "MultiPartAssessment");
+				int intPropertyId = UserInterface.SelectedPropertyId;
+				ListView lvAttributes = Control<ListView>(objPage, "lvAttributes");
+				TapRow<MPSCellData>(lvAttributes, c => c.Attribute == "Number of Occupants");
+				Control<Entry>(objPage, "entValue").Text = "25";
+				Tap(objPage, "btnSave");
+				await AppHost.Until(() => objHost.Alerts.Any(a => a.Kind == "Alert"));
+				Assert.Equal("The Value must be between 0 and 20.", objHost.Alerts.Last().Message);
+				Control<Entry>(objPage, "entValue").Text = "4";
+				Tap(objPage, "btnSave");
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().Count == 1);
+
+				TapRow<MPSCellData>(lvAttributes, c => c.Attribute == "Roof Condition");
+				Choose(objHost, objPage, "btnValue", "Poor");
+				Tap(objPage, "btnPhoto1");
+				Tap(objPage, "btnCamera");
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().GetAll().Count == 1);
+
+				var lstSaved = LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().Find(a => a.PropertyId == intPropertyId).OrderBy(a => a.DataAttributeId).ToList();
+				Assert.Equal(new[] { "4", "Poor" }, lstSaved.Select(a => a.Value));
+				EntityMPS_DT_Attachment objPhoto = Assert.Single(LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create().Find(a => a.PropertyId == intPropertyId));
+				Assert.Equal(lstSaved[1].DataAttributeId, objPhoto.DataAttributeId);
+				Assert.True(File.Exists(objPhoto.FileName));
 			}
-			Assert.True(fnDone(), "Timed out");
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -78,16 +77,17 @@ namespace DralaVio.Tests
 			Type(objPage, "Quantity :", "12");
 		}
 
+		// J39: an asbestos sample.
 		[Fact]
 		public async Task Asbestos_SaveScoresTheSampleWithItsPhotoThenCopyAndDelete()
 		{
 			using (var objHost = new AppHost())
 			{
-				Page objPage = Assert.IsType<ModuleAsbestosPage>(await FireTests.OpenModule(objHost, strUPRN, ModuleEnum.Asbestos));
+				Page objPage = Assert.IsType<ModuleAsbestosPage>(await FireTests.OpenModule(objHost, strUPRN, "Asbestos"));
 				FillSample(objHost, objPage);
 				Pick(objHost, objPage, "Frequency of Maintenance Activity :", "Monthly (SCORE = 2)");
 				Tap(objPage, "Camera");
-				await FireTests.Until(() => !string.IsNullOrEmpty(Field(objPage, "Filename :").OfType<Editor>().Single().Text));
+				await AppHost.Until(() => !string.IsNullOrEmpty(Field(objPage, "Filename :").OfType<Editor>().Single().Text));
 				Type(objPage, "Description :", "Kitchen ceiling");
 
 				Tap(objPage, "Save");
@@ -105,7 +105,7 @@ namespace DralaVio.Tests
 				lvSamples.NotifyRowTapped(0, null);
 				objHost.Answer("Yes");
 				Tap(objPage, "Save Copy");
-				await FireTests.Until(() => LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Count == 2);
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Count == 2);
 				EntityAsbestos objCopy = LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Single(a => a.Id != objSaved.Id);
 				Assert.Equal((objSaved.SampleID, objSaved.RATotal), (objCopy.SampleID, objCopy.RATotal));
 				Assert.Single(FireTests.Recorded());
@@ -114,7 +114,7 @@ namespace DralaVio.Tests
 				lvSamples.NotifyRowTapped(0, null);
 				objHost.Answer("Yes");
 				Tap(objPage, "Delete");
-				await FireTests.Until(() => LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Count == 1);
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Count == 1);
 
 				Assert.Equal(objCopy.Id, LifespanDatabaseAccess<EntityAsbestos>.Create().GetAll().Single().Id);
 				Assert.Empty(FireTests.Recorded());
@@ -123,12 +123,13 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J39 (error path): a sample without its scores.
 		[Fact]
 		public async Task Asbestos_SaveRefusesASampleWithoutItsScoresAndWritesNothing()
 		{
 			using (var objHost = new AppHost())
 			{
-				Page objPage = Assert.IsType<ModuleAsbestosPage>(await FireTests.OpenModule(objHost, strUPRN, ModuleEnum.Asbestos));
+				Page objPage = Assert.IsType<ModuleAsbestosPage>(await FireTests.OpenModule(objHost, strUPRN, "Asbestos"));
 				// All but the last priority score.
 				FillSample(objHost, objPage);
 
@@ -139,6 +140,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// Rule (J39): the asbestos score bands and a negative result.
 		[Fact]
 		public async Task AsbestosScores_TwentyIsVeryHighAndANegativeResultScoresNothing()
 		{
@@ -167,22 +169,23 @@ namespace DralaVio.Tests
 		// Records a picked photo as the property's reference photograph; back on the main screen.
 		private static async Task<EntityAttachment> RecordPhoto(AppHost objHost, string strOtherUPRN = null)
 		{
-			Page objPage = Assert.IsType<ModuleAttachmentPage>(await FireTests.OpenModule(objHost, strUPRN, ModuleEnum.Attachment, strOtherUPRN));
+			Page objPage = Assert.IsType<ModuleAttachmentPage>(await FireTests.OpenModule(objHost, strUPRN, "Attachments", strOtherUPRN));
 			Tap(objPage, "Gallery");
 			Type(objPage, "*Description :", "Front elevation");
 			Field(objPage, "Show as Reference Photograph :").OfType<Switch>().Single().IsToggled = true;
 			Tap(objPage, "Save");
-			await FireTests.Until(() => ((NavigationPage)objHost.Page).CurrentPage is MainPage);
+			await AppHost.Until(() => ((NavigationPage)objHost.Page).CurrentPage is MainPage);
 			return FireTests.Recorded().Single();
 		}
 
+		// J41: the photographic record.
 		[Fact]
 		public async Task PhotographicRecord_SavesThePickedPhotoStampedWithItsDescription()
 		{
 			using (var objHost = new AppHost())
 			{
 				General.PhotoStamp = true;
-				Page objPage = Assert.IsType<ModuleAttachmentPage>(await FireTests.OpenModule(objHost, strUPRN, ModuleEnum.Attachment));
+				Page objPage = Assert.IsType<ModuleAttachmentPage>(await FireTests.OpenModule(objHost, strUPRN, "Attachments"));
 				Tap(objPage, "Gallery");
 				string strFile = Field(objPage, "*Filename :").OfType<Editor>().Single().Text;
 				byte[] aPicked = File.ReadAllBytes(strFile);
@@ -199,6 +202,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J42: annotate or edit a photo.
 		[Fact]
 		public async Task PhotoEditor_SavesTheDrawingOverlaysCorrectionsAndFilterOverThePhotosFile()
 		{
@@ -210,11 +214,10 @@ namespace DralaVio.Tests
 				MainPage objMain = (MainPage)objNavigation.CurrentPage;
 				ImageEx imgThumbnail = AppHost.Find<ImageEx>(objMain.Detail).Single(i => ((FileImageSource)i.Source).File == objPhoto.FileName);
 				((TapGestureRecognizer)imgThumbnail.GestureRecognizers.Single()).SendTapped(imgThumbnail);
-				AppHost.Find<Button>(objMain.Detail).Single(b => ((ModuleBase)b.CommandParameter).ModuleType == ModuleEnum.Attachment).SendClicked();
-				await FireTests.Until(() => objNavigation.CurrentPage is ModuleAttachmentPage);
-				ImageEx imgPhoto = AppHost.Find<ImageEx>(objNavigation.CurrentPage).Single(i => i.GestureRecognizers.Any());
+				Page objAttachments = Assert.IsType<ModuleAttachmentPage>(await objHost.OpenModule("Attachments"));
+				ImageEx imgPhoto = AppHost.Find<ImageEx>(objAttachments).Single(i => i.GestureRecognizers.Any());
 				((TapGestureRecognizer)imgPhoto.GestureRecognizers.Single()).SendTapped(imgPhoto);
-				await FireTests.Until(() => objNavigation.CurrentPage is ViewAttachmentPage);
+				await AppHost.Until(() => objNavigation.CurrentPage is ViewAttachmentPage);
 				Page objEditor = objNavigation.CurrentPage;
 				objEditor.Layout(new Rectangle(0, 0, 1280, 800));
 
@@ -255,6 +258,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J43: copy a photographic record to another property.
 		[Fact]
 		public async Task CopyPhoto_CopiesTheRecordAndItsFileIntoTheOtherProperty()
 		{
@@ -270,7 +274,7 @@ namespace DralaVio.Tests
 				AppHost.Find<Switch>(objCopy).Last().IsToggled = true;
 				objHost.Answer("Yes");
 				Tap(objCopy, "Save");
-				await FireTests.Until(() => objNavigation.CurrentPage is MainPage);
+				await AppHost.Until(() => objNavigation.CurrentPage is MainPage);
 
 				EntityAttachment objCopied = FireTests.Recorded().Single(a => a.AttachmentId != objPhoto.AttachmentId);
 				Assert.NotEqual(objPhoto.PropertyId, objCopied.PropertyId);

@@ -12,6 +12,7 @@ namespace DralaVio.Tests
 	// The rules of the platform services that jobs rest on.
 	public class PlatformServicesTests
 	{
+		// Rule: the app's folders and file operations.
 		[Fact]
 		public void FileSystem_WorksOnFilesInTheAppsFolders()
 		{
@@ -36,6 +37,7 @@ namespace DralaVio.Tests
 			Assert.True(objFileSystem.FileDelete(strRenamed));
 		}
 
+		// Rule: a resized photo keeps its aspect ratio (width only, both, neither given).
 		[Theory]
 		[InlineData(400, 0, 400, 300)]
 		[InlineData(400, 100, 133, 100)]

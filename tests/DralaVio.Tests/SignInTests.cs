@@ -26,6 +26,7 @@ namespace DralaVio.Tests
 			return objError.IsVisible ? ((Label)objError.Content).Text : null;
 		}
 
+		// J1: sign in.
 		[Fact]
 		public async Task SignIn_ReachesTheMainScreen()
 		{
@@ -40,6 +41,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J1: keep me signed in.
 		[Fact]
 		public async Task KeepMeSignedIn_TheNextStartGoesStraightToTheMainScreen()
 		{
@@ -54,6 +56,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J2: sign out.
 		[Fact]
 		public async Task SignOut_ReturnsToTheLoginPageAndEndsAutoSignIn()
 		{
@@ -70,6 +73,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J1 (error path): a wrong password.
 		[Fact]
 		public async Task SignIn_WithAWrongPassword_StaysOnTheLoginPageWithTheReason()
 		{
@@ -82,6 +86,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J1 (error path): an empty field.
 		[Fact]
 		public async Task SignIn_WithAnEmptyField_AsksForBoth()
 		{
@@ -94,6 +99,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J1: offline sign-in against the stored password.
 		[Fact]
 		public async Task SignIn_WithTheServerUnreachable_ChecksTheStoredPassword()
 		{

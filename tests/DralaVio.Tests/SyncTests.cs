@@ -34,7 +34,7 @@ namespace DralaVio.Tests
 			Main_Master objMaster = AppHost.Find<Main_Master>(objHost.Page).Single();
 			((IMenuItemController)objMaster.ToolbarItems.Single(t => t.Text == "Synchronise")).Activate();
 			NavigationPage objNavigation = (NavigationPage)objHost.Page;
-			await Until(() => objNavigation.CurrentPage is SyncPage);
+			await AppHost.Until(() => objNavigation.CurrentPage is SyncPage);
 			return (SyncPage)objNavigation.CurrentPage;
 		}
 
@@ -91,16 +91,7 @@ namespace DralaVio.Tests
 		// Waits for the busy indicator on a page to stop.
 		private static Task UntilIdle(Element objElement)
 		{
-			return Until(() => !AppHost.Find<ActivityIndicator>(objElement).Single().IsRunning);
-		}
-
-		private static async Task Until(Func<bool> fnDone)
-		{
-			for (int intWait = 0; !fnDone() && intWait < 600; intWait++)
-			{
-				await Task.Delay(50);
-			}
-			Assert.True(fnDone(), "Timed out");
+			return AppHost.Until(() => !AppHost.Find<ActivityIndicator>(objElement).Single().IsRunning);
 		}
 
 		// What the server holds, read as the app reads it.
@@ -123,6 +114,7 @@ namespace DralaVio.Tests
 			return LifespanSimpleDatabaseAccess.Create().ReadValue<int>("SELECT COUNT(*) FROM " + strTable);
 		}
 
+		// J14: download the core data.
 		[Fact]
 		public async Task DownloadCoreData_FillsTheLookupTablesFromTheServer()
 		{
@@ -142,6 +134,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J14 (error path): the connection drops half way.
 		[Fact]
 		public async Task DownloadCoreData_CutOffHalfWay_KeepsNothingOfItAndSaysSo()
 		{
@@ -176,6 +169,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J15: search the server and download.
 		[Fact]
 		public async Task SearchAndDownload_StoresTheChosenPropertiesWithTheirModuleData()
 		{
@@ -190,7 +184,7 @@ namespace DralaVio.Tests
 				TapRows<Core.Sync.Address>(objSearch, a => a.UPRN == "100100000001");
 				objHost.Answer("Yes");
 				Tap(objSearch, "Download");
-				await Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Download ")));
+				await AppHost.Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Download ")));
 
 				Assert.Equal("Download Complete", objHost.Alerts.Last().Title);
 				EntityAddress objAddress = LifespanDatabaseAccess<EntityAddress>.Create().Find(a => a.UPRN == "100100000001").Single();
@@ -202,6 +196,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J16: download a survey list.
 		[Fact]
 		public async Task DownloadSurveyList_StoresEveryPropertyOnTheList()
 		{
@@ -216,7 +211,7 @@ namespace DralaVio.Tests
 				objList.SelectedItem = objList.ItemsSource.Cast<Core.Sync.SurveyList>().Single(l => l.Reference == 2);
 				objHost.Answer("Yes");
 				Tap(objLists, "Download");
-				await Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Download ")));
+				await AppHost.Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Download ")));
 
 				Assert.Equal("Download Complete", objHost.Alerts.Last().Title);
 				var aOnList = await OnServer<Core.Sync.Address[]>("surveylists/2");
@@ -224,6 +219,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J17: download the address list.
 		[Fact]
 		public async Task DownloadAddressList_StoresEveryAddressOnTheServer()
 		{
@@ -233,7 +229,7 @@ namespace DralaVio.Tests
 				Page objAddressList = Choose(objSync, "Address List");
 				objHost.Answer("Yes");
 				Tap(objAddressList, "Download Address List");
-				await Until(() => objHost.Alerts.Count == 1);
+				await AppHost.Until(() => objHost.Alerts.Count == 1);
 				await UntilIdle(objAddressList);
 
 				var aOnServer = await OnServer<Core.Sync.Address[]>("addresses");
@@ -242,6 +238,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J18: download the PCDF data.
 		[Fact]
 		public async Task DownloadPCDF_ReplacesTheEnergyProductData()
 		{
@@ -261,6 +258,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J19: upload the changed surveys.
 		[Fact]
 		public async Task Upload_SendsTheChangedSurveysWithTheirPhotosAndClearsTheChanges()
 		{
@@ -290,7 +288,7 @@ namespace DralaVio.Tests
 				Assert.Contains("100100000002", ((HtmlWebViewSource)AppHost.Find<WebView>(objUpload.Detail).Single().Source).Html);
 				objHost.Answer("Yes");
 				Tap(objUpload, "Upload");
-				await Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
+				await AppHost.Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
 
 				Assert.Equal("Upload Complete", objHost.Alerts.Last().Title);
 				Assert.Contains(await OnServer<TransferPropertyAttribute[]>("properties/100100000002/PropertyAttributes"), a => a.Value == "Timber Single Glazed");
@@ -305,6 +303,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J19 (error path): the server refuses the upload.
 		[Fact]
 		public async Task Upload_ThatTheServerRefuses_SaysSoAndKeepsTheChanges()
 		{
@@ -321,7 +320,7 @@ namespace DralaVio.Tests
 				AppHost.Find<Switch>(objUpload.Master).First().IsToggled = true;
 				objHost.Answer("Yes");
 				Tap(objUpload, "Upload");
-				await Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
+				await AppHost.Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
 
 				Assert.Equal("An error occurred during the upload that caused the it to stop.", objHost.Alerts.Last().Message);
 				Assert.NotEqual("1 New Street", (await OnServer<EntityAddress>("properties/100100000005")).Address1);
@@ -329,6 +328,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J20: force re-upload.
 		[Fact]
 		public async Task ForceUpload_MarksTheChosenModulesOfTheChosenPropertiesAsChanged()
 		{
@@ -345,7 +345,7 @@ namespace DralaVio.Tests
 				AppHost.Find<Switch>(objForce.Master).First().IsToggled = true;
 				AppHost.Find<Switch>(objForce.Detail).First().IsToggled = true;
 				Tap(objForce, "Update");
-				await Until(() => objHost.Alerts.Any());
+				await AppHost.Until(() => objHost.Alerts.Any());
 
 				Assert.Equal("Complete", objHost.Alerts.Single().Title);
 				Assert.All(LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Find(p => p.PropertyId == objAddress.Id), p => Assert.NotNull(p.ModifiedOn));
@@ -353,6 +353,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J21: the sync history.
 		[Fact]
 		public async Task History_ShowsEachSyncWithItsStepsAndClears()
 		{
@@ -369,11 +370,12 @@ namespace DralaVio.Tests
 				Assert.Contains(AppHost.Find<Label>(objHistory.Detail), l => l.Text == "Attributes downloaded");
 				objHost.Answer("Yes");
 				Tap(objHistory, "Clear History");
-				await Until(() => Count("SyncHistory") == 0);
+				await AppHost.Until(() => Count("SyncHistory") == 0);
 				Assert.True(AppHost.Find<Label>(objHistory.Master).Single(l => l.Text == "There is no sync history.").IsVisible);
 			}
 		}
 
+		// J22: the sync settings.
 		[Fact]
 		public async Task Settings_AreKeptAsChosen()
 		{
@@ -382,7 +384,7 @@ namespace DralaVio.Tests
 				SyncPage objSync = await OpenSync(objHost);
 				Activate(objSync, "Settings");
 				NavigationPage objNavigation = (NavigationPage)objHost.Page;
-				await Until(() => objNavigation.CurrentPage is SettingsPage);
+				await AppHost.Until(() => objNavigation.CurrentPage is SettingsPage);
 
 				Picker[] aPickers = AppHost.Find<Picker>(objNavigation.CurrentPage).ToArray();
 				aPickers[0].SelectedItem = "Store Last Completion Date (if available)";
@@ -396,6 +398,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J23: back up and restore.
 		[Fact]
 		public async Task BackupAndRestore_PutsTheBackedUpDatabaseBack()
 		{
@@ -405,7 +408,7 @@ namespace DralaVio.Tests
 				string strDocuments = DependencyService.Get<IFileSystem>().FolderPathDocuments;
 				objHost.Answer("Yes");
 				Activate(objSync, "Backup Database");
-				await Until(() => objHost.Alerts.Count == 2);
+				await AppHost.Until(() => objHost.Alerts.Count == 2);
 				Assert.Equal("Backup Complete", objHost.Alerts[1].Title);
 
 				string strBackup = Directory.GetFiles(strDocuments, "Lifespan_*.bak").Single();
@@ -413,7 +416,7 @@ namespace DralaVio.Tests
 				LifespanDatabaseAccess<EntityAddress>.Create().Insert(new EntityAddress { UPRN = "T1", Address1 = "After the backup" });
 				objHost.Answer("Yes", "Yes");
 				Activate(objSync, "Restore From Backup");
-				await Until(() => objHost.Alerts.Count == 5);
+				await AppHost.Until(() => objHost.Alerts.Count == 5);
 
 				Assert.Equal("Your restore completed successfully.", objHost.Alerts[4].Message);
 				Assert.Empty(LifespanDatabaseAccess<EntityAddress>.Create().GetAll());
@@ -425,6 +428,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J24: reset the device data.
 		[Fact]
 		public async Task ResetData_EmptiesTheDeviceAndKeepsTheUserSignedIn()
 		{
@@ -436,7 +440,7 @@ namespace DralaVio.Tests
 				SyncPage objSync = await OpenSync(objHost);
 				objHost.Answer("Yes", "Yes");
 				Activate(objSync, "Reset Data");
-				await Until(() => objHost.Alerts.Count == 3);
+				await AppHost.Until(() => objHost.Alerts.Count == 3);
 
 				Assert.Equal("Lifespan Data Reset", objHost.Alerts[2].Title);
 				Assert.Equal(0, Count("Address"));
@@ -445,6 +449,7 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J25: diagnostics.
 		[Fact]
 		public async Task Diagnostics_SwitchesLoggingAndSendsAndFetchesTheDatabase()
 		{
@@ -453,28 +458,29 @@ namespace DralaVio.Tests
 				SyncPage objSync = await OpenSync(objHost);
 				objHost.Answer("Enable Logging");
 				Activate(objSync, "Diagnostics");
-				await Until(() => objHost.Alerts.Count == 2);
+				await AppHost.Until(() => objHost.Alerts.Count == 2);
 				Assert.Equal("Logging has successfully been enabled.", objHost.Alerts[1].Message);
 				Assert.True(DorvaTor.IsEnabled());
 
 				objHost.Answer("Upload My Database (to Lifespan Support)", "Yes");
 				Activate(objSync, "Diagnostics");
-				await Until(() => objHost.Alerts.Count == 5);
+				await AppHost.Until(() => objHost.Alerts.Count == 5);
 				Assert.Equal("The upload has completed and was successful", objHost.Alerts[4].Message);
 
 				objHost.Answer("Download Database (from Lifespan Support)", "Yes", "Yes", "No");
 				Activate(objSync, "Diagnostics");
-				await Until(() => objHost.Alerts.Count == 9);
+				await AppHost.Until(() => objHost.Alerts.Count == 9);
 				Assert.Equal("Restore Support Version", objHost.Alerts[8].Title);
 				Assert.True(File.Exists(Path.Combine(DependencyService.Get<IFileSystem>().FolderPathDocuments, Diagnostic.RestoreFileName)));
 
 				objHost.Answer("Disable Logging", "Yes");
 				Activate(objSync, "Diagnostics");
-				await Until(() => objHost.Alerts.Count == 12);
+				await AppHost.Until(() => objHost.Alerts.Count == 12);
 				Assert.False(DorvaTor.IsEnabled());
 			}
 		}
 
+		// J26: browse the device folders.
 		[Fact]
 		public async Task BrowseFolders_ListsTheAppFoldersAndOpensOne()
 		{
@@ -483,7 +489,7 @@ namespace DralaVio.Tests
 				SyncPage objSync = await OpenSync(objHost);
 				Activate(objSync, "Browse Folders");
 				NavigationPage objNavigation = (NavigationPage)objHost.Page;
-				await Until(() => objNavigation.CurrentPage is DiagnosticsFileBrowser);
+				await AppHost.Until(() => objNavigation.CurrentPage is DiagnosticsFileBrowser);
 				Page objBrowser = objNavigation.CurrentPage;
 
 				Tap(objBrowser, "Private App Folder");
