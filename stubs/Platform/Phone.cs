@@ -95,12 +95,33 @@ namespace Xamarin.Forms.Platform.Android
 
 		// What the activity's LoadApplication and OnStart do: every page of the app that comes on
 		// screen gets a platform, then the app is started; the page on screen appears, as pushed,
-		// popped and main pages come and go.
+		// popped, main and detail pages come and go.
 		public static void LoadApplication(Application application)
 		{
 			// The app's private files folder (the Personal folder on the phone) lies in the data folder.
 			System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(DataFolder, "files")).FullName);
-			application.DescendantAdded += (sender, e) => EnablePlatform(e.Element);
+			application.DescendantAdded += (sender, e) =>
+			{
+				EnablePlatform(e.Element);
+				// A main page's detail page replaced while it is on screen goes off and the new one comes on.
+				if (e.Element is MasterDetailPage objMain)
+				{
+					objMain.PropertyChanging += (s, a) =>
+					{
+						if (a.PropertyName == nameof(MasterDetailPage.Detail) && IsShown(objMain))
+						{
+							ShowPage(objMain.Detail, null);
+						}
+					};
+					objMain.PropertyChanged += (s, a) =>
+					{
+						if (a.PropertyName == nameof(MasterDetailPage.Detail) && IsShown(objMain))
+						{
+							ShowPage(null, objMain.Detail);
+						}
+					};
+				}
+			};
 			application.PropertyChanging += (sender, e) =>
 			{
 				if (e.PropertyName == nameof(Application.MainPage))
@@ -155,6 +176,12 @@ namespace Xamarin.Forms.Platform.Android
 			{
 				((IPageController)objShown).SendAppearing();
 			}
+		}
+
+		// Whether the page is the one on screen: the main page, or the page on top of it.
+		private static bool IsShown(Page objPage)
+		{
+			return Application.Current.MainPage == objPage || (Application.Current.MainPage as NavigationPage)?.CurrentPage == objPage;
 		}
 
 		private static void EnablePlatform(Element element)

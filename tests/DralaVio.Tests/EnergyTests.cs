@@ -24,22 +24,10 @@ namespace DralaVio.Tests
 			string strUPRN = "E" + Guid.NewGuid().ToString("N").Substring(0, 10);
 			Address.NewAddress(strUPRN, "1 Test Street", "CF10 1AA");
 			EnergyPage objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle, strUPRN));
-			Shown(objEnergy);
 			// The country and region of the property's postcode, from the PCDF data (J18).
 			LifespanDatabaseAccess<EntityPCDF_Postcodes>.Create().Insert(new EntityPCDF_Postcodes { Postcode = "CF10", Country = "Wales", Region = "Wales" });
 			Button(objEnergy, "Find Country/Rgn").SendClicked();
 			return objEnergy;
-		}
-
-		// As the phone's renderer does when a detail page comes on screen: the one it replaced goes off.
-		private static void Shown(EnergyPage objEnergy, Page objReplaced = null)
-		{
-			if (objReplaced != null && objReplaced != objEnergy.Detail)
-			{
-				((IPageController)objReplaced).SendDisappearing();
-			}
-			((IPageController)objEnergy.Master).SendAppearing();
-			((IPageController)objEnergy.Detail).SendAppearing();
 		}
 
 		// The rows of the popup menu the master page shows over the detail page.
@@ -73,11 +61,9 @@ namespace DralaVio.Tests
 		// page shown comes on screen in place of the one before.
 		private static T ShowPage<T>(EnergyPage objEnergy, string strItem, string strButton = "Ξ") where T : Page
 		{
-			Page objReplaced = objEnergy.Detail;
 			AppHost.Find<Button>(objEnergy.Master).Single(b => b.Text == strButton).SendClicked();
 			Tap(PopupMenu(objEnergy), strItem);
 			T objPage = Assert.IsType<T>(objEnergy.Detail);
-			Shown(objEnergy, objReplaced);
 			return objPage;
 		}
 
@@ -149,10 +135,8 @@ namespace DralaVio.Tests
 				objSource1.TransactionType = "Marketed sale";
 				objSourceModule.SaveData();
 
-				Page objAddressPage = objEnergy.Detail;
 				Button(objEnergy, "Import").SendClicked();
 				Tap(PopupMenu(objEnergy), "2 Source Street, CF10 2BB :" + objSource.Id);
-				Shown(objEnergy, objAddressPage);
 				Button(objEnergy, "Save").SendClicked();
 
 				Assert.Equal("Marketed sale", LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Single().TransactionType);
@@ -174,8 +158,7 @@ namespace DralaVio.Tests
 				// Opened again, the assessment offers the occupancy assessment's pages.
 				await ((NavigationPage)objHost.Page).PopAsync();
 				objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle));
-				Shown(objEnergy);
-				ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
+					ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
 				Button(objEnergy, "Save").SendClicked();
 
 				Assert.Single(LifespanDatabaseAccess<EntityOAData_992>.Create().Find(f => f.PropertyCode == intPropertyId));
