@@ -2,7 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Diagnostics;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using DralaVio.Access;
@@ -25,11 +29,50 @@ namespace DralaVio.Tests
 		private static readonly string mRunFolder = Path.Combine(Path.GetTempPath(), "dralavio-tests-" + Environment.ProcessId);
 		private readonly int mAlertsBefore;
 
-		// No test writes into the user's own data folder.
+		// No test writes into the user's own data folder, and none calls the app's fixed hosts: unless
+		// DRALAVIO_API_URL is set, the server stand-in is started for the run on a free port and stopped at its end.
 		[ModuleInitializer]
 		internal static void UseRunFolder()
 		{
 			Environment.SetEnvironmentVariable("DRALAVIO_DATA", mRunFolder);
+			if (Environment.GetEnvironmentVariable("DRALAVIO_API_URL") == null)
+			{
+				StartServer();
+			}
+		}
+
+		// The stand-in built beside the tests: tests/DralaVio.Tests/bin/{Configuration}/net10.0 -> stubs/Server/bin/...
+		private static void StartServer()
+		{
+			DirectoryInfo objBin = new DirectoryInfo(AppContext.BaseDirectory);
+			string strRoot = objBin.Parent.Parent.Parent.Parent.Parent.FullName;
+			string strServer = Path.Combine(strRoot, "stubs", "Server", "bin", objBin.Parent.Name, objBin.Name, "Server.dll");
+			TcpListener objListener = new TcpListener(IPAddress.Loopback, 0);
+			objListener.Start();
+			int intPort = ((IPEndPoint)objListener.LocalEndpoint).Port;
+			objListener.Stop();
+			string strUrl = "http://127.0.0.1:" + intPort;
+			Process objServer = Process.Start(new ProcessStartInfo("dotnet") { ArgumentList = { strServer, "--urls", strUrl }, RedirectStandardOutput = true });
+			objServer.OutputDataReceived += (s, e) => { };
+			objServer.BeginOutputReadLine();
+			AppDomain.CurrentDomain.ProcessExit += (s, e) => objServer.Kill(true);
+			using (HttpClient objClient = new HttpClient())
+			{
+				for (int intWait = 0; intWait < 300; intWait++)
+				{
+					try
+					{
+						objClient.GetAsync(strUrl).Wait();
+						break;
+					}
+					catch (AggregateException)
+					{
+						Assert.False(objServer.HasExited, "The server stand-in did not start: " + strServer);
+						System.Threading.Thread.Sleep(100);
+					}
+				}
+			}
+			Environment.SetEnvironmentVariable("DRALAVIO_API_URL", strUrl + "/api/uat");
 		}
 
 		public AppHost()
