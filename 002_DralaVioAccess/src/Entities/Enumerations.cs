@@ -603,7 +603,8 @@ namespace DralaVio.Access.Entities
 		Conservatory = 28,
 		Main_Wall_Insulation = 29,
 		Main_Wall_Construction = 30,
-		Main_Wall_Insulation_2 = 31,
+		Elevation_External_Wall_Area = 31, // an elevation's wall area: summed by MPS.CalculateExternalWallArea_Elevation and _Total
+		Main_Wall_Insulation_2 = 213,
 		Second_Wall_Construction = 32,
 		Second_Wall_Insulation = 33,
 		Party_Wall_Construction = 34,
@@ -618,7 +619,8 @@ namespace DralaVio.Access.Entities
 		Ground_Floor_Type_Second = 43,
 		Ground_Floor_Type_Alt = 44,
 		Roof_Construction_Main = 45,
-		Roof_Construction_Extension = 46,
+		External_Wall_Material = 46, // an external wall material: counted by MPS.CalculateDifferentMaterials_Total
+		Roof_Construction_Extension = 214,
 		Roof_Construction_Alt = 47,
 		Roof_Construction_Alt2 = 48,
 		Roof_Construction_Alt3 = 49,
