@@ -327,5 +327,34 @@ namespace DralaVio.Tests
 				Assert.True(File.Exists(objPhoto.FileName));
 			}
 		}
+
+		// J40 (EEM pre-design): the elevations' wall areas, their total and the insulated share, calculated
+		// from the areas entered.
+		[Fact]
+		public async Task MPS_EEMSurvey_CalculatesTheWallAreasAndTheInsulatedPercentage()
+		{
+			using (var objHost = new AppHost())
+			{
+				objHost.Answer("EEM Pre-design survey");
+				Page objPage = await OpenModule(objHost, "MultiPartAssessment");
+				ListView lvAttributes = Control<ListView>(objPage, "lvAttributes");
+				var aAreas = new[] { ("Elevation 1 Main Wall Area (m²)", "20"), ("Elevation 1 Gable Wall Area (m²)", "12.5"), ("Elevation 2 Main Wall Area (m²)", "47.5"), ("Wall Area Already Insulated (m²)", "20") };
+				for (int intArea = 0; intArea < aAreas.Length; intArea++)
+				{
+					TapRow<MPSCellData>(lvAttributes, c => c.Attribute == aAreas[intArea].Item1);
+					Control<Entry>(objPage, "entValue").Text = aAreas[intArea].Item2;
+					Tap(objPage, "btnSave");
+					await AppHost.Until(() => LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().Count == intArea + 1);
+				}
+				objHost.Answer("Calculate External Wall Areas", "Yes");
+				Tap(objPage, "btnInsert");
+				await AppHost.Until(() => objHost.Alerts.Count(a => a.Kind == "Alert") == 2);
+
+				var dctValues = LifespanDatabaseAccess<EntityMPS_DT_Attribute>.Create().GetAll().ToDictionary(a => a.AttributeId, a => a.Value);
+				// Elevation 1, elevation 2, the total and the percentage (80 of 100 m²).
+				Assert.Equal(new[] { "32.5", "47.5", "80", "80" }, new[] { 1009210, 1009213, 1009215, 1009216 }.Select(i => dctValues[i]));
+				Assert.StartsWith("4 External Wall Areas", objHost.Alerts.Last().Message);
+			}
+		}
 	}
 }
