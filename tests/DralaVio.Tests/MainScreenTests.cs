@@ -163,6 +163,29 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J4: edit a property: its survey details come back and are changed in place.
+		[Fact]
+		public async Task EditingAProperty_ShowsItsSurveyorsNotesAndChangesTheOneStoredRow()
+		{
+			using (var objHost = new AppHost())
+			{
+				Page objPage = await NewProperty(objHost, "1 Test Road");
+				Beside<Editor>(objPage, "Surveyor's Notes :").Text = "Damp in the kitchen.";
+				ButtonOf(objPage, "Save").SendClicked();
+				Select(objHost, "900000000001");
+
+				objPage = await PropertyDetails(objHost, "Edit the Selected Property");
+				ButtonOf(objPage, "Survey Details").SendClicked();
+				Editor edNotes = Beside<Editor>(objPage, "Surveyor's Notes :");
+				Assert.Equal("Damp in the kitchen.", edNotes.Text);
+				edNotes.Text = "Damp in the kitchen and hall.";
+				ButtonOf(objPage, "Save").SendClicked();
+
+				int intNotes = LifespanDatabaseAccess<EntityLookupAttribute>.Create().Find(a => a.Name == "Surveyor Notes").Single().Id;
+				Assert.Equal(new[] { "Damp in the kitchen and hall." }, LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Find(a => a.AttributeId == intNotes).Select(a => a.Value));
+			}
+		}
+
 		// J4 (error path): a required field left empty.
 		[Fact]
 		public async Task SavingAPropertyWithARequiredFieldEmpty_IsRefusedWithTheFieldHighlightedAndNothingWritten()
@@ -297,6 +320,8 @@ namespace DralaVio.Tests
 				Assert.IsType<MainPage>(Navigation(objHost).CurrentPage);
 				int intTarget = aIds[1], intOther = aIds[2];
 				Assert.Equal("Poor", LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Find(a => a.PropertyId == intTarget && a.AttributeId == intKitchen).Single().Value);
+				int intClonedFrom = LifespanDatabaseAccess<EntityLookupAttribute>.Create().Find(a => a.Name == "Cloned From").Single().Id;
+				Assert.Equal("P1", LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Find(a => a.PropertyId == intTarget && a.AttributeId == intClonedFrom).Single().Value);
 				Assert.Empty(LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Find(a => a.PropertyId == intOther));
 				int intLocationId = LifespanDatabaseAccess<EntityPropertyLocation>.Create().Find(l => l.Property_Id == intTarget).Single().Location_Id;
 				Assert.Equal("Cloned", LifespanDatabaseAccess<EntityLocation>.Create().Get(intLocationId).Name);

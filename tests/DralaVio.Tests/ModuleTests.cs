@@ -221,6 +221,7 @@ namespace DralaVio.Tests
 				Tap(objPage, "btnCalculate");
 
 				Assert.StartsWith("SAFON ANSAWDD TAI CYMRU", objPage.Title);
+				Assert.Equal(new[] { "English", "Ffont", "Llywio", "Geirfa", "Cymorth" }, objPage.ToolbarItems.Select(t => t.Text).Where(t => t != "|").TakeLast(5));
 				Assert.Equal("Mae'r annedd hon yn bodloni SATC.", objHost.Alerts.Last().Message);
 
 				Tap(objPage, "btnSave");
@@ -241,6 +242,9 @@ namespace DralaVio.Tests
 				Tap(objPage, "btnNav1");
 				// R1_1 and R1_3 are alternatives, R1_2 stands alone.
 				Tap(objPage, "btnR1_1Fail");
+				// A failure offers the works linked to the requirement, the one linked work with its cost.
+				Assert.Equal(new[] { "(none)", "Internal=Structural repairs" }, Control<PickerEx>(objPage, "pR1_1Works").Items);
+				Assert.Equal(6000.ToString("C0"), Control<Label>(objPage, "lblR1_1Cost").Text);
 				Tap(objPage, "btnCalculate");
 				Tap(objPage, "btnR1_2Fail");
 				Tap(objPage, "btnCalculate");
