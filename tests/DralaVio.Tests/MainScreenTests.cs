@@ -262,6 +262,7 @@ namespace DralaVio.Tests
 				LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Insert(new EntityPropertyAttribute { PropertyId = aIds[1], Value = "Good" });
 				LifespanDatabaseAccess<EntityAttachment>.Create().Insert(new EntityAttachment { PropertyId = aIds[0], FileName = strPhoto });
 				LifespanDatabaseAccess<EntityAppointment>.Create().Insert(new EntityAppointment { PropertyId = aIds[0], AppointmentDate = DateTime.Today, AmPm = "AM", AmPmNumber = 1 });
+				LifespanDatabaseAccess<EntityHHSRS>.Create().Insert(new EntityHHSRS { PropertyId = aIds[0] });
 				Select(objHost, "P1");
 
 				await PropertyDetails(objHost, "Delete the Selected Property", "Yes");
@@ -271,6 +272,7 @@ namespace DralaVio.Tests
 				Assert.Equal(new[] { "Good" }, LifespanDatabaseAccess<EntityPropertyAttribute>.Create().GetAll().Select(a => a.Value));
 				Assert.Empty(LifespanDatabaseAccess<EntityAttachment>.Create().GetAll());
 				Assert.Empty(LifespanDatabaseAccess<EntityAppointment>.Create().GetAll());
+				Assert.Empty(LifespanDatabaseAccess<EntityHHSRS>.Create().GetAll());
 			}
 		}
 

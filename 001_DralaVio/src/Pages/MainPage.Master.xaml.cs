@@ -712,6 +712,9 @@ namespace DralaVio.Pages
 						LifespanDatabaseAccess<EntityDecentHomes> objDataDecentHomes = LifespanDatabaseAccess<EntityDecentHomes>.Create ();
 						objDataDecentHomes.Delete ("DecentHomes", strCondition);
 
+						LifespanDatabaseAccess<EntityHHSRS> objDataHHSRS = LifespanDatabaseAccess<EntityHHSRS>.Create ();
+						objDataHHSRS.Delete ("HHSRS", strCondition);
+
 						LifespanDatabaseAccess<EntityWhqs> objDataWhqs = LifespanDatabaseAccess<EntityWhqs>.Create ();
 						objDataWhqs.Delete ("WHQS", strCondition);
 
