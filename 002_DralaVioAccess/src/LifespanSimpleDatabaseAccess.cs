@@ -5,8 +5,9 @@ using SQLite;
 namespace DralaVio.Access
 {
 	/// <summary>
-	/// Raw SQL against the database: statements, lists of any row type and single values. Created
-	/// with a LifespanSharedConnection, the work joins that connection's transaction.
+	/// Raw SQL against the database, its values given as ? parameters in args: statements, lists of
+	/// any row type and single values. Created with a LifespanSharedConnection, the work joins that
+	/// connection's transaction.
 	/// </summary>
 	public class LifespanSimpleDatabaseAccess
 	{
@@ -30,33 +31,33 @@ namespace DralaVio.Access
 		/// <summary>
 		/// Runs a statement and returns the number of rows it changed.
 		/// </summary>
-		public int Execute(string strSQL)
+		public int Execute(string strSQL, params object[] args)
 		{
-			return Database.Connection.Execute(strSQL);
+			return Database.Connection.Execute(strSQL, args);
 		}
 
 		/// <summary>
 		/// Reads every row of a query, its columns matched to the properties of T by name.
 		/// </summary>
-		public IList<T> ReadIntoList<T>(string strSQL) where T : new()
+		public IList<T> ReadIntoList<T>(string strSQL, params object[] args) where T : new()
 		{
-			return Database.Connection.Query<T>(strSQL);
+			return Database.Connection.Query<T>(strSQL, args);
 		}
 
 		/// <summary>
 		/// The first column of the first row as text, or null when there is no row.
 		/// </summary>
-		public string ReadValue(string strSQL)
+		public string ReadValue(string strSQL, params object[] args)
 		{
-			return ReadValue<string>(strSQL);
+			return ReadValue<string>(strSQL, args);
 		}
 
 		/// <summary>
 		/// The first column of the first row, or the default of T when there is no row or it is null.
 		/// </summary>
-		public T ReadValue<T>(string strSQL)
+		public T ReadValue<T>(string strSQL, params object[] args)
 		{
-			return Database.Connection.ExecuteScalar<T>(strSQL);
+			return Database.Connection.ExecuteScalar<T>(strSQL, args);
 		}
 	}
 }

@@ -28,7 +28,7 @@ namespace DralaVio.Tests
 			objAddress.Postcode = "CF10 1AA";
 			objAccess.Update(objAddress);
 			Assert.Equal("CF10 1AA", objAccess.Get(objAddress.Id).Postcode);
-			Assert.Equal(strUPRN, LifespanSimpleDatabaseAccess.Create().ReadValue("SELECT UPRN FROM Address WHERE Id = " + objAddress.Id));
+			Assert.Equal(strUPRN, LifespanSimpleDatabaseAccess.Create().ReadValue("SELECT UPRN FROM Address WHERE Id = ?", objAddress.Id));
 
 			using (var objConnection = LifespanSharedConnection.Create())
 			{
