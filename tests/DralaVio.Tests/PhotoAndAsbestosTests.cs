@@ -199,6 +199,14 @@ namespace DralaVio.Tests
 				byte[] aSaved = File.ReadAllBytes(strFile);
 				Assert.NotEqual(aPicked, aSaved);
 				Assert.NotNull(SKBitmap.Decode(aSaved));
+
+				// Not the reference photograph: it shows on the main screen once its kind of photo is chosen there.
+				Page objDetail = ((MainPage)((NavigationPage)objHost.Page).CurrentPage).Detail;
+				Func<bool> fnShown = () => AppHost.Find<ImageEx>(objDetail).Any(i => i.Source is FileImageSource objSource && objSource.File == strFile);
+				Assert.False(fnShown());
+				objHost.Answer(UserInterface.strAction_PrefixNotSelected + General.strAttachmentType_Property);
+				Tap(objDetail, General.strAttachmentType_Main);
+				Assert.True(fnShown());
 			}
 		}
 

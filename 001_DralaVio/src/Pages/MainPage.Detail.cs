@@ -38,6 +38,7 @@ namespace DralaVio.Pages
 		private Label       lblAddress;
 		private Label       lblStatusBar;
 		private Grid        objGridModules;
+		private ButtonEx    btnPhotoType;
 		private StackLayout objStackLayoutPhotos;
 		private WebView     webQuickStart;
 
@@ -74,8 +75,11 @@ namespace DralaVio.Pages
 				this.objGridModules.ColumnDefinitions.Add (new ColumnDefinition { Width = new GridLength (1, GridUnitType.Star) });
 
 				// --------------------------------------------------------------------------------
-				// Photos of the Property
+				// Photos of the Property (the Photo Type button chooses which of them are shown)
 				// --------------------------------------------------------------------------------
+				this.btnPhotoType = UserInterface.CreateButtonNav (General.AttachmentType, false, 0);
+				this.btnPhotoType.Clicked += btnPhotoType_OnButtonClicked;
+
 				this.objStackLayoutPhotos = new StackLayout { Orientation = StackOrientation.Horizontal, Spacing = 12 };
 
 				ScrollView objScrollViewPhotos = new ScrollView
@@ -99,6 +103,7 @@ namespace DralaVio.Pages
 								 lblStatusBar,
 								 UserInterface.CreateSeparatorHorizontal (UserInterface.objColorSeparatorDark, 1),
 								 objGridModules,
+								 btnPhotoType,
 								 objScrollViewPhotos,
 								 webQuickStart }
 				};
@@ -384,6 +389,28 @@ namespace DralaVio.Pages
 				string strImage = (General.BackgroundImage == General.strBackgroundImage_Customer) ? "ic_customer" : "ic_header";
 
 				objStackLayoutPhotos.Children.Add (new ImageEx { Aspect = Aspect.AspectFit, HeightRequest = intHeightPhoto, Source = ImageSource.FromFile (strImage) });
+			}
+		}
+
+		// ----------------------------------------------------------------------
+		// Event                                                                                        btnPhotoType_OnButtonClicked ()
+		//
+		// Summary : Chooses which of the Property's photos are shown (General.AttachmentType)
+		// ----------------------------------------------------------------------
+		protected async void btnPhotoType_OnButtonClicked (object sender, EventArgs e)
+		{
+			// The choices that Attachment.FindAttachments tells apart.
+			string[] aPhotoTypes = { General.strAttachmentType_None, General.strAttachmentType_All, General.strAttachmentType_Main, General.strAttachmentType_Property,
+									 General.strAttachmentType_PA, General.strAttachmentType_Energy, General.strAttachmentType_FRA, General.strAttachmentType_ARA };
+
+			string strAction = await UserInterface.ActionSheet_SelectBulleted ("PHOTOGRAPHS", General.AttachmentType, aPhotoTypes);
+
+			if (aPhotoTypes.Contains (strAction))
+			{
+				General.AttachmentType = strAction;
+				btnPhotoType.Text      = strAction;
+
+				Photos_Refresh ();
 			}
 		}
 
