@@ -1305,6 +1305,11 @@ namespace DralaVio.Pages
                         };
                     }
 
+                    // The offsets are written on a 0-255 scale; SkiaSharp 2.x reads them on 0-1.
+                    for (int intIndex = 4; intIndex < floatFilter.Length; intIndex += 5)
+                    {
+                        floatFilter[intIndex] /= 255f;
+                    }
                     SKColorFilter objFilter = SKColorFilter.CreateColorMatrix(floatFilter);
 
                     SKPaint objPaint = new SKPaint();
@@ -1594,6 +1599,11 @@ namespace DralaVio.Pages
                         };
                     }
 
+                    // The offsets are written on a 0-255 scale; SkiaSharp 2.x reads them on 0-1.
+                    for (int intIndex = 4; intIndex < floatFilter.Length; intIndex += 5)
+                    {
+                        floatFilter[intIndex] /= 255f;
+                    }
                     SKColorFilter objFilter = SKColorFilter.CreateColorMatrix(floatFilter);
 
                     SKPaint objPaint = new SKPaint();
@@ -1725,6 +1735,11 @@ namespace DralaVio.Pages
                         };
                     }
 
+                    // The offsets are written on a 0-255 scale; SkiaSharp 2.x reads them on 0-1.
+                    for (int intIndex = 4; intIndex < floatFilter.Length; intIndex += 5)
+                    {
+                        floatFilter[intIndex] /= 255f;
+                    }
                     SKColorFilter objFilter = SKColorFilter.CreateColorMatrix(floatFilter);
 
                     SKPaint objPaint = new SKPaint();
