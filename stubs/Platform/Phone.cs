@@ -67,7 +67,8 @@ namespace Xamarin.Forms.Platform.Android
 		public static string DataFolder => System.Environment.GetEnvironmentVariable("DRALAVIO_DATA") ?? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), ".dralavio");
 
 		// What the user answers next, one entry an alert: the button text pressed (the text typed for
-		// a prompt; null backs out). With none queued the user backs out: Cancel.
+		// a prompt; null backs out). With none queued the user backs out: Cancel. An answer that is
+		// not one of the buttons shown could not be pressed: the alert refuses it and throws.
 		public static ConcurrentQueue<string> Answers { get; } = new ConcurrentQueue<string>();
 
 		public static IReadOnlyList<Alert> Alerts
@@ -85,6 +86,10 @@ namespace Xamarin.Forms.Platform.Android
 			Alert objAlert = new Alert { Kind = strKind, Title = strTitle, Message = strMessage, Buttons = aButtons.Where(b => b != null).ToArray() };
 			objAlert.Answer = Answers.TryDequeue(out string strAnswer) ? strAnswer : strDefault;
 			lock (mAlerts) mAlerts.Add(objAlert);
+			if (strKind != "Prompt" && objAlert.Answer != null && !objAlert.Buttons.Contains(objAlert.Answer))
+			{
+				throw new InvalidOperationException($"No button \"{objAlert.Answer}\" on the {strKind} \"{strTitle}\": it shows \"{string.Join("\", \"", objAlert.Buttons)}\".");
+			}
 			return objAlert.Answer;
 		}
 
@@ -118,6 +123,24 @@ namespace Xamarin.Forms.Platform.Android
 						if (a.PropertyName == nameof(MasterDetailPage.Detail) && IsShown(objMain))
 						{
 							ShowPage(null, objMain.Detail);
+						}
+					};
+				}
+				// A tabbed page's tab left while it is on screen goes off and the tab chosen comes on.
+				if (e.Element is TabbedPage objTabs)
+				{
+					objTabs.PropertyChanging += (s, a) =>
+					{
+						if (a.PropertyName == nameof(TabbedPage.CurrentPage) && IsShown(objTabs))
+						{
+							ShowPage(objTabs.CurrentPage, null);
+						}
+					};
+					objTabs.PropertyChanged += (s, a) =>
+					{
+						if (a.PropertyName == nameof(TabbedPage.CurrentPage) && IsShown(objTabs))
+						{
+							ShowPage(null, objTabs.CurrentPage);
 						}
 					};
 				}
@@ -178,10 +201,23 @@ namespace Xamarin.Forms.Platform.Android
 			}
 		}
 
-		// Whether the page is the one on screen: the main page, or the page on top of it.
+		// Whether the page is on screen: the main page, or, within a page on screen, the page on top of
+		// it, its current tab, or its master or detail.
 		private static bool IsShown(Page objPage)
 		{
-			return Application.Current.MainPage == objPage || (Application.Current.MainPage as NavigationPage)?.CurrentPage == objPage;
+			if (Application.Current.MainPage == objPage)
+			{
+				return true;
+			}
+			switch (objPage.Parent)
+			{
+				case IPageContainer<Page> objContainer:
+					return objContainer.CurrentPage == objPage && IsShown((Page)objContainer);
+				case MasterDetailPage objMain:
+					return IsShown(objMain);
+				default:
+					return false;
+			}
 		}
 
 		private static void EnablePlatform(Element element)

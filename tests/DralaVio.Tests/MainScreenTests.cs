@@ -134,7 +134,7 @@ namespace DralaVio.Tests
 			Beside<Entry>(objPage, "*Address Line (2) :").Text = "Testville";
 			Beside<Entry>(objPage, "*Postcode :").Text = "CF10 1AA";
 			ButtonOf(objPage, "Survey Details").SendClicked();
-			objHost.Answer("Stock Condition");
+			objHost.Answer(UserInterface.strAction_PrefixNotSelected + "Stock Condition");
 			ButtonOf(objPage, "(NOT RECORDED)").SendClicked();
 			Beside<Entry>(objPage, "*Company Name :").Text = "Acme Surveys";
 			Beside<Entry>(objPage, "*Company Telephone :").Text = "029 2000 0000";
@@ -360,7 +360,7 @@ namespace DralaVio.Tests
 				Select(objHost, "P1");
 				Page objPage = await PropertyDetails(objHost, "Update the Appointment Details");
 
-				objHost.Answer("PM");
+				objHost.Answer(UserInterface.strAction_PrefixNotSelected + "PM");
 				ButtonOf(objPage, "(NOT RECORDED)").SendClicked();
 				Beside<Entry>(objPage, "*Appointment Number :").Text = "2";
 				ButtonOf(objPage, "Save").SendClicked();

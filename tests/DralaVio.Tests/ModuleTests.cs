@@ -76,10 +76,10 @@ namespace DralaVio.Tests
 			TapRow<PopupMenuCellData>(Control<ListView>(objPage, "lvGeneral"), c => c.Name == strRow);
 		}
 
-		// Taps a button of the page and answers the action sheet it opens.
+		// Taps a button of the page and picks an option (not the one chosen now) from the list it shows.
 		private static void Choose(AppHost objHost, Page objPage, string strButton, string strAnswer)
 		{
-			objHost.Answer(strAnswer);
+			objHost.Answer(UserInterface.strAction_PrefixNotSelected + strAnswer);
 			Control<Button>(objPage, strButton).SendClicked();
 		}
 
@@ -165,9 +165,10 @@ namespace DralaVio.Tests
 				Choose(objHost, objPage, "btnDH2KeyAge1", "10");
 				Tap(objPage, "btnDH2AgeAll");
 				Tap(objPage, "btnDH3CompliantAll");
-				// An old kitchen: the kitchen facility fails, with its replacement as the linked works.
+				// An old kitchen: the kitchen facility fails; its replacement, marked as the linked works, is pressed.
 				Choose(objHost, objPage, "btnDH2OtherAge1", "Old");
-				Choose(objHost, objPage, "btnDH3Works1", "Kitchen Units=Kitchen replacement");
+				objHost.Answer(UserInterface.strAction_PrefixSelected + "Kitchen Units=Kitchen replacement");
+				Tap(objPage, "btnDH3Works1");
 				Choose(objHost, objPage, "btnDH4Type1", "A1 - Gas/Oil Central Heating System");
 				Choose(objHost, objPage, "btnDH4Type2", "B2 - Cavity Wall - Insulated");
 				Choose(objHost, objPage, "btnDH4Type3", "C4 - 200mm or Greater");
@@ -277,8 +278,9 @@ namespace DralaVio.Tests
 				TapRow<MPSCellData>(lvAttributes, c => c.Attribute == "Roof Covering Works");
 				Choose(objHost, objPage, "btnValue", "Required");
 				Choose(objHost, objPage, "btnValueNew", "External Re-roof");
-				Choose(objHost, objPage, "btnCondition", "D - Poor");
-				Choose(objHost, objPage, "btnPriority", "2 - High Cost");
+				objHost.Answer("D - Poor", "2 - High Cost");
+				Tap(objPage, "btnCondition");
+				Tap(objPage, "btnPriority");
 				Tap(objPage, "btnSave");
 				await AppHost.Until(() => LifespanDatabaseAccess<EntityMPS_DT_Component>.Create().GetAll().Count == 1);
 

@@ -44,7 +44,6 @@ namespace DralaVio.Tests
 			SyncPage_Download objDownload = objSync.Children.OfType<SyncPage_Download>().Single();
 			Picker objPicker = AppHost.Find<Picker>(objDownload.Master).Single();
 			objPicker.SelectedIndex = objPicker.Items.IndexOf(strOption);
-			((IPageController)objDownload.Detail).SendAppearing();
 			return objDownload.Detail;
 		}
 
@@ -63,7 +62,6 @@ namespace DralaVio.Tests
 		{
 			T objTab = objSync.Children.OfType<T>().Single();
 			objSync.CurrentPage = objTab;
-			((IPageController)objTab).SendAppearing();
 			return objTab;
 		}
 
@@ -350,6 +348,8 @@ namespace DralaVio.Tests
 				Assert.Equal("Complete", objHost.Alerts.Single().Title);
 				Assert.All(LifespanDatabaseAccess<EntityPropertyAttribute>.Create().Find(p => p.PropertyId == objAddress.Id), p => Assert.NotNull(p.ModifiedOn));
 				Assert.Equal("100100000001", Core.ModifiedAddresses.FindChanges().Addresses.Single().UPRN);
+				// The Upload tab, built with the sync page, checks again for changes as it is shown.
+				Assert.Contains(AppHost.Find<Label>(Show<SyncPage_Upload>(objSync).Master), l => l.Text == "1 changed properties");
 			}
 		}
 
