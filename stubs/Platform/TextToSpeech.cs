@@ -1,3 +1,5 @@
+// Stand-in for the phone's speech engine (ITextToSpeech, done on the phone by Android's
+// TextToSpeech): there is no speaker here, so nothing is said.
 using DralaVio.Common;
 
 namespace DralaVio.Shared

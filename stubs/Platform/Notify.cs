@@ -1,3 +1,5 @@
+// Stand-in for the phone's toasts (INotify, shown on the phone by Android's Toast): each message
+// shown is recorded for a test to read.
 using System.Collections.Generic;
 using DralaVio.Common;
 

@@ -1,3 +1,5 @@
+// Stand-in for the phone's microphone and speech recogniser (ISpeechToText, done on the phone by
+// Android's speech recognition): there is no microphone here, so nothing is ever heard.
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DralaVio.Common;

@@ -1,3 +1,5 @@
+// Stand-in for the phone's rotation sensor (IDeviceOrientation, read on the phone from Android's
+// display rotation): the tablet stays in its natural landscape position.
 using DralaVio.Common;
 using Xamarin.Forms;
 
