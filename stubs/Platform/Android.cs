@@ -3,7 +3,8 @@
 // The app's storage, its databases and the external storage are folders under the one data folder
 // (Phone.DataFolder); the assets that ship with the app are read from the Assets folder beside the
 // program. Bitmaps and their EXIF orientation are handed on to SkiaSharp. There is no EXIF writer
-// here, so tags set on an ExifInterface are not written back to the file, and no audio output.
+// here, so tags set on an ExifInterface are not written back to the file, and no audio output. The
+// app's one activity records its finishing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,6 +17,28 @@ namespace Android.App
 	public static class Application
 	{
 		public static Android.Content.Context Context { get; } = new Android.Content.Context();
+	}
+
+	// The app's activity (MainActivity on the phone), the Forms context. Finishing it takes the app
+	// off the screen; the head waits for that.
+	public class Activity : Android.Content.Context
+	{
+		private readonly TaskCompletionSource<bool> mFinished = new TaskCompletionSource<bool>();
+
+		public bool IsFinishing => mFinished.Task.IsCompleted;
+
+		public Task Finished => mFinished.Task;
+
+		public void Finish()
+		{
+			mFinished.TrySetResult(true);
+		}
+
+		// The activity and those below it in the app's task finish: here it is the only one.
+		public void FinishAffinity()
+		{
+			Finish();
+		}
 	}
 }
 

@@ -22,7 +22,8 @@ namespace Xamarin.Forms
 {
 	public static class Forms
 	{
-		public static global::Android.Content.Context Context => global::Android.App.Application.Context;
+		// The activity Forms was started in, as Forms.Init(activity) keeps it on the phone.
+		public static global::Android.Content.Context Context => Phone.Activity;
 
 		public static bool IsInitialized { get; private set; }
 
@@ -62,6 +63,9 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		private static readonly List<Alert> mAlerts = new List<Alert>();
 		private static readonly List<Uri> mOpenedUris = new List<Uri>();
+
+		// The app's activity: a new one each start, as LoadApplication runs in a new MainActivity.
+		public static global::Android.App.Activity Activity { get; private set; }
 
 		// The one folder the app's files live in: DRALAVIO_DATA, or .dralavio in the user's home.
 		public static string DataFolder => System.Environment.GetEnvironmentVariable("DRALAVIO_DATA") ?? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), ".dralavio");
@@ -103,6 +107,7 @@ namespace Xamarin.Forms.Platform.Android
 		// popped, main and detail pages come and go.
 		public static void LoadApplication(Application application)
 		{
+			Activity = new global::Android.App.Activity();
 			// The app's private files folder (the Personal folder on the phone) lies in the data folder.
 			System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(DataFolder, "files")).FullName);
 			application.DescendantAdded += (sender, e) =>

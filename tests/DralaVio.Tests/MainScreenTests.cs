@@ -426,6 +426,21 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J12: close the app from the settings menu: its activity finishes, as an Android app ends.
+		[Fact]
+		public async Task CloseThisApp_FinishesTheAppsActivity()
+		{
+			using (var objHost = new AppHost())
+			{
+				await objHost.SignIn("surveyor", "Surveyor#2024");
+
+				objHost.Answer("Close this App", "Yes");
+				((IMenuItemController)Master(objHost).ToolbarItems.Single(t => t.Text == "Settings")).Activate();
+
+				Assert.True(Phone.Activity.IsFinishing);
+			}
+		}
+
 		// J13: reinitialise the local database.
 		[Fact]
 		public async Task ReinitialisingTheDatabase_LeavesOnlyTheReferenceData()

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Threading.Tasks;
 using DralaVio.Common;
 using DralaVio.Droid.Dependencies;
 using DralaVio.Droid.Services;
@@ -15,8 +16,9 @@ namespace DralaVio.Head
 		public static void Main(string[] args)
 		{
 			App objApp = Start();
-			Console.In.ReadToEnd();
-			// Stdin closed: the user leaves the app, which Android puts to sleep, saving its properties.
+			Task.WaitAny(Task.Run(() => Console.In.ReadToEnd()), Phone.Activity.Finished);
+			// Stdin closed or the activity finished: the user leaves the app, which Android puts to sleep,
+			// saving its properties.
 			objApp.SendSleepAsync().Wait();
 		}
 

@@ -1,12 +1,15 @@
+using Android.App;
 using DralaVio.Common;
 
 namespace DralaVio.Shared
 {
     public class CloseApp : ICloseApp
     {
+        // Forms on Android does not implement Application.Quit: the app ends as an Android app does,
+        // its activities finishing.
         public void closeApp()
         {
-            Xamarin.Forms.Application.Current.Quit();
+            ((Activity)Xamarin.Forms.Forms.Context).FinishAffinity();
         }
     }
 }
