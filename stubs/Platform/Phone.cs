@@ -246,10 +246,31 @@ namespace Xamarin.Forms.Platform.Android
 
 		public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-		// No UI thread of its own: what is sent to the main thread runs at once.
+		[ThreadStatic]
+		private static Queue<Action> mPosted;
+
+		// No UI thread of its own: what is sent to the main thread runs at once on the thread sending
+		// it, but what is sent while such work runs waits until that work is done, as on the phone's
+		// main thread (so Forms lays out once the changes it gathers are all made).
 		public void BeginInvokeOnMainThread(Action action)
 		{
-			action();
+			if (mPosted != null)
+			{
+				mPosted.Enqueue(action);
+				return;
+			}
+			mPosted = new Queue<Action>(new[] { action });
+			try
+			{
+				while (mPosted.Count > 0)
+				{
+					mPosted.Dequeue()();
+				}
+			}
+			finally
+			{
+				mPosted = null;
+			}
 		}
 
 		public Ticker CreateTicker()

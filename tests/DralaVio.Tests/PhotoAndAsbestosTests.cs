@@ -210,6 +210,32 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// Opens the photo editor on a recorded photo from its thumbnail on the main screen, laid out on the screen.
+		private static async Task<Page> OpenEditor(AppHost objHost, EntityAttachment objPhoto)
+		{
+			NavigationPage objNavigation = (NavigationPage)objHost.Page;
+			MainPage objMain = (MainPage)objNavigation.CurrentPage;
+			ImageEx imgThumbnail = AppHost.Find<ImageEx>(objMain.Detail).Single(i => ((FileImageSource)i.Source).File == objPhoto.FileName);
+			((TapGestureRecognizer)imgThumbnail.GestureRecognizers.Single()).SendTapped(imgThumbnail);
+			Page objAttachments = Assert.IsType<ModuleAttachmentPage>(await objHost.OpenModule("Attachments"));
+			ImageEx imgPhoto = AppHost.Find<ImageEx>(objAttachments).Single(i => i.GestureRecognizers.Any());
+			((TapGestureRecognizer)imgPhoto.GestureRecognizers.Single()).SendTapped(imgPhoto);
+			await AppHost.Until(() => objNavigation.CurrentPage is ViewAttachmentPage);
+			Page objEditor = objNavigation.CurrentPage;
+			objEditor.Layout(new Rectangle(0, 0, 1280, 800));
+			return objEditor;
+		}
+
+		// Types a footnote in the editor's Footnote view and goes back to the photo, which imprints it.
+		private static void Footnote(Page objEditor, string strNote)
+		{
+			FireTests.Activate(objEditor, "Footnote");
+			ScrollView objFootnote = AppHost.Find<ScrollView>(objEditor).Single(v => v.IsVisible);
+			AppHost.Find<Switch>(objFootnote).First().IsToggled = true;
+			AppHost.Find<Entry>(objFootnote).First().Text = strNote;
+			FireTests.Activate(objEditor, "Photo");
+		}
+
 		// J42: annotate or edit a photo.
 		[Fact]
 		public async Task PhotoEditor_SavesTheDrawingOverlaysCorrectionsAndFilterOverThePhotosFile()
@@ -218,16 +244,7 @@ namespace DralaVio.Tests
 			{
 				EntityAttachment objPhoto = await RecordPhoto(objHost);
 				byte[] aOriginal = File.ReadAllBytes(objPhoto.FileName);
-				NavigationPage objNavigation = (NavigationPage)objHost.Page;
-				MainPage objMain = (MainPage)objNavigation.CurrentPage;
-				ImageEx imgThumbnail = AppHost.Find<ImageEx>(objMain.Detail).Single(i => ((FileImageSource)i.Source).File == objPhoto.FileName);
-				((TapGestureRecognizer)imgThumbnail.GestureRecognizers.Single()).SendTapped(imgThumbnail);
-				Page objAttachments = Assert.IsType<ModuleAttachmentPage>(await objHost.OpenModule("Attachments"));
-				ImageEx imgPhoto = AppHost.Find<ImageEx>(objAttachments).Single(i => i.GestureRecognizers.Any());
-				((TapGestureRecognizer)imgPhoto.GestureRecognizers.Single()).SendTapped(imgPhoto);
-				await AppHost.Until(() => objNavigation.CurrentPage is ViewAttachmentPage);
-				Page objEditor = objNavigation.CurrentPage;
-				objEditor.Layout(new Rectangle(0, 0, 1280, 800));
+				Page objEditor = await OpenEditor(objHost, objPhoto);
 
 				// A stroke drawn with a finger.
 				Frame fraCanvas = AppHost.Find<Frame>(objEditor).First(f => f.Effects.OfType<TouchEffect>().Any());
@@ -236,11 +253,7 @@ namespace DralaVio.Tests
 				objTouch.OnTouchAction(fraCanvas, new TouchActionEventArgs(1, TouchActionType.Moved, new Point(400, 300), true));
 				objTouch.OnTouchAction(fraCanvas, new TouchActionEventArgs(1, TouchActionType.Released, new Point(400, 300), false));
 				// A footnote imprinted on returning to the photo.
-				FireTests.Activate(objEditor, "Footnote");
-				ScrollView objFootnote = AppHost.Find<ScrollView>(objEditor).Single(v => v.IsVisible);
-				AppHost.Find<Switch>(objFootnote).First().IsToggled = true;
-				AppHost.Find<Entry>(objFootnote).First().Text = "North elevation";
-				FireTests.Activate(objEditor, "Photo");
+				Footnote(objEditor, "North elevation");
 				// Sloping sides straightened and the sides trimmed.
 				Tap(objEditor, "Straighten Sloping Sides");
 				foreach (string strSlider in new[] { "Sloping Sides Adjustment :", "Photo Sides Adjustment :" })
@@ -263,6 +276,29 @@ namespace DralaVio.Tests
 				Assert.NotEqual(aOriginal, aSaved);
 				Assert.Equal(SKEncodedImageFormat.Jpeg, SKCodec.Create(new MemoryStream(aSaved)).EncodedFormat);
 				Assert.Equal(objPhoto.Description, FireTests.Recorded().Single().Description);
+			}
+		}
+
+		// J42: a footnote is imprinted over the photo, which it keeps.
+		[Fact]
+		public async Task PhotoEditor_AFootnoteIsImprintedOverThePhoto()
+		{
+			using (var objHost = new AppHost())
+			{
+				EntityAttachment objPhoto = await RecordPhoto(objHost);
+				SKColor objOriginal = SKBitmap.Decode(objPhoto.FileName).GetPixel(10, 10);
+				Page objEditor = await OpenEditor(objHost, objPhoto);
+
+				Footnote(objEditor, "North elevation");
+				Tap(objEditor, "Save");
+
+				using (SKBitmap objSaved = SKBitmap.Decode(objPhoto.FileName))
+				{
+					SKColor objCorner = objSaved.GetPixel(10, 10);
+					Assert.True(Math.Abs(objCorner.Red - objOriginal.Red) + Math.Abs(objCorner.Green - objOriginal.Green) + Math.Abs(objCorner.Blue - objOriginal.Blue) < 30, $"The photo is lost: {objCorner} where it was {objOriginal}");
+					// The footnote's text, in black, over a photo with none.
+					Assert.Contains(objSaved.Pixels, p => p.Red + p.Green + p.Blue < 60);
+				}
 			}
 		}
 
