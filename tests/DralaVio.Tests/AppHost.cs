@@ -184,6 +184,9 @@ namespace DralaVio.Tests
 		{
 			Environment.SetEnvironmentVariable("DRALAVIO_DATA", mRunFolder);
 			Directory.Delete(Folder, true);
+			// An answer no user could press is refused by the alert, even where the app caught its throw.
+			Alert objRefused = Alerts.FirstOrDefault(a => a.Kind != "Prompt" && a.Answer != null && !a.Buttons.Contains(a.Answer));
+			Assert.True(objRefused == null, $"No button \"{objRefused?.Answer}\" on \"{objRefused?.Title}\"");
 		}
 	}
 }
