@@ -275,6 +275,9 @@ namespace DralaVio.Tests
 				byte[] aSaved = File.ReadAllBytes(objPhoto.FileName);
 				Assert.NotEqual(aOriginal, aSaved);
 				Assert.Equal(SKEncodedImageFormat.Jpeg, SKCodec.Create(new MemoryStream(aSaved)).EncodedFormat);
+				// The filter's colour offsets tint the photo and don't turn it white.
+				SKColor objCorner = SKBitmap.Decode(aSaved).GetPixel(10, 10);
+				Assert.True(objCorner.Red + objCorner.Green + objCorner.Blue < 600, $"The filter turned the photo white: {objCorner}");
 				Assert.Equal(objPhoto.Description, FireTests.Recorded().Single().Description);
 			}
 		}
