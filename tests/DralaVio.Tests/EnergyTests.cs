@@ -67,6 +67,13 @@ namespace DralaVio.Tests
 			return objPage;
 		}
 
+		// Taps a page in the master page's list of pages.
+		private static void GoToPage(EnergyPage objEnergy, string strPageIndex)
+		{
+			ListView lvPages = AppHost.Find<ListView>(objEnergy.Master).Single(l => l.ItemsSource is IEnumerable<EnergyCellData>);
+			lvPages.NotifyRowTapped(((IEnumerable<EnergyCellData>)lvPages.ItemsSource).ToList().FindIndex(o => o.PageIndex == strPageIndex), null);
+		}
+
 		private static Button Button(EnergyPage objEnergy, string strText)
 		{
 			// The footer's buttons come after the page's own.
@@ -166,6 +173,49 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30, J31: the main and the occupancy heating systems picked from their menus; the occupancy
+		// assessment validates only once its inputs are recorded.
+		[Fact]
+		public async Task HeatingSystems_PickedFromTheirMenus_AndTheOccupancyAssessmentValidated()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_Retrofit);
+				GoToPage(objEnergy, "14.");
+				Pick(objEnergy, "Heating Source :", RdSAP_994.strHeatingSource_Individual);
+				Pick(objEnergy, "Heating Fuel :", RdSAP_994.strFuel_Gas);
+				Pick(objEnergy, "Efficiency Source :", RdSAP_994.strBoilerSource_List);
+				Button(objEnergy, "Save").SendClicked();
+
+				await ((NavigationPage)objHost.Page).PopAsync();
+				objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle));
+				ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
+				GoToPage(objEnergy, "40.");
+				Pick(objEnergy, "Heating Source :", "Room Heater");
+				Pick(objEnergy, "Heating Fuel :", "House coal");
+				Pick(objEnergy, "Heating Type :", "Room Heaters");
+				Button(objEnergy, "Validate").SendClicked();
+
+				List<string> lstErrors = ((IEnumerable<PopupMenuCellData>)PopupMenu(objEnergy).ItemsSource).Select(o => o.Name).ToList();
+				Assert.Contains(RdSAP_994.strError_OA_RPD, lstErrors);
+				Assert.Contains(RdSAP_994.strError_OA_CookerType, lstErrors);
+				Assert.DoesNotContain(RdSAP_994.strError_OA_PrimaryHeating1Fuel, lstErrors);
+				Assert.DoesNotContain(RdSAP_994.strError_OA_OtherRoom1Type, lstErrors);
+				Assert.Equal(DataValidated.Invalid, UserInterface.SelectedAddress.DataValidated_OA);
+				Tap(PopupMenu(objEnergy), RdSAP_994.strError_OA_CookerType);
+				Button(objEnergy, "Save").SendClicked();
+
+				EntityRdSAPData_994_3 objSaved = LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
+				Assert.Equal(new[] { RdSAP_994.strHeatingSource_Individual, RdSAP_994.strFuel_Gas, RdSAP_994.strBoilerSource_List }, new[] { objSaved.PrimaryHeatingType1, objSaved.PrimaryHeatingType2, objSaved.BoilerSelect });
+				EntityOAData_992 objSavedOA = LifespanDatabaseAccess<EntityOAData_992>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
+				Assert.Equal(OA_HeatingSource.RoomHeater, objSavedOA.PrimaryHeating1Source);
+				Assert.Equal(OA_FuelType.HouseCoal, objSavedOA.PrimaryHeating1Fuel);
+				Assert.Equal(OA_HeatingType.Room_Heaters, objSavedOA.PrimaryHeating1Type);
+			}
+		}
+
 		// J33: an EPC photograph from the gallery.
 		[Fact]
 		public async Task EPCPhotograph_PickedFromTheGallery_IsSavedWithItsPhotoType()
@@ -230,6 +280,10 @@ namespace DralaVio.Tests
 				await AppHost.Until(() => !string.IsNullOrEmpty(objAddress.RRN));
 				Assert.Equal(string.Format("0000-0000-0000-0000-{0:0000}", objAddress.RdSAPProjectID), objAddress.RRN);
 				Assert.Equal(objAddress.RRN, LifespanDatabaseAccess<EntityAddress>.Create().Get(objAddress.Id).RRN);
+
+				// The improvement measures retrieved are kept with the assessment.
+				Button(objEnergy, "Save").SendClicked();
+				Assert.Single(LifespanDatabaseAccess<EntityRdSAPImprovements_994_1>.Create().Find(f => f.PropertyId == objAddress.Id));
 			}
 		}
 

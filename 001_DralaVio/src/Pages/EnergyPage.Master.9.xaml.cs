@@ -96,6 +96,62 @@ namespace DralaVio.Pages
         /// </summary>
         static List<Tuple<int, PropertyInfo, string>> lstErrorFields;
 
+        /// <summary>
+        /// The fuels of an individual heating system, named as the SAP heating tables and
+        /// GetPrimaryFuelType name them ("Electricity", "Wood pellets"). Bottled LPG, biogas and
+        /// the bio-oils find the LPG, gas and oil systems through ChangeFuelToGasOrLPG.
+        /// </summary>
+        static readonly string[] arrFuelsIndividual = { RdSAP_994.strFuel_Gas, RdSAP_994.strFuel_LPG, RdSAP_994.strFuel_LPGBottled, RdSAP_994.strFuel_LPG18,
+            RdSAP_994.strFuel_Biogas, RdSAP_994.strFuel_Oil, RdSAP_994.strFuel_BiodieselFromBiomass, RdSAP_994.strFuel_BiodieselFromVegetableOil,
+            RdSAP_994.strFuel_MineralOilOrBiodiesel, RdSAP_994.strFuel_B30K, RdSAP_994.strFuel_BioethanolFromBiomass, "Electricity", RdSAP_994.strFuel_Coal,
+            RdSAP_994.strFuel_AnthraciteNuts, RdSAP_994.strFuel_AnthraciteGrains, RdSAP_994.strFuel_SmokelessFuel, RdSAP_994.strFuel_Wood_Logs, "Wood pellets",
+            RdSAP_994.strFuel_Wood_Chips, RdSAP_994.strFuel_DualFuelMineralAndWood };
+
+        /// <summary>
+        /// The fuels of a community scheme: those GetFuelCodeCommunity gives a fuel code.
+        /// </summary>
+        static readonly string[] arrFuelsCommunity = new int[] { RdSAP_994.intFuelCode_CommunityScheme_Boilers_Gas, RdSAP_994.intFuelCode_CommunityScheme_Boilers_LPG,
+            RdSAP_994.intFuelCode_CommunityScheme_Boilers_Oil, RdSAP_994.intFuelCode_CommunityScheme_Boilers_MineralOilOrBiodiesel,
+            RdSAP_994.intFuelCode_CommunityScheme_Boilers_BiodieselFromAnyBiomassSource, RdSAP_994.intFuelCode_CommunityScheme_Boilers_BiodieselFromVegetableOilOnly,
+            RdSAP_994.intFuelCode_CommunityScheme_Boilers_B30D, RdSAP_994.intFuelCode_CommunityScheme_Boilers_HouseCoal, RdSAP_994.intFuelCode_CommunityScheme_ElectricHeatPump,
+            RdSAP_994.intFuelCode_CommunityScheme_Boilers_WasteCombustion, RdSAP_994.intFuelCode_CommunityScheme_Boilers_Biomass,
+            RdSAP_994.intFuelCode_CommunityScheme_Boilers_BiogasLandfillOrSewageGas, RdSAP_994.intFuelCode_CommunityScheme_WasteHeatFromPowerStations,
+            RdSAP_994.intFuelCode_CommunityScheme_GeothermalHeatSource }.Select(RdSAP_994.GetFuelTypeCommunity).ToArray();
+
+        /// <summary>
+        /// The menus of a main heating system whose choices follow what the system already holds.
+        /// </summary>
+        static readonly PopupType[] arrMainHeatingMenus = { PopupType.Energy_PrimaryHeatingType2, PopupType.Energy_PrimaryHeatingType3, PopupType.Energy_PrimaryHeatingType4,
+            PopupType.Energy_BoilerManufacturer, PopupType.Energy_BoilerModel, PopupType.Energy_BoilerVersion, PopupType.Energy_BoilerHeatDistributionType,
+            PopupType.Energy_SHManufacturer1, PopupType.Energy_SHManufacturer2, PopupType.Energy_SHManufacturer3, PopupType.Energy_SHManufacturer4,
+            PopupType.Energy_SHModel1, PopupType.Energy_SHModel2, PopupType.Energy_SHModel3, PopupType.Energy_SHModel4,
+            PopupType.Energy_SHVersion1, PopupType.Energy_SHVersion2, PopupType.Energy_SHVersion3, PopupType.Energy_SHVersion4,
+            PopupType.Energy_PrimaryHeatingControlType, PopupType.Energy_TTZCManufacturer, PopupType.Energy_TTZCModel, PopupType.Energy_TTZCVersion,
+            PopupType.Energy_WCManufacturer, PopupType.Energy_WCModel, PopupType.Energy_WCVersion,
+            PopupType.Energy_FGHRSManufacturer, PopupType.Energy_FGHRSModel, PopupType.Energy_FGHRSVersion,
+            PopupType.Energy_PrimaryHeatingEmitterType, PopupType.Energy_MeterType };
+
+        /// <summary>
+        /// The occupancy assessment menus whose list is an enumeration (its StringValue texts).
+        /// </summary>
+        static readonly Dictionary<PopupType, Type> dicOAMenus = new Dictionary<PopupType, Type>
+        {
+            { PopupType.OA_Competency, typeof(OA_Competency) }, { PopupType.OA_RPD, typeof(OA_RPD) }, { PopupType.OA_ShowerType, typeof(OA_ShowerType) },
+            { PopupType.OA_PrimaryHeating1Source, typeof(OA_HeatingSource) }, { PopupType.OA_PrimaryHeating2Source, typeof(OA_HeatingSource) },
+            { PopupType.OA_SecondaryHeatingSource, typeof(OA_HeatingSource) }, { PopupType.OA_RoomType, typeof(OA_RoomType) },
+            { PopupType.OA_RoomHeatType, typeof(OA_RoomHeatType) }, { PopupType.OA_RoomHeatingSystem, typeof(OA_RoomHeatingSystem) },
+            { PopupType.OA_RoomHeatingSystem2, typeof(OA_RoomHeatingSystem) }, { PopupType.OA_CookerType, typeof(OA_CookerType) },
+            { PopupType.OA_CookerFuel, typeof(OA_CookerFuel) }, { PopupType.OA_UnusualEnergyUseFuel, typeof(OA_FuelType) },
+            { PopupType.OA_OtherFuel_FuelType, typeof(OA_FuelType) }, { PopupType.OA_OtherFuel_CostType, typeof(OA_CostType) },
+            { PopupType.OA_ElectricityStandard_BillType, typeof(OA_BillType) }, { PopupType.OA_ElectricityOffPeak_BillType, typeof(OA_BillType) },
+            { PopupType.OA_Gas_BillType, typeof(OA_BillType) }, { PopupType.OA_Community_BillType, typeof(OA_BillType) }, { PopupType.OA_OtherFuel_BillType, typeof(OA_BillType) },
+            { PopupType.OA_ElectricityStandard_ChargingType, typeof(OA_ChargingType) }, { PopupType.OA_ElectricityOffPeak_ChargingType, typeof(OA_ChargingType) },
+            { PopupType.OA_Gas_ChargingType, typeof(OA_ChargingType) },
+            { PopupType.OA_ElectricityStandard1_StandingChargeBillingPeriod, typeof(OA_BillingPeriod) }, { PopupType.OA_ElectricityStandard2_BillingPeriod1, typeof(OA_BillingPeriod) },
+            { PopupType.OA_ElectricityOffPeak1_StandingChargeBillingPeriod, typeof(OA_BillingPeriod) }, { PopupType.OA_ElectricityOffPeak2_HighRateBillingPeriod1, typeof(OA_BillingPeriod) },
+            { PopupType.OA_Gas1_StandingChargeBillingPeriod, typeof(OA_BillingPeriod) }, { PopupType.OA_Gas2_BillingPeriod1, typeof(OA_BillingPeriod) }
+        };
+
         #endregion
 
         #region Settings
@@ -420,7 +476,19 @@ namespace DralaVio.Pages
                 if (objMatch.Success && Convert.ToInt32(objMatch.Groups[1].Value) > objEntity1.NoOfExtensions)
                     continue;
 
-                if (objEntity != null && (objField.Item2.GetValue(objEntity) as string) == RdSAP_994.strNotRecorded)
+                // Nor rooms past the dwelling's habitable rooms (the living room among them), other
+                // fuels not applicable or an unusual energy using item not present.
+                objMatch = Regex.Match(objField.Item3, @"Other Room \((\d+)\)|Other Fuel Tariff \((\d)\)");
+                if (objMatch.Groups[1].Success && Convert.ToInt32(objMatch.Groups[1].Value) > objEntity1.NoOfRooms - 1)
+                    continue;
+                if (objMatch.Groups[2].Success && !(bool)typeof(EntityOAData_992).GetProperty("OtherFuel" + objMatch.Groups[2].Value + "_Applicable").GetValue(objEntityOA))
+                    continue;
+                if (objField.Item3.Contains("Unusual Energy Using Item") && !objEntityOA.UnusualEnergyUsePresent)
+                    continue;
+
+                // An occupancy input kept as an enumeration is not recorded while it holds NotRecorded (-1).
+                object objValue = objEntity != null ? objField.Item2.GetValue(objEntity) : null;
+                if ((objValue as string) == RdSAP_994.strNotRecorded || (objValue is Enum && Convert.ToInt32(objValue) == -1))
                     lstErrors.Add(objField.Item3);
             }
 
@@ -449,7 +517,7 @@ namespace DralaVio.Pages
                 else
                     objProperty = arrEntityTypes.Select(o => o.GetProperty(strName)).FirstOrDefault(o => o != null);
 
-                if (objPage != null && objProperty != null && objProperty.PropertyType == typeof(string))
+                if (objPage != null && objProperty != null && (objProperty.PropertyType == typeof(string) || objProperty.PropertyType.IsEnum))
                     lstErrorFields.Add(Tuple.Create(objPage.Item1, objProperty, (string)objField.GetRawConstantValue()));
             }
         }
@@ -534,7 +602,8 @@ namespace DralaVio.Pages
         }
 
         /// <summary>
-        /// Saves the assessment, and the address with the validation status ValidateData gave it.
+        /// Saves the assessment with its improvement measures, and the address with the validation
+        /// status ValidateData gave it.
         /// </summary>
         protected bool SaveData()
         {
@@ -542,6 +611,8 @@ namespace DralaVio.Pages
 
             if (bSaved)
             {
+                // The improvement measures the EPC lodgement retrieved are kept with the assessment.
+                UserInterface.Module_RdSAP_994.SaveDataImprovements();
                 UserInterface.SelectedAddress.Save();
             }
 
@@ -1021,8 +1092,12 @@ namespace DralaVio.Pages
             {
                 lstItems.AddRange(new string[] { "All Photos", "Mandatory Photos", "Applicable Photos", "Optional Photos", "User Defined Photos" });
             }
-            else if (intPopupType == PopupType.Energy_PrimaryHeatingType3 || intPopupType == PopupType.Energy_PrimaryHeatingType4 || intPopupType == PopupType.Energy_BoilerManufacturer ||
-                     intPopupType == PopupType.Energy_BoilerModel || intPopupType == PopupType.Energy_BoilerVersion || intPopupType == PopupType.Energy_PrimaryHeatingEmitterType || intPopupType == PopupType.Energy_MeterType)
+            else if (intPopupType == PopupType.Energy_PrimaryHeatingType1)
+            {
+                lstItems.AddRange(new string[] { RdSAP_994.strHeatingSource_None, RdSAP_994.strHeatingSource_Individual, RdSAP_994.strHeatingSource_CommunityScheme_Boilers,
+                    RdSAP_994.strHeatingSource_CommunityScheme_CHP, RdSAP_994.strHeatingSource_CommunityScheme_HeatPump, RdSAP_994.strHeatingSource_CommunityHeatNetwork });
+            }
+            else if (arrMainHeatingMenus.Contains(intPopupType))
             {
                 // The choices follow what is already recorded for the main heating system on
                 // screen (page 14 is system 1, page 15 system 2).
@@ -1035,14 +1110,89 @@ namespace DralaVio.Pages
                 string strBoilerSelect = bSystem1 ? objEntity3.BoilerSelect : objEntity3.BoilerSelect_2;
                 string strBoilerManufacturer = bSystem1 ? objEntity3.BoilerManufacturer : objEntity3.BoilerManufacturer_2;
                 string strBoilerModel = bSystem1 ? objEntity3.BoilerModel : objEntity3.BoilerModel_2;
+                string strBoilerVersion = bSystem1 ? objEntity3.BoilerVersion : objEntity3.BoilerVersion_2;
+                bool bHighHeatRetention = bSystem1 ? objEntity3.SHHighHeatRetention : objEntity3.SHHighHeatRetention_2;
+                int intFuelCodeRDSAP = objModule.FindFuelCodeRDSAP(bSystem1 ? objEntity3.FuelCodePrimary : objEntity3.FuelCodePrimary_2);
+                int intCategory = bSystem1 ? objEntity3.PrimaryHeatingCategory : objEntity3.PrimaryHeatingCategory_2;
+                int intCapabilities = bSystem1 ? objModule._intControlCapabilities : objModule._intControlCapabilities_2;
+                bool bTTZC = intPopupType.ToString().StartsWith("Energy_TTZC");
+                string strControlManufacturer = bTTZC ? (bSystem1 ? objEntity3.TTZCManufacturer : objEntity3.TTZCManufacturer2) : (bSystem1 ? objEntity3.WCManufacturer : objEntity3.WCManufacturer2);
+                string strControlModel = bTTZC ? (bSystem1 ? objEntity3.TTZCModel : objEntity3.TTZCModel2) : (bSystem1 ? objEntity3.WCModel : objEntity3.WCModel2);
+                string strFGHRSManufacturer = bSystem1 ? objEntity3.FGHRSManufacturer1 : objEntity3.FGHRSManufacturer2;
+                string strFGHRSModel = bSystem1 ? objEntity3.FGHRSModel1 : objEntity3.FGHRSModel2;
+                // Storage heaters: the first type is kept in the boiler's brand and model, the
+                // others in SHManufacturerN and SHModelN (with _2 for system 2).
+                string strSH = intPopupType.ToString().StartsWith("Energy_SH") ? intPopupType.ToString().Substring(intPopupType.ToString().Length - 1) : "1";
+                string strSHManufacturer = strSH == "1" ? strBoilerManufacturer : (string)typeof(EntityRdSAPData_994_3).GetProperty("SHManufacturer" + strSH + (bSystem1 ? "" : "_2")).GetValue(objEntity3);
+                string strSHModel = strSH == "1" ? strBoilerModel : (string)typeof(EntityRdSAPData_994_3).GetProperty("SHModel" + strSH + (bSystem1 ? "" : "_2")).GetValue(objEntity3);
 
-                if (intPopupType == PopupType.Energy_PrimaryHeatingType3) lstItems.AddRange(objModule.FindList_PrimaryHeatingType3(strType1, strType2));
+                if (intPopupType == PopupType.Energy_PrimaryHeatingType2)
+                {
+                    if (RdSAP_994.IsCommunityHeatNetwork(strType1)) lstItems.Add(RdSAP_994.strFuel_CommunityHeatNetwork);
+                    else if (RdSAP_994.IsCommunityHeating(strType1)) lstItems.AddRange(arrFuelsCommunity);
+                    else if (strType1 != RdSAP_994.strHeatingSource_None) lstItems.AddRange(arrFuelsIndividual);
+                }
+                else if (intPopupType == PopupType.Energy_PrimaryHeatingType3) lstItems.AddRange(objModule.FindList_PrimaryHeatingType3(strType1, strType2));
                 else if (intPopupType == PopupType.Energy_PrimaryHeatingType4) lstItems.AddRange(objModule.FindList_PrimaryHeatingType4(strType1, strType2, strType3));
                 else if (intPopupType == PopupType.Energy_BoilerManufacturer) lstItems.AddRange(objModule.FindList_BoilerManufacturer(bSystem1, strType2, strBoilerSelect));
                 else if (intPopupType == PopupType.Energy_BoilerModel) lstItems.AddRange(objModule.FindList_BoilerModel(bSystem1, strType2, strBoilerSelect, strBoilerManufacturer));
                 else if (intPopupType == PopupType.Energy_BoilerVersion) lstItems.AddRange(objModule.FindList_BoilerVersion(bSystem1, strType2, strBoilerSelect, strBoilerManufacturer, strBoilerModel));
+                else if (intPopupType == PopupType.Energy_BoilerHeatDistributionType) lstItems.AddRange(objModule.FindList_BoilerHeatDistributionType(bSystem1, strType2, strBoilerSelect, strBoilerManufacturer, strBoilerModel, strBoilerVersion));
+                else if (intPopupType.ToString().StartsWith("Energy_SHManufacturer")) lstItems.AddRange(objModule.FindList_SHManufacturer(bHighHeatRetention));
+                else if (intPopupType.ToString().StartsWith("Energy_SHModel")) lstItems.AddRange(objModule.FindList_SHModel(bHighHeatRetention, strSHManufacturer));
+                else if (intPopupType.ToString().StartsWith("Energy_SHVersion")) lstItems.AddRange(objModule.FindList_SHVersion(bHighHeatRetention, strSHManufacturer, strSHModel));
+                else if (intPopupType == PopupType.Energy_PrimaryHeatingControlType) lstItems.AddRange(objModule.FindList_PrimaryHeatingControlType(bSystem1, bSystem1 ? objEntity3.PrimaryHeatingGroup : objEntity3.PrimaryHeatingGroup_2));
+                else if (intPopupType == PopupType.Energy_TTZCManufacturer || intPopupType == PopupType.Energy_WCManufacturer) lstItems.AddRange(objModule.FindList_PCDFHeatingControls_Manufacturer(bTTZC, intCategory, intFuelCodeRDSAP, intCapabilities));
+                else if (intPopupType == PopupType.Energy_TTZCModel || intPopupType == PopupType.Energy_WCModel) lstItems.AddRange(objModule.FindList_PCDFHeatingControls_Model(bTTZC, intCategory, intFuelCodeRDSAP, intCapabilities, strControlManufacturer));
+                else if (intPopupType == PopupType.Energy_TTZCVersion || intPopupType == PopupType.Energy_WCVersion) lstItems.AddRange(objModule.FindList_PCDFHeatingControls_Version(bTTZC, intCategory, intFuelCodeRDSAP, intCapabilities, strControlManufacturer, strControlModel));
+                else if (intPopupType == PopupType.Energy_FGHRSManufacturer) lstItems.AddRange(objModule.FindList_FGHRSManufacturer(strType2));
+                else if (intPopupType == PopupType.Energy_FGHRSModel) lstItems.AddRange(objModule.FindList_FGHRSModel(strType2, strFGHRSManufacturer));
+                else if (intPopupType == PopupType.Energy_FGHRSVersion) lstItems.AddRange(objModule.FindList_FGHRSVersion(strType2, strFGHRSManufacturer, strFGHRSModel));
                 else if (intPopupType == PopupType.Energy_PrimaryHeatingEmitterType) lstItems.AddRange(objModule.FindList_PrimaryHeatingEmitterType(bSystem1, strBoilerSelect));
                 else lstItems.AddRange(objModule.FindList_MeterType(strType1, strType2, strBoilerSelect, strType3, strType4, objEntity1.Region, objEntity1.Region2));
+            }
+            else if (intPopupType == PopupType.Energy_BoilerSelect)
+            {
+                lstItems.AddRange(new string[] { RdSAP_994.strBoilerSource_List, RdSAP_994.strBoilerSource_DatabaseGas, RdSAP_994.strBoilerSource_DatabaseSolidFuel,
+                    RdSAP_994.strBoilerSource_DatabaseCooker, RdSAP_994.strBoilerSource_DatabaseCogen, RdSAP_994.strBoilerSource_DatabaseHeatPump, RdSAP_994.strBoilerSource_DatabaseWarmAir,
+                    RdSAP_994.strBoilerSource_DatabaseStorageHeaters, RdSAP_994.strBoilerSource_DatabaseCommunityHeatNetwork, RdSAP_994.strBoilerSource_Manufacturer });
+            }
+            else if (intPopupType == PopupType.Energy_CHPFuel || intPopupType == PopupType.Energy_DHWOnlyFuel)
+            {
+                lstItems.AddRange(arrFuelsCommunity);
+            }
+            else if (intPopupType == PopupType.Energy_WaterHeatingFuel || (intPageIndex == RdSAP_994.intPageIndex_SpecialFeatures && (intPopupType == PopupType.Energy_NTFuelSaved || intPopupType == PopupType.Energy_NTFuelUsed)))
+            {
+                lstItems.AddRange(arrFuelsIndividual);
+            }
+            else if (intPageIndex == RdSAP_994.intPageIndex_SpecialFeatures && intPopupType == PopupType.Energy_NTType)
+            {
+                lstItems.AddRange(new string[] { RdSAP_994.strNTType_Energy, RdSAP_994.strNTType_EnergyACR, RdSAP_994.strNTType_CO2Emissions, RdSAP_994.strNTType_ACR });
+            }
+            else if (intPopupType == PopupType.Energy_RoofInsulationType)
+            {
+                lstItems.AddRange(new string[] { RdSAP_994.strRoofInsulation_None, RdSAP_994.strRoofInsulation_Joists, RdSAP_994.strRoofInsulation_Rafters,
+                    RdSAP_994.strRoofInsulation_Flat, RdSAP_994.strRoofInsulation_SlopingCeiling, RdSAP_994.strRoofInsulation_Unknown });
+            }
+            else if (intPopupType == PopupType.Energy_GroundFloorInsulation || intPopupType == PopupType.Energy_ExposedFloorInsulation)
+            {
+                lstItems.AddRange(new string[] { RdSAP_994.strFloorInsulation_AsBuilt, RdSAP_994.strFloorInsulation_RetroFitted, RdSAP_994.strFloorInsulation_Unknown });
+            }
+            else if (intPopupType == PopupType.OA_PrimaryHeating1Fuel || intPopupType == PopupType.OA_PrimaryHeating2Fuel || intPopupType == PopupType.OA_SecondaryHeatingFuel)
+            {
+                lstItems.AddRange(objModule.FindList_OA_PrimaryHeatingFuel());
+            }
+            else if (intPopupType == PopupType.OA_PrimaryHeating1Type || intPopupType == PopupType.OA_PrimaryHeating2Type || intPopupType == PopupType.OA_SecondaryHeatingType)
+            {
+                // The heating types of the fuel recorded for the same system.
+                objModule.GetDataOA(ref objEntityOA);
+                lstItems.AddRange(objModule.FindList_OA_PrimaryHeatingType(intPopupType == PopupType.OA_PrimaryHeating1Type ? objEntityOA.PrimaryHeating1Fuel :
+                    intPopupType == PopupType.OA_PrimaryHeating2Type ? objEntityOA.PrimaryHeating2Fuel : objEntityOA.SecondaryHeatingFuel));
+            }
+            else if (intPageIndex != RdSAP_994.intPageIndex_SpecialFeatures && dicOAMenus.ContainsKey(intPopupType))
+            {
+                // "(NOT RECORDED)" (-1) is what an empty input shows, not a choice.
+                lstItems.AddRange(Enum.GetValues(dicOAMenus[intPopupType]).Cast<Enum>().Where(o => Convert.ToInt32(o) != -1).Select(o => o.GetEnumString()));
             }
             else if (intPopupType == PopupType.Energy_SecondaryHeatingType2)
             {
