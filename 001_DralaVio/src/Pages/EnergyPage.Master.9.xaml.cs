@@ -1103,7 +1103,8 @@ namespace DralaVio.Pages
                 // screen (page 14 is system 1, page 15 system 2).
                 bool bSystem1 = (intPageIndex != RdSAP_994.intPageIndex_MainHeating2);
                 objModule.GetData(ref objEntity1, ref objEntity2, ref objEntity3);
-                string strType1 = bSystem1 ? objEntity3.PrimaryHeatingType1 : objEntity3.PrimaryHeatingType1_2;
+                // The presets page offers the fuels of the preset heating source.
+                string strType1 = intPageIndex == RdSAP_994.intPageIndex_ChangePresets ? RdSAP_994.PrimaryHeatingType1_Default : bSystem1 ? objEntity3.PrimaryHeatingType1 : objEntity3.PrimaryHeatingType1_2;
                 string strType2 = bSystem1 ? objEntity3.PrimaryHeatingType2 : objEntity3.PrimaryHeatingType2_2;
                 string strType3 = bSystem1 ? objEntity3.PrimaryHeatingType3 : objEntity3.PrimaryHeatingType3_2;
                 string strType4 = bSystem1 ? objEntity3.PrimaryHeatingType4 : objEntity3.PrimaryHeatingType4_2;
@@ -1199,9 +1200,21 @@ namespace DralaVio.Pages
                 objModule.GetData3(ref objEntity3);
                 lstItems.AddRange(objModule.FindList_SecondaryHeatingType2(objEntity3.SecondaryHeatingType1));
             }
-            else if (intPopupType == PopupType.Energy_CommunityHeatingName)
+            else if (intPopupType == PopupType.Energy_CommunityHeatingName || intPopupType == PopupType.Energy_DHWOnlyCommunityHeatNetworkName)
             {
-                lstItems.AddRange(objModule.FindList_CommunityHeatingName(false));
+                lstItems.AddRange(objModule.FindList_CommunityHeatingName(intPopupType == PopupType.Energy_DHWOnlyCommunityHeatNetworkName));
+            }
+            else if (intPopupType.ToString().StartsWith("Energy_WWHRSManufacturer") || intPopupType.ToString().StartsWith("Energy_WWHRSModel") || intPopupType.ToString().StartsWith("Energy_WWHRSVersion"))
+            {
+                // The brand and model already recorded for the same system (1 or 2).
+                objModule.GetData3(ref objEntity3);
+                bool bSystem1 = intPopupType.ToString().EndsWith("1");
+                string strManufacturer = bSystem1 ? objEntity3.WWHRSManufacturer1 : objEntity3.WWHRSManufacturer2;
+                string strModel = bSystem1 ? objEntity3.WWHRSModel1 : objEntity3.WWHRSModel2;
+
+                if (intPopupType.ToString().StartsWith("Energy_WWHRSManufacturer")) lstItems.AddRange(objModule.FindList_WWHRSManufacturer(objEntity3.WWHRSType));
+                else if (intPopupType.ToString().StartsWith("Energy_WWHRSModel")) lstItems.AddRange(objModule.FindList_WWHRSModel(objEntity3.WWHRSType, strManufacturer));
+                else lstItems.AddRange(objModule.FindList_WWHRSVersion(objEntity3.WWHRSType, strManufacturer, strModel));
             }
             else if (intPopupType == PopupType.Energy_FlueType)
             {
