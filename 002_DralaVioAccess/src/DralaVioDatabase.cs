@@ -100,6 +100,9 @@ namespace DralaVio.Access
 					DralaVioDatabase_FillTablesSAP.FillPCDF_MVHR_Ducts(ref db);
 					DralaVioDatabase_FillTablesSAP.FillPCDF_FGHRS(ref db);
 					DralaVioDatabase_FillTablesSAP.FillPCDF_WWHRS(ref db);
+					DralaVioDatabase_FillTablesSAP.FillSAP_HeatingSystems(ref db);
+					DralaVioDatabase_FillTablesSAP.FillSAP_HeatingSystemControls(ref db);
+					DralaVioDatabase_FillTablesSAP.FillLookupDescription_RdSAP(ref db);
 				});
 			}
 		}
