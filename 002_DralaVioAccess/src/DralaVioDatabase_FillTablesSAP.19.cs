@@ -66,6 +66,9 @@ namespace DralaVio.Access
 			"Energy_CylinderInsulationType|None|No Access|Foam|Loose Jacket",
 			"Energy_CylinderInsulationThickness|12mm|25mm|38mm|50mm|80mm|120mm|160mm",
 			"WWHRSRooms|#0-6",
+			"Orientation|North|North-East|East|South-East|South|South-West|West|North-West",
+			"Energy_DHWOnlySource|Boilers|CHP|Heat pump",
+			"Charging|Flat rate charging|Charging system linked to use of community heating",
 			"Energy_WWHRSType|None|Instantaneous|Storage",
 			"Evidence|SAP default value|Declared value",
 			"Angle|Horizontal|30 degrees|45 degrees|60 degrees|Vertical",
@@ -95,7 +98,9 @@ namespace DralaVio.Access
 			"FloorInsulationThickness|Energy_GroundFloorInsulationThickness",
 			"RoofInsulationThickness|Energy_RoofInsulationThickness|Energy_RoomsInRoofInsulationThickness|Energy_RoomsInRoofWallInsulationThickness",
 			"SHQuantity|Energy_SHQuantity1|Energy_SHQuantity2|Energy_SHQuantity3|Energy_SHQuantity4",
-			"WWHRSRooms|Energy_WWHRSRooms|Energy_WWHRSRooms2|Energy_WWHRSRooms3",
+			"WWHRSRooms|Energy_WWHRSRooms|Energy_WWHRSRooms2|Energy_WWHRSRooms3|Energy_WWHRSShowersBath1|Energy_WWHRSShowersNoBath1|Energy_WWHRSStorageTotal1|Energy_WWHRSStorageRecovery1|Energy_WWHRSShowersBath2|Energy_WWHRSShowersNoBath2",
+			"Orientation|Energy_WindowOrientation|Energy_SolarHeatingCollectorOrientation|Energy_PVOrientation|Energy_PVOrientation2|Energy_PVOrientation3|Energy_FGHRSPVOrientation",
+			"Charging|Energy_DHWOnlyCharging|Energy_DHWOnlyCommunityHeatNetworkCharging",
 			"Evidence|Energy_SolarHeatingEvidence1|Energy_SolarHeatingEvidence2|Energy_PVEvidence|Energy_WTEvidence",
 			"Angle|Energy_SolarHeatingCollectorAngle|Energy_PVAngle|Energy_PVAngle2|Energy_PVAngle3|Energy_FGHRSPVAngle",
 			"Shading|Energy_SolarHeatingShading|Energy_PVShading|Energy_PVShading2|Energy_PVShading3|Energy_FGHRSPVShading",
@@ -103,8 +108,9 @@ namespace DralaVio.Access
 
 		/// <summary>
 		/// Fill the RdSAP option lists into LookupDescription, one row per menu and option. The
-		/// secondary heating fuels are those of SAP_SecondaryHeating, so FillSAP_SecondaryHeating
-		/// runs first.
+		/// secondary heating fuels are those of SAP_SecondaryHeating and the community heat
+		/// distribution systems those of SAP_DistributionLossFactors, so those tables are filled
+		/// first.
 		/// </summary>
 		public static void FillLookupDescription_RdSAP(ref SQLiteConnection db)
 		{
@@ -136,6 +142,11 @@ namespace DralaVio.Access
 			foreach (string strFuel in db.Table<EntitySAP_SecondaryHeating>().ToList().Select(o => o.HeatingType1).Distinct())
 			{
 				db.Insert(new EntityLookupDescription { Category = "Energy_SecondaryHeatingType1", Description = strFuel });
+			}
+			foreach (string strType in db.Table<EntitySAP_DistributionLossFactors>().ToList().Select(o => o.MainsDistributionType).Distinct())
+			{
+				db.Insert(new EntityLookupDescription { Category = "Energy_MainsDistributionType", Description = strType });
+				db.Insert(new EntityLookupDescription { Category = "Energy_DHWOnlyMainsDistributionType", Description = strType });
 			}
 		}
 		#endregion
