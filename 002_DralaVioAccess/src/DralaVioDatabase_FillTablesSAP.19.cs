@@ -14,6 +14,7 @@ namespace DralaVio.Access
 		/// </summary>
 		static readonly string[] arrRdSAPLists =
 		{
+			"Energy_Competency|Qualified DEA|Qualified Green Deal Advisor",
 			"Energy_TransactionType|Marketed sale|Non-marketed sale|Rental (social)|Rental (private)|Not sale or rental|Assessment for Green Deal|Following Green Deal|FiT application|RHI application|ECO assessment|Stock condition survey|None of the above",
 			"Energy_TenureType|Owner-occupied|Rented (social)|Rented (private)|Unknown",
 			"Energy_DwellingType1|House|Bungalow|Flat|Maisonette|Park Home",
