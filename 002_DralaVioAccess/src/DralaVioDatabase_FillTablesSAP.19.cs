@@ -71,6 +71,7 @@ namespace DralaVio.Access
 			"Energy_DHWOnlySource|Boilers|CHP|Heat pump",
 			"Charging|Flat rate charging|Charging system linked to use of community heating",
 			"Energy_WWHRSType|None|Instantaneous|Storage",
+			"Energy_WWHRSCount|#1-2",
 			"Evidence|SAP default value|Declared value",
 			"Angle|Horizontal|30 degrees|45 degrees|60 degrees|Vertical",
 			"Shading|None or Very Little|Modest|Significant|Heavy",

@@ -126,6 +126,49 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30: a house filled in from the menus alone, its main heating from the SAP tables,
+		// validates as completed.
+		[Fact]
+		public async Task AHouseFilledInFromTheMenus_ValidatesAsCompleted()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				// Label and option, page by page; "►" turns to the next page.
+				string[] arrSteps = { "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS, "►", "►",
+					"Transaction Type :", "Stock condition survey", "Tenure Type :", "Rented (social)", "Dwelling Type :", "House", "Detachment :", "Semi-Detached", "Main Property :", "D] 1950-1966", "►",
+					"Conservatory Type :", "No Conservatory", "Ventilation Type :", "Natural", "Terrain Type :", "Low Rise Urban/Suburban", "►",
+					"Construction Type :", "Cavity", "Insulation Type :", "Filled Cavity", "Insulation Evidence :", "Observed", "►", "►",
+					"*Area of Windows :", "Typical", "Percent Multiple Glazed :", "100", "Multiple Glazing Type :", "Double", "Multiple Glazing Installed :", "B] 2002 or Later", "►",
+					"Number of External Doors :", "2", "Number of Insulated External Doors :", "1", "Insulation Evidence :", "Manufacturer's Literature", "►",
+					"Floor Type :", "Ground Floor", "Construction Type :", "Solid", "Insulation Type :", RdSAP_994.strFloorInsulation_AsBuilt, "►",
+					"Construction Type :", "Pitched (Slates or Tiles)", "Insulation Type :", RdSAP_994.strRoofInsulation_Joists, "Insulation Thickness :", "270mm", "Insulation Evidence :", "Observed", "►",
+					"Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", RdSAP_994.strFuel_Gas, "Efficiency Source :", RdSAP_994.strBoilerSource_List,
+					"Heating Type :", "Gas boilers post 1998", "Heating Description :", "Condensing combi with automatic ignition", "Control Type :", "Programmer, room thermostat and TRVs",
+					"Flue Type :", "Room Sealed", "Heat Emitter Type :", "Radiators", "Central Heating Pump Age :", "Post 2013", "Design Flow Temperature of Heat Generator :", "Unknown",
+					"Electricity Meter Type :", "Single", "►", "►", "Heating Fuel :", "None", "►",
+					"Water Heating Type :", "From combi boiler" };
+
+				for (int i = 0; i < arrSteps.Length; i += arrSteps[i] == "►" ? 1 : 2)
+				{
+					if (arrSteps[i] == "►")
+						Button(objEnergy, "Next ►").SendClicked();
+					else
+						Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+				}
+				Button(objEnergy, "Validate").SendClicked();
+				Button(objEnergy, "Save").SendClicked();
+
+				Assert.Equal("  Assessment Completed", ((Energy_Master)objEnergy.Master).lblStatus.Text);
+				Assert.Equal(DataValidated.Valid, UserInterface.SelectedAddress.DataValidated_Energy);
+				// The boiler and its controls are those of SAP 2012 Tables 4b and 4e.
+				EntityRdSAPData_994_3 objSaved = LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
+				Assert.Equal(84, objSaved.BoilerEfficiency);
+				Assert.Equal(2106, objSaved.HeatingCodeControls);
+			}
+		}
+
 		// J32: import another property's assessment.
 		[Fact]
 		public async Task ImportingAnotherPropertysAssessment_SavesItUnderThisProperty()
