@@ -165,10 +165,8 @@ namespace DralaVio.Tests
 				Choose(objHost, objPage, "btnDH2KeyAge1", "10");
 				Tap(objPage, "btnDH2AgeAll");
 				Tap(objPage, "btnDH3CompliantAll");
-				// An old kitchen: the kitchen facility fails; its replacement, marked as the linked works, is pressed.
+				// An old kitchen: the kitchen facility fails and its linked works, its replacement, are costed.
 				Choose(objHost, objPage, "btnDH2OtherAge1", "Old");
-				objHost.Answer(UserInterface.strAction_PrefixSelected + "Kitchen Units=Kitchen replacement");
-				Tap(objPage, "btnDH3Works1");
 				Choose(objHost, objPage, "btnDH4Type1", "A1 - Gas/Oil Central Heating System");
 				Choose(objHost, objPage, "btnDH4Type2", "B2 - Cavity Wall - Insulated");
 				Choose(objHost, objPage, "btnDH4Type3", "C4 - 200mm or Greater");

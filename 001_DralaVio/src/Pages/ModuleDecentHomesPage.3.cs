@@ -144,6 +144,7 @@ namespace DralaVio.Pages
                     // btnWorks and lblCost are passed by ref so the lookup can update the row's
                     // works button and cost label.
                     FindLinkedData_Default_Wrapper(comp, strFieldname, ref btnWorks, ref lblCost);
+                    SetItem(strFieldname);
 
                     if (strFieldname == "DH2Key1")
                     {
@@ -339,6 +340,7 @@ namespace DralaVio.Pages
                 objLinkedItem = WHQS.WHQS_LinkedItemInit();
 
                 FindLinkedData_Default_Wrapper(isCompliant, strFieldname, ref btnWorks, ref lblCost);
+                SetItem(strFieldname);
 
                 if (strFieldname == "DH3_1")
                 {
@@ -469,6 +471,7 @@ namespace DralaVio.Pages
                     objLinkedItem = WHQS.WHQS_LinkedItemInit();
 
                     FindLinkedData_Default_Wrapper(comp, strFieldname, ref btnWorks, ref lblCost);
+                    SetItem(strFieldname);
 
                     if (strFieldname == "DH4_1")
                     {
