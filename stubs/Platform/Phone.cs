@@ -130,6 +130,12 @@ namespace Xamarin.Forms.Platform.Android
 							ShowPage(null, objMain.Detail);
 						}
 					};
+					// Its master and detail go off the screen with it, also once it has left the app (popped).
+					objMain.Disappearing += (s, a) =>
+					{
+						ShowPage(objMain.Master, null);
+						ShowPage(objMain.Detail, null);
+					};
 				}
 				// A tabbed page's tab left while it is on screen goes off and the tab chosen comes on.
 				if (e.Element is TabbedPage objTabs)

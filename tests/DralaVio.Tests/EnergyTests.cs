@@ -126,6 +126,24 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30: leaving the assessment (back) with a change not saved asks to save it.
+		[Fact]
+		public async Task LeavingWithAChangeNotSaved_AsksAndSavesIt()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+
+				objHost.Answer("Yes");
+				await ((NavigationPage)objHost.Page).PopAsync();
+
+				await AppHost.Until(() => LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Count == 1);
+				Assert.StartsWith("The Energy Data has Changed and has NOT been Saved.", objHost.Alerts.Last().Message);
+			}
+		}
+
 		// J30: a house filled in from the menus alone, its main heating from the SAP tables,
 		// validates as completed.
 		[Fact]
