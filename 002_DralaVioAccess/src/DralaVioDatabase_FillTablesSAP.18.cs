@@ -20,6 +20,8 @@ namespace DralaVio.Access
 			{ "A", new[] { "Anthracite nuts", "Anthracite grains" } },
 			{ "P", new[] { "Wood pellets" } },
 			{ "C", new[] { "Wood pellets", "Wood chips" } },
+			{ "K", new[] { "Gas", "LPG", "Oil", "Mineral oil or biodiesel", "Biodiesel from any biomass source", "Biodiesel from vegetable oil only", "B30D", "House coal",
+				"Electricity", "Waste combustion", "Biomass", "Biogas (landfill or sewage gas)", "Waste heat from power stations", "Geothermal heat source" } },
 		};
 
 		/// <summary>
@@ -29,6 +31,8 @@ namespace DralaVio.Access
 		/// d solid fuel boiler, c condensing, k combi, a fan-assisted flue, f fan-assisted flue
 		/// asked, u electric CPSU, r warm air, l has a flue; tariffs S standard, 7 7-hour,
 		/// X 10-hour, E 18-hour, H 24-hour. A flue type of "Unknown" is asked of the assessor.
+		/// Community scheme rows (fuels K) stand under their own heating source, as the main
+		/// heating page names them, so a community system is found again when its page reopens.
 		/// </summary>
 		static readonly string[] arrHeatingSystems =
 		{
@@ -137,6 +141,9 @@ namespace DralaVio.Access
 			"693|E|Electric room heaters|Fan heaters|6|10|100|100|S7X||1",
 			"694|E|Electric room heaters|Portable electric heaters|6|10|100|100|S7X||1",
 			"701|E|Other space heating systems|Electric ceiling heating|7|11|100|100|S7X||1",
+			"301|K|Community scheme - boilers|Community heating boilers|3|6|80|80|||1",
+			"302|K|Community scheme - CHP|Community heating boilers|3|6|80|80|||1",
+			"304|K|Community scheme - heat pump|Community heating boilers|3|6|300|300|||1",
 		};
 
 		/// <summary>
@@ -156,7 +163,7 @@ namespace DralaVio.Access
 				{
 					db.Insert(new EntitySAP_HeatingSystems
 					{
-						Code = ++intCode, HeatingCode = int.Parse(arrField[0]), PrimaryHeatingType = "Individual heating system",
+						Code = ++intCode, HeatingCode = int.Parse(arrField[0]), PrimaryHeatingType = arrField[1] == "K" ? arrField[2] : "Individual heating system",
 						PrimaryHeatingFuel = strFuel, PrimaryHeatingFuelRDSAP = strFuel, BoilerType = arrField[2], BoilerOptions = arrField[3],
 						Group = int.Parse(arrField[4]), HeatingCategory = int.Parse(arrField[5]),
 						EfficiencyWinter = int.Parse(arrField[6]), EfficiencySummer = int.Parse(arrField[7]), EfficiencyWater = int.Parse(arrField[7]),
