@@ -169,6 +169,55 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// Rule (J30): an extension's roof is entered on the Extension (1) part of the roofs page.
+		[Fact]
+		public async Task AnExtensionsRoof_IsEnteredOnItsPartOfTheRoofsPage()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+				GoToPage(objEnergy, "3.");
+				Pick(objEnergy, "Number of Extensions :", "1");
+				Pick(objEnergy, "Main Property :", "D] 1950-1966");
+				Pick(objEnergy, "Extension (1) :", "H] 1991-1995");
+				GoToPage(objEnergy, "11.");
+
+				Button btnExtension = Button(objEnergy, "Extension (1)");
+				Assert.True(btnExtension.IsEnabled);
+				btnExtension.SendClicked();
+				Pick(objEnergy, "Construction Type :", "Flat");
+				Button(objEnergy, "Save").SendClicked();
+
+				Assert.Equal("Flat", LifespanDatabaseAccess<EntityRdSAPData_994_2>.Create().Find(f => f.PropertyCode == intPropertyId).Single().RoofConstructionExtension);
+			}
+		}
+
+		// Rule (J30): a community scheme keeps its controls and efficiency when its page is opened again.
+		[Fact]
+		public async Task ACommunityScheme_KeepsItsControlsWhenItsPageIsOpenedAgain()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+				GoToPage(objEnergy, "14.");
+				Pick(objEnergy, "Heating Source :", RdSAP_994.strHeatingSource_CommunityScheme_Boilers);
+				Pick(objEnergy, "Heating Fuel :", RdSAP_994.strFuel_Gas);
+				GoToPage(objEnergy, "16.");
+				GoToPage(objEnergy, "14.");
+
+				Pick(objEnergy, "Control Type :", "Flat rate charging, TRVs");
+				Button(objEnergy, "Save").SendClicked();
+
+				EntityRdSAPData_994_3 objSaved = LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
+				Assert.Equal(new[] { 301, 3 }, new[] { objSaved.HeatingCodePrimary, objSaved.PrimaryHeatingGroup });
+				Assert.Equal(80, objSaved.BoilerEfficiency);
+			}
+		}
+
 		// J32: import another property's assessment.
 		[Fact]
 		public async Task ImportingAnotherPropertysAssessment_SavesItUnderThisProperty()
