@@ -278,7 +278,10 @@ namespace DralaVio.Tests
 				GoToPage(objEnergy, "14.");
 				Pick(objEnergy, "Heating Source :", RdSAP_994.strHeatingSource_Individual);
 				Pick(objEnergy, "Heating Fuel :", RdSAP_994.strFuel_Gas);
-				Pick(objEnergy, "Efficiency Source :", RdSAP_994.strBoilerSource_List);
+				// An individual system is not offered the sources of a community system.
+				Input(objEnergy, "Efficiency Source :").SendClicked();
+				Assert.DoesNotContain(RdSAP_994.strBoilerSource_Manufacturer, ((IEnumerable<PopupMenuCellData>)PopupMenu(objEnergy).ItemsSource).Select(o => o.Name));
+				Tap(PopupMenu(objEnergy), RdSAP_994.strBoilerSource_List);
 				Button(objEnergy, "Save").SendClicked();
 
 				await ((NavigationPage)objHost.Page).PopAsync();

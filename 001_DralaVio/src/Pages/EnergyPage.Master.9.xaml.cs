@@ -1154,9 +1154,11 @@ namespace DralaVio.Pages
             }
             else if (intPopupType == PopupType.Energy_BoilerSelect)
             {
+                // Only an individual system's source is chosen here: the community heat network
+                // database and manufacturers' data are the sources a community system is given.
                 lstItems.AddRange(new string[] { RdSAP_994.strBoilerSource_List, RdSAP_994.strBoilerSource_DatabaseGas, RdSAP_994.strBoilerSource_DatabaseSolidFuel,
                     RdSAP_994.strBoilerSource_DatabaseCooker, RdSAP_994.strBoilerSource_DatabaseCogen, RdSAP_994.strBoilerSource_DatabaseHeatPump, RdSAP_994.strBoilerSource_DatabaseWarmAir,
-                    RdSAP_994.strBoilerSource_DatabaseStorageHeaters, RdSAP_994.strBoilerSource_DatabaseCommunityHeatNetwork, RdSAP_994.strBoilerSource_Manufacturer });
+                    RdSAP_994.strBoilerSource_DatabaseStorageHeaters });
             }
             else if (intPopupType == PopupType.Energy_CHPFuel || intPopupType == PopupType.Energy_DHWOnlyFuel)
             {
