@@ -30,8 +30,8 @@ namespace DralaVio.Pages
             Energy11 = RdSAP_994.intPageIndex_Dimensions,
             Energy12 = RdSAP_994.intPageIndex_Windows,
             Energy18 = RdSAP_994.intPageIndex_Floors,
-            Energy3 = RdSAP_994.intPageIndex_Roofs,
-            Energy33 = RdSAP_994.intPageIndex_RoomsInRoof,
+            Energy33 = RdSAP_994.intPageIndex_Roofs,
+            Energy3 = RdSAP_994.intPageIndex_RoomsInRoof,
             Energy8 = RdSAP_994.intPageIndex_MainHeating1,
             Energy9 = RdSAP_994.intPageIndex_MainHeating2,
             Energy13 = RdSAP_994.intPageIndex_WaterHeating,
@@ -1154,9 +1154,11 @@ namespace DralaVio.Pages
             }
             else if (intPopupType == PopupType.Energy_BoilerSelect)
             {
+                // Only an individual system's source is chosen here: the community heat network
+                // database and manufacturers' data are the sources a community system is given.
                 lstItems.AddRange(new string[] { RdSAP_994.strBoilerSource_List, RdSAP_994.strBoilerSource_DatabaseGas, RdSAP_994.strBoilerSource_DatabaseSolidFuel,
                     RdSAP_994.strBoilerSource_DatabaseCooker, RdSAP_994.strBoilerSource_DatabaseCogen, RdSAP_994.strBoilerSource_DatabaseHeatPump, RdSAP_994.strBoilerSource_DatabaseWarmAir,
-                    RdSAP_994.strBoilerSource_DatabaseStorageHeaters, RdSAP_994.strBoilerSource_DatabaseCommunityHeatNetwork, RdSAP_994.strBoilerSource_Manufacturer });
+                    RdSAP_994.strBoilerSource_DatabaseStorageHeaters });
             }
             else if (intPopupType == PopupType.Energy_CHPFuel || intPopupType == PopupType.Energy_DHWOnlyFuel)
             {
