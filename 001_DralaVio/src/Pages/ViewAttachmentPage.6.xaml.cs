@@ -23,6 +23,19 @@ namespace DralaVio.Pages
     {
         #region Event Handlers
 
+        /// <summary>
+        /// The colour matrices are written with their offsets on a 0-255 scale; SkiaSharp 2.x reads
+        /// them on 0-1.
+        /// </summary>
+        static SKColorFilter CreateColorMatrix(float[] floatFilter)
+        {
+            for (int intIndex = 4; intIndex < floatFilter.Length; intIndex += 5)
+            {
+                floatFilter[intIndex] /= 255f;
+            }
+            return SKColorFilter.CreateColorMatrix(floatFilter);
+        }
+
         #region Event Handler: OnCanvasView_PaintSurface
         /// <summary>
         /// This handler is a state machine driven by intMode. Each branch does one job and then, in
@@ -1305,12 +1318,7 @@ namespace DralaVio.Pages
                         };
                     }
 
-                    // The offsets are written on a 0-255 scale; SkiaSharp 2.x reads them on 0-1.
-                    for (int intIndex = 4; intIndex < floatFilter.Length; intIndex += 5)
-                    {
-                        floatFilter[intIndex] /= 255f;
-                    }
-                    SKColorFilter objFilter = SKColorFilter.CreateColorMatrix(floatFilter);
+                    SKColorFilter objFilter = CreateColorMatrix(floatFilter);
 
                     SKPaint objPaint = new SKPaint();
                     objPaint.ColorFilter = objFilter;
@@ -1599,12 +1607,7 @@ namespace DralaVio.Pages
                         };
                     }
 
-                    // The offsets are written on a 0-255 scale; SkiaSharp 2.x reads them on 0-1.
-                    for (int intIndex = 4; intIndex < floatFilter.Length; intIndex += 5)
-                    {
-                        floatFilter[intIndex] /= 255f;
-                    }
-                    SKColorFilter objFilter = SKColorFilter.CreateColorMatrix(floatFilter);
+                    SKColorFilter objFilter = CreateColorMatrix(floatFilter);
 
                     SKPaint objPaint = new SKPaint();
                     objPaint.ColorFilter = objFilter;
@@ -1735,12 +1738,7 @@ namespace DralaVio.Pages
                         };
                     }
 
-                    // The offsets are written on a 0-255 scale; SkiaSharp 2.x reads them on 0-1.
-                    for (int intIndex = 4; intIndex < floatFilter.Length; intIndex += 5)
-                    {
-                        floatFilter[intIndex] /= 255f;
-                    }
-                    SKColorFilter objFilter = SKColorFilter.CreateColorMatrix(floatFilter);
+                    SKColorFilter objFilter = CreateColorMatrix(floatFilter);
 
                     SKPaint objPaint = new SKPaint();
                     objPaint.ColorFilter = objFilter;
