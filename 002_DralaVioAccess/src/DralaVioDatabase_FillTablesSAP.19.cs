@@ -8,9 +8,10 @@ namespace DralaVio.Access
 	{
 		#region RdSAP option lists (RdSAP 2012, version 9.94)
 		/// <summary>
-		/// The options of the RdSAP inputs, one row per menu: the menu's popup name (the category
-		/// the energy pages look the list up by), then its options. "#a-b" stands for the whole
-		/// numbers from a to b.
+		/// The options of the RdSAP and occupancy assessment inputs, one row per menu: the menu's
+		/// popup name (the category the energy pages look the list up by), then its options. "#a-b"
+		/// stands for the whole numbers from a to b, written with as many digits as a ("#00-23"
+		/// gives "00" to "23").
 		/// </summary>
 		static readonly string[] arrRdSAPLists =
 		{
@@ -80,6 +81,13 @@ namespace DralaVio.Access
 			"Energy_SolarHeatingCollectorType|Flat plate|Evacuated tube",
 			"Energy_PVPercentage|#0-100",
 			"Energy_WTNoOfTurbines|#0-3",
+			"OA_NoOfOccupants|#1-20",
+			"OA_LivingRoomTemperature|#10-30",
+			"OA_HeatingAltNoOfDays|#0-7",
+			"Hours|#00-23",
+			"Minutes|#00-59",
+			"OA_TumbleDryerPercentage|#0-100",
+			"NoOfAppliances|#0-6",
 		};
 
 		/// <summary>
@@ -106,6 +114,9 @@ namespace DralaVio.Access
 			"Evidence|Energy_SolarHeatingEvidence1|Energy_SolarHeatingEvidence2|Energy_PVEvidence|Energy_WTEvidence",
 			"Angle|Energy_SolarHeatingCollectorAngle|Energy_PVAngle|Energy_PVAngle2|Energy_PVAngle3|Energy_FGHRSPVAngle",
 			"Shading|Energy_SolarHeatingShading|Energy_PVShading|Energy_PVShading2|Energy_PVShading3|Energy_FGHRSPVShading",
+			"Hours|OA_HeatingNormalOnH|OA_HeatingNormalOffH|OA_HeatingAltOnH|OA_HeatingAltOffH",
+			"Minutes|OA_HeatingNormalOnM|OA_HeatingNormalOffM|OA_HeatingAltOnM|OA_HeatingAltOffM",
+			"NoOfAppliances|OA_NoOfFridges|OA_NoOfFreezers|OA_NoOfFridgeFreezers",
 		};
 
 		/// <summary>
@@ -130,7 +141,7 @@ namespace DralaVio.Access
 							string[] arrRange = strOption.Substring(1).Split('-');
 							for (int i = int.Parse(arrRange[0]); i <= int.Parse(arrRange[1]); i++)
 							{
-								db.Insert(new EntityLookupDescription { Category = strCategory, Description = i.ToString() });
+								db.Insert(new EntityLookupDescription { Category = strCategory, Description = i.ToString(new string('0', arrRange[0].Length)) });
 							}
 						}
 						else

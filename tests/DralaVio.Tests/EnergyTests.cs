@@ -329,6 +329,34 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J31: the occupants and a heating pattern time picked from their menus are saved; Validate lists the
+		// occupants while none are recorded.
+		[Fact]
+		public async Task OccupantsAndHeatingTimes_PickedFromTheirMenus_AreSaved()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_Retrofit);
+				Button(objEnergy, "Save").SendClicked();
+				await ((NavigationPage)objHost.Page).PopAsync();
+				objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle));
+				ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
+
+				Button(objEnergy, "Validate").SendClicked();
+				Tap(PopupMenu(objEnergy), RdSAP_994.strError_OA_NoOfOccupants);
+				Pick(objEnergy, "Number of Occupants :", "5");
+				GoToPage(objEnergy, "42.");
+				Pick(objEnergy, "Heating On Time :", "06");
+				Button(objEnergy, "Save").SendClicked();
+
+				EntityOAData_992 objSaved = LifespanDatabaseAccess<EntityOAData_992>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
+				Assert.Equal(5, objSaved.NoOfOccupants);
+				Assert.Equal("06:00", objSaved.HeatingNormalOn1);
+			}
+		}
+
 		// J33: an EPC photograph from the gallery.
 		[Fact]
 		public async Task EPCPhotograph_PickedFromTheGallery_IsSavedWithItsPhotoType()

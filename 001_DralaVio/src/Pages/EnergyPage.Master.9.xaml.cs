@@ -492,6 +492,12 @@ namespace DralaVio.Pages
                     lstErrors.Add(objField.Item3);
             }
 
+            // The occupancy numbers the pages show as "0" while not recorded.
+            if (intPage == 39 && objEntityOA != null && objEntityOA.NoOfOccupants == 0)
+                lstErrors.Add(RdSAP_994.strError_OA_NoOfOccupants);
+            if (intPage == 41 && objEntityOA != null && objEntityOA.LivingRoomTemperatureKnown && objEntityOA.LivingRoomTemperature == 0)
+                lstErrors.Add(RdSAP_994.strError_OA_LivingRoomTemperature);
+
             return lstErrors;
         }
 
@@ -1236,7 +1242,9 @@ namespace DralaVio.Pages
             }
             else
             {
-                lstItems.AddRange(objModule.FindLookupDescription(intPopupType.ToString()).Select(o => o.Description));
+                // Special features took their NT fuel above: here 2902 is the occupants' menu, whichever
+                // name of the number ToString gives.
+                lstItems.AddRange(objModule.FindLookupDescription(intPopupType == PopupType.OA_NoOfOccupants ? nameof(PopupType.OA_NoOfOccupants) : intPopupType.ToString()).Select(o => o.Description));
             }
 
             return lstItems;

@@ -515,29 +515,25 @@ namespace DralaVio.Pages
     protected void btnNoOfOccupants1_OnButtonClicked(Object sender, EventArgs e)
     {
       btnNoOfOccupants.Text = "1";
-      ValidateData();
-      RemoveError(ref lblNoOfOccupants);
+      Callback_OA_NoOfOccupants();
     }
 
     protected void btnNoOfOccupants2_OnButtonClicked(Object sender, EventArgs e)
     {
       btnNoOfOccupants.Text = "2";
-      ValidateData();
-      RemoveError(ref lblNoOfOccupants);
+      Callback_OA_NoOfOccupants();
     }
 
     protected void btnNoOfOccupants3_OnButtonClicked(Object sender, EventArgs e)
     {
       btnNoOfOccupants.Text = "3";
-      ValidateData();
-      RemoveError(ref lblNoOfOccupants);
+      Callback_OA_NoOfOccupants();
     }
 
     protected void btnNoOfOccupants4_OnButtonClicked(Object sender, EventArgs e)
     {
       btnNoOfOccupants.Text = "4";
-      ValidateData();
-      RemoveError(ref lblNoOfOccupants);
+      Callback_OA_NoOfOccupants();
     }
 
 
