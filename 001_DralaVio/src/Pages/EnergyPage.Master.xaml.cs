@@ -374,11 +374,11 @@ namespace DralaVio.Pages
 						{
 							if (bOADataSaved)
 							{
-								UserInterface.NotifyLong("Energy Data Successfully Saved.", "#347235", "#FFFFFF", 14f, true, true);
+								UserInterface.NotifyLong("Energy Data and Occupancy Data Successfully Saved.", "#347235", "#FFFFFF", 14f, true, true);
 							}
 							else
 							{
-								UserInterface.NotifyLong("Energy Data and Occupancy Data Successfully Saved.", "#347235", "#FFFFFF", 14f, true, true);
+								UserInterface.NotifyLong("Energy Data Successfully Saved.", "#347235", "#FFFFFF", 14f, true, true);
 							}
 						}
 					}
