@@ -1059,10 +1059,8 @@ namespace DralaVio.Pages
 
         protected void btnNoOfRoomsDefault_OnButtonClicked(object sender, EventArgs e)
         {
-            // Only the first character of the default caption is used as the room count. The
-            // caption must therefore start with a single digit. A caption such as "12" would give
-            // 1.
-            btnNoOfRooms.Text = General.Left(btnNoOfRoomsDefault.Text, 1);
+            // The room count is the default caption's leading number ("12 x Habitable Rooms" gives 12).
+            btnNoOfRooms.Text = btnNoOfRoomsDefault.Text.Split(' ')[0];
 
             SetData();
 
@@ -1273,9 +1271,8 @@ namespace DralaVio.Pages
 
         protected void btnNoOfLightsDefault_OnButtonClicked(object sender, EventArgs e)
         {
-            // Takes only the first character of the default caption, as with the rooms default. A
-            // multi-digit leading number would be cut to its first digit.
-            btnNoOfLights.Text = General.Left(btnNoOfLightsDefault.Text, 1);
+            // Takes the default caption's leading number, as with the rooms default.
+            btnNoOfLights.Text = btnNoOfLightsDefault.Text.Split(' ')[0];
 
             Callback_NoOfLights();
 
