@@ -401,6 +401,27 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J34: a preset's menu offers its input's whole list, and a preset count is taken whole.
+		[Fact]
+		public async Task PresetMenus_OfferTheirLists_AndAPresetCountIsTakenWhole()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+
+				ShowPage<Energy_Detail_ChangePresets>(objEnergy, "30.  Change Presets");
+				Pick(objEnergy, "Central Heating Pump Age :", "Post 2013");
+				Pick(objEnergy, "Number of Fixed Lighting Outlets :", "14");
+				GoToPage(objEnergy, "4.");
+				Button(objEnergy, "14 x Fixed Lighting Outlets").SendClicked();
+				Button(objEnergy, "Save").SendClicked();
+
+				Assert.Equal(14, LifespanDatabaseAccess<EntityRdSAPData_994_1>.Create().Find(f => f.PropertyCode == intPropertyId).Single().NoOfLights);
+			}
+		}
+
 		// J36: send for lodgement and retrieve the EPC results.
 		[Fact]
 		public async Task Lodgement_SendsTheAssessmentAndRetrievesItsEPCResults()

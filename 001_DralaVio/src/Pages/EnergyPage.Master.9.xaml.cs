@@ -1155,7 +1155,7 @@ namespace DralaVio.Pages
                 else if (intPopupType == PopupType.Energy_FGHRSManufacturer) lstItems.AddRange(objModule.FindList_FGHRSManufacturer(strType2));
                 else if (intPopupType == PopupType.Energy_FGHRSModel) lstItems.AddRange(objModule.FindList_FGHRSModel(strType2, strFGHRSManufacturer));
                 else if (intPopupType == PopupType.Energy_FGHRSVersion) lstItems.AddRange(objModule.FindList_FGHRSVersion(strType2, strFGHRSManufacturer, strFGHRSModel));
-                else if (intPopupType == PopupType.Energy_PrimaryHeatingEmitterType) lstItems.AddRange(objModule.FindList_PrimaryHeatingEmitterType(bSystem1, strBoilerSelect));
+                else if (intPopupType == PopupType.Energy_PrimaryHeatingEmitterType) lstItems.AddRange(objModule.FindList_PrimaryHeatingEmitterType(bSystem1, strBoilerSelect, intPageIndex == RdSAP_994.intPageIndex_ChangePresets));
                 else lstItems.AddRange(objModule.FindList_MeterType(strType1, strType2, strBoilerSelect, strType3, strType4, objEntity1.Region, objEntity1.Region2));
             }
             else if (intPopupType == PopupType.Energy_BoilerSelect)
@@ -1226,15 +1226,15 @@ namespace DralaVio.Pages
             }
             else if (intPopupType == PopupType.Energy_FlueType)
             {
-                lstItems.AddRange(objModule.FindList_FlueType());
+                lstItems.AddRange(objModule.FindList_FlueType(intPageIndex == RdSAP_994.intPageIndex_ChangePresets));
             }
             else if (intPopupType == PopupType.Energy_PumpAge)
             {
-                lstItems.AddRange(objModule.FindList_PumpAge());
+                lstItems.AddRange(objModule.FindList_PumpAge(intPageIndex == RdSAP_994.intPageIndex_ChangePresets));
             }
             else if (intPopupType == PopupType.Energy_DesignFlowTemperature)
             {
-                lstItems.AddRange(objModule.FindList_DesignFlowTemperature());
+                lstItems.AddRange(objModule.FindList_DesignFlowTemperature(intPageIndex == RdSAP_994.intPageIndex_ChangePresets));
             }
             else if (intPopupType == PopupType.Energy_WaterHeatingType)
             {

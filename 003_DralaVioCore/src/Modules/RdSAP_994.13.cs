@@ -359,14 +359,14 @@ namespace DralaVio.Core.Modules
         }
 
         /// <summary>
-        /// Returns an empty array when the flue choice is hidden.
+        /// Returns an empty array when the flue choice is hidden, unless bAll asks for the whole list (the presets page).
         /// </summary>
-        public string[] FindList_FlueType()
+        public string[] FindList_FlueType(bool bAll = false)
         {
             //SAP9.94
             List<string> list = new List<string>();
 
-            if (this.bShowFlue)
+            if (this.bShowFlue || bAll)
             {
                 list.Add("Open");
                 list.Add("Room Sealed");
@@ -377,14 +377,14 @@ namespace DralaVio.Core.Modules
 
         /// <summary>
         /// Fan coil units are offered only when the boiler source is a heat pump. The whole list is
-        /// empty when the emitter choice is hidden.
+        /// empty when the emitter choice is hidden, unless bAll asks for it (the presets page).
         /// </summary>
-        public string[] FindList_PrimaryHeatingEmitterType(bool bSystem1, string strBoilerSelect)
+        public string[] FindList_PrimaryHeatingEmitterType(bool bSystem1, string strBoilerSelect, bool bAll = false)
         {
             //SAP9.94 'Fan coil units' only offered for Heat Pump sources
             List<string> list = new List<string>();
 
-            if (this.bShowPrimaryHeatingEmitterType)
+            if (this.bShowPrimaryHeatingEmitterType || bAll)
             {
                 list.Add("Radiators");
                 list.Add("Underfloor");
@@ -404,13 +404,13 @@ namespace DralaVio.Core.Modules
         }
 
         /// <summary>
-        /// Returns an empty array when the pump age choice is hidden.
+        /// Returns an empty array when the pump age choice is hidden, unless bAll asks for the whole list (the presets page).
         /// </summary>
-        public string[] FindList_PumpAge()
+        public string[] FindList_PumpAge(bool bAll = false)
         {
             List<string> list = new List<string>();
             //SAP9.94
-            if (this.bShowPumpAge)
+            if (this.bShowPumpAge || bAll)
             {
                 list.Add("Pre 2012");
                 list.Add("Post 2013");
@@ -421,13 +421,13 @@ namespace DralaVio.Core.Modules
 
         }
 
-        public string[] FindList_DesignFlowTemperature()
+        public string[] FindList_DesignFlowTemperature(bool bAll = false)
         {
             //SAP9.94
             List<string> list = new List<string>();
 
-            // An option value not handled by any case leaves the list empty.
-            switch (intDesignFlowTemperatureOptions)
+            // An option value not handled by any case leaves the list empty. bAll asks for the whole list (the presets page).
+            switch (bAll ? DesignFlowTemperatureOptions.Unknown_Over45_Maximum45_Maximum35 : intDesignFlowTemperatureOptions)
             {
                 case DesignFlowTemperatureOptions.NotApplicable:
                     list.Add(strNotApplicable);
