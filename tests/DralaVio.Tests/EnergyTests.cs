@@ -357,6 +357,37 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30, J18: a heat pump picked from the product database menus fills the main heating page.
+		[Fact]
+		public async Task AHeatPumpPickedFromTheProductDatabase_FillsTheMainHeatingPage()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Assert.True(await new Core.Sync.Sync().SyncPCDF());
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+				GoToPage(objEnergy, "14.");
+				string[] arrSteps = { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", "Electricity", "Efficiency Source :", RdSAP_994.strBoilerSource_DatabaseHeatPump,
+					"Brand Name :", "Terrawarm", "Model Name :", "GS Compact", "Model Qualifier :", "6 kW", "Heat Pump - Heat Distribution Type :", "Wet system, flow temperature 35°C" };
+				for (int i = 0; i < arrSteps.Length; i += 2)
+					Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+
+				Assert.Equal("Heat Pump (Ground Source), Provides Space and water heating all year, Continuous 24 hours per day heating duration, Integral Hot Water Storage Vessel, Integral Circulator, ",
+					AppHost.Find<Editor>(objEnergy.Detail).Single(e => e.Text.StartsWith("Heat Pump")).Text);
+				Assert.Equal("Maximum 35°C", Input(objEnergy, "Design Flow Temperature of Heat Generator :").Text);
+				// What the product leaves to the surveyor is all the page still asks for.
+				Pick(objEnergy, "Control Type :", "Programmer, room thermostat and TRVs");
+				Pick(objEnergy, "Heat Emitter Type :", "Underfloor");
+				Pick(objEnergy, "Electricity Meter Type :", "Single");
+				Button(objEnergy, "Validate").SendClicked();
+				Assert.DoesNotContain("14. Main Heating System (1)", ((IEnumerable<PopupMenuCellData>)PopupMenu(objEnergy).ItemsSource).Select(o => o.Name));
+				Button(objEnergy, "Save").SendClicked();
+				EntityRdSAPData_994_3 objSaved = LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
+				Assert.Equal(new[] { 104003, 4, 2 }, new[] { objSaved.BoilerCode, objSaved.PrimaryHeatingCategory, objSaved.PrimaryHeatingGroup });
+			}
+		}
+
 		// J33: an EPC photograph from the gallery.
 		[Fact]
 		public async Task EPCPhotograph_PickedFromTheGallery_IsSavedWithItsPhotoType()
