@@ -3818,7 +3818,8 @@ namespace DralaVio.Pages
                         else if (intErrorScrollViewIndex == 4) objScrollView = objScrollViewContent_Detail4;
                         else if (intErrorScrollViewIndex == 5) objScrollView = objScrollViewContent_Detail5;
 
-                        if (objScrollView != null)
+                        // A label of the sub-header stands above the scroll views, always in sight.
+                        if (objScrollView != null && objErrorField.Parent?.Parent != objStackLayout_Detail)
                         {
                             // The scroll is awaited inside the loop. The remaining errors are
                             // highlighted only after it completes.
