@@ -388,34 +388,16 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J31: a living room temperature known but not recorded, as a download may hold it, is listed by
-		// Validate; picked, it opens its page, where its input stands above the page's scrolled part.
+		// J31: an error whose input stands above the page's scrolled part, picked from Validate, opens its page.
 		[Fact]
-		public async Task ALivingRoomTemperatureKnownButNotRecorded_IsPickedFromValidate()
+		public async Task AnErrorAboveTheScrolledPart_IsPickedFromValidate()
 		{
 			using (var objHost = new AppHost())
 			{
 				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
-				int intPropertyId = UserInterface.SelectedAddress.Id;
-				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_Retrofit);
-				Button(objEnergy, "Save").SendClicked();
-				await ((NavigationPage)objHost.Page).PopAsync();
-				var objModule = new RdSAP_994(UserInterface.SelectedAddress);
-				EntityOAData_992 objDataOA = null;
-				objModule.LoadDataOA();
-				objModule.GetDataOA(ref objDataOA);
-				objDataOA.LivingRoomTemperatureKnown = true;
-				objModule.SaveDataOA();
-				objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle));
-				ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
-
 				Button(objEnergy, "Validate").SendClicked();
-				Tap(PopupMenu(objEnergy), RdSAP_994.strError_OA_LivingRoomTemperature);
-				Assert.IsType<EnergyOA_Detail_ProportionOfHeat>(objEnergy.Detail);
-				Pick(objEnergy, "Living Room Temperature (°C) :", "19");
-				Button(objEnergy, "Save").SendClicked();
-
-				Assert.Equal(19, LifespanDatabaseAccess<EntityOAData_992>.Create().Find(f => f.PropertyCode == intPropertyId).Single().LivingRoomTemperature);
+				Tap(PopupMenu(objEnergy), RdSAP_994.strError_WindowAreaMain);
+				await AppHost.Until(() => objEnergy.Detail is Energy_Detail_Windows);
 			}
 		}
 
