@@ -401,6 +401,34 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30: water heating from a heat pump with a separate cylinder: a cylinder with no access has
+		// no insulation to record.
+		[Fact]
+		public async Task WaterHeatingFromAHeatPumpsCylinder_WithNoAccess_RecordsNoInsulation()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Assert.True(await new Core.Sync.Sync().SyncPCDF());
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+				GoToPage(objEnergy, "14.");
+				string[] arrSteps = { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", "Electricity", "Efficiency Source :", RdSAP_994.strBoilerSource_DatabaseHeatPump,
+					"Brand Name :", "Aerotherm", "Model Name :", "AT Monobloc", "Model Qualifier :", "8 kW", "Heat Pump - Heat Distribution Type :", "Wet system, flow temperature 45°C" };
+				for (int i = 0; i < arrSteps.Length; i += 2)
+					Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+				GoToPage(objEnergy, "19.");
+
+				Pick(objEnergy, "Water Heating Type :", "From heat pump");
+				Pick(objEnergy, "Volume :", "No Access");
+				Button(objEnergy, "Save").SendClicked();
+
+				Assert.False(Input(objEnergy, "Insulation Type :").IsEnabled);
+				EntityRdSAPData_994_3 objSaved = LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId).Single();
+				Assert.Equal(new[] { "No Access", "No Access", "Not Applicable" }, new[] { objSaved.CylinderSize, objSaved.CylinderInsulationType, objSaved.CylinderInsulationThickness });
+			}
+		}
+
 		// J33: an EPC photograph from the gallery.
 		[Fact]
 		public async Task EPCPhotograph_PickedFromTheGallery_IsSavedWithItsPhotoType()

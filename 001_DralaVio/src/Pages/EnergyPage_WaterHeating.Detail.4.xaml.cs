@@ -54,11 +54,11 @@ namespace DralaVio.Pages
                 RdSAP_994.IsWH_FromCommunityScheme(strHeatingType)
                 ||
                 RdSAP_994.IsWH_FromCommunityHeatNetwork(strHeatingType)
-                || (strHeatingType == "Heat pump"
+                || (strHeatingType == "From heat pump"
                   && RdSAP_994.IsPackageHWPresent(objServiceProvision1)
                   && objHW_Vessel1 != "Integral")
                 ||
-                (strHeatingType == "Heat pump (second)"
+                (strHeatingType == "From heat pump (second)"
                   && RdSAP_994.IsPackageHWPresent(objServiceProvision2)
                   && objHW_Vessel2 != "Integral")
                 )
@@ -289,11 +289,11 @@ namespace DralaVio.Pages
                 RdSAP_994.IsWH_FromCommunityScheme(strHeatingType)
                 ||
                 RdSAP_994.IsWH_FromCommunityHeatNetwork(strHeatingType)
-                || (strHeatingType == "Heat pump"
+                || (strHeatingType == "From heat pump"
                   && RdSAP_994.IsPackageHWPresent(objServiceProvision1)
                   && objHW_Vessel1 != "Integral")
                 ||
-                (strHeatingType == "Heat pump (second)"
+                (strHeatingType == "From heat pump (second)"
                   && RdSAP_994.IsPackageHWPresent(objServiceProvision2)
                   && objHW_Vessel2 != "Integral")
                 )
