@@ -341,7 +341,7 @@ IResult PropertyData(string method, JsonObject property, List<string> rest, IQue
 }
 
 // Lodgement: a POST lodges an assessment as a new project, a PUT lodges it again, a GET gives the
-// certificate results of what was lodged, with the Government UPRN the property has here.
+// certificate results of what was lodged, with the UPRN the government address register gives its address.
 IResult Lodgement(string method, List<string> seg, Func<JsonNode> Body)
 {
 	if (seg.Count == 1 && method == "POST")
@@ -366,7 +366,8 @@ IResult Lodgement(string method, List<string> seg, Func<JsonNode> Body)
 	{
 		["RRN"] = string.Format("0000-0000-0000-0000-{0:0000}", projectId), ["CertificateDate"] = (string)lodgements[projectId]["LodgedOn"],
 		["Address1"] = (string)address?["Address1"], ["Address2"] = (string)address?["Address2"], ["Town"] = (string)address?["Address3"],
-		["County"] = (string)address?["Address4"], ["Postcode"] = (string)address?["Postcode"], ["GovernmentUPRN"] = (string)Find((string)address?["UPRN"])?["GovernmentUPRN"],
+		["County"] = (string)address?["Address4"], ["Postcode"] = (string)address?["Postcode"], ["GovernmentUPRN"] = (string)register.FirstOrDefault(g => Postcode((string)g["Postcode"]) == Postcode((string)address?["Postcode"])
+			&& string.Equals((string)g["Address1"], (string)address?["Address1"], StringComparison.OrdinalIgnoreCase))?["UPRN"],
 		["CurrentSAPBand"] = (string)data1?["SAPBand"], ["CurrentSAPRating"] = (int?)data1?["SAPRating"] ?? 0,
 		["CurrentEIBand"] = (string)data1?["EIBand"], ["CurrentEIRating"] = (int?)data1?["EIRating"] ?? 0,
 		["CurrentC02Emissions"] = (double?)data1?["CO2Emissions"] ?? 0, ["CurrentEnergyCost"] = (double?)data1?["EnergyCost"] ?? 0,
