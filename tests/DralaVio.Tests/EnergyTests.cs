@@ -510,8 +510,10 @@ namespace DralaVio.Tests
 				await AppHost.Until(() => objAddress.RdSAPProjectID > 0);
 
 				Button(objEnergy, "Retrieve Results").SendClicked();
+				int intToasts = DralaVio.Shared.Notify.Messages.Count;
 				Button(objEnergy, "Retrieve Results Now").SendClicked();
-				await AppHost.Until(() => !string.IsNullOrEmpty(objAddress.RRN));
+				// Done once the results are stored (its toast says so).
+				await AppHost.Until(() => DralaVio.Shared.Notify.Messages.Skip(intToasts).Contains("EPC Details, Energy Calculation Results and Improvement Measures Successfully Retrieved"));
 				Assert.Equal(string.Format("0000-0000-0000-0000-{0:0000}", objAddress.RdSAPProjectID), objAddress.RRN);
 				Assert.Equal(objAddress.RRN, LifespanDatabaseAccess<EntityAddress>.Create().Get(objAddress.Id).RRN);
 
