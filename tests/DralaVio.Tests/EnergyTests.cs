@@ -357,6 +357,18 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// After a PCDF download, the main heating page's menus pick a heat pump from the product database.
+		private static async Task PickAHeatPumpFromTheProductDatabase(EnergyPage objEnergy, string strBrand, string strModel, string strQualifier, string strDistribution)
+		{
+			Assert.True(await new Core.Sync.Sync().SyncPCDF());
+			Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+			GoToPage(objEnergy, "14.");
+			string[] arrSteps = { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", "Electricity", "Efficiency Source :", RdSAP_994.strBoilerSource_DatabaseHeatPump,
+				"Brand Name :", strBrand, "Model Name :", strModel, "Model Qualifier :", strQualifier, "Heat Pump - Heat Distribution Type :", strDistribution };
+			for (int i = 0; i < arrSteps.Length; i += 2)
+				Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+		}
+
 		// J30, J18: a heat pump picked from the product database menus fills the main heating page.
 		[Fact]
 		public async Task AHeatPumpPickedFromTheProductDatabase_FillsTheMainHeatingPage()
@@ -365,13 +377,7 @@ namespace DralaVio.Tests
 			{
 				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
 				int intPropertyId = UserInterface.SelectedAddress.Id;
-				Assert.True(await new Core.Sync.Sync().SyncPCDF());
-				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
-				GoToPage(objEnergy, "14.");
-				string[] arrSteps = { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", "Electricity", "Efficiency Source :", RdSAP_994.strBoilerSource_DatabaseHeatPump,
-					"Brand Name :", "Terrawarm", "Model Name :", "GS Compact", "Model Qualifier :", "6 kW", "Heat Pump - Heat Distribution Type :", "Wet system, flow temperature 35°C" };
-				for (int i = 0; i < arrSteps.Length; i += 2)
-					Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+				await PickAHeatPumpFromTheProductDatabase(objEnergy, "Terrawarm", "GS Compact", "6 kW", "Wet system, flow temperature 35°C");
 
 				Assert.Equal("Heat Pump (Ground Source), Provides Space and water heating all year, Continuous 24 hours per day heating duration, Integral Hot Water Storage Vessel, Integral Circulator, ",
 					AppHost.Find<Editor>(objEnergy.Detail).Single(e => e.Text.StartsWith("Heat Pump")).Text);
@@ -410,13 +416,7 @@ namespace DralaVio.Tests
 			{
 				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
 				int intPropertyId = UserInterface.SelectedAddress.Id;
-				Assert.True(await new Core.Sync.Sync().SyncPCDF());
-				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
-				GoToPage(objEnergy, "14.");
-				string[] arrSteps = { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", "Electricity", "Efficiency Source :", RdSAP_994.strBoilerSource_DatabaseHeatPump,
-					"Brand Name :", "Aerotherm", "Model Name :", "AT Monobloc", "Model Qualifier :", "8 kW", "Heat Pump - Heat Distribution Type :", "Wet system, flow temperature 45°C" };
-				for (int i = 0; i < arrSteps.Length; i += 2)
-					Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+				await PickAHeatPumpFromTheProductDatabase(objEnergy, "Aerotherm", "AT Monobloc", "8 kW", "Wet system, flow temperature 45°C");
 				GoToPage(objEnergy, "19.");
 
 				Pick(objEnergy, "Water Heating Type :", "From heat pump");
