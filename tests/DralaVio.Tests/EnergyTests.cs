@@ -261,6 +261,15 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// The assessment left and opened again, showing the occupancy assessment's pages.
+		private static async Task<EnergyPage> ReopenAtTheOccupancyAssessment(AppHost objHost)
+		{
+			await ((NavigationPage)objHost.Page).PopAsync();
+			EnergyPage objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle));
+			ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
+			return objEnergy;
+		}
+
 		// J31: the occupancy assessment of a retrofit assessment.
 		[Fact]
 		public async Task OccupancyAssessment_OfARetrofitAssessment_IsSavedWithTheEnergyData()
@@ -273,9 +282,7 @@ namespace DralaVio.Tests
 				Button(objEnergy, "Save").SendClicked();
 
 				// Opened again, the assessment offers the occupancy assessment's pages.
-				await ((NavigationPage)objHost.Page).PopAsync();
-				objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle));
-					ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
+				objEnergy = await ReopenAtTheOccupancyAssessment(objHost);
 				Button(objEnergy, "Save").SendClicked();
 
 				Assert.Single(LifespanDatabaseAccess<EntityOAData_992>.Create().Find(f => f.PropertyCode == intPropertyId));
@@ -302,9 +309,7 @@ namespace DralaVio.Tests
 				Tap(PopupMenu(objEnergy), RdSAP_994.strBoilerSource_List);
 				Button(objEnergy, "Save").SendClicked();
 
-				await ((NavigationPage)objHost.Page).PopAsync();
-				objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle));
-				ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
+				objEnergy = await ReopenAtTheOccupancyAssessment(objHost);
 				GoToPage(objEnergy, "40.");
 				Pick(objEnergy, "Heating Source :", "Room Heater");
 				Pick(objEnergy, "Heating Fuel :", "House coal");
@@ -340,9 +345,7 @@ namespace DralaVio.Tests
 				int intPropertyId = UserInterface.SelectedAddress.Id;
 				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_Retrofit);
 				Button(objEnergy, "Save").SendClicked();
-				await ((NavigationPage)objHost.Page).PopAsync();
-				objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle));
-				ShowPage<EnergyOA_Detail_SurveyDetails>(objEnergy, RdSAP_994.strFilter_OA_Parts, RdSAP_994.strFilter_RD_AllParts);
+				objEnergy = await ReopenAtTheOccupancyAssessment(objHost);
 
 				Button(objEnergy, "Validate").SendClicked();
 				Tap(PopupMenu(objEnergy), RdSAP_994.strError_OA_NoOfOccupants);
