@@ -551,17 +551,25 @@ namespace DralaVio.Common
         public static Stepper CreateStepper
             (double dblMinimum, double dblMaximum, double dblIncrement, double dblValue, double dblWidth)
         {
-            // Minimum is assigned before Maximum here, the opposite of the sliders. A range lying
-            // wholly above the default maximum may hit Minimum exceeding Maximum during
-            // assignment.
+            // Maximum is assigned first when the new minimum lies above the current maximum, and
+            // Minimum first otherwise, so neither bound crosses the other during assignment.
             Stepper objStepper =
                 new Stepper
                 {
-                    Minimum = dblMinimum,
-                    Maximum = dblMaximum,
-                    Increment = dblIncrement,
-                    Value = dblValue
+                    Increment = dblIncrement
                 };
+
+            if (dblMinimum > objStepper.Maximum)
+            {
+                objStepper.Maximum = dblMaximum;
+                objStepper.Minimum = dblMinimum;
+            }
+            else
+            {
+                objStepper.Minimum = dblMinimum;
+                objStepper.Maximum = dblMaximum;
+            }
+            objStepper.Value = dblValue;
 
             objStepper.HorizontalOptions = LayoutOptions.StartAndExpand;
             objStepper.VerticalOptions = LayoutOptions.StartAndExpand;
