@@ -240,7 +240,7 @@ namespace DralaVio.Common
             // "North". A value outside every band gives "Unknown".
             string strOrientation;
 
-            if (General.Between(dblDegrees, 0, dblFontSize_Large))
+            if (General.Between(dblDegrees, 0, 22))
             {
               strOrientation = "North";
             }
