@@ -805,6 +805,16 @@ namespace DralaVio.Common
             return bOK;
         }
 
+        private static byte[] CrossMedia_ReadPhotoData(MediaFile objMediaFile)
+        {
+            using (Stream objStream = objMediaFile.GetStream())
+            using (MemoryStream objMemoryStream = new MemoryStream())
+            {
+                objStream.CopyTo(objMemoryStream);
+                return objMemoryStream.ToArray();
+            }
+        }
+
         public async static Task<string> CrossMedia_TakePhoto(ImageEx imgPhoto, float dblImageWidth = 0.0f)
         {
             string strAppPath = "";
@@ -836,9 +846,9 @@ namespace DralaVio.Common
 
                         // The MediaFile is disposed when this block ends, but
                         // ImageSource.FromStream runs its lambda later, when the image loads. The
-                        // lambdas below therefore call GetStream on a disposed MediaFile, and the
-                        // image may load or fail depending on how the plugin treats disposal. Any
-                        // change to this block has to keep that timing in mind.
+                        // photo is therefore read into memory first, and the lambdas below build
+                        // their streams from that copy. Any change to this block has to keep that
+                        // timing in mind.
                         using (objMediaFile) 
                         {
                             // A null MediaFile means the user cancelled. The path stays "" and the
@@ -846,6 +856,7 @@ namespace DralaVio.Common
                             if (objMediaFile != null)
                             {
                                 strAppPath = objMediaFile.Path;
+                                byte[] aPhotoData = CrossMedia_ReadPhotoData(objMediaFile);
 
                                 GC.Collect();
 
@@ -855,18 +866,18 @@ namespace DralaVio.Common
                                 {
                                     if (DralaVio.Core.Modules.General.PhotoStamp == true)
                                     {
-                                        imgPhoto.Source = ImageSource.FromStream(() => UserInterface.StampImageStream(objMediaFile.GetStream()));
+                                        imgPhoto.Source = ImageSource.FromStream(() => UserInterface.StampImageStream(new MemoryStream(aPhotoData)));
                                     }
                                     else
                                     {
-                                        imgPhoto.Source = ImageSource.FromStream(() => objMediaFile.GetStream());
+                                        imgPhoto.Source = ImageSource.FromStream(() => new MemoryStream(aPhotoData));
                                     }
                                 }
                                 else
                                 { 
                                     // Resizing passes the global PhotoStamp flag, so stamping
                                     // follows the same setting as the unresized path.
-                                    imgPhoto.Source = ImageSource.FromStream(() => UserInterface.ResizeImageStream(objMediaFile.GetStream(), dblImageWidth, DralaVio.Core.Modules.General.PhotoStamp));
+                                    imgPhoto.Source = ImageSource.FromStream(() => UserInterface.ResizeImageStream(new MemoryStream(aPhotoData), dblImageWidth, DralaVio.Core.Modules.General.PhotoStamp));
                                 }
 
                                 GC.Collect();
@@ -915,17 +926,18 @@ namespace DralaVio.Common
                             if (objMediaFile != null)
                             {
                                 strAppPath = objMediaFile.Path;
+                                byte[] aPhotoData = CrossMedia_ReadPhotoData(objMediaFile);
 
                                 GC.Collect();
 
                                 if (dblImageWidth == 0.0f)
                                 {
-                                    imgPhoto.Source = ImageSource.FromStream(() => objMediaFile.GetStream());
+                                    imgPhoto.Source = ImageSource.FromStream(() => new MemoryStream(aPhotoData));
                                 }
 
                                 else
                                 {
-                                    imgPhoto.Source = ImageSource.FromStream(() => UserInterface.ResizeImageStream(objMediaFile.GetStream(), dblImageWidth, false));
+                                    imgPhoto.Source = ImageSource.FromStream(() => UserInterface.ResizeImageStream(new MemoryStream(aPhotoData), dblImageWidth, false));
                                 }
 
                                 GC.Collect();
