@@ -378,6 +378,7 @@ namespace DralaVio.Common
 				else
 				{
 					strText = strText + " ";
+					strText = strText + strSpeech;
 				}
 			}
 			else
