@@ -300,10 +300,10 @@ namespace DralaVio.Common
         public const Int32  intCol14                                            = 13;
         public const Int32  intCol15                                            = 14;
         /// <summary>
-        /// Equal to intCol15, so anything placed in column 16 shares the fifteenth grid column
-        /// instead of sitting beside it.
+        /// One more than intCol15, so anything placed in column 16 sits beside the fifteenth grid
+        /// column.
         /// </summary>
-        public const Int32  intCol16                                            = 14;
+        public const Int32  intCol16                                            = 15;
 
         /// <summary>
         /// Shown to users, so any change to this wording is seen directly on screen.
