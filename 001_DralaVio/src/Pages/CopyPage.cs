@@ -1140,7 +1140,7 @@ namespace DralaVio.Pages
 				bResult = false;
 				strMessage = "You MUST Select at Least One Module Before Proceeding.";
 			}
-			else if (swCopyPA.IsToggled && !bCopyPA)
+			else if (bCopyAttributes && !bCopyPA)
 			{
 				bResult = false;
 				strMessage = "You MUST Select at Least One Property Attribute Before Proceeding.";
@@ -1173,7 +1173,7 @@ namespace DralaVio.Pages
 		{
 			int				intCount = 0;
 
-			if (swCopyPA.IsToggled)
+			if (General.PermissionPropertyAttribute && swCopyPA.IsToggled)
 			{
 				LifespanDatabaseAccess< EntityLookupAttribute >	objLookupAccess = LifespanDatabaseAccess< EntityLookupAttribute >.Create ();
 
@@ -1204,7 +1204,7 @@ namespace DralaVio.Pages
 		{
 			if (bCountPA)
 			{
-				if (swCopyPA.IsToggled)
+				if (General.PermissionPropertyAttribute && swCopyPA.IsToggled)
 				{
 					objSeparatorPA.IsVisible = true;
 					lblCountPA.Text = "Selected Attributes = " + this.CountSelectedPA().ToString();
@@ -1245,8 +1245,8 @@ namespace DralaVio.Pages
 
 		/// <summary>
 		/// SHQS is left out of select-all, matching its switch being created disabled. The
-		/// attribute picker button follows the select-all state even when the Attributes switch was
-		/// not created.
+		/// attribute picker button follows the select-all state only when the Attributes switch was
+		/// created.
 		/// </summary>
 		protected void swSelectAll_Toggled(object sender, ToggledEventArgs e)
 		{
@@ -1263,7 +1263,8 @@ namespace DralaVio.Pages
 			if (General.PermissionEnergy)
 				swCopyEnergy.IsToggled = bSelect;
 
-			btnSelectPA.IsVisible = bSelect;
+			if (General.PermissionPropertyAttribute)
+				btnSelectPA.IsVisible = bSelect;
 			ChangeStatus (true, false);
 		}
 
