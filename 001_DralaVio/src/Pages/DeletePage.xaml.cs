@@ -538,6 +538,7 @@ namespace DralaVio.Pages
                     objDatabaseP_Imp_994_2.Delete("P_Improvements_RDSAP_994_2", strWhere_PropertyId);
                 }
                 // Delete OA Module which is part of Energy Module
+                if (boolSelected)
                 {
                     LifespanDatabaseAccess<EntityOAData_992> objDatabaseP_Data_OA_992 = LifespanDatabaseAccess<EntityOAData_992>.Create();
                     objDatabaseP_Data_OA_992.Delete("P_Data_OA_992", strWhere_PropertyCode);
