@@ -1125,7 +1125,7 @@ namespace DralaVio.Pages
 	                    {
 	                        page.Callback_OA_Competency();
 	                    }
-	                    else if (ViewModels.PopupMenu.Type == ViewModels.PopupMenu.PopupType.Energy_NTType)
+	                    else if (ViewModels.PopupMenu.Type == ViewModels.PopupMenu.PopupType.OA_RPD)
 	                    {
 	                        page.Callback_OA_RPD();
 	                    }
@@ -1135,11 +1135,11 @@ namespace DralaVio.Pages
 	                else if (intPageIndex == 39)
 	                {
 	                    EnergyOA_Detail_Occupants page = UserInterface.EnergyOADetailPage_Occupants;
-	                    if (ViewModels.PopupMenu.Type == ViewModels.PopupMenu.PopupType.Energy_NTFuelSaved)
+	                    if (ViewModels.PopupMenu.Type == ViewModels.PopupMenu.PopupType.OA_NoOfOccupants)
 	                    {
 	                        page.Callback_OA_NoOfOccupants();
 	                    }
-	                    else if (ViewModels.PopupMenu.Type == ViewModels.PopupMenu.PopupType.Energy_NTFuelUsed)
+	                    else if (ViewModels.PopupMenu.Type == ViewModels.PopupMenu.PopupType.OA_ShowerType)
 	                    {
 	                        page.Callback_OA_ShowerType();
 	                    }
