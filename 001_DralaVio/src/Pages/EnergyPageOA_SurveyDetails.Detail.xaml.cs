@@ -476,9 +476,9 @@ namespace DralaVio.Pages
 
         protected void btnRPD_OnButtonClicked(object sender, EventArgs e)
             {
-            // This opens the popup with PopupType.Energy_NTType, not an OA_RPD type. The popup
-            // result is written into btnRPD, and Callback_OA_RPD then saves it.
-            UserInterface.EnergyMasterPage.ShowPopup_Menu(PopupType.Energy_NTType, ref btnRPD,
+            // This opens the popup with PopupType.OA_RPD. The popup result is written into
+            // btnRPD, and Callback_OA_RPD then saves it.
+            UserInterface.EnergyMasterPage.ShowPopup_Menu(PopupType.OA_RPD, ref btnRPD,
                                         "Related Party Disclosure", PopupWidth.Normal, false, PopupAnimationType.None);
             }
 
@@ -491,18 +491,20 @@ namespace DralaVio.Pages
 
         protected void swDwellingUnoc_Toggled(object sender, ToggledEventArgs e)
             {
+            if (bInitialized == false)
+                return;
+
             if (swDwellingUnoc.IsToggled == true)
                 {
                 // Unoccupied homes get standard values: they are written to the entity and saved
-                // here, then SetData saves the controls' values over them. Turning the switch off
+                // here, while its flag still says occupied. SetData then saves this page's own
+                // controls, which the standard values leave alone. Turning the switch off
                 // restores nothing.
                 UserInterface.Module_RdSAP_994.AssignStandardDataOA(ref objEntityOA);
                 UserInterface.Module_RdSAP_994.SetDataOA(ref objEntityOA);
                 }
 
-            // Runs for both on and off. Its copy of the controls overwrites fields that
-            // AssignStandardDataOA just filled, because the controls were not refreshed from the
-            // entity.
+            // Runs for both on and off.
             SetData();
             }
         #endregion
