@@ -574,7 +574,7 @@ namespace DralaVio.Pages
         /// </summary>
         public void SetData()
         {           
-            if (bInitialized == true)
+            if (bInitialized == true && UserInterface.Module_RdSAP_994 != null)
             {
                 // Display Text
                 String strReason = btnPreviousEPC_Reason.Text;
