@@ -1595,6 +1595,7 @@ namespace DralaVio.Pages
                 catch (FormatException)
                 {
                     dblFloorPWLength = 0;
+                    entFloorPWLength.Text = 0.ToString();
                     UserInterface.NotifyLong("Floor Party Wall Length was not a number.");
                 }
 
