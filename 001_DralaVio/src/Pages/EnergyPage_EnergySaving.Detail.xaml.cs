@@ -2580,13 +2580,14 @@ namespace DralaVio.Pages
                 {
                     if (!UserInterface.EnergyMasterPage.IsCalculatorActive())
                     {
-                        // Array 1 power is kept between 0.2 and 15 kWp, and it cannot be 0 while
-                        // details are known. For example, 0 becomes 0.2 and 20 becomes 15.
+                        // Array 1 power is kept between 0.2 and 15 kWp once entered while details
+                        // are known. For example, 0 becomes 0.2 and 20 becomes 15. A stored value
+                        // below the minimum is left as loaded, so an unanswered power stays 0.
                         double dbl    = Convert.ToDouble(entPVPower.Text);
                         double dblMin = 0.2;
                         double dblMax = 15;
 
-                        if (dbl < dblMin) entPVPower.Text = dblMin.ToString();
+                        if (bInitialized && dbl < dblMin) entPVPower.Text = dblMin.ToString();
                         else if (dbl > dblMax) entPVPower.Text = dblMax.ToString();
 
                         SetData();
