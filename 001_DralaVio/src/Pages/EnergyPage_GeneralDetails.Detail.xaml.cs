@@ -1144,8 +1144,8 @@ namespace DralaVio.Pages
 
         protected void btnNoOfStoreysDefault1_OnButtonClicked(object sender, EventArgs e)
         {
-            // The callback reads objEntity1.NoOfStoreys, which this line does not update. The
-            // entity only takes the new text when SetData runs inside the callback.
+            // The callback reads the count from this button's text. The entity only takes the
+            // new text when SetData runs inside the callback.
             btnNoOfStoreys.Text = "1";
 
             Callback_NoOfStoreys();
@@ -1397,7 +1397,7 @@ namespace DralaVio.Pages
         /// <summary>
         /// Clears the saved dimensions of every main-property floor above the storey count, so that
         /// figures for floors that no longer exist are not kept or validated. The count is read
-        /// from objEntity1, not from the button, so it is the value last copied into the entity.
+        /// from the button, so it is the value just chosen.
         /// Example: with 2 storeys, SecondFloor to SeventhFloor are zeroed and FirstFloor is kept.
         /// With 0 or 1, all seven are zeroed.
         /// </summary>
@@ -1405,7 +1405,7 @@ namespace DralaVio.Pages
         {
             int intNoOfStoreys;
 
-            intNoOfStoreys = objEntity1.NoOfStoreys;
+            intNoOfStoreys = Convert.ToInt32(btnNoOfStoreys.Text);
             
             // Note: This clears old data
 
@@ -1481,7 +1481,7 @@ namespace DralaVio.Pages
         {
             int intNoOfStoreysExtension;
 
-            intNoOfStoreysExtension = objEntity1.NoOfStoreysExtension;
+            intNoOfStoreysExtension = Convert.ToInt32(btnNoOfStoreysExtension.Text);
 
             // Note: This clears old data
 
@@ -1553,7 +1553,7 @@ namespace DralaVio.Pages
         {
             int intNoOfStoreysExtension2;
 
-            intNoOfStoreysExtension2 = objEntity1.NoOfStoreysExtension2;
+            intNoOfStoreysExtension2 = Convert.ToInt32(btnNoOfStoreysExtension2.Text);
 
             // Note: This clears old data
 
@@ -1625,7 +1625,7 @@ namespace DralaVio.Pages
         {
             int intNoOfStoreysExtension;
 
-            intNoOfStoreysExtension = objEntity1.NoOfStoreysExtension3;
+            intNoOfStoreysExtension = Convert.ToInt32(btnNoOfStoreysExtension3.Text);
 
             // Note: This clears old data
 
@@ -1697,7 +1697,7 @@ namespace DralaVio.Pages
         {
             int intNoOfStoreysExtension;
 
-            intNoOfStoreysExtension = objEntity1.NoOfStoreysExtension4;
+            intNoOfStoreysExtension = Convert.ToInt32(btnNoOfStoreysExtension4.Text);
 
             // Note: This clears old data
 
