@@ -415,9 +415,9 @@ namespace DralaVio.Pages
                     objEntity3.FuelCodePrimary_2 = iFuelCodePrimary;
                     objEntity3.HeatingCodeControls_2 = iHeatingCodeControls;
                     objEntity3.HeatingCodeTTZC2 = iHeatingCodeTTZC;
-                    // HeatingCodeWC has no _2 counterpart here, so the second system writes the
-                    // first system's field.
-                    objEntity3.HeatingCodeWC = iHeatingCodeWC;
+                    // HeatingCodeWC2 is the second system's counterpart, named like
+                    // HeatingCodeTTZC2.
+                    objEntity3.HeatingCodeWC2 = iHeatingCodeWC;
                     objEntity3.FGHRSCode2 = 0;
                     objEntity3._StoreType_2 = "Not Applicable";
                     objEntity3._StoreVolume_2 = 0d;
@@ -611,7 +611,7 @@ namespace DralaVio.Pages
                     objEntity3.BoilerCode_2 = 0;
                     objEntity3.HeatingCodePrimary_2 = iHeatingCodePrimary;
                     objEntity3.HeatingCodeTTZC2 = iHeatingCodeTTZC;
-                    objEntity3.HeatingCodeWC = iHeatingCodeWC;
+                    objEntity3.HeatingCodeWC2 = iHeatingCodeWC;
                     objEntity3.FGHRSCode2 = 0;
                     objEntity3._StoreType_2 = "Not Applicable";
                     objEntity3._StoreVolume_2 = 0d;
