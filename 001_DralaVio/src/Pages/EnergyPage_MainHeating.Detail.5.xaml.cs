@@ -638,9 +638,9 @@ namespace DralaVio.Pages
 					}
 				}
 				// The toggle handlers are called directly so that dependent inputs refresh to the
-				// state just set. The WC handler is given the TTZC switch state, not the WC state.
+				// state just set. Each handler is given its own switch state.
 				swTTZCPresent_Toggled(new object(), new ToggledEventArgs(swTTZCPresent.IsToggled));
-				swWCPresent_Toggled(new object(), new ToggledEventArgs(swTTZCPresent.IsToggled));
+				swWCPresent_Toggled(new object(), new ToggledEventArgs(swWCPresent.IsToggled));
 			}
 			else
 			{
