@@ -923,6 +923,7 @@ namespace DralaVio.Pages
                 btnRoofInsulationType.IsEnabled = false;
                 btnRoofInsulationType.Text = "Not Applicable";
                 btnRoofInsulationTypeDefault.IsEnabled = false;
+                Callback_RoofInsulationType();
             }
             else
             {
