@@ -458,6 +458,9 @@ namespace DralaVio.Pages
 
             this.SetData();
 
+            // The heating code depends on the fuel as well, so recompute it for the new fuel.
+            this.Callback_SecondaryHeatingType2();
+
             // Here strType may hold the mapped fuel name, but "(NOT RECORDED)" never reaches the
             // mapping, so the test gives the same result as it would on the raw text.
             if (strType != "(NOT RECORDED)")
