@@ -48,14 +48,18 @@ namespace DralaVio.Pages
             swElectricImmersionSeparateCylinder_Toggled(new Object(), new ToggledEventArgs(swElectricImmersionSeparateCylinder.IsToggled));
             swElectricImmersionOffPeak.IsToggled = objEntity3.ElectricImmersionOffPeak;
             // When the type is an electric immersion, this handler derives the fuel, writes it to
-            // btnWaterHeatingFuel and disables that control. The stored fuel loaded next then
-            // overwrites the derived text, but the control stays disabled.
+            // btnWaterHeatingFuel and disables that control. The stored fuel is then loaded only
+            // for the other types.
             swElectricImmersionOffPeak_Toggled(new Object(), new ToggledEventArgs(swElectricImmersionOffPeak.IsToggled));
-            btnWaterHeatingFuel.Text = objEntity3.WaterHeatingFuel;
+            bool bFuelDerived = Core.Modules.RdSAP_994.IsWH_ElectricImmersionSingleOrDual(btnWaterHeatingType.Text);
+            if (!bFuelDerived)
+            {
+                btnWaterHeatingFuel.Text = objEntity3.WaterHeatingFuel;
+            }
             // If strWaterHeatingFuel holds a real fuel and the stored value is "Not Applicable",
             // the real fuel is shown instead. The stored value cannot then blank a fuel that is
             // already known.
-            if (strWaterHeatingFuel != "Not Applicable" && objEntity3.WaterHeatingFuel == "Not Applicable")
+            if (!bFuelDerived && strWaterHeatingFuel != "Not Applicable" && objEntity3.WaterHeatingFuel == "Not Applicable")
             {
                 btnWaterHeatingFuel.Text = strWaterHeatingFuel;
             }
