@@ -205,9 +205,9 @@ namespace DralaVio.Pages
                 int MinValue;
                 int MaxValue;
 
-                // Convert.ToInt32 throws on text that is not numeric and returns 0 for null. This
-                // assumes the entry holds whole digits.
-                CylinderSize = Convert.ToInt32(entOtherCylinderSize.Text);
+                // Text that is empty, null or not a whole number is read as 0 and then clamped to
+                // the range below.
+                int.TryParse(entOtherCylinderSize.Text, out CylinderSize);
 
                 // When combined solar storage is present, the range is 100–999 instead of 0–800.
                 // For example, 50 becomes 100 with combined solar storage, and 900 becomes 800
