@@ -410,8 +410,13 @@ namespace DralaVio.Pages
 					AppAudit.AuditAction ("Selected UPRN '" + objSelectedAddress.UPRN + "'");
 				}
 
-				// This runs even when the selection is null, as it is after the list is reset.
-				// Reading Id then throws.
+				// A null selection, as after the list is reset, leaves the selected property and the
+				// detail as they are.
+				if (objSelectedAddress == null)
+				{
+					return;
+				}
+
 				UserInterface.SelectedPropertyId = objSelectedAddress.Id;
 				UserInterface.SelectedAddress    = objSelectedAddress;
 
@@ -1635,9 +1640,9 @@ namespace DralaVio.Pages
 
 			foreach (EntityAddress o in objPostZones)
 			{
-				strPostcode = o.Postcode;
+				strPostcode = o.Postcode ?? "";
 
-				// IndexOf throws if Postcode is null. Postcodes with no space, or starting with
+				// A missing Postcode is treated as empty. Postcodes with no space, or starting with
 				// one, are skipped and never offered as a region.
 				intPosition = strPostcode.IndexOf (' ');
 
