@@ -293,6 +293,7 @@ namespace DralaVio.Pages
             bool bAttachmentSaved = false;
 
 			bool bValid = SaveData(false, ref bAttachmentSaved);
+			string strSavedFileName = objDataAttachment.FileName;
 			if (bValid)
 			{
                 // A new record is added to the list and the screen resets for the next entry. An
@@ -346,7 +347,7 @@ namespace DralaVio.Pages
                         //  Thus we want to stamp it with a few things.
 
                         //  Stamp the Image with Main Details.
-                        UserInterface.StampImageFile(objDataAttachment.FileName);
+                        UserInterface.StampImageFile(strSavedFileName);
                     }
 
                     //  Force the Photo List to Refresh.
