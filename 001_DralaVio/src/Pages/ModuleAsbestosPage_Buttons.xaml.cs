@@ -140,11 +140,12 @@ namespace DralaVio.Pages
                 btnSampleResults.IsEnabled = bSampleResultsEnabled;
 
                 // The sample logic runs after the result is settled, and the sample ID and active
-                // state are recomputed from the updated type and result. Sort order is not
-                // refreshed here, only in the result handler.
+                // state are recomputed from the updated type and result. Sort order is
+                // refreshed here as well, since it depends on the result.
                 ApplyLogic_Sample();
                 objModule.GetSampleID(ref objData, bAppend);
                 objModule.GetActive(ref objData);
+                objModule.GetSortOrder(ref objData);
 
                 btnSampleType.Text = objData.SampleType;
                 entSampleID.Text   = objData.SampleID;
