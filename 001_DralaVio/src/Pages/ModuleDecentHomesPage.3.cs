@@ -557,8 +557,8 @@ namespace DralaVio.Pages
             int i_Total;
 
             string strScore = i_Score.ToString();
-            // Compliant means the applied risk is not severe. This flag and its colour reflect
-            // only the value applied here, not the other groups.
+            // Compliant means the applied risk is not severe. This flag and its colour are
+            // checked again below against every stored hazard risk.
             bool bIsCompliant = DecentHomes.HHSRS_IsRiskSevere(strCurrent) == false;
 
             Color colorCompliant;
@@ -839,14 +839,44 @@ namespace DralaVio.Pages
             i_Total += objEntityHHSRS.ScoreD_28;
             i_Total += objEntityHHSRS.ScoreD_29;
 
-            // Compliant is set from this call's value alone, while the total covers every hazard.
+            // Compliant holds only while no stored hazard risk is severe, and the total covers every hazard.
+            bIsCompliant = !(DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_1)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_2)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_3)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_4)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_5)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_6)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_7)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_8)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_9)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_10)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskB_11)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskB_12)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskB_13)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskB_14)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskC_15)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskC_16)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskC_17)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskC_18)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_19)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_20)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_21)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_22)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_23)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_24)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_25)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_26)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_27)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_28)
+                || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_29));
+            colorCompliant = bIsCompliant ? UserInterface.objColorPass : UserInterface.objColorFail;
             objEntityHHSRS.Compliant = bIsCompliant;
             objEntityHHSRS.TotalScore = i_Total;
 
             lblHHSRSCompliant.Text = General.BooleanToCompliant(objEntityHHSRS.Compliant);
             lblHHSRSTotalScore.Text = objEntityHHSRS.TotalScore.ToString();
 
-            // Both summary labels share the pass or fail colour of the applied value.
+            // Both summary labels share the pass or fail colour of the overall result.
             lblHHSRSCompliant.TextColor = colorCompliant;
             lblHHSRSTotalScore.TextColor = colorCompliant;
         }
