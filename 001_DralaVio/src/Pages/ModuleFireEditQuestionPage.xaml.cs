@@ -60,10 +60,14 @@ namespace DralaVio.Pages
 
 		public int AddComment(int lifespanReference)
 		{
-			// Comment rows are numbered from 1, so a grid with no rows gives sequence 1 and three
-			// rows give sequence 4. Row 0 is never filled, and sequence doubles as the grid row
+			// Comment rows are numbered from 1, so the new sequence is one above both the row count
+			// and the highest row in use. Row 0 is never filled, and sequence doubles as the grid row
 			// and as the key for the comment's photos and action.
 			int newSequence = CommentGrid.RowDefinitions.Count + 1;
+			foreach (var child in CommentGrid.Children)
+			{
+				newSequence = Math.Max(newSequence, Grid.GetRow(child) + 1);
+			}
 			CommentGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
 
 			FRACommentViewModel commentModel = new FRACommentViewModel(this, lifespanReference, newSequence, "", false, 0, "", 0, "");
