@@ -1342,13 +1342,12 @@ namespace DralaVio.Pages
                                         }
                                         else if (enmLinkedField == LinkedFieldRDSAP.Roof_Insulation_Present_Flat_Second_Property_Section) // RdSAP 1.04
                                         {
-                                            if (intExtensions >= 2)
+                                            if (intExtensions >= 1)
                                             {
-                                                // Filled only with two or more extensions, and read
-                                                // from RoofAccessExtension2, not from an insulation
-                                                // field.
-                                                bool bValue = Convert.ToBoolean(GetValueRdSAP<bool?>(objRdSAP_992_2.RoofAccessExtension2, objRdSAP_993_2.RoofAccessExtension2));
-                                                if (bValue)
+                                                // Filled only with one or more extensions, using the
+                                                // same insulation types as the main section.
+                                                string strRoofInsulation = GetValueRdSAP<string>(objRdSAP_992_2.RoofInsulationTypeExtension, objRdSAP_993_2.RoofInsulationTypeExtension);
+                                                if (strRoofInsulation == "Between Joists" || strRoofInsulation == "Between Rafters" || strRoofInsulation == "Sloping Ceiling Insulation" || strRoofInsulation == "Flat Roof Insulation" || strRoofInsulation == "Unknown")
                                                 {
                                                     strValue = "Yes";
                                                 }
