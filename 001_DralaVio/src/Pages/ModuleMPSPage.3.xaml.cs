@@ -976,7 +976,7 @@ namespace DralaVio.Pages
 		{
 			bool bCompleted = swCompleted.IsToggled;
 			string strCondition = btnCondition.Text;
-			double dblLife = Convert.ToDouble(entLife.Text);
+			double.TryParse(entLife.Text, out double dblLife);
 
 			// A completed item always gets today's date, whatever its condition or life.
 			if (bCompleted)
