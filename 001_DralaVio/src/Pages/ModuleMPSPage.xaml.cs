@@ -59,7 +59,7 @@ namespace DralaVio.Pages
 				if ((intApplicableTo == ApplicableTo.All) || (intApplicableTo == ApplicableTo.MandHome) || (intApplicableTo == ApplicableTo.MandFlat) ||
 					(intApplicableTo == ApplicableTo.MandDwelling) || (intApplicableTo == ApplicableTo.MandOutbuilding) || (intApplicableTo == ApplicableTo.MandProperty) ||
 					(intApplicableTo == ApplicableTo.MandBottom) || (intApplicableTo == ApplicableTo.MandWindows) || (intApplicableTo == ApplicableTo.MandMid) ||
-					(intApplicableTo == ApplicableTo.MandDoors) || (intApplicableTo == ApplicableTo.MandMid) || (intApplicableTo == ApplicableTo.MandDoors) ||
+					(intApplicableTo == ApplicableTo.MandDoors) || (intApplicableTo == ApplicableTo.MandTop) || (intApplicableTo == ApplicableTo.MandRoof) ||
 					(intApplicableTo == ApplicableTo.MandWalls))
 				{
 					bApply = true;
@@ -367,6 +367,10 @@ namespace DralaVio.Pages
 					foreach (EntityMPS_DT_Attribute itemEx in lstDataAttribute)
 					{
 						bHasExistingDataAttribute = true;
+						strStatus = "";
+						bHasExistingDataComponent = false;
+						intLookupComponentId = 0;
+						intDataComponentId = 0;
 						intDataValueId = itemEx.ValueId;
 						intDataAttributeId = itemEx.DataAttributeId;
 						var dtDataChanged = itemEx.DataChanged;
