@@ -232,9 +232,9 @@ namespace DralaVio.Pages {
                 intIdWork = objDataWork.Id;
 
                 // Component life comes from the entry text, not from objDataWork. A blank or
-                // non-numeric entry throws here, and that is after the attribute and first work
-                // row have already been saved.
-                intYearEndCost = Convert.ToInt32(entLife.Text);
+                // non-numeric entry counts as zero, so no repeats are planned.
+                if (!int.TryParse(entLife.Text, out intYearEndCost))
+                    intYearEndCost = 0;
                 // The repeat schedule is planned out to a fixed horizon of 50 years past the
                 // current year. With a 10-year life, work actioned in 2020 and a current year of
                 // 2024, repeats land in 2030, 2040, and so on up to 2070.
