@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -840,12 +841,14 @@ namespace DralaVio.Pages
 			}
 			else if (strText == "=")
 			{
-				// Nothing is evaluated until both operands and the operator are present, so
-				// pressing "=" early leaves the display unchanged.
-				if (strCalcValue1 != "" && strCalcOperator != "" && strCalcValue2 != "")
+				// Nothing is evaluated until both operands and the operator are present and both
+				// operands read as numbers, so pressing "=" early leaves the display unchanged.
+				double dblValue1 = 0;
+				double dblValue2 = 0;
+				if (strCalcValue1 != "" && strCalcOperator != "" && strCalcValue2 != ""
+					&& double.TryParse(strCalcValue1.Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue1)
+					&& double.TryParse(strCalcValue2.Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue2))
 				{
-					double dblValue1 = System.Convert.ToDouble(strCalcValue1);
-					double dblValue2 = System.Convert.ToDouble(strCalcValue2);
 					if (strCalcOperator == "+")
 					{
 						strValue = (dblValue1 + dblValue2).ToString();
