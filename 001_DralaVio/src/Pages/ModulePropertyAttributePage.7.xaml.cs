@@ -295,8 +295,9 @@ namespace DralaVio.Pages
 
             CopySelectedItem();
 
-            // Photo slots are reset only when the tapped row is a different attribute type.
-            // lstPhoto_Fill below still rebuilds them whenever a saved record ID is found.
+            // Photo slots are reset here when the tapped row is a different attribute type.
+            // Below they are rebuilt by lstPhoto_Fill when a saved record ID is found, and reset
+            // when none is.
             if (intLookupAttributeId != intLookupAttributeIdOld)
             {
                 lstPhoto_Init();
@@ -605,6 +606,10 @@ namespace DralaVio.Pages
                 }
             }
 
+            if (objSelectedItem.PropertyAttributeId <= 0)
+            {
+                lstPhoto_Init();
+            }
             lstPhoto_Fill(objSelectedItem.PropertyAttributeId);
             // Setting the number to 0 makes SelectPhoto clear the image and makes ShowPhoto and
             // ChangeTitle do nothing, so no photo is shown until one is picked.
