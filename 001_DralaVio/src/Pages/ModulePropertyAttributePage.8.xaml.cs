@@ -4,6 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using System.Globalization;
 
 using DralaVio.Core;
 using DralaVio.Core.Modules;
@@ -125,8 +126,7 @@ namespace DralaVio.Pages
                         {
                             foreach (EntityPropertyAttribute objPropertyGeneralAttribute in objListPropertyGeneralAttribute)
                             {
-                                // These values carry over between rows of the same attribute. A
-                                // later row keeps the photo count of an earlier one if it has no
+                                // Each row shows its own photo count, and none when it has no
                                 // photos of its own.
                                 bAttributeValue = true;
                                 iAttributeValueId = objPropertyGeneralAttribute.Id;
@@ -137,6 +137,8 @@ namespace DralaVio.Pages
                                 int intCountPhoto = objModule.CountAttachments(iAttributeValueId);
                                 if (intCountPhoto > 0)
                                     strListIndicate = intCountPhoto.ToString();
+                                else
+                                    strListIndicate = "";
 
                                 if (ApplyFilter(strFilter, "", strAttributeName, bIsWork, bAttributeValue, bIsEnergyAsset, ""))
                                 {
@@ -307,18 +309,25 @@ namespace DralaVio.Pages
                                 strSubLocation = objPropertyGeneralAttribute.SubLocation;
                                 bDataChanged = objPropertyGeneralAttribute.DataChanged;
 
-                                // Only the first work record is linked to the cell. Once found,
-                                // bWorkValue stays true for the later rows of the same attribute.
+                                // Only the first work record is linked to the cell. Rows with
+                                // no work record get no work id and no work flag.
                                 IList<EntityWork> objListWork = objModule.FindWorks(iAttributeValueId);
                                 if (objListWork.Count > 0)
                                 {
                                     bWorkValue = true;
                                     iWorkId = objListWork.First().Id;
                                 }
+                                else
+                                {
+                                    bWorkValue = false;
+                                    iWorkId = 0;
+                                }
 
                                 int intCountPhoto = objModule.CountAttachments(iAttributeValueId);
                                 if (intCountPhoto > 0)
                                     strListIndicate = intCountPhoto.ToString();
+                                else
+                                    strListIndicate = "";
 
                                 if (ApplyFilter(strFilter, strClassification, strAttributeName, bIsWork, bAttributeValue, bIsEnergyAsset, strSection))
                                 {
@@ -984,9 +993,12 @@ namespace DralaVio.Pages
             }
             else if (intInputType == PropertyAttribute.InputType.DatePicker)
             {
-                // DateTime.Parse uses the current culture. The earlier value must be in a form
-                // that culture accepts, or this throws.
-                dpValue.Date = System.DateTime.Parse(strValue);
+                // The earlier value is read in the day/month/year form used when saving. Any
+                // other form, such as the current date shown for an unrecorded value, is read in
+                // the current culture.
+                if (!System.DateTime.TryParseExact(strValue, "d/M/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dtValue))
+                    dtValue = System.DateTime.Parse(strValue);
+                dpValue.Date = dtValue;
             }
             else
             {
