@@ -380,9 +380,9 @@ namespace DralaVio.Pages
             // choice offered is its negative, so the picker cannot move the date to a year before
             // the current one: a date three years ahead gives a range from -3 to 100.
             int year = propertyAttributePage.dpActionDate.Date.Year - DateTime.Now.Year;
-            // The result is discarded, but this still throws when the life text is not a whole
-            // number, before any list is shown.
-            Convert.ToInt32(((InputView)propertyAttributePage.entLife).Text);
+            // The result is discarded, and life text that is not a whole number is ignored.
+            int intLife = 0;
+            int.TryParse(((InputView)propertyAttributePage.entLife).Text, out intLife);
             int num1 = -year;
             int strLower = num1;
             int strUpper = 100;
@@ -456,10 +456,11 @@ namespace DralaVio.Pages
         {
             bool isToggled = this.swCompleted.IsToggled;
             string str1 = this.btnCondition.Text;
-            // This conversion throws on text that is not a number, and it runs before the
-            // completed check, so it throws even when the switch is on. The value paths on this
-            // page only ever write digits here, and an empty or null value reads as 0.
-            double num1 = Convert.ToDouble(((InputView)this.entLife).Text);
+            // This conversion runs before the completed check. The value paths on this page only
+            // ever write digits here, and an empty, null or non-numeric value reads as 0.
+            double num1 = 0.0;
+            if (!double.TryParse(((InputView)this.entLife).Text, out num1))
+                num1 = 0.0;
             // A completed item is always dated today, and the condition and life are then ignored.
             if (isToggled)
             {
