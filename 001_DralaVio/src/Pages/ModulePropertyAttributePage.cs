@@ -276,7 +276,7 @@ namespace DralaVio.Pages
                         // pick brings the date back to 2025. A date in the past gives a positive
                         // lower bound.
                         int intDifference = (dpActionDate.Date.Year - DateTime.Now.Year);
-                        int intLife = Convert.ToInt32(entLife.Text);
+                        int.TryParse(entLife.Text, out int intLife);
                         int intLow = (intDifference * -1);
                         int intHigh = 100;
                         strMethods = General.CreateArrayString_Numbers(intLow, intHigh, false);
@@ -498,7 +498,7 @@ namespace DralaVio.Pages
                 // closing the menu ends the chain.
                 if (ContinuousMode == true)
                 {
-                    if (objSelectedItem.IsWork == true)
+                    if (objSelectedItem != null && objSelectedItem.IsWork == true)
                     {
                         if (PopupMenu.Type == PopupMenu.PopupType.PA_Location)
                         {
