@@ -1109,7 +1109,7 @@ namespace DralaVio.Pages
                 false,
                 false,
                 "R3_10a",
-                "10a. Is there Adequate Mechanical Extract Ventilation in the Kitchen?",
+                "10a. Is there Adequate Mechanical Extract Ventilation in the Bathroom?",
                 ref lblR3_10aElement,
                 ref btnR3_10aPass,
                 ref btnR3_10aNA,
