@@ -430,8 +430,8 @@ namespace DralaVio.Pages
                 lblR7_9Element.BackgroundColor = objColorBgStatus;
             }
             // The override reason is only required when the override is set. It counts as missing
-            // only when it equals the empty string exactly.
-            if (objData.CompliantOverride && objData.CompliantOverrideReason == "")
+            // when it is null or equals the empty string.
+            if (objData.CompliantOverride && string.IsNullOrEmpty(objData.CompliantOverrideReason))
             {
                 // This check comes last, so section 8 is chosen only when every element check has
                 // passed.
