@@ -165,6 +165,7 @@ namespace DralaVio.ViewModels
 
                 SearchAttempted = true;
                 HasMatches = SearchResults.Count > 0;
+                OnPropertyChanged( "NoMatches" );
                 OnPropertyChanged( "SearchResults" );
             }
             catch ( SyncException se )
