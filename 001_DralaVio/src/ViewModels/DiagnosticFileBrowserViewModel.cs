@@ -13,7 +13,7 @@ namespace DralaVio.ViewModels
 {
     /// <summary>
     /// Lets the user move through folders under a chosen root, where the root is either app storage
-    /// or a picked photo's path.
+    /// or a picked photo's folder.
     /// </summary>
     class DiagnosticFileBrowserViewModel : ViewModelBase
     {
@@ -166,7 +166,7 @@ namespace DralaVio.ViewModels
             }
         }
 
-        public void OnSeedPath(string root)
+        public async void OnSeedPath(string root)
         {
             if (root == RootPrivate)
             {
@@ -174,10 +174,14 @@ namespace DralaVio.ViewModels
             }
             else
             {
-                // Blocks on the photo picker through Result to take the picked file's path as the
+                // Awaits the photo picker and takes the picked file's folder as the
                 // root.
-                var file = CrossMedia.Current.PickPhotoAsync(new Plugin.Media.Abstractions.PickMediaOptions());
-                this.BasePath = file.Result.Path;
+                var file = await CrossMedia.Current.PickPhotoAsync(new Plugin.Media.Abstractions.PickMediaOptions());
+                if (file == null)
+                {
+                    return;
+                }
+                this.BasePath = System.IO.Path.GetDirectoryName(file.Path);
             }
 
             if (this.Current != null)
