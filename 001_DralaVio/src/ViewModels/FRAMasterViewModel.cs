@@ -296,7 +296,7 @@ namespace DralaVio.ViewModels
                     break;
             }
 
-            return classification;
+            return (forward && !found) ? null : classification;
         }
 
         #endregion
