@@ -96,6 +96,7 @@ namespace DralaVio.ViewModels
             // Loads every action plan item and filters in memory by property and question.
             var actions = Access.LifespanDatabaseAccess<EntityFRAActionPlanItem>.Create().GetAll();
             Status = Status_None;
+            OnPropertyChanged("Status");
             // Stays true when the question has no action items at all.
             bool completeActions = true;
 
