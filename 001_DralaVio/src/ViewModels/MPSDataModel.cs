@@ -239,7 +239,7 @@ namespace DralaVio.ViewModels
         {
             // The trim happens on read, so a value differing only by spaces still counts as a
             // change in the setter.
-            get { return strValue.Trim(); }
+            get { return (strValue ?? "").Trim(); }
             set
             {
                 if (strValue != value)
