@@ -175,13 +175,14 @@ namespace DralaVio.ViewModels
             // Only UPRNs are kept for upload; selected must not be null.
             this.ToUploadList = selected.Select(s => s.UPRN).ToList();
             this.UploadReviewBuilder.Build(selected);
+            this.UploadScript = this.UploadReviewBuilder.XML;
         }
         protected void OnSelectedItemChangedCommand(ModifiedAddress selected)
         {
             this.ActiveAddress = selected;
             this.UploadReviewBuilder.ApplyActive(selected);
-            // UploadScript is copied only here and in the constructor, so a selection change alone
-            // does not republish the XML.
+            // UploadScript is copied here, in the constructor and after a selection change, so
+            // each rebuild republishes the XML.
             this.UploadScript = this.UploadReviewBuilder.XML;
         }
         protected async Task OnUploadCommand()
