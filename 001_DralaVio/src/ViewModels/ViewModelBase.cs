@@ -25,8 +25,8 @@ namespace DralaVio.ViewModels
         {
             get
             {
-                // IsEnabled is never raised in PropertyChanged, so bindings see a new value only
-                // when they read it again.
+                // IsEnabled is raised in PropertyChanged when the busy state changes; a change in
+                // connectivity is seen only when bindings read it again.
                 if (!DralaVio.Common.UserInterface.NetworkConnection_IsConnected()) return false; 
                 return this.mIsIdle;
             }
@@ -42,6 +42,7 @@ namespace DralaVio.ViewModels
                 this.mIsBusy = value; 
                 this.OnPropertyChanged("IsBusy");
                 this.OnPropertyChanged("IsIdle");
+                this.OnPropertyChanged("IsEnabled");
             }
         }
         public bool IsIdle
@@ -53,6 +54,7 @@ namespace DralaVio.ViewModels
                 this.mIsIdle = value;
                 this.OnPropertyChanged("IsIdle");
                 this.OnPropertyChanged("IsBusy");
+                this.OnPropertyChanged("IsEnabled");
             }
         }
         public bool InErrorState
