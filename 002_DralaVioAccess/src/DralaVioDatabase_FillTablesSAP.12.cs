@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using SQLite;
 
@@ -19,16 +20,14 @@ namespace DralaVio.Access
         /// </summary>
         public static void FillPCDF_MH_StorageHeaters(ref SQLiteConnection db)
         {
-            // Convert.ToDateTime parses with the device's current culture. These day-first strings
-            // such as "21/05/2014" only parse where the culture reads dates as day/month/year.
-            // Under a month-first culture, 21 is not a valid month, so a FormatException is thrown
-            // and seeding stops at this first insert.
+            // These day-first strings such as "21/05/2014" are parsed with a fixed day/month/year
+            // pattern, so the result does not depend on the device's current culture.
             db.Insert(new EntityPCDF_MH_StorageHeaters()
             {
                 BoilerCode = 230001,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Dimplex",
                 Model = "Quantum",
@@ -53,7 +52,7 @@ namespace DralaVio.Access
                 BoilerCode = 230002,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Dimplex",
                 Model = "Quantum",
@@ -74,7 +73,7 @@ namespace DralaVio.Access
                 BoilerCode = 230003,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Dimplex",
                 Model = "Quantum",
@@ -95,7 +94,7 @@ namespace DralaVio.Access
                 BoilerCode = 230004,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Dimplex",
                 Model = "Quantum",
@@ -120,7 +119,7 @@ namespace DralaVio.Access
                 BoilerCode = 230005,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Creda",
                 Model = "Quantum",
@@ -141,7 +140,7 @@ namespace DralaVio.Access
                 BoilerCode = 230006,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Creda",
                 Model = "Quantum",
@@ -162,7 +161,7 @@ namespace DralaVio.Access
                 BoilerCode = 230007,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Creda",
                 Model = "Quantum",
@@ -183,7 +182,7 @@ namespace DralaVio.Access
                 BoilerCode = 230008,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Creda",
                 Model = "Quantum",
@@ -206,7 +205,7 @@ namespace DralaVio.Access
                 BoilerCode = 230009,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Heatstore",
                 Model = "Quantum",
@@ -227,7 +226,7 @@ namespace DralaVio.Access
                 BoilerCode = 230010,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Heatstore",
                 Model = "Quantum",
@@ -248,7 +247,7 @@ namespace DralaVio.Access
                 BoilerCode = 230011,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Heatstore",
                 Model = "Quantum",
@@ -269,7 +268,7 @@ namespace DralaVio.Access
                 BoilerCode = 230012,
                 ManufacturerCode = 20046,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("21/05/2014 00:00:00"),
+                DateUpdated = ParseSeedDate("21/05/2014 00:00:00"),
                 OriginalManufacturer = "GDC Group Ltd",
                 Brand = "Heatstore",
                 Model = "Quantum",
@@ -286,7 +285,7 @@ namespace DralaVio.Access
             });
 
             // The Test storage heaters rows use another manufacturer code and an earlier
-            // DateUpdated, 30/09/2013. That date is also day-first and needs the same culture as
+            // DateUpdated, 30/09/2013. That date is also day-first and is parsed the same way as
             // the rows above. BoostOutput is 0 on all of these rows, so code reading this field
             // must accept zero as a stored value.
             db.Insert(new EntityPCDF_MH_StorageHeaters()
@@ -294,7 +293,7 @@ namespace DralaVio.Access
                 BoilerCode = 497101,
                 ManufacturerCode = 300009,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("30/09/2013 00:00:00"),
+                DateUpdated = ParseSeedDate("30/09/2013 00:00:00"),
                 OriginalManufacturer = "Test storage heaters",
                 Brand = "Example storage heater",
                 Model = "size 1",
@@ -318,7 +317,7 @@ namespace DralaVio.Access
                 BoilerCode = 497102,
                 ManufacturerCode = 300009,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("30/09/2013 00:00:00"),
+                DateUpdated = ParseSeedDate("30/09/2013 00:00:00"),
                 OriginalManufacturer = "Test storage heaters",
                 Brand = "Example storage heater",
                 Model = "size 2",
@@ -339,7 +338,7 @@ namespace DralaVio.Access
                 BoilerCode = 497103,
                 ManufacturerCode = 300009,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("30/09/2013 00:00:00"),
+                DateUpdated = ParseSeedDate("30/09/2013 00:00:00"),
                 OriginalManufacturer = "Test storage heaters",
                 Brand = "Example storage heater",
                 Model = "size 3",
@@ -360,7 +359,7 @@ namespace DralaVio.Access
                 BoilerCode = 497104,
                 ManufacturerCode = 300009,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("30/09/2013 00:00:00"),
+                DateUpdated = ParseSeedDate("30/09/2013 00:00:00"),
                 OriginalManufacturer = "Test storage heaters",
                 Brand = "Example storage heater",
                 Model = "size 4",
@@ -385,7 +384,7 @@ namespace DralaVio.Access
                 BoilerCode = 497105,
                 ManufacturerCode = 300009,
                 Status = "Actual",
-                DateUpdated = Convert.ToDateTime("30/09/2013 00:00:00"),
+                DateUpdated = ParseSeedDate("30/09/2013 00:00:00"),
                 OriginalManufacturer = "Test storage heaters",
                 Brand = "Example storage heater",
                 Model = "non-qualifying",
@@ -408,7 +407,7 @@ namespace DralaVio.Access
                 BoilerCode = 697101,
                 ManufacturerCode = 300900,
                 Status = "Illustrative",
-                DateUpdated = Convert.ToDateTime("19/10/2013 00:00:00"),
+                DateUpdated = ParseSeedDate("19/10/2013 00:00:00"),
                 OriginalManufacturer = "SAP Illustrative Products",
                 Brand = "Illustrative Storage Heater",
                 Model = "medium",
@@ -423,6 +422,11 @@ namespace DralaVio.Access
                 HeatRetention = 50,
                 HighHeatRetention = "Yes"
             });
+        }
+
+        private static DateTime ParseSeedDate(string value)
+        {
+            return DateTime.ParseExact(value, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
         }
     }
 }
