@@ -16,11 +16,8 @@ namespace DralaVio.Access
         /// </summary>
         public static void FillPCDF_FuelPrices(ref SQLiteConnection db)
         {
-            // Every DateUpdated string is written day first, and Convert.ToDateTime parses with
-            // the current culture. A culture that reads month first throws FormatException on
-            // "21/06/2013" and "17/05/2010" and reads "05/12/2013" as 12 May instead of 5
-            // December. Seeding therefore needs a day-first culture, or the call fails before the
-            // later rows are inserted.
+            // Every DateUpdated string is written day first and read day first whatever the
+            // current culture, so "05/12/2013" is 5 December.
             db.Insert(new EntityPCDF_FuelPrices()
             {
                 Code = 1,
@@ -38,7 +35,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 3.84,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -57,7 +54,7 @@ namespace DralaVio.Access
                 EFA = 1.047,
                 AdditionalPriceLatest = 70,
                 UnitPriceLatest = 8.27,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -76,7 +73,7 @@ namespace DralaVio.Access
                 EFA = 1.047,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 10.89,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Uses the mains gas prices (120/3.48, latest 116/3.84) but the LPG emission, primary
             // energy and fuel factors (0.241, 1.09, 1.06, 1.047). When either the gas prices or
@@ -98,7 +95,7 @@ namespace DralaVio.Access
                 EFA = 1.047,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 3.84,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Code 45 appears fifth in Order among the gas fuels, ahead of Codes 6 to 44.
             db.Insert(new EntityPCDF_FuelPrices()
@@ -118,7 +115,7 @@ namespace DralaVio.Access
                 EFA = 1.047,
                 AdditionalPriceLatest = 70,
                 UnitPriceLatest = 8.27,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -137,7 +134,7 @@ namespace DralaVio.Access
                 EFA = 1.034,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 5.95,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -156,7 +153,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 8.35,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -175,7 +172,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 8.35,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Shares every price and factor with Oil (Code 6), so both rows change together.
             db.Insert(new EntityPCDF_FuelPrices()
@@ -195,7 +192,7 @@ namespace DralaVio.Access
                 EFA = 1.034,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 5.95,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -214,11 +211,10 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 6.67,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // This is the only row dated 21/06/2013, and its unit price of 47 is the same in both
-            // the previous and latest columns. Its day of 21 makes the row fail to parse under a
-            // month-first culture.
+            // the previous and latest columns.
             db.Insert(new EntityPCDF_FuelPrices()
             {
                 Code = 12,
@@ -236,7 +232,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 47,
-                DateUpdated = Convert.ToDateTime("21/06/2013 14:36:00")
+                DateUpdated = ParseSeedDate("21/06/2013 14:36:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -255,7 +251,7 @@ namespace DralaVio.Access
                 EFA = 1.0344,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 3.78,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Code 14 and Code 15 differ only in FuelType and Order. Both keep FuelCode 5,
             // FuelCodeOLD 15 and identical prices and factors.
@@ -276,7 +272,7 @@ namespace DralaVio.Access
                 EFA = 1.0032,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 3.85,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -295,7 +291,7 @@ namespace DralaVio.Access
                 EFA = 1.0032,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 3.85,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -314,7 +310,7 @@ namespace DralaVio.Access
                 EFA = 0.8852,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 4.78,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Dated 10/12/2013, unlike the 05/12/2013 stamp on most rows, so a price refresh here
             // is recorded separately.
@@ -335,7 +331,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 4.65,
-                DateUpdated = Convert.ToDateTime("10/12/2013 16:52:00")
+                DateUpdated = ParseSeedDate("10/12/2013 16:52:00")
             });
             // The two wood pellet rows share their emission and energy factors (0.039, 1.26). They
             // differ only in price: secondary heating is 5.81 rising to 6.02, while main heating
@@ -357,7 +353,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 6.02,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -376,7 +372,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 5.45,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -395,7 +391,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 3.17,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -414,7 +410,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 4.12,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // All Electricity rows share FuelCode 29 and the same factors (0.519, 3.07, 1.55,
             // 1.2251). Tariffs are told apart only by Code, FuelCodeOLD and their prices. A change
@@ -437,7 +433,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 57,
                 UnitPriceLatest = 14.02,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Each on-peak and off-peak pair splits one tariff. Only the on-peak row carries the
             // additional price; the off-peak row has 0 there. For example, the 7-hour tariff has
@@ -459,7 +455,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 20,
                 UnitPriceLatest = 16.46,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -478,7 +474,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 6.00,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -497,7 +493,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 19,
                 UnitPriceLatest = 15.81,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -516,7 +512,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 8.18,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Codes 46 and 47 appear here in Order 26 and 27, between Codes 26 and 27.
             db.Insert(new EntityPCDF_FuelPrices()
@@ -536,7 +532,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 53,
                 UnitPriceLatest = 13.73,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -555,7 +551,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 7.94,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // This tariff is listed after the 18-hour pair in Order even though its Code, 27, is
             // lower than theirs.
@@ -576,7 +572,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 74,
                 UnitPriceLatest = 7.05,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Keeps the standard tariff unit prices (13.19, latest 14.02) and the grid CO2 and
             // primary energy factors, but its FuelFactor and EFA are 0 rather than 1.55 and
@@ -598,7 +594,7 @@ namespace DralaVio.Access
                 EFA = 0,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 14.02,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Prices are 0 and the date is 17/05/2010. The grid factors are kept, including
             // FuelFactor 1.55 and EFA 1.2251, which the sold-to-grid row above sets to 0.
@@ -619,7 +615,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 0,
-                DateUpdated = Convert.ToDateTime("17/05/2010 00:00:00")
+                DateUpdated = ParseSeedDate("17/05/2010 00:00:00")
             });
             // Every numeric field is 0 and DateUpdated is null, so the entity's date must accept
             // null. Code that divides by or multiplies with these factors gets 0 or a division by
@@ -664,7 +660,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // The LPG, oil and coal community rows reuse the factors of the matching individual
             // fuels, except for the CO2 values: oil here is 0.331 against 0.298, and coal is 0.38
@@ -686,7 +682,7 @@ namespace DralaVio.Access
                 EFA = 1.047,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -705,7 +701,7 @@ namespace DralaVio.Access
                 EFA = 1.034,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Codes 48 to 50 have FuelCode and FuelCodeOLD equal (56, 57, 58), unlike the other
             // rows, and are placed in Order between Codes 33 and 34.
@@ -726,7 +722,7 @@ namespace DralaVio.Access
                 EFA = 1.034,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // The biodiesel community rows keep the CO2 and primary energy factors of the
             // individual biodiesel rows (Codes 7 and 9) but use EFA 1.034 here instead of 1.0206.
@@ -747,7 +743,7 @@ namespace DralaVio.Access
                 EFA = 1.034,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -766,7 +762,7 @@ namespace DralaVio.Access
                 EFA = 1.034,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -785,7 +781,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -804,7 +800,7 @@ namespace DralaVio.Access
                 EFA = 1.0344,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Priced as a community boiler but carries the grid electricity factors (0.519, 3.07,
             // 1.55, 1.2251). It shares FuelCode 25 with Codes 43 and 44.
@@ -825,7 +821,7 @@ namespace DralaVio.Access
                 EFA = 1.2251,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -844,7 +840,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -863,7 +859,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -882,7 +878,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 4.68,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Codes 40, 41 and 42 all have FuelCode 0 and are distinguished only by Code and
             // FuelCodeOLD, so they cannot be looked up by FuelCode.
@@ -903,7 +899,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 3.28,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -922,7 +918,7 @@ namespace DralaVio.Access
                 EFA = 1.0206,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 3.28,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Same prices and CO2 and primary energy factors as the geothermal row, but its
             // FuelFactor and EFA are 0.
@@ -943,7 +939,7 @@ namespace DralaVio.Access
                 EFA = 0,
                 AdditionalPriceLatest = 116,
                 UnitPriceLatest = 3.28,
-                DateUpdated = Convert.ToDateTime("05/12/2013 12:44:00")
+                DateUpdated = ParseSeedDate("05/12/2013 12:44:00")
             });
             // Codes 43 and 44 zero every price and the FuelFactor and EFA, keep the grid CO2 and
             // primary energy factors, and carry the 17/05/2010 date, matching the
@@ -965,7 +961,7 @@ namespace DralaVio.Access
                 EFA = 0,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 0,
-                DateUpdated = Convert.ToDateTime("17/05/2010 00:00:00")
+                DateUpdated = ParseSeedDate("17/05/2010 00:00:00")
             });
             db.Insert(new EntityPCDF_FuelPrices()
             {
@@ -984,7 +980,7 @@ namespace DralaVio.Access
                 EFA = 0,
                 AdditionalPriceLatest = 0,
                 UnitPriceLatest = 0,
-                DateUpdated = Convert.ToDateTime("17/05/2010 00:00:00")
+                DateUpdated = ParseSeedDate("17/05/2010 00:00:00")
             });
         }
         #endregion
