@@ -229,10 +229,11 @@ namespace DralaVio.Core
                         // says.
                         if (General.AddressListShowSchedule)
                         {
-                            strAppointmentTime_Scheduled = Compute_AppointmentTime_Scheduled(intPropertyId);
-                            strAppointmentTime_NotScheduled = Compute_AppointmentTime_NotScheduled(intPropertyId);
-                            strVisited = Compute_Visited(intPropertyId);
-                            strNotVisited = Compute_NotVisited(intPropertyId);
+                            strAppointmentTime_Scheduled = objAppt_Iterate.AppointmentDate.ToString("ddd, dd/MM/yyyy") + ", " + objAppt_Iterate.AmPm + " (" +
+                                                         objAppt_Iterate.AmPmNumber + ")";
+                            strAppointmentTime_NotScheduled = "";
+                            strVisited = objAppt_Iterate.Visited ? "Visited" : "";
+                            strNotVisited = objAppt_Iterate.Visited ? "" : "Not Visited";
 
                             objAddress.AppointmentTime_Scheduled = strAppointmentTime_Scheduled;
                             objAddress.AppointmentTime_NotScheduled = strAppointmentTime_NotScheduled;
