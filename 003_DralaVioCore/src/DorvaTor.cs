@@ -73,9 +73,12 @@ namespace DralaVio.Core
                     // The logger is looked up again, so a service registered after startup can
                     // still be picked up.
                     mLogger = DependencyService.Get<ILogger>();
-                    mLogger.EnableLogging();
+                    if (mLogger != null)
+                    {
+                        mLogger.EnableLogging();
 
-                    mIsEnabled = mLogger.IsEnabled();
+                        mIsEnabled = mLogger.IsEnabled();
+                    }
                 }
                 catch (IO.IOException)
                 {
