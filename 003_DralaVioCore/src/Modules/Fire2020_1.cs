@@ -204,8 +204,8 @@ namespace DralaVio.Core.Modules
 				FP_17_4 = FindAnswerString(9201717, answersdictionary),
 				FP_18_1_A = FindAnswerYesNo(9201801, answersdictionary),
 				FP_18_1_B = FindAnswerYesNo(9201802, answersdictionary),
-				FP_18_1_C = FindAnswerYesNo(9201803, answersdictionary),
-				FP_18_1_D = FindAnswerYesNo(9201804, answersdictionary),
+				FP_18_1_C = FindAnswerYesNoNA(9201803, answersdictionary),
+				FP_18_1_D = FindAnswerYesNoNA(9201804, answersdictionary),
 				FP_18_2 = FindAnswerYesNoNA(9201805, answersdictionary),
 				FP_18_3 = FindAnswerString(9201806, answersdictionary),
 				FP_19_1 = FindAnswerYesNoNA(9201901, answersdictionary),
@@ -232,12 +232,12 @@ namespace DralaVio.Core.Modules
 				FS_25_2 = FindAnswerString(9202502, answersdictionary),
 				FS_25_3 = FindAnswerYesNoNA(9202503, answersdictionary),
 				FS_25_4 = FindAnswerYesNo(9202504, answersdictionary),
-				FS_25_4_A = FindAnswerYesNo(9202505, answersdictionary),
-				FS_25_4_B = FindAnswerYesNo(9202506, answersdictionary),
-				FS_25_4_C = FindAnswerYesNo(9202507, answersdictionary),
-				FS_25_4_D = FindAnswerYesNo(9202508, answersdictionary),
-				FS_25_4_E = FindAnswerYesNo(9202509, answersdictionary),
-				FS_25_4_F = FindAnswerYesNo(9202510, answersdictionary),
+				FS_25_4_A = FindAnswerYesNoNA(9202505, answersdictionary),
+				FS_25_4_B = FindAnswerYesNoNA(9202506, answersdictionary),
+				FS_25_4_C = FindAnswerYesNoNA(9202507, answersdictionary),
+				FS_25_4_D = FindAnswerYesNoNA(9202508, answersdictionary),
+				FS_25_4_E = FindAnswerYesNoNA(9202509, answersdictionary),
+				FS_25_4_F = FindAnswerYesNoNA(9202510, answersdictionary),
 				FS_25_4_G = FindAnswerString(9202511, answersdictionary),
 				FS_25_5 = FindAnswerYesNoNA(9202512, answersdictionary),
 				FS_25_6 = FindAnswerYesNoNA(9202513, answersdictionary),
@@ -496,7 +496,7 @@ namespace DralaVio.Core.Modules
 			this.CreateAnswer(dataAccess, 9202501, transferFRA2020_1.FS_25_1);
 			this.CreateAnswer(dataAccess, 9202502, transferFRA2020_1.FS_25_2);
 			this.CreateAnswer(dataAccess, 9202503, ToYesNoNAString(transferFRA2020_1.FS_25_3));
-			this.CreateAnswer(dataAccess, 9202504, ToYesNoNAString(transferFRA2020_1.FS_25_4));
+			this.CreateAnswer(dataAccess, 9202504, ToYesNoString(transferFRA2020_1.FS_25_4));
 			this.CreateAnswer(dataAccess, 9202505, ToYesNoNAString(transferFRA2020_1.FS_25_4_A));
 			this.CreateAnswer(dataAccess, 9202506, ToYesNoNAString(transferFRA2020_1.FS_25_4_B));
 			this.CreateAnswer(dataAccess, 9202507, ToYesNoNAString(transferFRA2020_1.FS_25_4_C));
@@ -510,15 +510,15 @@ namespace DralaVio.Core.Modules
 			this.CreateAnswer(dataAccess, 9202515, ToYesNoNAString(transferFRA2020_1.FS_25_8));
 			this.CreateAnswer(dataAccess, 9202516, ToYesNoNAString(transferFRA2020_1.FS_25_9));
 			this.CreateAnswer(dataAccess, 9202517, transferFRA2020_1.FS_25_10);
-			this.CreateAnswer(dataAccess, 9202601, ToYesNoString(transferFRA2020_1.FS_26_1));
-			this.CreateAnswer(dataAccess, 9202602, ToYesNoString(transferFRA2020_1.FS_26_1_A));
-			this.CreateAnswer(dataAccess, 9202603, ToYesNoString(transferFRA2020_1.FS_26_1_B));
-			this.CreateAnswer(dataAccess, 9202604, ToYesNoString(transferFRA2020_1.FS_26_1_C));
-			this.CreateAnswer(dataAccess, 9202605, ToYesNoString(transferFRA2020_1.FS_26_1_D));
-			this.CreateAnswer(dataAccess, 9202606, ToYesNoString(transferFRA2020_1.FS_26_2));
-			this.CreateAnswer(dataAccess, 9202607, ToYesNoString(transferFRA2020_1.FS_26_3));
+			this.CreateAnswer(dataAccess, 9202601, ToYesNoNAString(transferFRA2020_1.FS_26_1));
+			this.CreateAnswer(dataAccess, 9202602, ToYesNoNAString(transferFRA2020_1.FS_26_1_A));
+			this.CreateAnswer(dataAccess, 9202603, ToYesNoNAString(transferFRA2020_1.FS_26_1_B));
+			this.CreateAnswer(dataAccess, 9202604, ToYesNoNAString(transferFRA2020_1.FS_26_1_C));
+			this.CreateAnswer(dataAccess, 9202605, ToYesNoNAString(transferFRA2020_1.FS_26_1_D));
+			this.CreateAnswer(dataAccess, 9202606, ToYesNoNAString(transferFRA2020_1.FS_26_2));
+			this.CreateAnswer(dataAccess, 9202607, ToYesNoNAString(transferFRA2020_1.FS_26_3));
 			this.CreateAnswer(dataAccess, 9202608, transferFRA2020_1.FS_26_4);
-			this.CreateAnswer(dataAccess, 9202701, ToYesNoNAString(transferFRA2020_1.FS_27_1));
+			this.CreateAnswer(dataAccess, 9202701, ToYesNoString(transferFRA2020_1.FS_27_1));
 			this.CreateAnswer(dataAccess, 9202702, transferFRA2020_1.FS_27_1_A);
 			this.CreateAnswer(dataAccess, 9202703, ToYesNoNAString(transferFRA2020_1.FS_27_2));
 			this.CreateAnswer(dataAccess, 9202704, ToYesNoNAString(transferFRA2020_1.FS_27_3));
@@ -531,12 +531,12 @@ namespace DralaVio.Core.Modules
 			this.CreateAnswer(dataAccess, 9202711, ToYesNoNAString(transferFRA2020_1.FS_27_10));
 			this.CreateAnswer(dataAccess, 9202712, transferFRA2020_1.FS_27_11);
 			this.CreateAnswer(dataAccess, 9202713, transferFRA2020_1.FS_27_12);
-			this.CreateAnswer(dataAccess, 9202801, ToYesNoString(transferFRA2020_1.FS_28_1_A));
-			this.CreateAnswer(dataAccess, 9202802, ToYesNoString(transferFRA2020_1.FS_28_1_B));
-			this.CreateAnswer(dataAccess, 9202803, ToYesNoString(transferFRA2020_1.FS_28_1_C));
-			this.CreateAnswer(dataAccess, 9202804, ToYesNoString(transferFRA2020_1.FS_28_1_D));
-			this.CreateAnswer(dataAccess, 9202805, ToYesNoString(transferFRA2020_1.FS_28_1_E));
-			this.CreateAnswer(dataAccess, 9202806, ToYesNoString(transferFRA2020_1.FS_28_1_F));
+			this.CreateAnswer(dataAccess, 9202801, ToYesNoNAString(transferFRA2020_1.FS_28_1_A));
+			this.CreateAnswer(dataAccess, 9202802, ToYesNoNAString(transferFRA2020_1.FS_28_1_B));
+			this.CreateAnswer(dataAccess, 9202803, ToYesNoNAString(transferFRA2020_1.FS_28_1_C));
+			this.CreateAnswer(dataAccess, 9202804, ToYesNoNAString(transferFRA2020_1.FS_28_1_D));
+			this.CreateAnswer(dataAccess, 9202805, ToYesNoNAString(transferFRA2020_1.FS_28_1_E));
+			this.CreateAnswer(dataAccess, 9202806, ToYesNoNAString(transferFRA2020_1.FS_28_1_F));
 			this.CreateAnswer(dataAccess, 9202807, transferFRA2020_1.FS_28_1_G);
 			
 		}
@@ -1111,7 +1111,7 @@ HIGH: Lack of adequate controls applied to one or more significant fire hazards 
 					questions.Add (new FRAQuestion { 
 						LifespanReferenceCode = 9202501, QuestionId = "25.1", 
 						QuestionText = "The competent person(s) appointed under Article 18 of the Fire Safety Order to assist the responsible person in undertaking the preventive and protective measures (i.e. relevant general fire precautions) is:", 
-						DataType = QuestionDataType.BOOLEAN});
+						DataType = QuestionDataType.TEXT});
 					questions.Add (new FRAQuestion { 
 						LifespanReferenceCode = 9202502, QuestionId = "25.2", QuestionText = "Fire safety is managed by", 
 						DataType = QuestionDataType.TEXT});
