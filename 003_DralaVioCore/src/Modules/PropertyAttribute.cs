@@ -143,6 +143,7 @@ namespace DralaVio.Core.Modules
 			objEntityClassificationGroup = LifespanDatabaseAccess<EntityClassificationGroup>.Create();
 			objEntityClassification = LifespanDatabaseAccess<EntityClassification>.Create();
 			objEntityRateClassification = LifespanDatabaseAccess<EntityRateClassification>.Create();
+			objEntityAttributeGroup = LifespanDatabaseAccess<EntityLookupAttributeGroup>.Create();
 			objEntityLookupAttribute = LifespanDatabaseAccess<EntityLookupAttribute>.Create();
 			objEntityLookupValue = LifespanDatabaseAccess<EntityLookupValue>.Create();
 			objEntityLookupRate = LifespanDatabaseAccess<EntityLookupRate>.Create();
