@@ -138,6 +138,7 @@ namespace DralaVio.Core.Modules
             var access3 = LifespanDatabaseAccess<EntityRdSAPData_992_3>.Create();
 
             // Must run before the writes so the converted dates are the ones stored.
+            var surveyDate = mEntity_1 != null ? mEntity_1.SurveyDate : null;
             AdjustDatesForSave();
 
             #region Entity1
@@ -190,6 +191,9 @@ namespace DralaVio.Core.Modules
                 }
             }
 
+            if (mEntity_1 != null)
+                mEntity_1.SurveyDate = surveyDate;
+
 
             #endregion
         }
@@ -203,6 +207,7 @@ namespace DralaVio.Core.Modules
             var access1 = LifespanDatabaseAccess<EntityRdSAPData_992_1>.Create(connection);
             var access2 = LifespanDatabaseAccess<EntityRdSAPData_992_2>.Create(connection);
             var access3 = LifespanDatabaseAccess<EntityRdSAPData_992_3>.Create(connection);
+            var surveyDate = mEntity_1.SurveyDate;
             AdjustDatesForSave();
 
             #region Entity1
@@ -245,22 +250,28 @@ namespace DralaVio.Core.Modules
                 access3.Insert(mEntity_3);
             }
 
+            mEntity_1.SurveyDate = surveyDate;
+
 
             #endregion
         }
 
         private void AdjustDatesForSave()
         {
-            mEntity_1.SurveyDate = AdjustDateForSave(mEntity_1.SurveyDate);
-            mEntity_3.EDDate = AdjustDateForSave(mEntity_3.EDDate);
-            mEntity_3.BoilerDatabaseDate = AdjustDateForSave(mEntity_3.BoilerDatabaseDate);
+            if (mEntity_1 != null)
+                mEntity_1.SurveyDate = AdjustDateForSave(mEntity_1.SurveyDate);
+            if (mEntity_3 != null)
+            {
+                mEntity_3.EDDate = AdjustDateForSave(mEntity_3.EDDate);
+                mEntity_3.BoilerDatabaseDate = AdjustDateForSave(mEntity_3.BoilerDatabaseDate);
+            }
         }
 
         private DateTime? AdjustDateForSave(DateTime? dt)
         {
             // Only the survey date is rewritten, and only when its year is after 1970; the date
             // passed in is returned unchanged.
-            if (mEntity_1.SurveyDate != null)
+            if (mEntity_1 != null && mEntity_1.SurveyDate != null)
             {
                 var dtValue = mEntity_1.SurveyDate.Value;
                 if (dtValue.Year > 1970)
@@ -279,15 +290,15 @@ namespace DralaVio.Core.Modules
             if (dt != null)
             {
                 DateTime converted = dt.Value;
-                // A year before 1970 is taken as the stored form; its ticks are read as
-                // milliseconds and added to 31 Dec 1969.
+                // A year before 1970 is taken as the stored form; its ticks are added to
+                // 31 Dec 1969.
                 if (converted.Year < 1970)
                 {
                     converted = dt.Value;
-                    if (converted.Ticks < TimeSpan.MaxValue.TotalMilliseconds)
+                    if (converted.Ticks < DateTime.MaxValue.Ticks - new DateTime(1969, 12, 31).Ticks)
                     {
                         converted = new DateTime(1969, 12, 31);
-                        return converted.Add(TimeSpan.FromMilliseconds(dt.Value.Ticks));
+                        return converted.AddTicks(dt.Value.Ticks);
                     }
                 }
             }
