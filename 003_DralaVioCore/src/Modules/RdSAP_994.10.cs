@@ -309,7 +309,7 @@ namespace DralaVio.Core.Modules
 			else
 			{
 				//Try and find data with front part of postcode
-				strFirstTwoLetters = strPostcode.Substring(1, 1);
+				strFirstTwoLetters = strPostcode.Length > 1 ? strPostcode.Substring(1, 1) : "";
 				
 				// A digit in the second character means the postcode area is a single letter.
 				// Otherwise the area is the first two letters. Example: "B15" falls back to "B",
@@ -635,7 +635,7 @@ namespace DralaVio.Core.Modules
 
 		public static bool IsMH_HeatPump(string strPrimaryHeatingType3)
 		{
-			return (strPrimaryHeatingType3.Contains("Heat Pump"));
+			return (strPrimaryHeatingType3.Contains("Heat pump"));
 		}
 
 		public static bool IsMH_HeatPumpWetSystem(string strPrimaryHeatingType3)
