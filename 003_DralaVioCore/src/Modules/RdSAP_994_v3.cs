@@ -52,12 +52,12 @@ namespace DralaVio.Core.Modules
         /// Matches by substring, so "(second)" variants and both warm air circulator variants also
         /// count. For example, "From combi boiler (second)" returns true.
         /// </summary>
-        public static bool IsWH_FromMainHeatingSystem(string strWaterHeatingType) { return (strWaterHeatingType.Contains("From main heating system") | strWaterHeatingType.Contains("From combi boiler") | strWaterHeatingType.Contains("From storage combi boiler") | strWaterHeatingType.Contains("From CPSU") | strWaterHeatingType.Contains("From Electric CPSU") | strWaterHeatingType.Contains("From thermal store") | strWaterHeatingType.Contains("From micro-cogeneration") | strWaterHeatingType.Contains("From heat pump") | strWaterHeatingType.Contains("From circulator built into a gas warm air system") | strWaterHeatingType.Contains("From heat exchanger in a gas warm air system, condensing unit")); }
+        public static bool IsWH_FromMainHeatingSystem(string strWaterHeatingType) { return (strWaterHeatingType.Contains("From main heating system") | strWaterHeatingType.Contains("From combi boiler") | strWaterHeatingType.Contains("From storage combi boiler") | strWaterHeatingType.Contains("From CPSU") | strWaterHeatingType.Contains("From electric CPSU") | strWaterHeatingType.Contains("From thermal store") | strWaterHeatingType.Contains("From micro-cogeneration") | strWaterHeatingType.Contains("From heat pump") | strWaterHeatingType.Contains("From circulator built into a gas warm air system") | strWaterHeatingType.Contains("From heat exchanger in a gas warm air system, condensing unit")); }
         /// <summary>
         /// Matches by exact equality, so only the first system's labels count. "(second)" variants
         /// and any text with extra words return false.
         /// </summary>
-        public static bool IsWH_From1stHeatingSystem(string strWaterHeatingType) { return (strWaterHeatingType == "From main heating system" | strWaterHeatingType == "From combi boiler" | strWaterHeatingType == "From storage combi boiler" | strWaterHeatingType == "From CPSU" | strWaterHeatingType == "From Electric CPSU" | strWaterHeatingType == "From thermal store" | strWaterHeatingType == "From micro-cogeneration" | strWaterHeatingType == "From heat pump" | strWaterHeatingType == "From circulator built into a gas warm air system, pre 1998" | strWaterHeatingType == "From circulator built into a gas warm air system, post 1998" | strWaterHeatingType == "From heat exchanger in a gas warm air system, condensing unit"); }
+        public static bool IsWH_From1stHeatingSystem(string strWaterHeatingType) { return (strWaterHeatingType == "From main heating system" | strWaterHeatingType == "From combi boiler" | strWaterHeatingType == "From storage combi boiler" | strWaterHeatingType == "From CPSU" | strWaterHeatingType == "From electric CPSU" | strWaterHeatingType == "From thermal store" | strWaterHeatingType == "From micro-cogeneration" | strWaterHeatingType == "From heat pump" | strWaterHeatingType == "From circulator built into a gas warm air system, pre 1998" | strWaterHeatingType == "From circulator built into a gas warm air system, post 1998" | strWaterHeatingType == "From heat exchanger in a gas warm air system, condensing unit"); }
         /// <summary>
         /// Any label carrying "(second)" is treated as coming from the second main heating system.
         /// </summary>
@@ -318,7 +318,7 @@ namespace DralaVio.Core.Modules
                 }
                 else if (strMainType1 == "Combi")
                 {
-                    this.ExcludeAllExcept1(ref this.bExcludeStorageCombi);
+                    this.ExcludeAllExcept1(ref this.bExcludeCombi);
                 }
             }
             else if (IsBoilerEfficiencySourceDatabase_Community(strBoilerType1))
@@ -507,15 +507,15 @@ namespace DralaVio.Core.Modules
                 {
                     if (strStoreType2.Contains("Storage Combination Boiler"))
                     {
-                        this.ExcludeAllExcept1(ref this.bExcludeStorageCombi2);
+                        this.ExcludeAllExcept2(ref this.bExcludeSystem2, ref this.bExcludeStorageCombi2);
                     }
                     else if (strStoreType2 == "CPSU")
                     {
-                        this.ExcludeAllExcept1(ref this.bExcludeCPSU2);
+                        this.ExcludeAllExcept2(ref this.bExcludeSystem2, ref this.bExcludeCPSU2);
                     }
                     else if (strMainType2 == "Combi")
                     {
-                        this.ExcludeAllExcept1(ref this.bExcludeStorageCombi2);
+                        this.ExcludeAllExcept2(ref this.bExcludeSystem2, ref this.bExcludeCombi2);
                     }
                 }
                 else if (IsBoilerEfficiencySourceDatabase_HeatPump(strBoilerType1_2))
