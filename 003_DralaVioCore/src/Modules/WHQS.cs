@@ -1491,8 +1491,8 @@ namespace DralaVio.Core.Modules {
             // R1_1 and R1_2 are an alternative pair and count as one attribute that fails only if
             // both fail. For example, Fail with Pass adds 0, and Fail with Fail adds 1. The same
             // rule applies to the other paired checks below.
-            if(!IsElementCompliant(this.Entity.R1_1Class) && !IsElementCompliant(this.Entity.R1_3Class)) this.Entity.R1NonCompliantAttributes = (short)(this.Entity.R1NonCompliantAttributes + 1);
-            if(!IsElementCompliant(this.Entity.R1_2Class)) this.Entity.R1NonCompliantAttributes = (short)(this.Entity.R1NonCompliantAttributes + 1);
+            if(!IsElementCompliant(this.Entity.R1_1Class) && !IsElementCompliant(this.Entity.R1_2Class)) this.Entity.R1NonCompliantAttributes = (short)(this.Entity.R1NonCompliantAttributes + 1);
+            if(!IsElementCompliant(this.Entity.R1_3Class)) this.Entity.R1NonCompliantAttributes = (short)(this.Entity.R1NonCompliantAttributes + 1);
 
             this.Entity.R1Compliant = this.Entity.R1NonCompliantAttributes == 0 ? true : false;
 
