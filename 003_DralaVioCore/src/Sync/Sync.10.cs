@@ -165,10 +165,10 @@ namespace DralaVio.Core.Sync {
                         }
                         catch (Exception ex)
                         {
-                            // A module that throws is only written to history. It neither sets
-                            // flag1 nor counts toward num, so one throwing module among several
-                            // good ones still gives Success.
+                            // A module that throws is written to history and sets flag1, so the
+                            // result is at most Partial. It does not count toward num.
                             this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "UPRN '" + uprn + "'  upload of module:"+current+" unsuccessful. " + ex.Message, false);
+                            flag1 = true;
                         }
                     }
                     // Mobile surveys upload after every module, whatever the module results. A
@@ -228,6 +228,7 @@ namespace DralaVio.Core.Sync {
         private async Task<bool> UploadPropertyLocations(Core.Address address)
         {
             bool retVal = false;
+            bool failed = false;
             DorvaTor.Debug("Uploading Address locations...");
             RestService service = new RestService(User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
             LifespanDatabaseAccess<EntityPropertyLocation> pl_access = LifespanDatabaseAccess<EntityPropertyLocation>.Create();
@@ -253,7 +254,7 @@ namespace DralaVio.Core.Sync {
                     {
                         TransferLocation transferLocation = new TransferLocation()
                         {
-                            LocationGroupName = g_access.Get((object) lo.Group_Id).Name,
+                            LocationGroupName = g_access.Get((object) lo.Group_Id)?.Name,
                             LocationName = lo.Name
                         };
                         // Groupings with an empty group name or location name are skipped
@@ -262,11 +263,10 @@ namespace DralaVio.Core.Sync {
                         {
                             try
                             {
-                                // retVal is overwritten by each Put, so the returned value
-                                // reflects only the last grouping that was attempted. An earlier
-                                // failure, or groupings skipped for a missing location or empty
-                                // names, do not change it; if none was attempted, false is
-                                // returned.
+                                // retVal is overwritten by each Put; any failed grouping is also
+                                // recorded in failed, which makes the method return false.
+                                // Groupings skipped for a missing location or empty names do not
+                                // change either; if none was attempted, false is returned.
                                 retVal = await service.Put<TransferLocation>(this.GetServiceUrlForAddress("locations", address.UPRN), transferLocation, (System.Type[]) null);
                                 if (retVal)
                                 {
@@ -285,13 +285,14 @@ namespace DralaVio.Core.Sync {
                                     message += ex.Error.Message;
                                 this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, message, false);
                             }
+                            failed |= !retVal;
                         }
                     }
                 }
             }
             else
                 retVal = true;
-            return retVal;
+            return retVal && !failed;
         }
         #endregion
     }
