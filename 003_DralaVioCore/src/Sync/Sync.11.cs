@@ -145,10 +145,12 @@ namespace DralaVio.Core.Sync
 							string surveyDateText = surveyDateQuery.Value;
 
 							DateTime surveyDate;
-							// The parse depends on the current UI culture as well as the fixed
-							// dd/MM/yyyy pattern. For example, "05/03/2021" gives 5 March 2021,
-							// while "2021-03-05" fails and the date stays unset.
-							if (!string.IsNullOrEmpty(surveyDateText) && DateTime.TryParseExact(surveyDateText, "dd/MM/yyyy", CultureInfo.CurrentUICulture, DateTimeStyles.None, out surveyDate))
+							// The parse uses the fixed dd/MM/yyyy pattern with slashes, or else with
+							// the date separator of the current culture, as this device writes the
+							// date. For example, "05/03/2021" gives 5 March 2021, while
+							// "2021-03-05" fails and the date stays unset.
+							if (!string.IsNullOrEmpty(surveyDateText) && (DateTime.TryParseExact(surveyDateText, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out surveyDate)
+								|| DateTime.TryParseExact(surveyDateText, "dd/MM/yyyy", CultureInfo.CurrentCulture, DateTimeStyles.None, out surveyDate)))
 							{
 								transferSurvey.SurveyDate = surveyDate;
 							}
@@ -176,7 +178,8 @@ namespace DralaVio.Core.Sync
 
 							DateTime parsedDate;
 
-							if (!string.IsNullOrEmpty(MPSsurveyDate.Value) && DateTime.TryParseExact(MPSsurveyDate.Value, "dd/MM/yyyy", CultureInfo.CurrentUICulture, DateTimeStyles.None, out parsedDate))
+							if (!string.IsNullOrEmpty(MPSsurveyDate.Value) && (DateTime.TryParseExact(MPSsurveyDate.Value, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out parsedDate)
+								|| DateTime.TryParseExact(MPSsurveyDate.Value, "dd/MM/yyyy", CultureInfo.CurrentCulture, DateTimeStyles.None, out parsedDate)))
 							{
 								transferSurvey.SurveyDate = parsedDate;
 							}
