@@ -164,13 +164,14 @@ namespace DralaVio.Core.Sync
                     }
                 }
 
-                // A failed attachment upload is only recorded here; the FRA itself is still sent
-                // below. The attachments that did upload are not rolled back.
+                // A failed attachment upload is recorded here and the FRA is not sent, so it stays
+                // modified for the next sync. The attachments that did upload are not rolled back.
                 if (uploadOk == false)
                 {
                     SyncHistory.AddHistoryItem(HistoryItem.Type.Upload,
                         "Could not upload FRA due to an attachment upload failure. Please try again.",
                         false);
+                    return false;
                 }
 
                 // Convert FRA to transport.
