@@ -80,7 +80,7 @@ namespace DralaVio.Core.Sync
 
 			// Runs only when the address list was fetched with at least one entry; a failure while
 			// checking the local store leaves checkList empty, so nothing is downloaded and the
-			// result is then true.
+			// result stays false.
 			if (downloadCompleted)
 			{
 				var skipped = 0;
@@ -149,9 +149,8 @@ namespace DralaVio.Core.Sync
 						false);
 				}
 
-				// Overrides any earlier value, so the result depends only on whether every new
-				// address was stored.
-				reportSuccess = (skipped == 0);
+				// Keeps any earlier failure, and also fails unless every new address was stored.
+				reportSuccess = reportSuccess && (skipped == 0);
 			}
 
 			return reportSuccess;
