@@ -142,9 +142,8 @@ namespace DralaVio.Core.Sync
                     TransferPropertyAttribute[] tAttributes =
                     await new RestService(this,User.LoggedInUser.Username, User.LoggedInUser.PasswordHash).Get<TransferPropertyAttribute[]>(GetServiceUriForPropertyAttribute("PropertyAttributes", address.UPRN));
                     
-                    // A null array from the service would throw NullReferenceException here, and
-                    // that exception is not caught below.
-                    for (int i = 0; i < tAttributes.Length; i++)
+                    // A null array from the service is treated as no attributes.
+                    for (int i = 0; tAttributes != null && i < tAttributes.Length; i++)
                     {
                         var attr = tAttributes[i];
 
