@@ -319,9 +319,9 @@ namespace DralaVio.Core.Sync
 
                     var attrValueRaw = lookupAttrValueRepository.GetAll();
                     // Values are keyed by MobileId, which this sync never sets on the value rows
-                    // it inserts. Duplicate MobileIds make ToDictionary throw, and a null MobileId
-                    // throws ArgumentNullException.
-                    var attrValueDict = attrValueRaw.ToDictionary(k => k.MobileId, value => value);
+                    // it inserts. Duplicate MobileIds make ToDictionary throw; rows without a
+                    // MobileId are left out of the dictionary.
+                    var attrValueDict = attrValueRaw.Where(v => v.MobileId != null).ToDictionary(k => k.MobileId, value => value);
                     DorvaTor.Debug("Mobile Survey Lookup Component : Existing attribute values returned from database " + attrValueDict.Count().ToString());
 
                     DorvaTor.Debug("Mobile Survey Lookup Component : Number of lookup component returned from API " + onlineComponents.Count().ToString());
