@@ -96,9 +96,10 @@ namespace DralaVio.Droid
             {
                 _normal.SetColor(button.BackgroundColor.ToAndroid());
 
-                // The first change adopts BorderColor as the enabled colour. Every later change
-                // restrokes _normal with that saved colour unless width or colour itself changed.
-                if (objBorderColorEnabled == Xamarin.Forms.Color.Transparent)
+                // The first change, and any BorderColor change, adopts BorderColor as the enabled
+                // colour. Every later change restrokes _normal with that saved colour unless width or
+                // colour itself changed.
+                if (objBorderColorEnabled == Xamarin.Forms.Color.Transparent || e.PropertyName == ButtonEx.BorderColorProperty.PropertyName)
                     objBorderColorEnabled = button.BorderColor;
 
                 if (Control.Enabled)
