@@ -335,9 +335,11 @@ namespace Android.Media
 		}
 	}
 
-	// No audio output here: the player prepares and starts without sound.
+	// No audio output here: the player prepares and starts without sound, and so completes at once.
 	public class MediaPlayer
 	{
+		public event EventHandler Completion;
+
 		public void SetAudioStreamType(Stream streamtype)
 		{
 		}
@@ -351,6 +353,11 @@ namespace Android.Media
 		}
 
 		public void Start()
+		{
+			Completion?.Invoke(this, EventArgs.Empty);
+		}
+
+		public void Release()
 		{
 		}
 	}

@@ -26,6 +26,7 @@ namespace DralaVio.Droid.Dependencies
             }
 
             MediaPlayer objPlayer = new MediaPlayer();
+            objPlayer.Completion += (sender, e) => objPlayer.Release();
             // Uses the music stream, so volume follows the media volume setting.
             objPlayer.SetAudioStreamType(Android.Media.Stream.Music);
             objPlayer.SetDataSource(strPath);
