@@ -14,15 +14,18 @@ namespace DralaVio.Droid
         public SliderExRenderer()
         { }
 
+        private SeekBar hookedControl;
+
         protected override void OnLayout(bool changed, int l, int t, int r, int b)
         {
             base.OnLayout(changed, l, t, r, b);
 
             Common.SliderEx objSlider = Element as Common.SliderEx;
 
-            if (Control != null)
+            if (Control != null && Control != hookedControl)
             {
                 SeekBar objSliderControl = Control;
+                hookedControl = objSliderControl;
 
                 objSliderControl.StartTrackingTouch += (sender, args) =>
                 {
