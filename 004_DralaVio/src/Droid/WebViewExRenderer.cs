@@ -19,8 +19,8 @@ namespace DralaVio.Droid
             {
                 Common.WebViewEx objElement = Element as Common.WebViewEx;
 
-                // Lets pages loaded from file URLs reach other origins.
-                Control.Settings.AllowUniversalAccessFromFileURLs = true;
+                // Keeps pages loaded from file URLs from reaching other origins.
+                Control.Settings.AllowUniversalAccessFromFileURLs = false;
                 // Uri is read once, when the element is attached.
                 Control.LoadUrl(objElement.Uri);
             }
