@@ -219,6 +219,11 @@ namespace Android.Graphics
 			return new Bitmap(objBitmap);
 		}
 
+		public void Recycle()
+		{
+			Value.Dispose();
+		}
+
 		public Task<bool> CompressAsync(CompressFormat format, int quality, Stream stream)
 		{
 			using (SKData objData = Value.Encode(SKEncodedImageFormat.Jpeg, quality))

@@ -76,12 +76,17 @@ namespace DralaVio.Shared
             matrix.PostRotate((float)rotation);
             // The source region is 0,0,w,h of the decoded bitmap, so w and h must not exceed its
             // real size or CreateBitmap throws.
+            Bitmap sourceBitmap = BitmapFactory.DecodeFile(fileName);
             Bitmap scaledBitmap = Bitmap.CreateBitmap(
-                BitmapFactory.DecodeFile(fileName),
+                sourceBitmap,
                 0, 0,
                 (int)w, (int)h,
                 matrix, false
                 );
+            if (scaledBitmap != sourceBitmap)
+            {
+                sourceBitmap.Recycle();
+            }
 
             //write the preliminary file
             var tempImageFile = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), System.IO.Path.GetTempFileName());
@@ -112,6 +117,7 @@ namespace DralaVio.Shared
             }
             finally
             {
+                scaledBitmap.Recycle();
                 try
                 {
                     // Cleanup errors are swallowed so a failed delete never replaces the result or
@@ -172,6 +178,10 @@ namespace DralaVio.Shared
             // Block 0 (image length and width) is never copied, so the scaled file keeps the
             // dimensions written by the encoder.
             this.CopyAttrBlock(curExif, newExif, 1);
+            if (this.GetExifRotation(curExif) != 0)
+            {
+                newExif.SetAttribute(ExifInterface.TagOrientation, ((int)Android.Media.Orientation.Normal).ToString());
+            }
 
             var sdkVersion = Build.VERSION.SdkInt;
             // Later blocks are copied only on SDK levels that expose those tags.
