@@ -83,12 +83,12 @@ namespace DralaVio.Shared
             var logfiles = new List<string>();
             var files = new DirectoryInfo(path).GetFiles().OrderBy(f => f.LastWriteTime).ToArray();
 
-            // With more than three files the list stays empty. Otherwise it is newest first: for 2
-            // files, count becomes 1 and the indexes go 1 then 0.
-            if (files.Length > 0 && files.Length <= count)
+            // At most the newest three files are listed, newest first: for 2 files the indexes go
+            // 1 then 0.
+            if (files.Length > 0)
             {
-                count = files.Length - 1;
-                for (int i = count; i >= 0; i--)
+                int last = Math.Max(0, files.Length - count);
+                for (int i = files.Length - 1; i >= last; i--)
                 {
                     logfiles.Add(files[i].ToString());
                 }
