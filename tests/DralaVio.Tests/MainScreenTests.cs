@@ -107,6 +107,21 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J3: postal regions, where a property has no postcode.
+		[Fact]
+		public async Task FilterByPostalRegion_WithAPropertyWithoutAPostcode_OffersTheOtherRegions()
+		{
+			using (var objHost = new AppHost())
+			{
+				await SignInWithProperties(objHost, Property("P1", "12 Church Street", "CF10 1AA"), Property("P2", "3 Mill Lane", null));
+
+				Filter(objHost, "FILTER BY : Selected Postal Region", "CF10");
+
+				Assert.Equal(new[] { "CF10", "Cancel" }, objHost.Alerts.Last().Buttons);
+				Assert.Equal(new[] { "P1" }, Listed(objHost));
+			}
+		}
+
 		// J3: the large address cells of the list.
 		[Fact]
 		public async Task LargeAddressCells_AreKeptForTheNextStart()
