@@ -316,6 +316,27 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J7: the occupancy assessment goes only with the energy module.
+		[Fact]
+		public async Task DeletingAnotherModule_KeepsTheOccupancyAssessment()
+		{
+			using (var objHost = new AppHost())
+			{
+				int[] aIds = await SignInWithProperties(objHost, Property("P1", "12 Church Street", "CF10 1AA"));
+				LifespanDatabaseAccess<EntityHHSRS>.Create().Insert(new EntityHHSRS { PropertyId = aIds[0] });
+				LifespanDatabaseAccess<EntityOAData_992>.Create().Insert(new EntityOAData_992 { PropertyCode = aIds[0] });
+				Select(objHost, "P1");
+				Page objPage = await PropertyDetails(objHost, "Delete Modules from the Selected Property");
+
+				Beside<Switch>(objPage, "HHSRS :").IsToggled = true;
+				objHost.Answer("Yes");
+				ButtonOf(objPage, "Delete").SendClicked();
+
+				Assert.Empty(LifespanDatabaseAccess<EntityHHSRS>.Create().GetAll());
+				Assert.Single(LifespanDatabaseAccess<EntityOAData_992>.Create().GetAll());
+			}
+		}
+
 		// J8: copy modules to other properties.
 		[Fact]
 		public async Task CopyingTheAttributeSurvey_CopiesTheCloneableAttributesToTheChosenPropertyOnly()
