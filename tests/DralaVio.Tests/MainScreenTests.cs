@@ -410,6 +410,23 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J9: a property with two appointments is listed once for each.
+		[Fact]
+		public async Task TheSchedule_ShowsEachAppointmentOfAPropertyInItsOwnRow()
+		{
+			using (var objHost = new AppHost())
+			{
+				int[] aIds = await SignInWithProperties(objHost, Property("P1", "12 Church Street", "CF10 1AA"));
+				LifespanDatabaseAccess<EntityAppointment>.Create().Insert(new EntityAppointment { PropertyId = aIds[0], AppointmentDate = DateTime.Today.AddDays(1), AmPm = "PM", AmPmNumber = 2 });
+				LifespanDatabaseAccess<EntityAppointment>.Create().Insert(new EntityAppointment { PropertyId = aIds[0], AppointmentDate = DateTime.Today, AmPm = "AM", AmPmNumber = 1 });
+
+				Filter(objHost, "Show the Appointments Schedule");
+
+				Assert.Equal(new[] { DateTime.Today.ToString("ddd, dd/MM/yyyy") + ", AM (1)", DateTime.Today.AddDays(1).ToString("ddd, dd/MM/yyyy") + ", PM (2)" },
+					((IEnumerable)AppHost.Find<ListView>(Master(objHost)).Single().ItemsSource).Cast<Address>().Select(a => a.AppointmentTime_Scheduled));
+			}
+		}
+
 		// J10: navigate to a property.
 		[Fact]
 		public async Task NavigatingToTheProperty_OpensTheMapsAtItsAddressAndPostcode()
