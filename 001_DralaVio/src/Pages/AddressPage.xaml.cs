@@ -1174,8 +1174,8 @@ namespace DralaVio.Pages
         }
 
         /// <summary>
-        /// Tries four fixed formats in turn using the current UI culture. An empty or blank string
-        /// returns today.
+        /// Tries four fixed formats in turn using the current UI culture, then dd/MM/yyyy with
+        /// slashes. An empty or blank string returns today.
         /// </summary>
         private DateTime GetDate(string strDate)
         {
@@ -1202,6 +1202,11 @@ namespace DralaVio.Pages
                     if (!bOK)
                     {
                         bOK = DateTime.TryParseExact(strDate, "dd MMMM yyyy", CultureInfo.CurrentUICulture, DateTimeStyles.None, out dtTest);
+                    }
+
+                    if (!bOK)
+                    {
+                        bOK = DateTime.TryParseExact(strDate, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtTest);
                     }
                 }
             }
