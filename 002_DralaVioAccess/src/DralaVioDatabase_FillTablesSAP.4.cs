@@ -12,7 +12,7 @@ namespace DralaVio.Access
         {
             // Only one version row is written, with Code 1. A second call inserts another row, so
             // this is meant to run once on an empty table.
-            db.Insert(new EntityED_Version() { Code = 1, EDVersion = "6.0", EDDate = Convert.ToDateTime("01/11/2016 00:00:00") });
+            db.Insert(new EntityED_Version() { Code = 1, EDVersion = "6.0", EDDate = ParseSeedDate("01/11/2016 00:00:00") });
         }
 
         /// <summary>
