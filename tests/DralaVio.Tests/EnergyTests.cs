@@ -432,6 +432,26 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30: water heating from a combi boiler picked from the product database.
+		[Fact]
+		public async Task WaterHeatingFromACombiBoilerOfTheProductDatabase_IsOffered()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				Assert.True(await new Core.Sync.Sync().SyncPCDF());
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+				GoToPage(objEnergy, "14.");
+				string[] arrSteps = { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", RdSAP_994.strFuel_Gas, "Efficiency Source :", RdSAP_994.strBoilerSource_DatabaseGas,
+					"Brand Name :", "Ideal", "Model Name :", "Logic Combi", "Model Qualifier :", "30" };
+				for (int i = 0; i < arrSteps.Length; i += 2)
+					Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+				GoToPage(objEnergy, "19.");
+
+				Pick(objEnergy, "Water Heating Type :", "From combi boiler");
+			}
+		}
+
 		// J33: an EPC photograph from the gallery.
 		[Fact]
 		public async Task EPCPhotograph_PickedFromTheGallery_IsSavedWithItsPhotoType()
