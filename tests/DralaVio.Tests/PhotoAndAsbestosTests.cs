@@ -210,6 +210,25 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J41: the photo just taken with the camera shows on the record's page.
+		[Fact]
+		public async Task PhotographicRecord_ShowsTheCameraPhotoJustTaken()
+		{
+			using (var objHost = new AppHost())
+			{
+				General.PhotoStamp = false;
+				Page objPage = Assert.IsType<ModuleAttachmentPage>(await FireTests.OpenModule(objHost, strUPRN, "Attachments"));
+				Tap(objPage, "Camera");
+				await AppHost.Until(() => AppHost.Find<ImageEx>(objPage).Any(i => i.Source is StreamImageSource));
+
+				StreamImageSource objShown = (StreamImageSource)AppHost.Find<ImageEx>(objPage).Single(i => i.Source is StreamImageSource).Source;
+				using (Stream objStream = await objShown.Stream(System.Threading.CancellationToken.None))
+				{
+					Assert.NotNull(SKBitmap.Decode(objStream));
+				}
+			}
+		}
+
 		// Opens the photo editor on a recorded photo from its thumbnail on the main screen, laid out on the screen.
 		private static async Task<Page> OpenEditor(AppHost objHost, EntityAttachment objPhoto)
 		{
