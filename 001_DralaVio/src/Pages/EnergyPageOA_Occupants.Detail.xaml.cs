@@ -509,7 +509,7 @@ namespace DralaVio.Pages
 
     protected void btnNoOfOccupants_OnButtonClicked(Object sender, EventArgs e)
     {
-      UserInterface.EnergyMasterPage.ShowPopup_Menu(ViewModels.PopupMenu.PopupType.Energy_NTFuelSaved, ref btnNoOfOccupants, "Number of Occupants", ViewModels.PopupMenu.PopupWidth.Normal, false, ViewModels.PopupMenu.PopupAnimationType.None);
+      UserInterface.EnergyMasterPage.ShowPopup_Menu(ViewModels.PopupMenu.PopupType.OA_NoOfOccupants, ref btnNoOfOccupants, "Number of Occupants", ViewModels.PopupMenu.PopupWidth.Normal, false, ViewModels.PopupMenu.PopupAnimationType.None);
     }
 
     protected void btnNoOfOccupants1_OnButtonClicked(Object sender, EventArgs e)
@@ -539,7 +539,7 @@ namespace DralaVio.Pages
 
     protected void btnShowerType_OnButtonClicked(Object sender, EventArgs e)
     {
-      UserInterface.EnergyMasterPage.ShowPopup_Menu(ViewModels.PopupMenu.PopupType.Energy_NTFuelUsed, ref btnShowerType, "Shower Type", ViewModels.PopupMenu.PopupWidth.Normal, false, ViewModels.PopupMenu.PopupAnimationType.None);
+      UserInterface.EnergyMasterPage.ShowPopup_Menu(ViewModels.PopupMenu.PopupType.OA_ShowerType, ref btnShowerType, "Shower Type", ViewModels.PopupMenu.PopupWidth.Normal, false, ViewModels.PopupMenu.PopupAnimationType.None);
     }
 
     protected void btnShowerTypeDefault_OnButtonClicked(Object sender, EventArgs e)
