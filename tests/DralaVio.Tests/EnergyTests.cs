@@ -212,6 +212,30 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30: a roof with another dwelling above has no insulation, whatever was entered before.
+		[Fact]
+		public async Task ARoofWithADwellingAbove_KeepsNoInsulationThickness()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+				GoToPage(objEnergy, "3.");
+				Pick(objEnergy, "Main Property :", "D] 1950-1966");
+				GoToPage(objEnergy, "11.");
+				Pick(objEnergy, "Construction Type :", "Pitched (Slates or Tiles)");
+				Pick(objEnergy, "Insulation Type :", RdSAP_994.strRoofInsulation_Joists);
+				Pick(objEnergy, "Insulation Thickness :", "100mm");
+
+				Pick(objEnergy, "Construction Type :", "Another Dwelling Above");
+				Button(objEnergy, "Save").SendClicked();
+
+				Assert.Equal("Not Applicable", LifespanDatabaseAccess<EntityRdSAPData_994_2>.Create().Find(f => f.PropertyCode == intPropertyId).Single().RoofInsulationThicknessMain);
+				Assert.False(Input(objEnergy, "Insulation Thickness :").IsEnabled);
+			}
+		}
+
 		// Rule (J30): a community scheme keeps its controls and efficiency when its page is opened again.
 		[Fact]
 		public async Task ACommunityScheme_KeepsItsControlsWhenItsPageIsOpenedAgain()
