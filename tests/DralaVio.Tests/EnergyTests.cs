@@ -236,6 +236,28 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J30: secondary heating set to none keeps no heating code of the fire recorded before.
+		[Fact]
+		public async Task SecondaryHeating_SetToNone_KeepsNoHeatingCode()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				int intPropertyId = UserInterface.SelectedAddress.Id;
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+				GoToPage(objEnergy, "18.");
+				Pick(objEnergy, "Heating Fuel :", "Gas");
+				Pick(objEnergy, "Heating Type :", "Gas fire, open flue, pre-1980 (open fronted)");
+				Button(objEnergy, "Save").SendClicked();
+				Assert.Equal(601, LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId).Single().HeatingCodeSecondary);
+
+				Pick(objEnergy, "Heating Fuel :", "None");
+				Button(objEnergy, "Save").SendClicked();
+
+				Assert.Equal(0, LifespanDatabaseAccess<EntityRdSAPData_994_3>.Create().Find(f => f.PropertyCode == intPropertyId).Single().HeatingCodeSecondary);
+			}
+		}
+
 		// Rule (J30): a community scheme keeps its controls and efficiency when its page is opened again.
 		[Fact]
 		public async Task ACommunityScheme_KeepsItsControlsWhenItsPageIsOpenedAgain()
