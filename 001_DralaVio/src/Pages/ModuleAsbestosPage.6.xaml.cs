@@ -656,6 +656,7 @@ namespace DralaVio.Pages
 #pragma warning disable 4014
                 objModule.GetActive(ref objData);
 #pragma warning restore 4014
+                objModule.GetSortOrder(ref objData);
                 CalculateAsbestosScores();
             }
 
