@@ -216,6 +216,35 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// Rule (J37): a comment added after stored comments whose sequences have a gap takes the next
+		// free sequence and leaves the stored comments as they are.
+		[Fact]
+		public async Task AddComment_AfterStoredCommentsWithAGap_KeepsThemAndAddsANewOne()
+		{
+			using (var objHost = new AppHost())
+			{
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strUPRN, strFire));
+				NavigationPage objNavigation = (NavigationPage)objHost.Page;
+				int intPropertyId = UserInterface.SelectedPropertyId;
+				ListView lvQuestions = SelectClassification(objFire, 7);
+				int intReference = Classification(objFire, 7).FRAQuestions.ElementAt(1).LifespanReferenceCode;
+				foreach (int intSequence in new[] { 1, 3 })
+				{
+					new FraComments().SaveCommentsData(new EntityFRAComments { PropertyId = intPropertyId, LifespanReference = intReference, Sequence = intSequence, Comments = "Comment " + intSequence });
+				}
+				lvQuestions.NotifyRowTapped(1, null);
+				await AppHost.Until(() => objNavigation.CurrentPage is ModuleFireEditQuestionPage);
+
+				Tap(objNavigation.CurrentPage, "Add Comment");
+				Editor edComment = AppHost.Find<Editor>(AppHost.Find<FRAComment>(objNavigation.CurrentPage).Last()).Single();
+				edComment.Text = "Comment 4";
+				edComment.SendCompleted();
+
+				IList<EntityFRAComments> lstComments = new FraComments().LoadCommentsData(intPropertyId, intReference);
+				Assert.Equal(new[] { (1, "Comment 1"), (3, "Comment 3"), (4, "Comment 4") }, lstComments.OrderBy(c => c.Sequence).Select(c => (c.Sequence, c.Comments)));
+			}
+		}
+
 		// J38: the action plan and outstanding works.
 		[Fact]
 		public async Task ActionPlan_EditsAreSavedAndOutstandingWorkIsCompleted()
