@@ -245,6 +245,46 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J37 with J19: yes/no answers on PAS 79-1 :2020, uploaded and downloaded again, come back as given.
+		[Fact]
+		public async Task PAS79_1Answers_ComeBackAsGivenAfterUploadAndDownload()
+		{
+			using (var objHost = new AppHost())
+			{
+				const string strOtherUPRN = "100100000001";
+				ModuleFirePage objFire = Assert.IsType<ModuleFirePage>(await OpenModule(objHost, strOtherUPRN, strFire));
+				NavigationPage objNavigation = (NavigationPage)objHost.Page;
+				int intPropertyId = UserInterface.SelectedPropertyId;
+				Activate(objFire, "Switch PAS Template - PAS 79-1 :2020");
+				await AppHost.Until(() => objNavigation.CurrentPage is ModuleFirePage objNew && objNew != objFire);
+				ModuleFirePage objSwitched = (ModuleFirePage)objNavigation.CurrentPage;
+				// 25.4 and 27.1 are yes/no, 25.4a and 26.1 yes/no/N/A.
+				ListView lvProcedures = SelectClassification(objSwitched, 25);
+				Tap(Row(lvProcedures, 3), "Yes");
+				Tap(Row(lvProcedures, 4), "Yes");
+				Tap(Row(SelectClassification(objSwitched, 26), 0), "Yes");
+				Tap(Row(SelectClassification(objSwitched, 27), 0), "Yes");
+				await objNavigation.PopAsync();
+
+				((IMenuItemController)AppHost.Find<Main_Master>(objHost.Page).Single().ToolbarItems.Single(t => t.Text == "Synchronise")).Activate();
+				await AppHost.Until(() => objNavigation.CurrentPage is SyncPage);
+				SyncPage objSync = (SyncPage)objNavigation.CurrentPage;
+				SyncPage_Upload objUpload = objSync.Children.OfType<SyncPage_Upload>().Single();
+				objSync.CurrentPage = objUpload;
+				// The changed properties' rows, as the screen shows them, before all are selected.
+				((ITemplatedItemsView<Cell>)AppHost.Find<ListView>(objUpload).Single()).TemplatedItems.ToArray();
+				AppHost.Find<Switch>(objUpload.Master).First().IsToggled = true;
+				objHost.Answer("Yes");
+				AppHost.Find<Button>(objUpload).Single(b => b.Text == "Upload").SendClicked();
+				await AppHost.Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
+				Assert.Equal("Upload Complete", objHost.Alerts.Last().Title);
+				await new Sync().DownloadAddresses(await new Sync().Search(strOtherUPRN));
+
+				Dictionary<int, string> dicAnswers = new FRAAnswer().GetAnswers(intPropertyId).ToDictionary(a => a.LifespanReference, a => a.Answer);
+				Assert.Equal(new[] { "Yes", "Yes", "Yes", "Yes" }, new[] { 9202504, 9202505, 9202601, 9202701 }.Select(r => dicAnswers[r]));
+			}
+		}
+
 		// J38: the action plan and outstanding works.
 		[Fact]
 		public async Task ActionPlan_EditsAreSavedAndOutstandingWorkIsCompleted()
