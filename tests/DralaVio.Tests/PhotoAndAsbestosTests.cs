@@ -123,6 +123,30 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J39 with photo stamping on: the photo saved with a new sample is stamped.
+		[Fact]
+		public async Task Asbestos_SaveStampsTheNewSamplesPhoto()
+		{
+			using (var objHost = new AppHost())
+			{
+				General.PhotoStamp = true;
+				Page objPage = Assert.IsType<ModuleAsbestosPage>(await FireTests.OpenModule(objHost, strUPRN, "Asbestos"));
+				FillSample(objHost, objPage);
+				Pick(objHost, objPage, "Frequency of Maintenance Activity :", "Monthly (SCORE = 2)");
+				Tap(objPage, "Camera");
+				Editor edFileName = Field(objPage, "Filename :").OfType<Editor>().Single();
+				await AppHost.Until(() => !string.IsNullOrEmpty(edFileName.Text));
+				string strFile = edFileName.Text;
+				byte[] aTaken = File.ReadAllBytes(strFile);
+				Type(objPage, "Description :", "Kitchen ceiling");
+
+				Tap(objPage, "Save");
+
+				Assert.Equal(strFile, FireTests.Recorded().Single().FileName);
+				Assert.NotEqual(aTaken, File.ReadAllBytes(strFile));
+			}
+		}
+
 		// J39 (error path): a sample without its scores.
 		[Fact]
 		public async Task Asbestos_SaveRefusesASampleWithoutItsScoresAndWritesNothing()
