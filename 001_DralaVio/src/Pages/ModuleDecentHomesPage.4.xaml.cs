@@ -692,8 +692,8 @@ namespace DralaVio.Pages
                 }
 
                 // An override needs a reason. With the override off, an empty reason is accepted.
-                // A null reason does not equal "", so it is not flagged here.
-                if (objEntityDH.CompliantOverride && objEntityDH.CompliantOverrideReason == "")
+                // A null reason counts as missing too.
+                if (objEntityDH.CompliantOverride && string.IsNullOrEmpty(objEntityDH.CompliantOverrideReason))
                 {
                     // The override reason lives on the end page, so a failure here moves there
                     // when nothing earlier failed. The check sits inside the DH4 block, so it runs
