@@ -152,6 +152,25 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// J27 (error path): "=" on the quantity calculator while the second number is a lone decimal point.
+		[Fact]
+		public async Task AttributeSurvey_CalculatorWithALoneDecimalPoint_WaitsForTheNumber()
+		{
+			using (var objHost = new AppHost())
+			{
+				Page objPage = await OpenModule(objHost, "PropertyAttribute");
+				TapRow<PropertyAttributeCellData>(Control<ListView>(objPage, "lvAttributes"), c => c.Attribute == "Kitchen Units");
+				ImageEx imgCalc = Control<ImageEx>(objPage, "imgQuantityCalc");
+				imgCalc.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(imgCalc);
+				foreach (string strKey in new[] { "2", "ᵡ", ".", "=", "5", "=" })
+				{
+					AppHost.Find<Button>(objPage).Last(b => b.Text == strKey).SendClicked();
+				}
+
+				Assert.Equal("1", Control<EntryEx>(objPage, "entQuantity").Text);
+			}
+		}
+
 		// J28: the Decent Homes assessment.
 		[Fact]
 		public async Task DecentHomes_ShowsComplianceAndCosts_AndSavesBothAssessments()
