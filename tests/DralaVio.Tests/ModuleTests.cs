@@ -226,6 +226,21 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// Rule (J28): a risk applied to one group leaves a severe hazard of another group failing the dwelling.
+		[Fact]
+		public async Task HHSRS_ARiskAppliedToOneGroup_KeepsASevereHazardElsewhereFailing()
+		{
+			using (var objHost = new AppHost())
+			{
+				Page objPage = await OpenModule(objHost, "HHSRS");
+				Choose(objHost, objPage, "btnRiskD_24", "5 - Severe");
+				Choose(objHost, objPage, "btnRiskA_1", "2 - Typical");
+				Tap(objPage, "btnRiskCategoryA_1");
+
+				Assert.Equal("Non-Compliant", Control<Label>(objPage, "lblHHSRSCompliant").Text);
+			}
+		}
+
 		// J29: the WHQS assessment.
 		[Fact]
 		public async Task WHQS_FromAPreset_InWelsh_ShowsComplianceAndSaves()
