@@ -273,7 +273,7 @@ namespace DralaVio.Tests
 				Page objPage = await OpenModule(objHost, "WHQS");
 				Choose(objHost, objPage, "btnPreset", "WHQS Compliant - House");
 				Tap(objPage, "btnNav1");
-				// R1_1 and R1_3 are alternatives, R1_2 stands alone.
+				// R1_1 and R1_2 are alternatives, R1_3 stands alone.
 				Tap(objPage, "btnR1_1Fail");
 				// A failure offers the works linked to the requirement, the one linked work with its cost.
 				Assert.Equal(new[] { "(none)", "Internal=Structural repairs" }, Control<PickerEx>(objPage, "pR1_1Works").Items);
@@ -283,6 +283,22 @@ namespace DralaVio.Tests
 				Tap(objPage, "btnCalculate");
 
 				Assert.Equal(new[] { "This dwelling meets the WHQS.", "This dwelling does not meet the WHQS." }, objHost.Alerts.Skip(1).Select(a => a.Message));
+			}
+		}
+
+		// Rule (J29): a failed requirement with no alternative fails the dwelling alone.
+		[Fact]
+		public async Task WHQS_AFailedRequirementWithNoAlternative_FailsTheDwelling()
+		{
+			using (var objHost = new AppHost())
+			{
+				Page objPage = await OpenModule(objHost, "WHQS");
+				Choose(objHost, objPage, "btnPreset", "WHQS Compliant - House");
+				Tap(objPage, "btnNav1");
+				Tap(objPage, "btnR1_3Fail");
+				Tap(objPage, "btnCalculate");
+
+				Assert.Equal("This dwelling does not meet the WHQS.", objHost.Alerts.Last().Message);
 			}
 		}
 
