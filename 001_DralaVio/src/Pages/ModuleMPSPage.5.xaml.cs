@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -1245,10 +1246,12 @@ namespace DralaVio.Pages
 			}
 			else if (strText == "=")
 			{
-				if (strCalcValue1 != "" && strCalcOperator != "" && strCalcValue2 != "")
+				double dblValue1 = 0;
+				double dblValue2 = 0;
+				if (strCalcValue1 != "" && strCalcOperator != "" && strCalcValue2 != ""
+					&& double.TryParse(strCalcValue1.Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue1)
+					&& double.TryParse(strCalcValue2.Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue2))
 				{
-					double dblValue1 = Convert.ToDouble(strCalcValue1);
-					double dblValue2 = Convert.ToDouble(strCalcValue2);
 					if (strCalcOperator == "+")
 					{
 						strValue = (dblValue1 + dblValue2).ToString();
