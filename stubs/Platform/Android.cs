@@ -1,5 +1,5 @@
 // Stand-in for the Android API members (Mono.Android) that the platform services in
-// 004_DralaVio/src/Shared, Droid/Services/SQLiteAndroid.cs and Droid/Dependencies/Sound.cs call.
+// DralaVio.Droid/src/Shared, Droid/Services/SQLiteAndroid.cs and Droid/Dependencies/Sound.cs call.
 // The app's storage, its databases and the external storage are folders under the one data folder
 // (Phone.DataFolder); the assets that ship with the app are read from the Assets folder beside the
 // program. Bitmaps and their EXIF orientation are handed on to SkiaSharp. There is no EXIF writer

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DralaVio.Tests
 {
-	// The database access and the HTTP client of 002_DralaVioAccess.
+	// The database access and the HTTP client of DralaVio.Access.
 	public class AccessTests
 	{
 		// Rule: entities are stored, read, changed and deleted, and a rolled-back transaction leaves nothing.

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DralaVio.Tests
 {
-	// The rules of 003_DralaVioCore that the jobs rest on.
+	// The rules of DralaVio.Core that the jobs rest on.
 	public class CoreTests
 	{
 		private static Address NewAddress()
