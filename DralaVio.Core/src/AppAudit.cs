@@ -55,7 +55,7 @@ namespace DralaVio.Core
             }
             catch (Exception ex)
             {
-                DorvaTor.Error (string.Format("APP AUDIT FAILED. Type:{0} Desc:{1} Tech: {2}", type, description, technicalDetail), ex);
+                Log.Error (string.Format("APP AUDIT FAILED. Type:{0} Desc:{1} Tech: {2}", type, description, technicalDetail), ex);
             }
         }
     }

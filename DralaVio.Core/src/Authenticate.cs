@@ -85,7 +85,7 @@ namespace DralaVio.Core
                 // the credentials.
                 if (user == null)
                 {
-                    DorvaTor.Debug("First time log in...");
+                    Log.Debug("First time log in...");
                     isNewUser = true;
 
                     user = new EntityUser ();
@@ -158,7 +158,7 @@ namespace DralaVio.Core
             }
             catch (RestServiceException ex)
             {
-                DorvaTor.Error ("Authentication failed due to a REST exception.", ex);
+                Log.Error ("Authentication failed due to a REST exception.", ex);
 
                 if (ex.HasError)
                 {
@@ -172,7 +172,7 @@ namespace DralaVio.Core
             }
             catch (Exception ex)
             {
-                DorvaTor.Error ("Authentication failed due to an exception", ex);
+                Log.Error ("Authentication failed due to an exception", ex);
                 FailedToAuthenticateReason = "We could not log you in due to an unknown reason.  " + ex.Message;
             }
 
@@ -244,7 +244,7 @@ namespace DralaVio.Core
                 if (result != null && result.GetType () == typeof(int))
                 {
                     userId = (int)result;
-                    DorvaTor.Debug ("Auto log in is active.");
+                    Log.Debug ("Auto log in is active.");
                     return true;
                 }
             }
@@ -285,14 +285,14 @@ namespace DralaVio.Core
                 var serviceUtil = DependencyService.Get<IServiceUtility>();
                 if (serviceUtil != null)
                 {
-                    DorvaTor.Debug("App Version: " + serviceUtil.AppVersion());
-                    DorvaTor.Debug("Hardware Device: " + serviceUtil.DeviceName());
-                    DorvaTor.Debug("Software version: " + serviceUtil.DeviceSoftwareVersion());
+                    Log.Debug("App Version: " + serviceUtil.AppVersion());
+                    Log.Debug("Hardware Device: " + serviceUtil.DeviceName());
+                    Log.Debug("Software version: " + serviceUtil.DeviceSoftwareVersion());
                 }
             }
             catch(Exception ex)
             {
-                DorvaTor.Error("Could not write debug information.", ex);
+                Log.Error("Could not write debug information.", ex);
             }
         }
 

@@ -50,7 +50,7 @@ namespace DralaVio.Core
             }
             catch (Exception ex)
             {
-                DorvaTor.Error("Getting Global File Folders failed with an error.  Returning empty folder list instead.", ex);
+                Log.Error("Getting Global File Folders failed with an error.  Returning empty folder list instead.", ex);
             }
 
             return result.ToArray();

@@ -460,7 +460,7 @@ namespace DralaVio.Tests
 				Activate(objSync, "Diagnostics");
 				await AppHost.Until(() => objHost.Alerts.Count == 2);
 				Assert.Equal("Logging has successfully been enabled.", objHost.Alerts[1].Message);
-				Assert.True(DorvaTor.IsEnabled());
+				Assert.True(Log.IsEnabled());
 
 				objHost.Answer("Upload My Database (to Lifespan Support)", "Yes");
 				Activate(objSync, "Diagnostics");
@@ -476,7 +476,7 @@ namespace DralaVio.Tests
 				objHost.Answer("Disable Logging", "Yes");
 				Activate(objSync, "Diagnostics");
 				await AppHost.Until(() => objHost.Alerts.Count == 12);
-				Assert.False(DorvaTor.IsEnabled());
+				Assert.False(Log.IsEnabled());
 			}
 		}
 

@@ -32,7 +32,7 @@ namespace DralaVio.Core.Modules
 			catch (Exception ex) {
 				// Read failures are logged and reported as version 0, the same value as no row, so
 				// callers cannot tell the two apart.
-				DorvaTor.Error("Could not get Active Assessment Version.", ex);
+				Log.Error("Could not get Active Assessment Version.", ex);
 				return 0;
 			}
 			return 0;
@@ -222,7 +222,7 @@ namespace DralaVio.Core.Modules
 			}
 			catch (Exception ex)
 			{
-				DorvaTor.Error("Could not clear modified status on FRA.", ex);
+				Log.Error("Could not clear modified status on FRA.", ex);
 				return false;
 			}
 		}
@@ -503,7 +503,7 @@ namespace DralaVio.Core.Modules
 					transferObject.Comments.Add(transferComment);
 				}
 				else
-                    DorvaTor.Info($"FRA Comment with reference {comment.LifespanReference} for property {comment.PropertyId} is not valid (does not match a question).  It will not be included in uploaded.");
+                    Log.Info($"FRA Comment with reference {comment.LifespanReference} for property {comment.PropertyId} is not valid (does not match a question).  It will not be included in uploaded.");
 			}
 
 			return transferObject;
@@ -530,7 +530,7 @@ namespace DralaVio.Core.Modules
             }
             catch (Exception ex)
 			{
-				DorvaTor.Debug(ex.ToString());
+				Log.Debug(ex.ToString());
 				// Rethrows after logging so the caller sees the original failure. By then some
 				// rows may already be deleted or written on this connection.
 				throw;
@@ -763,7 +763,7 @@ namespace DralaVio.Core.Modules
 				if (attachmentId > 0)
 					CreatePhoto(photoAccess, lifespanReference, attachmentId, commentSequence);
 				else
-					DorvaTor.Info($"Cannot create FRA attachment record for filename '{photoFile}' because no attachment record exists.");
+					Log.Info($"Cannot create FRA attachment record for filename '{photoFile}' because no attachment record exists.");
 			}
 		}
 		///<Summary>Sets up the FRA answers to be uploaded</Summary>
@@ -1073,7 +1073,7 @@ namespace DralaVio.Core.Modules
                     }
                     else
                     {
-                        DorvaTor.Debug($"Failed to parse {answer.Answer} as a date in formats yyyy-MM-dd or dd/MM/yyyy HH:mm:ss");
+                        Log.Debug($"Failed to parse {answer.Answer} as a date in formats yyyy-MM-dd or dd/MM/yyyy HH:mm:ss");
                     }
 				}
 			}

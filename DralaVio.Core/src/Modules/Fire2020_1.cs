@@ -333,7 +333,7 @@ namespace DralaVio.Core.Modules
 			} catch (Exception ex) {
 				// The full exception text is logged for diagnosis. The bare throw then rethrows it
 				// with its original stack trace, so callers still see the failure.
-				DorvaTor.Debug(ex.ToString());
+				Log.Debug(ex.ToString());
 				throw;
 			}
 		}

@@ -298,7 +298,7 @@ namespace DralaVio.Core.Modules
                 // The failure is logged and then rethrown with `throw;`, which keeps the original
                 // stack trace. Steps that had already completed before the failure are not undone
                 // here.
-                DorvaTor.Debug(ex.ToString());
+                Log.Debug(ex.ToString());
                 throw;
             }
         }

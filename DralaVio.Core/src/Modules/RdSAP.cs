@@ -85,12 +85,12 @@ namespace DralaVio.Core.Modules
             // value.
             if (result.Data1.SurveyDate > DateTime.Now)
             {
-                DorvaTor.Debug("RdSAP 9.93 Survey Date was in the future, so adjusting it to survey date.");
+                Log.Debug("RdSAP 9.93 Survey Date was in the future, so adjusting it to survey date.");
                 var surveyDate = PropertyAttribute.GetSurveyDate(Property);
 
                 if (surveyDate == null)
                 {
-                    DorvaTor.Debug("Survey Date was not found, so setting RdSAP 9.93 survey date to today's date");
+                    Log.Debug("Survey Date was not found, so setting RdSAP 9.93 survey date to today's date");
                     surveyDate = DateTime.Today;
                 }
 

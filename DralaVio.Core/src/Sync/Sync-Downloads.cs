@@ -114,9 +114,9 @@ namespace DralaVio.Core.Sync
 				// A 404 means the server has nothing for this UPRN. It is only logged and is not
 				// treated as a sync failure, so success stays true.
 				if (rsex.StatusCode.HasValue && rsex.StatusCode == HttpStatusCode.NotFound) {
-					DorvaTor.Error ("DOWNLOAD - WORKS NOT FOUND UPRN : " + address.UPRN, rsex);
+					Log.Error ("DOWNLOAD - WORKS NOT FOUND UPRN : " + address.UPRN, rsex);
 				} else {
-					DorvaTor.Error ("DOWNLOAD - WORKS Service Error UPRN : " + address.UPRN, rsex);
+					Log.Error ("DOWNLOAD - WORKS Service Error UPRN : " + address.UPRN, rsex);
 					SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "UPRN : '" + address.UPRN + "' Service Error - Failed to download works.", false);
 					success = false;
 				}
@@ -143,7 +143,7 @@ namespace DralaVio.Core.Sync
 
 				if (list != null && list.Count > 0) {
 
-					DorvaTor.Debug ("Downloaded " + list.Count + " Asbestos assessments.  Saving them to the Database.");
+					Log.Debug ("Downloaded " + list.Count + " Asbestos assessments.  Saving them to the Database.");
 
 					foreach (var sa in list) {
 
@@ -173,9 +173,9 @@ namespace DralaVio.Core.Sync
 			catch(RestServiceException rsex)
 			{
 				if (rsex.StatusCode.HasValue && rsex.StatusCode == HttpStatusCode.NotFound) {
-					DorvaTor.Error ("DOWNLOAD - ASBESTOS Not Found. UPRN : " + address.UPRN, rsex);
+					Log.Error ("DOWNLOAD - ASBESTOS Not Found. UPRN : " + address.UPRN, rsex);
 				} else  {
-					DorvaTor.Error ("DOWNLOAD - ASBESTOS Service Error. UPRN : " + address.UPRN, rsex);
+					Log.Error ("DOWNLOAD - ASBESTOS Service Error. UPRN : " + address.UPRN, rsex);
 					SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "UPRN : '" + address.UPRN + "' Service Error - Asbestos couldn't be downloaded", false);
 					return false;
 				}
@@ -218,7 +218,7 @@ namespace DralaVio.Core.Sync
 						// The UPRN is set from the local address before conversion, whatever the
 						// server returned.
 						fraVersion.UPRN = address.UPRN;
-						DorvaTor.Debug("Adding Active FRA Version record into database");
+						Log.Debug("Adding Active FRA Version record into database");
 						access.Insert(Fire.ToFRAVersionEntityFromTransferObject(fraVersion, address.Id));
 					}
 
@@ -229,9 +229,9 @@ namespace DralaVio.Core.Sync
 			catch(RestServiceException rsex)
 			{
 				if (rsex.StatusCode.HasValue && rsex.StatusCode == HttpStatusCode.NotFound) {
-					DorvaTor.Error ("DOWNLOAD - FRA NOT FOUND UPRN : " + address.UPRN, rsex);
+					Log.Error ("DOWNLOAD - FRA NOT FOUND UPRN : " + address.UPRN, rsex);
 				} else {
-					DorvaTor.Error ("DOWNLOAD - FRA. Error Downloading FRA.  Rest Exception caught. UPRN : " + address.UPRN, rsex);
+					Log.Error ("DOWNLOAD - FRA. Error Downloading FRA.  Rest Exception caught. UPRN : " + address.UPRN, rsex);
 					SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "UPRN : '" + address.UPRN + "' Service Error - Could not download FRA", false);
 				}
 			}

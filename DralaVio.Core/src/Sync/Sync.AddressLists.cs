@@ -29,7 +29,7 @@ namespace DralaVio.Core.Sync
 
 				if (addresses != null && addresses.Count > 0)
 				{
-					DorvaTor.Debug("Addresses returned (" + addresses.Count + ") and now building UPRN list...");
+					Log.Debug("Addresses returned (" + addresses.Count + ") and now building UPRN list...");
 
 					results.AddRange((from s in addresses select s.UPRN));
 				}
@@ -44,7 +44,7 @@ namespace DralaVio.Core.Sync
 			}
 			catch (Exception ex)
 			{
-				DorvaTor.Error("Failed to download full address list due to exception.", ex);
+				Log.Error("Failed to download full address list due to exception.", ex);
 				SendUpdate(FULL, "An error occurred downloading full address list.", 100, false);
 
 				reportSuccess = false;
@@ -68,11 +68,11 @@ namespace DralaVio.Core.Sync
 							checkList.Add(uprn);
 					}
 
-					DorvaTor.Debug("Found " + checkList.Count + " new addresses to download.");
+					Log.Debug("Found " + checkList.Count + " new addresses to download.");
 				}
 				catch (Exception ex)
 				{
-					DorvaTor.Error("Failed to download full address list due to exception.", ex);
+					Log.Error("Failed to download full address list due to exception.", ex);
 					SendUpdate(FULL, "An error occurred building address list to download.", 100, false);
 					reportSuccess = false;
 				}
@@ -122,7 +122,7 @@ namespace DralaVio.Core.Sync
 								DownloadedOn = DateTime.Now
 							};
 
-							DorvaTor.Error("Creating new address...");
+							Log.Error("Creating new address...");
 							databaseAccess.Insert(property);
 
 							await SyncLocations(property, transaction);
@@ -135,7 +135,7 @@ namespace DralaVio.Core.Sync
 						// A failed address is counted and skipped so the remaining addresses still
 						// download.
 						skipped++;
-						DorvaTor.Error("Failed to download address '" + uprn + "'.", ex);
+						Log.Error("Failed to download address '" + uprn + "'.", ex);
 						reportSuccess = false;
 					}
 					percent += increment;
@@ -283,7 +283,7 @@ namespace DralaVio.Core.Sync
 			}
 			catch (RestServiceException ex)
 			{
-				DorvaTor.Error("Failed to fetch the addresses of survey list '" + surveyList.Name + "'.", ex);
+				Log.Error("Failed to fetch the addresses of survey list '" + surveyList.Name + "'.", ex);
 				SyncHistory.BeginSyncHistory(History.Type.AddressDownload);
 				SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Survey list '" + surveyList.Name + "' could not be downloaded. " + (ex.HasError ? ex.Error.Message : ex.Message));
 				SyncHistory.EndSyncHistory(false);

@@ -33,7 +33,7 @@ namespace DralaVio.Core.Sync
             // false makes the whole download false and stops the commit.
             bool result = true;
 
-            DorvaTor.Debug("Downloading UPRN " + uprn + "...");
+            Log.Debug("Downloading UPRN " + uprn + "...");
 
             RestService service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
 
@@ -82,12 +82,12 @@ namespace DralaVio.Core.Sync
 
                     if (exists)
                     {
-                        DorvaTor.Error("Updating existing address...");
+                        Log.Error("Updating existing address...");
                         LifespanDatabaseAccess<EntityAddress>.Create(con).Update(property);
                     }
                     else
                     {
-                        DorvaTor.Error("Creating new address...");
+                        Log.Error("Creating new address...");
                         LifespanDatabaseAccess<EntityAddress>.Create(con).Insert(property);
                     }
 
@@ -99,7 +99,7 @@ namespace DralaVio.Core.Sync
                     // feed into result, so they never block the commit.
                     if (modules.Contains(MODULE_ATTACHMENTS))
                     {
-                        DorvaTor.Debug("Downloading Attachments...");
+                        Log.Debug("Downloading Attachments...");
 
                         await SyncAttachment(property, con);
                     }
@@ -112,7 +112,7 @@ namespace DralaVio.Core.Sync
                         {
                             case MODULE_ATTRIBUTES:
 
-                                DorvaTor.Debug("Downloading Attributes...");
+                                Log.Debug("Downloading Attributes...");
 
                                 // Works are only fetched once attributes have loaded, since they
                                 // follow on from the attribute data.
@@ -121,7 +121,7 @@ namespace DralaVio.Core.Sync
 
                                 if (attributes)
                                 {
-                                    DorvaTor.Debug("Downloading Works...");
+                                    Log.Debug("Downloading Works...");
 
                                     result &= await DownloadWorkForAddress(property, con);
                                 }
@@ -129,42 +129,42 @@ namespace DralaVio.Core.Sync
                                 break;
                             case MODULE_DECENTHOMES:
 
-                                DorvaTor.Debug("Downloading Decent Homes...");
+                                Log.Debug("Downloading Decent Homes...");
 
                                 result &= await DownloadDecentHomesData(property, con);
 
                                 break;
                             case MODULE_RDSAP:
 
-                                DorvaTor.Debug("Downloading RdSAP 993...");
+                                Log.Debug("Downloading RdSAP 993...");
 
                                 result &= await DownloadRdSAP(con, property);
 
                                 break;
                             case MODULE_RDSAP994:
 
-                                DorvaTor.Debug("Downloading RdSAP 994...");
+                                Log.Debug("Downloading RdSAP 994...");
 
                                 result &= await DownloadRdSAP994(con, property);
 
                                 break;
                             case MODULE_WHQS:
 
-                                DorvaTor.Debug("Downloading WHQS...");
+                                Log.Debug("Downloading WHQS...");
 
                                 result &= await DownloadWHQS(con, property);
 
                                 break;
                             case MODULE_ASBESTOS:
 
-                                DorvaTor.Debug("Downloading Asbestos...");
+                                Log.Debug("Downloading Asbestos...");
 
                                 result &= await DownloadAsbestosForAddress(property, con);
 
                                 break;
                             case MODULE_MOBILESURVEY:
 
-                                DorvaTor.Debug("Downloading Mobile Surveys....");
+                                Log.Debug("Downloading Mobile Surveys....");
 
                                 result &= await DownloadMobileSurvey(con, property);
 
@@ -173,7 +173,7 @@ namespace DralaVio.Core.Sync
                             // failure still makes result false.
                             case MODULE_FRA:
 
-                                DorvaTor.Debug("Downloading FRA...");
+                                Log.Debug("Downloading FRA...");
 
                                 result &= await DownloadFRAverionForAddress(property, con);
                                 result &= await SyncDownloadFRA(con, property);
@@ -193,7 +193,7 @@ namespace DralaVio.Core.Sync
             }
             catch (RestServiceException p)
             {
-                DorvaTor.Error("Download Address failed with an REST exception.", p);
+                Log.Error("Download Address failed with an REST exception.", p);
 
                 string msg = "Failed to download UPRN '" + uprn + "'. ";
 
@@ -208,7 +208,7 @@ namespace DralaVio.Core.Sync
             }
             catch (Exception p)
             {
-                DorvaTor.Error("Download Address failed with an exception.", p);
+                Log.Error("Download Address failed with an exception.", p);
 
                 this.SyncHistory.AddHistoryItem (HistoryItem.Type.Error, "An error occurred during the download.  " + p.Message, false);
 
@@ -402,11 +402,11 @@ namespace DralaVio.Core.Sync
         {
             if (ex.StatusCode == System.Net.HttpStatusCode.NotFound)
             {
-                DorvaTor.Error("DOWNLOAD - " + module + " - Not found. UPRN : " + property.UPRN, ex);
+                Log.Error("DOWNLOAD - " + module + " - Not found. UPRN : " + property.UPRN, ex);
                 return true;
             }
 
-            DorvaTor.Error("DOWNLOAD - " + module + " - Service error. UPRN : " + property.UPRN, ex);
+            Log.Error("DOWNLOAD - " + module + " - Service error. UPRN : " + property.UPRN, ex);
             SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "UPRN : '" + property.UPRN + "' Service Error - " + module + " failed to download.", false);
             return false;
         }

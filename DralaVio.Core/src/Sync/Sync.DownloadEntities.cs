@@ -50,7 +50,7 @@ namespace DralaVio.Core.Sync
                     {
                         //Populate the decenthomes record foreign key and downlaod time.
 
-                        DorvaTor.Debug("Decent Homes data received.  Saving to database.");
+                        Log.Debug("Decent Homes data received.  Saving to database.");
 
                         // The server record does not carry the local key, so the property id and
                         // download time are set here before the insert.
@@ -58,7 +58,7 @@ namespace DralaVio.Core.Sync
                         decentHomes.DownloadedOn = DateTime.Now;
                         dcDAccess.Insert(decentHomes);
 
-                        DorvaTor.Debug("Start downloading HHSRS attributes record");
+                        Log.Debug("Start downloading HHSRS attributes record");
                         TransferHHSRS hhSrs= null;                           
                         hhSrs = await restService
                                 .Get<TransferHHSRS>(GetServiceUrlForAddress("decenthome", address.UPRN, "HHSRS"));
@@ -75,7 +75,7 @@ namespace DralaVio.Core.Sync
                         // record.
                         if (hhSrs!=null&&hhSrs.UPRN!=null)
                         {
-                            DorvaTor.Debug("Adding HHSRS record into database");
+                            Log.Debug("Adding HHSRS record into database");
                             hhDAccess.Insert(DecentHomes.ToHHSRSEntityFromTransferObject(hhSrs, address.Id));
                         }
 
@@ -89,11 +89,11 @@ namespace DralaVio.Core.Sync
                     if (e.StatusCode != null && e.StatusCode == System.Net.HttpStatusCode.NotFound)
                     {
 
-                        DorvaTor.Error("DOWNLOAD - DECENTHOMES - Not found . UPRN : " + address.UPRN , e);
+                        Log.Error("DOWNLOAD - DECENTHOMES - Not found . UPRN : " + address.UPRN , e);
                     }
                     else
                     {
-                        DorvaTor.Error("DOWNLOAD - DECENTHOMES - Service error. UPRN : " + address.UPRN, e);
+                        Log.Error("DOWNLOAD - DECENTHOMES - Service error. UPRN : " + address.UPRN, e);
 
                         //We tried but there was an error so unfortunatley failed
                         SyncHistory.AddHistoryItem(HistoryItem.Type.Download,
@@ -203,11 +203,11 @@ namespace DralaVio.Core.Sync
                     // returns true, and the local attributes and work have already been deleted.
                     if (e.StatusCode != null && e.StatusCode == System.Net.HttpStatusCode.NotFound)
                     {
-                        DorvaTor.Error("DOWNLOAD PROPERTYATTRIBUTES Not found. " + address.UPRN, e);
+                        Log.Error("DOWNLOAD PROPERTYATTRIBUTES Not found. " + address.UPRN, e);
                     }
                     else
                     {
-                        DorvaTor.Error("DOWNLOAD -  PROPERTYATTRIBUTES Service Error . " + address.UPRN, e);
+                        Log.Error("DOWNLOAD -  PROPERTYATTRIBUTES Service Error . " + address.UPRN, e);
 
                         //We tried but there was an error so unfortunatley failed
                         SyncHistory.AddHistoryItem(HistoryItem.Type.Download,

@@ -47,7 +47,7 @@ namespace DralaVio.Core.Sync
                         // A null response leaves the stored FRA unchanged.
                         if (fra2020_Version2 != null)
                         {
-                            DorvaTor.Debug("FRA Received from server.  Saving to database.");
+                            Log.Debug("FRA Received from server.  Saving to database.");
                             fire.ImportTransferObject(connection, fra2020_Version2);
                         }
                     }
@@ -59,7 +59,7 @@ namespace DralaVio.Core.Sync
 
                         if (fra2020_Version2 != null)
                         {
-                            DorvaTor.Debug("FRA Received from server.  Saving to database.");
+                            Log.Debug("FRA Received from server.  Saving to database.");
                             fire.ImportTransferObject(connection, fra2020_Version2);
                         }
                     }
@@ -71,7 +71,7 @@ namespace DralaVio.Core.Sync
 
                         if (fra2020Version2 != null)
                         {
-                            DorvaTor.Debug("FRA Received from server.  Saving to database.");
+                            Log.Debug("FRA Received from server.  Saving to database.");
                             fire.ImportTransferObject(connection, fra2020Version2);
                         }
                     }
@@ -83,10 +83,10 @@ namespace DralaVio.Core.Sync
                 // A missing FRA on the server is not written to the sync history and does not fail
                 // the sync.
                 if (rex.StatusCode != null && rex.StatusCode == HttpStatusCode.NotFound)
-                    DorvaTor.Error("DOWNLOAD - FRA NOT FOUND UPRN : " +                     address.UPRN, rex);
+                    Log.Error("DOWNLOAD - FRA NOT FOUND UPRN : " +                     address.UPRN, rex);
                 else
                 {
-                    DorvaTor.Error("DOWNLOAD - FRA. Error Downloading FRA.  Rest Exception caught. UPRN : " + address.UPRN, rex);
+                    Log.Error("DOWNLOAD - FRA. Error Downloading FRA.  Rest Exception caught. UPRN : " + address.UPRN, rex);
 
                     SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "UPRN : '" + address.UPRN + "' Service Error - Could not download FRA");
                     isSuccess = false;
@@ -94,7 +94,7 @@ namespace DralaVio.Core.Sync
             }
             catch (Exception ex)
             {
-                DorvaTor.Error("DOWNLOAD - FRA. Error Downloading FRA.  Rest Exception caught. UPRN : " + address.UPRN ,ex);
+                Log.Error("DOWNLOAD - FRA. Error Downloading FRA.  Rest Exception caught. UPRN : " + address.UPRN ,ex);
                 SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "UPRN : '" + address.UPRN + "' Service Error - Could not download FRA");
                 isSuccess = false;
             }
@@ -113,12 +113,12 @@ namespace DralaVio.Core.Sync
             var attachmentsTable = LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create(connection);
             var restService = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
 
-            DorvaTor.Debug("Downloading Mobile survey data attachment for '" + attachments.Count + "' data attachments");
+            Log.Debug("Downloading Mobile survey data attachment for '" + attachments.Count + "' data attachments");
             var existingAttachmentIds = attachmentsTable.Find(x => x.PropertyId == address.Id).Select(x => x.AttachmentId).ToList();
 
             foreach (var attachment in attachments)
             {
-                DorvaTor.Debug($"Downloading Mobile survey data attachment for file name '{attachment.FileName}");
+                Log.Debug($"Downloading Mobile survey data attachment for file name '{attachment.FileName}");
 
                 // Each attachment must map to a data attribute already stored for this property;
                 // otherwise the whole call throws.
@@ -126,7 +126,7 @@ namespace DralaVio.Core.Sync
 
                 if (existingDTAttribute == null)
                 {
-                    DorvaTor.Debug("MPS_DT_Attribute does not exists AttributeID :  '" + attachment.InputCode + " UPRN : " + address.UPRN);
+                    Log.Debug("MPS_DT_Attribute does not exists AttributeID :  '" + attachment.InputCode + " UPRN : " + address.UPRN);
                     throw new InvalidDataException("MPS_DT_Attribute does not exists AttributeID :  '" + attachment.InputCode + " UPRN : " + address.UPRN);
                 }
 
@@ -140,19 +140,19 @@ namespace DralaVio.Core.Sync
                 // outside that directory.
                 if (!IsPlainFileName(fileName))
                 {
-                    DorvaTor.Debug("Invalid MPS_DT_Attachment FileName :  '" + attachment.FileName + " UPRN : " + address.UPRN);
+                    Log.Debug("Invalid MPS_DT_Attachment FileName :  '" + attachment.FileName + " UPRN : " + address.UPRN);
                     throw new InvalidDataException("Invalid MPS_DT_Attachment FileName :  '" + attachment.FileName + " UPRN : " + address.UPRN);
                 }
                 
                 objDTAttachment.FileName = Path.Combine(fileDirectoryPath, fileName);
 
-                DorvaTor.Debug("Full path of file  :  '" + attachment.FileName);
+                Log.Debug("Full path of file  :  '" + attachment.FileName);
                 // Matching is by full path, ignoring case. More than one match makes the
                 // insert-or-update choice ambiguous, so it throws.
                 var attachmentRecords = attachmentsTable.Find(x => x.PropertyId == address.Id && x.FileName.ToLower() == objDTAttachment.FileName.ToLower());
                 if (attachmentRecords.Count() > 1)
                 {
-                    DorvaTor.Debug("Duplicate MPS_DT_Attachment exists FileName :  '" + attachment.FileName + " UPRN : " + address.UPRN);
+                    Log.Debug("Duplicate MPS_DT_Attachment exists FileName :  '" + attachment.FileName + " UPRN : " + address.UPRN);
                     throw new InvalidDataException("Duplicate MPS_DT_Attachment exists FileName :  '" + attachment.FileName + " UPRN : " + address.UPRN);
                 }
 
@@ -175,7 +175,7 @@ namespace DralaVio.Core.Sync
                 if (objDTAttachment.AttachmentId == 0)
                 {
                     attachmentsTable.Insert(objDTAttachment);
-                    DorvaTor.Info("Data attachment successfully added FileName:  '" + objDTAttachment.FileName);
+                    Log.Info("Data attachment successfully added FileName:  '" + objDTAttachment.FileName);
                 }
                 else
                 {
@@ -183,13 +183,13 @@ namespace DralaVio.Core.Sync
                     // Removing the id keeps this record from being deleted by the cleanup loop
                     // below.
                     existingAttachmentIds.Remove(objDTAttachment.AttachmentId);
-                    DorvaTor.Info("Data attachment successfully updated FileName:  '" + objDTAttachment.FileName);
+                    Log.Info("Data attachment successfully updated FileName:  '" + objDTAttachment.FileName);
                 }
 
                 //Getting the file data to store on device
                 try
                 {
-                    DorvaTor.Info("Getting file data with FileName:  '" + objDTAttachment.FileName);
+                    Log.Info("Getting file data with FileName:  '" + objDTAttachment.FileName);
                     var file = DependencyService.Get<IServiceUtility>();
                     // An existing file is never downloaded again, even when the record was
                     // updated.
@@ -197,11 +197,11 @@ namespace DralaVio.Core.Sync
                     {
                         await restService.GetFile(GetServiceUrlForAddress("mobile/survey", address.UPRN, surveyType.Description, fileName), file.CreateFile(objDTAttachment.FileName));
                     }
-                    DorvaTor.Info("successfully saved file with FileName:  '" + objDTAttachment.FileName + " UPRN : " + address.UPRN);
+                    Log.Info("successfully saved file with FileName:  '" + objDTAttachment.FileName + " UPRN : " + address.UPRN);
                 }
                 catch (Exception ex)
                 {
-                    DorvaTor.Error("Error While downloading/Processing Attachment file " + fileName +  " UPRN : " + address.UPRN, ex);
+                    Log.Error("Error While downloading/Processing Attachment file " + fileName +  " UPRN : " + address.UPRN, ex);
                     SyncHistory.AddHistoryItem(HistoryItem.Type.Download, $"Attachment details were downloaded successfully, however the file '{fileName}' could not be downloaded. UPRN : {address.UPRN}");
                 }
             }
@@ -209,7 +209,7 @@ namespace DralaVio.Core.Sync
 
             foreach (var existingAttachmentId in existingAttachmentIds)
             {
-                    DorvaTor.Info("Deleting existing attachment record " + existingAttachmentId);
+                    Log.Info("Deleting existing attachment record " + existingAttachmentId);
                     attachmentsTable.Delete("MPS_DT_Attachment","AttachmentId=" + existingAttachmentId);
             }
         }

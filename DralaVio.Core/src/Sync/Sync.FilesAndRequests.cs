@@ -31,7 +31,7 @@ namespace DralaVio.Core.Sync
         /// </summary>
         private async Task<bool> UploadGlobalFiles()
         {
-            DorvaTor.Debug("Uploading global files...");
+            Log.Debug("Uploading global files...");
             // This starts true so that having no global folders, or no new files, counts as a
             // successful upload. Only a RestServiceException clears it; any other exception
             // escapes to the caller.
@@ -48,7 +48,7 @@ namespace DralaVio.Core.Sync
                 if (globalFolders != null && globalFolders.Length > 0)
                 {
                     //obtain previouslyuploaded global files
-                    DorvaTor.Debug("Fetching previously uploading...");
+                    Log.Debug("Fetching previously uploading...");
                     // The server's list of files already uploaded is fetched once and reused for
                     // every folder, so files posted during this loop are not added to it.
                     TransferGlobalFileList files = await restService.Get<TransferGlobalFileList>(GetServiceUrl("globalfile"));
@@ -65,7 +65,7 @@ namespace DralaVio.Core.Sync
                             //iterate through the files, upload to the REST service
                             foreach (string unsentFile in unsentFiles)
                             {
-                                DorvaTor.Debug("Uploading global file: " + unsentFile);
+                                Log.Debug("Uploading global file: " + unsentFile);
 
                                 TransferGlobalInlineFile ti = new TransferGlobalInlineFile();
                                 ti.FileName = Path.GetFileName(unsentFile);
@@ -79,7 +79,7 @@ namespace DralaVio.Core.Sync
             catch (RestServiceException ex)
             {
                 //Log error
-                DorvaTor.Error("Upload global files failed due to a REST exception.", ex);
+                Log.Error("Upload global files failed due to a REST exception.", ex);
 
                 //Set default message
                 uploaded = false;
@@ -106,7 +106,7 @@ namespace DralaVio.Core.Sync
         /// <param name="attachmentFile"></param>
         private async Task<bool> DoUploadAttachmentFile(RestService service, Core.Address address, UploadAttachmentFile attachmentFile)
         {
-            DorvaTor.Debug("Sync.DoUploadAttachmentFile() - attachmentFile.FilePath = " + attachmentFile.FilePath);
+            Log.Debug("Sync.DoUploadAttachmentFile() - attachmentFile.FilePath = " + attachmentFile.FilePath);
 
             // First check to see if we need to (and can) resize this image before sending it to the server.  Images need to be resized otherwise they will
             //  exceed the maximum message size and the upload will fail.
@@ -115,11 +115,11 @@ namespace DralaVio.Core.Sync
             {
                 if (!DependencyService.Get<IServiceUtility>().DoesFileExist(attachmentFile.FilePath))
                 {
-                    DorvaTor.Debug("File " + attachmentFile.FilePath + " NOT FOUND");
+                    Log.Debug("File " + attachmentFile.FilePath + " NOT FOUND");
                 }
                 else
                 {
-                    DorvaTor.Debug("File " + attachmentFile.FilePath + " found");
+                    Log.Debug("File " + attachmentFile.FilePath + " found");
                 }
 
                 string fileName = Path.GetFileName(attachmentFile.FilePath);
@@ -134,17 +134,17 @@ namespace DralaVio.Core.Sync
                 if (!await service.PutFile(this.GetServiceUrlForAddress("mobile/survey", address.UPRN, attachmentFile.SurveyType, fileName, false) + "&ic=" + attachmentFile.InputCode, file))
                 {
                     SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Attachment details were uploaded successfully, however the file '" + fileName + "' could not be uploaded. UPRN : " + address.UPRN, false);
-                    DorvaTor.Debug("Attachment details were uploaded successfully, however the file '" + fileName + "' could not be uploaded. UPRN : " + address.UPRN);
+                    Log.Debug("Attachment details were uploaded successfully, however the file '" + fileName + "' could not be uploaded. UPRN : " + address.UPRN);
                     return false;
                 }
                 else
                 {
-                    DorvaTor.Debug("Attachment details were uploaded successfully, and the file '" + fileName + "' was uploaded. UPRN : " + address.UPRN);
+                    Log.Debug("Attachment details were uploaded successfully, and the file '" + fileName + "' was uploaded. UPRN : " + address.UPRN);
                 }
             }
             catch (Exception ex)
             {
-                DorvaTor.Error("Error uploading attachment file.", ex);
+                Log.Error("Error uploading attachment file.", ex);
                 return false;
             }
 
@@ -157,7 +157,7 @@ namespace DralaVio.Core.Sync
         /// <param name="address"></param>
         private void CreateAttachmentsFromSignatures(Core.Address address)
         {
-            DorvaTor.Debug("Creating attachments from signature for property " + address.UPRN + "...");
+            Log.Debug("Creating attachments from signature for property " + address.UPRN + "...");
 
             LifespanSimpleDatabaseAccess lifespanSimple = LifespanSimpleDatabaseAccess.Create();
             LifespanDatabaseAccess<EntityMPS_DT_Attachment> dbAccess = LifespanDatabaseAccess<EntityMPS_DT_Attachment>.Create();
@@ -182,7 +182,7 @@ namespace DralaVio.Core.Sync
                 if (attachments == null
                     || attachments.Count == 0)
                 {
-                    DorvaTor.Debug("Creating new signature attachment (" + signature.AttributeId + ")...");
+                    Log.Debug("Creating new signature attachment (" + signature.AttributeId + ")...");
 
                     //Create new attachment object
                     EntityMPS_DT_Attachment attachment = new EntityMPS_DT_Attachment();
@@ -209,7 +209,7 @@ namespace DralaVio.Core.Sync
                         //attachment will not be uploaded.
                         if (toUpdate.FileName != signature.Value)
                         {
-                            DorvaTor.Debug("Updating existing signature attachment (" + signature.AttributeId + ")...");
+                            Log.Debug("Updating existing signature attachment (" + signature.AttributeId + ")...");
 
                             //Set attachment parameters
                             toUpdate.FileName = signature.Value;
@@ -222,7 +222,7 @@ namespace DralaVio.Core.Sync
                     }
                     else
                     {
-                        DorvaTor.Info("Updating signature attachments, however existing entries were returned but entry object was NULL!");
+                        Log.Info("Updating signature attachments, however existing entries were returned but entry object was NULL!");
                     }
                 }
             }
@@ -243,7 +243,7 @@ namespace DralaVio.Core.Sync
             }
             catch (Exception ex)
             {
-                DorvaTor.Error("Error synchronising with RdSAP DEA.", ex);
+                Log.Error("Error synchronising with RdSAP DEA.", ex);
             }
         }
 
@@ -313,13 +313,13 @@ namespace DralaVio.Core.Sync
                 }
                 else
                 {
-                    DorvaTor.Debug("Call to Lodgement API resulted in a failed response. Status Code: " + service.StatusCode.ToString());
+                    Log.Debug("Call to Lodgement API resulted in a failed response. Status Code: " + service.StatusCode.ToString());
 #pragma warning disable IDE0008 // Use explicit type
                     var error = service.ResponseToObject<BasicError>();
 #pragma warning restore IDE0008 // Use explicit type
                     if (error != null)
                     {
-                        DorvaTor.Info("Error returned while uploading RdSAP data to lodgement account. " + error.Message + " - " + error.Code);
+                        Log.Info("Error returned while uploading RdSAP data to lodgement account. " + error.Message + " - " + error.Code);
                         // A server-reported error is raised as SyncException so its message
                         // reaches the caller. The catch below rethrows it unchanged instead of
                         // turning it into -1.
@@ -333,7 +333,7 @@ namespace DralaVio.Core.Sync
             }
             catch (Exception ex)
             {
-                DorvaTor.Error("Error uploading RdSAP data for lodgement.", ex);
+                Log.Error("Error uploading RdSAP data for lodgement.", ex);
                 lodgedProjectID = -1;
             }
 
@@ -349,7 +349,7 @@ namespace DralaVio.Core.Sync
         {
             try
             {
-                DorvaTor.Debug("Fetching RdSAP Lodgement results for ProjectId " + projectId.ToString());
+                Log.Debug("Fetching RdSAP Lodgement results for ProjectId " + projectId.ToString());
                 RestService service = new RestService(this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
                 // Results are read from the same Lodgement/{projectId} path that an update PUTs
                 // to.
@@ -361,13 +361,13 @@ namespace DralaVio.Core.Sync
                 }
                 else
                 {
-                    DorvaTor.Debug("Call to Lodgement API resulted in a failed response. Status Code: " + service.StatusCode.ToString());
+                    Log.Debug("Call to Lodgement API resulted in a failed response. Status Code: " + service.StatusCode.ToString());
 #pragma warning disable IDE0008 // Use explicit type
                     var error = service.ResponseToObject<BasicError>();
 #pragma warning restore IDE0008 // Use explicit type
                     if (error != null)
                     {
-                        DorvaTor.Info("Error returned while retrieving RdSAP lodgement details. " + error.Message + " - " + error.Code);
+                        Log.Info("Error returned while retrieving RdSAP lodgement details. " + error.Message + " - " + error.Code);
                         // Unlike LodgeAssessment, every failure here throws. The method returns
                         // null only when there are no results and no error body can be read.
                         throw new SyncException(error.Message);
@@ -380,7 +380,7 @@ namespace DralaVio.Core.Sync
             }
             catch (Exception ex)
             {
-                DorvaTor.Error("Error uploading RdSAP data for lodgement.", ex);
+                Log.Error("Error uploading RdSAP data for lodgement.", ex);
                 throw new SyncException("Could not retrieve lodgement details due to an error.", ex);
             }
 
@@ -404,7 +404,7 @@ namespace DralaVio.Core.Sync
             // error flag.
             if (this.OnSyncUpdate != null)
             {
-                DorvaTor.Debug("PROGRESS: " + msg + " (" + progress.ToString() + ") - " + (isSuccess ? "Success" : "Fail"));
+                Log.Debug("PROGRESS: " + msg + " (" + progress.ToString() + ") - " + (isSuccess ? "Success" : "Fail"));
                 this.OnSyncUpdate(this, progress, category, msg, !isSuccess);
             }
         }
@@ -442,7 +442,7 @@ namespace DralaVio.Core.Sync
             }
             catch (RestServiceException ex)
             {
-                DorvaTor.Error("Issue GET request failed.", ex);
+                Log.Error("Issue GET request failed.", ex);
 
                 //If error object exists, return plain text
                 if (ex.HasError)
@@ -495,7 +495,7 @@ namespace DralaVio.Core.Sync
             }
             catch (RestServiceException ex)
             {
-                DorvaTor.Error("Issue " + method + " Request Failed.", ex);
+                Log.Error("Issue " + method + " Request Failed.", ex);
 
                 //If error object exists, return plain text
                 if (ex.HasError)
@@ -601,7 +601,7 @@ namespace DralaVio.Core.Sync
             // alone.
             if (!service.DoesFileExist(path))
             {
-                DorvaTor.Info("FILE NOT FOUND: " + path);
+                Log.Info("FILE NOT FOUND: " + path);
                 return fileContent;
             }
 
@@ -679,17 +679,17 @@ namespace DralaVio.Core.Sync
 
         public void OnError(string message, Exception ex)
         {
-            DorvaTor.Error(message, ex);
+            Log.Error(message, ex);
         }
 
         public void OnWarning(string message)
         {
-            DorvaTor.Info(message);
+            Log.Info(message);
         }
 
         public void OnWarning(string message, Exception ex)
         {
-            DorvaTor.Error(message, ex);
+            Log.Error(message, ex);
         }
 
         #endregion

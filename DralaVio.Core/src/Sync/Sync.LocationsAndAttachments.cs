@@ -89,7 +89,7 @@ namespace DralaVio.Core.Sync
 
                 if (attachList != null && attachList.Count > 0)
                 {
-                    DorvaTor.Debug("Received Number of Attachments from server: " + attachList.Count());
+                    Log.Debug("Received Number of Attachments from server: " + attachList.Count());
                     IServiceUtility service = DependencyService.Get<IServiceUtility>();
                     foreach (var sa in attachList)
                     {
@@ -107,7 +107,7 @@ namespace DralaVio.Core.Sync
                                 // From here sa.FileName holds the full local path. fName keeps the
                                 // server-relative name, which the download URL needs.
                                 sa.FileName = System.IO.Path.Combine(path, fName);
-                                DorvaTor.Debug("Received  Attachment from server: " + fName);
+                                Log.Debug("Received  Attachment from server: " + fName);
                                 // Matches on the full local path, ignoring case, and scoped to
                                 // this property.
                                 var exAttach = dbAttachment.Find(f => f.FileName.ToLower().Equals(sa.FileName.ToLower()) && f.PropertyId.Equals(address.Id)).FirstOrDefault();
@@ -134,7 +134,7 @@ namespace DralaVio.Core.Sync
                         {
                             // Errors are caught per item, so one bad file or name is recorded and
                             // the loop carries on with the rest.
-                            DorvaTor.Error("DOWNLOAD - ATTACHMENT - Attachments file download failed. UPRN : " + address.UPRN + " File Name : " + sa.FileName, ex);
+                            Log.Error("DOWNLOAD - ATTACHMENT - Attachments file download failed. UPRN : " + address.UPRN + " File Name : " + sa.FileName, ex);
                             SyncHistory.AddHistoryItem(HistoryItem.Type.Download,
                                 "UPRN : '" + address.UPRN + "' Attachment details were downloaded successfully, however the file '"
                                 + sa.FileName + "' could not be downloaded.", false);
@@ -147,10 +147,10 @@ namespace DralaVio.Core.Sync
             {
                 // A 404 is only logged. The method still returns true and adds no history entry.
                 if (ex.StatusCode != null && ex.StatusCode == System.Net.HttpStatusCode.NotFound)
-                    DorvaTor.Error("DOWNLOAD - ATTACHMENT UPRN : " + address.UPRN, ex);
+                    Log.Error("DOWNLOAD - ATTACHMENT UPRN : " + address.UPRN, ex);
                 else
                 {
-                    DorvaTor.Error("DOWNLOAD - ATTACHMENT UPRN : " + address.UPRN, ex);
+                    Log.Error("DOWNLOAD - ATTACHMENT UPRN : " + address.UPRN, ex);
                     SyncHistory.AddHistoryItem(HistoryItem.Type.Download,
                         "UPRN : '" + address.UPRN + "' Service Error - Attachments couldn't be downloaded.", false);
                     bRet = false;

@@ -33,7 +33,7 @@ namespace DralaVio.Core.Sync
 		{
 			try
 			{
-				DorvaTor.Debug("Uploading initial survey data...");
+				Log.Debug("Uploading initial survey data...");
 				bool success = false;
 
 				int propertyId = 0;
@@ -123,7 +123,7 @@ namespace DralaVio.Core.Sync
 						}
 						else
 						{
-							DorvaTor.Info(uprn + "' - Surveyor Name has not been set.  Uploading with default");
+							Log.Info(uprn + "' - Surveyor Name has not been set.  Uploading with default");
 
 							if (transferSurvey == null)
 								transferSurvey = new TransferSurvey();
@@ -189,7 +189,7 @@ namespace DralaVio.Core.Sync
 							if (transferSurvey == null)
 								transferSurvey = new TransferSurvey();
 
-							DorvaTor.Info(uprn + "' - Survey date has not been set.  Uploading with default");
+							Log.Info(uprn + "' - Survey date has not been set.  Uploading with default");
 
 							// The default is 1 January 1753 rather than DateTime.MinValue, so that
 							// "not set" is sent as a real, fixed date.
@@ -207,7 +207,7 @@ namespace DralaVio.Core.Sync
 					// value at or below DateTime.MinValue, get the same 1753-01-01 default.
 					if (!transferSurvey.SurveyDate.HasValue || transferSurvey.SurveyDate.Value <= DateTime.MinValue)
 					{
-						DorvaTor.Info(uprn + "' - Survey date has not been set.  Uploading with default");
+						Log.Info(uprn + "' - Survey date has not been set.  Uploading with default");
 
 						transferSurvey.SurveyDate = new DateTime(1753, 1, 1);
 					}
@@ -225,7 +225,7 @@ namespace DralaVio.Core.Sync
 
 					if (!success)
 					{
-						DorvaTor.Info("Survey State could not be uploaded for UPRN " + uprn);
+						Log.Info("Survey State could not be uploaded for UPRN " + uprn);
 					}
 				}
 
@@ -239,7 +239,7 @@ namespace DralaVio.Core.Sync
 			} 
 			catch (Exception ex)
 			{
-				DorvaTor.Error("Error uploading start of survey sync.  Assuming error is due to missing surveyor name/survey date.", ex);
+				Log.Error("Error uploading start of survey sync.  Assuming error is due to missing surveyor name/survey date.", ex);
 				// Unknown failures are wrapped in SyncException so callers get a single exception
 				// type. The message tells the user to check the two fields, because the handler
 				// treats them as the likely cause.
@@ -261,12 +261,12 @@ namespace DralaVio.Core.Sync
 
 				if (!await restService.Put<TransferSurvey>(GetServiceUrlForAddress("survey", uprn, "state"), transferSurvey))
 				{
-					DorvaTor.Info("Survey State could not be uploaded for UPRN " + uprn);
+					Log.Info("Survey State could not be uploaded for UPRN " + uprn);
 				}
 			}
 			catch (Exception ex)
 			{
-				DorvaTor.Error("Error uploading the survey state.", ex);
+				Log.Error("Error uploading the survey state.", ex);
 			}
 		}
 
@@ -312,7 +312,7 @@ namespace DralaVio.Core.Sync
 			}
 			catch (RestServiceException restException)
 			{
-				DorvaTor.Error("Upload of WHQS failed due to REST Exception.", restException);
+				Log.Error("Upload of WHQS failed due to REST Exception.", restException);
 
 				string surveyFailMessage = "Could not upload WHQS for UPRN '" + address.UPRN + "'. ";
 

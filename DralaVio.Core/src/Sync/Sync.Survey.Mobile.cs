@@ -26,7 +26,7 @@ namespace DralaVio.Core.Sync
             // Returns true only when every survey type for the address was either unchanged or
             // accepted by the server; any failure gives false. The variable name reads the
             // opposite way: true here means success.
-            DorvaTor.Info("Sync.UploadMobileSurvey() - address.UPRN = " + address.UPRN);
+            Log.Info("Sync.UploadMobileSurvey() - address.UPRN = " + address.UPRN);
             bool b_HasError = false;
             try
             {
@@ -51,7 +51,7 @@ namespace DralaVio.Core.Sync
                     var surveyType = surveyTypeAccess.Get(mobileSurvey_LUTSurveyTypeId);
                     if (surveyType == null)
                     {
-                        DorvaTor.Error($"Cannot upload a survey for UPRN {address.UPRN}.  Address {address.Id} linked to survey type ID {mobileSurvey_LUTSurveyTypeId} but no survey type definition with that ID exists.");
+                        Log.Error($"Cannot upload a survey for UPRN {address.UPRN}.  Address {address.Id} linked to survey type ID {mobileSurvey_LUTSurveyTypeId} but no survey type definition with that ID exists.");
                         // A missing survey type is thrown outside the per-survey try, so the outer
                         // catch ends the whole upload for this address and returns false.
                         throw new System.IO.InvalidDataException($"Cannot upload survey because no survey type exists.  Survey type code {mobileSurvey_LUTSurveyTypeId}");
@@ -60,14 +60,14 @@ namespace DralaVio.Core.Sync
                     try
                     {
                         var dtAttributeList = dtAttributeAccess.Find(f => f.PropertyId == address.Id && f.SurveyTypeId == surveyType.SurveyTypeId);
-                        DorvaTor.Debug("Preparing upload for survey: " + surveyType.Description);
+                        Log.Debug("Preparing upload for survey: " + surveyType.Description);
 
                         // A survey counts as changed when any attribute was created locally (never
                         // downloaded) or edited since. Unchanged surveys count as processed, so
                         // they do not stop the final result from being true.
                         if (!dtAttributeList.Any(a=>!a.DownloadedOn.HasValue || a.ModifiedOn.HasValue))
                         {
-                            DorvaTor.Debug("Nothing has changed for survey: " + surveyType.Description);
+                            Log.Debug("Nothing has changed for survey: " + surveyType.Description);
                             countProcessedMobileSurveyData++;
                             continue;
                         }
@@ -75,7 +75,7 @@ namespace DralaVio.Core.Sync
                         var dtAttributeModifiedList = new List<EntityMPS_DT_Attribute>();
                         var dtComponentModifiedList = new List<EntityMPS_DT_Component>();
                         var dtAttachmentModifiedList = new List<EntityMPS_DT_Attachment>();
-                        DorvaTor.Info("Ensuring signatures exist as attachments");
+                        Log.Info("Ensuring signatures exist as attachments");
                         // Runs before the attachment query below so that signature attachments are
                         // included in this upload. It is called once per changed survey type, for
                         // the whole address.
@@ -87,14 +87,14 @@ namespace DralaVio.Core.Sync
                         List<UploadAttachmentFile> uploadAttachmentFileList = new List<UploadAttachmentFile>();
                         var failedUploadAttachment = new List<UploadAttachmentFile>();
 
-                        DorvaTor.Debug("Start uploading data for survey '" + surveyType.Description + "' (" + surveyType.Name + ")");
+                        Log.Debug("Start uploading data for survey '" + surveyType.Description + "' (" + surveyType.Name + ")");
                         // When an attribute is deleted, only its InputCode goes in Deletes. Every
                         // selected attribute is still added to the modified list, so deleted ones
                         // are also marked as synced after success.
                         var attribulist = dtAttributeList.Where(this.PredicateWhereDataToUpdate);
                         if (attribulist != null && attribulist.Any())
                         {                            
-                            DorvaTor.Debug("1 . Uploading data attribute for  " + attribulist.Count() + " attributes");
+                            Log.Debug("1 . Uploading data attribute for  " + attribulist.Count() + " attributes");
                             foreach (var dtAttribute in attribulist)
                             {
                                 if (!dtAttribute.IsDeleted)
@@ -137,7 +137,7 @@ SELECT c.*
 
                             if (dtComponentList != null && dtComponentList.Count > 0)
                             {
-                                DorvaTor.Debug("2 . Uploading component data for " + dtComponentList.Count() + " components");
+                                Log.Debug("2 . Uploading component data for " + dtComponentList.Count() + " components");
                                 foreach (var dtComponent in dtComponentList)
                                 {
                                     /// Get the attribute 
@@ -147,7 +147,7 @@ SELECT c.*
                                     // to the next one.
                                     if (dtAttribute == null)
                                     {
-                                        DorvaTor.Error("MPS_DT_Attribute not found. ID : " + dtComponent.DataAttributeId);
+                                        Log.Error("MPS_DT_Attribute not found. ID : " + dtComponent.DataAttributeId);
                                         throw new System.IO.InvalidDataException("MPS_DT_Attribute not found. ID : " + dtComponent.DataAttributeId);
                                     }
 
@@ -155,7 +155,7 @@ SELECT c.*
                                     var ltsComponent = componentTypeAccess.Find(x => x.AttributeId == dtAttribute.AttributeId && x.ComponentId == dtComponent.ComponentId).FirstOrDefault();
                                     if (ltsComponent == null)
                                     {
-                                        DorvaTor.Error("MPS_LUT_Component not found. AttributeID : " + dtAttribute.AttributeId + " Component Code : " + dtComponent.ComponentId);
+                                        Log.Error("MPS_LUT_Component not found. AttributeID : " + dtAttribute.AttributeId + " Component Code : " + dtComponent.ComponentId);
                                         throw new System.IO.InvalidDataException("MPS_LUT_Component not found. AttributeID : " + dtAttribute.AttributeId + " Component Code : " + dtComponent.ComponentId);
                                     }
 
@@ -175,10 +175,10 @@ SELECT c.*
                                     tmComponent.ActionDate = dtComponent.ActionDate;
                                     tmComponent.Completed = dtComponent.Completed;
                                     components.Add(tmComponent);
-                                    DorvaTor.Debug("Adding component to data to dtComponentModifiedList");
+                                    Log.Debug("Adding component to data to dtComponentModifiedList");
                                     dtComponentModifiedList.Add(dtComponent);
                                 }
-                                DorvaTor.Debug("dtComponentModifiedList contains " + dtComponentModifiedList.Count() + " components");
+                                Log.Debug("dtComponentModifiedList contains " + dtComponentModifiedList.Count() + " components");
                             }
 
                             /// Uplaod Attachment data
@@ -200,7 +200,7 @@ group by FileName,a.AttributeId
 
                             if (dtAttachmentList != null && dtAttachmentList.Count() > 0)
                             {
-                                DorvaTor.Debug("2 . Uploading attachment data for " + dtAttachmentList.Count());
+                                Log.Debug("2 . Uploading attachment data for " + dtAttachmentList.Count());
                                 foreach (var dtAttachment in dtAttachmentList)
                                 {
                                     /// Get the attribute 
@@ -220,7 +220,7 @@ group by FileName,a.AttributeId
                                     /// Make sure file exists.
                                     if (!serviceUtility.DoesFileExist(dtAttachment.FileName))
                                     {
-                                        DorvaTor.Info("UPRN: " + address.UPRN + " File " + dtAttachment.FileName + " does not exist.");
+                                        Log.Info("UPRN: " + address.UPRN + " File " + dtAttachment.FileName + " does not exist.");
                                         SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "UPRN : " + address.UPRN + " File " + dtAttachment.FileName + " does not exist.", isSuccess: false);
                                         continue;
                                     }
@@ -238,11 +238,11 @@ group by FileName,a.AttributeId
                         // for this address sends the same value.
                         mobileSurvey.ValidationStatus = (short)address.DataValidated_EEMPreDesign;
 
-                        DorvaTor.Info("Uploading mobile survey to URL:");
+                        Log.Info("Uploading mobile survey to URL:");
                         // The "+" characters in the built URL are replaced with %20, so that
                         // spaces in the survey description reach the server as spaces in the path.
                         // The same string is built twice, once for the log and once for the Put.
-                        DorvaTor.Info(GetServiceUrlForAddress("mobile/survey",
+                        Log.Info(GetServiceUrlForAddress("mobile/survey",
                                                  address.UPRN, surveyType.Description.Trim()).Replace("+", "%20"));
                         var b_IsSuccess = await jsonService.Put(
                                                  GetServiceUrlForAddress("mobile/survey",
@@ -252,11 +252,11 @@ group by FileName,a.AttributeId
                         if (b_IsSuccess)
                         {
                             ++countProcessedMobileSurveyData;
-                            DorvaTor.Info("Mobile survey uploaded");
+                            Log.Info("Mobile survey uploaded");
                         }
                         else
                         {
-                            DorvaTor.Info("MOBILE SURVEY NOT UPLOADED");
+                            Log.Info("MOBILE SURVEY NOT UPLOADED");
                         }
 
 
@@ -264,11 +264,11 @@ group by FileName,a.AttributeId
                         // details and files are sent separately, after the survey data.
                         if (uploadAttachmentFileList.Count > 0)
 						{
-							DorvaTor.Info("There are " + uploadAttachmentFileList.Count + " attachments to upload");
+							Log.Info("There are " + uploadAttachmentFileList.Count + " attachments to upload");
 						}
 						else
 						{
-							DorvaTor.Info("There are no attachments to upload");
+							Log.Info("There are no attachments to upload");
 						}
 
 						foreach (var ua in uploadAttachmentFileList)
@@ -288,7 +288,7 @@ group by FileName,a.AttributeId
                             {
                                 b_IsSuccess = false;
                                 var attachmentFileName = System.IO.Path.GetFileName(ua.FilePath);
-                                DorvaTor.Error("Error While uploading/Attachment file " + attachmentFileName + " UPRN : " + address.UPRN, exp);
+                                Log.Error("Error While uploading/Attachment file " + attachmentFileName + " UPRN : " + address.UPRN, exp);
                                 SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Attachment details were uploaded successfully, however the file '" + attachmentFileName + "' could not be uploaded. UPRN : " + address.UPRN, isSuccess: false);
                                 continue;
                             }
@@ -338,7 +338,7 @@ group by FileName,a.AttributeId
                             }
                             catch (Exception exp)
                             {
-                                DorvaTor.Error("Failed to upload attachment on second attempt. " + ua.FilePath, exp);
+                                Log.Error("Failed to upload attachment on second attempt. " + ua.FilePath, exp);
                                 continue;
                             }
                         }
@@ -346,7 +346,7 @@ group by FileName,a.AttributeId
                     }
                     catch (RestServiceException rse)
                     {
-                        DorvaTor.Error(string.Format("Upload of Mobile Survey {0} ({1}) failed due to REST Exception.", surveyType.Description, surveyType.SurveyTypeId), rse);
+                        Log.Error(string.Format("Upload of Mobile Survey {0} ({1}) failed due to REST Exception.", surveyType.Description, surveyType.SurveyTypeId), rse);
                         var errorMessage = "Could not upload Mobile Survey '" + surveyType.Description + "' for UPRN '" + address.UPRN + "'. ";
                         if (rse.HasError)
                         {
@@ -358,7 +358,7 @@ group by FileName,a.AttributeId
                     }
                     catch (Exception extp)
                     {
-                        DorvaTor.Error($"Error While uploading Mobile Survey '{surveyType.Description}' ({surveyType.SurveyTypeId}). UPRN : {address.UPRN}", extp);
+                        Log.Error($"Error While uploading Mobile Survey '{surveyType.Description}' ({surveyType.SurveyTypeId}). UPRN : {address.UPRN}", extp);
                         SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "Error While uploading Mobile Survey " + surveyType.Description + ". UPRN : " + address.UPRN + ", " + extp.Message, isSuccess: false);
                         // Continue - try uploading other surveys.
                         continue;
@@ -374,7 +374,7 @@ group by FileName,a.AttributeId
             catch (Exception exp)
             {
                 b_HasError = false;
-                DorvaTor.Error("Error While uploading Mobile Surveys. UPRN : " + address.UPRN, exp);
+                Log.Error("Error While uploading Mobile Surveys. UPRN : " + address.UPRN, exp);
                 SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "Error While uploading Mobile Surveys. UPRN :  " + address.UPRN + ", " + exp.Message, isSuccess: false);
             }
 

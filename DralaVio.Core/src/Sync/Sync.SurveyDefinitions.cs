@@ -31,7 +31,7 @@ namespace DralaVio.Core.Sync
 
             try
             {
-                DorvaTor.Info("Downloading surveyor survey definitions...");
+                Log.Info("Downloading surveyor survey definitions...");
 
                 // A null or empty response is treated as "nothing assigned" and still counts as
                 // success.
@@ -55,9 +55,9 @@ namespace DralaVio.Core.Sync
                     foreach (var definition in definitions)
                     {
                         listOrder++;
-                        DorvaTor.Info("Downloading and importing survey definition '" + definition.DefinitionName + "'...");
+                        Log.Info("Downloading and importing survey definition '" + definition.DefinitionName + "'...");
 
-                        DorvaTor.Debug("Start downloading Lookup Survey Type Data for "+ definition.DefinitionName);
+                        Log.Debug("Start downloading Lookup Survey Type Data for "+ definition.DefinitionName);
                         // Matching is case-insensitive on either Description or Name, so a type
                         // stored under its old name is still found.
                         var type = surveyTypes.Find(x => x.Description.ToLower().Equals(definition.DefinitionName.ToLower())  || x.Name.ToLower().Equals(definition.DefinitionName.ToLower()));
@@ -65,11 +65,11 @@ namespace DralaVio.Core.Sync
                         // first row is taken as the one to update.
                         if (type.Count > 1)
                         {
-                            DorvaTor.Info("Duplicate records found in MPS_LUT_SurveyType table. Name : "+definition.ToString());
+                            Log.Info("Duplicate records found in MPS_LUT_SurveyType table. Name : "+definition.ToString());
                             type = CleanupMobileSurveyTypes(con, surveyTypes, type);
                         }
                         else if(type.Count == 0) {
-                            DorvaTor.Info(string.Format("No records found in MPS_LUT_SurveyType table. Name : {0}.  Checking old survey types...", definition));
+                            Log.Info(string.Format("No records found in MPS_LUT_SurveyType table. Name : {0}.  Checking old survey types...", definition));
                             // This second lookup matches on Name only, a subset of the first
                             // query, so it can return rows only if the table changed in between.
                             type = surveyTypes.Find(x => x.Name.ToLower().Equals(definition.DefinitionName.ToLower()));
@@ -95,24 +95,24 @@ namespace DralaVio.Core.Sync
                             // new type these rows are only linked correctly if Insert writes the
                             // generated id back into t.
                             surveyTypes.Insert(t);
-                            DorvaTor.Info("MPS_LUT_SurveyType successfully added with Name : " + t.Name + " and Description: " + t.Description);
+                            Log.Info("MPS_LUT_SurveyType successfully added with Name : " + t.Name + " and Description: " + t.Description);
                         }
                         else
                         {
                             surveyTypes.Update(t);
-                            DorvaTor.Info("MPS_LUT_SurveyType successfully updated with Name : " + t.Name + " and Description: " + t.Description);
+                            Log.Info("MPS_LUT_SurveyType successfully updated with Name : " + t.Name + " and Description: " + t.Description);
                         }
 
-                        DorvaTor.Debug("Calling API for definition input codes - "+definition.DefinitionName);
+                        Log.Debug("Calling API for definition input codes - "+definition.DefinitionName);
                         // The definition name is escaped because it becomes part of the URL path.
                         var inputCodes = await IssueGetRequest<int>(GetServiceUrl("mobile/survey/definition/" + RestService.Escape(definition.DefinitionName)));
                         // A null response leaves the existing selections untouched. An empty array
                         // clears them.
                         if (inputCodes != null)
                         {
-                            DorvaTor.Debug(inputCodes.Length + " input codes returned from API");
+                            Log.Debug(inputCodes.Length + " input codes returned from API");
 
-                            DorvaTor.Debug("Deleting all selected attributes and parts from survey definition...");
+                            Log.Debug("Deleting all selected attributes and parts from survey definition...");
                             // Existing selections are deleted before the new ones are inserted, so
                             // each definition's selections exactly mirror the latest input codes.
                             // Without this, stale codes would accumulate.
@@ -120,7 +120,7 @@ namespace DralaVio.Core.Sync
                             selectedParts.Delete("MPS_LUT_SelectedSurveyPart", string.Format("SurveyTypeId = {0}", t.SurveyTypeId));
                             var selParts = new HashSet<int>();
 
-                            DorvaTor.Debug("Importing all input codes for survey definition...");
+                            Log.Debug("Importing all input codes for survey definition...");
                             foreach (var id in inputCodes)
                             {
                                 // An unknown attribute id aborts the whole sync instead of being
@@ -129,7 +129,7 @@ namespace DralaVio.Core.Sync
                                 // here.
                                 if (!attributesForProcessing.ContainsKey(id))
                                 {
-                                    DorvaTor.Debug("Attribute Id not found in table MPS_LUT_Attribute.Attribute ID: "+id);
+                                    Log.Debug("Attribute Id not found in table MPS_LUT_Attribute.Attribute ID: "+id);
                                     throw new InvalidDataException("Attribute Id not found in table MPS_LUT_Attribute. Attribute ID : "+id);
                                 }
 
@@ -147,7 +147,7 @@ namespace DralaVio.Core.Sync
                                 selParts.Add(att.SurveyPartId);
                             }
 
-                            DorvaTor.Debug("Saving " + selParts.Count + " selected Survey Parts...");
+                            Log.Debug("Saving " + selParts.Count + " selected Survey Parts...");
                             foreach (var id in selParts)
                             {
                                 var n = new EntityMPS_LUT_SelectedSurveyPart() { SurveyPartId = id, SurveyTypeId = t.SurveyTypeId };
@@ -156,7 +156,7 @@ namespace DralaVio.Core.Sync
                         }
                         else
                         {
-                            DorvaTor.Debug("Definition codes not returned with definition " + definition.DefinitionName);
+                            Log.Debug("Definition codes not returned with definition " + definition.DefinitionName);
                         }
 
                         t = null;
@@ -168,7 +168,7 @@ namespace DralaVio.Core.Sync
                 }
                 else
                 {
-                    DorvaTor.Debug("Surveyor had no mobile survey definitions assigned to him/her.");
+                    Log.Debug("Surveyor had no mobile survey definitions assigned to him/her.");
                 }
 
                 success = true;

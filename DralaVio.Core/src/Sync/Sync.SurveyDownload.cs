@@ -34,7 +34,7 @@ namespace DralaVio.Core.Sync
             downloadSucess = false;
             try
             {
-                DorvaTor.Info("Downloading and importing mobile survey inputs...");
+                Log.Info("Downloading and importing mobile survey inputs...");
                 TransferMobileSurveyLookupInput[] surveyInputs = await IssueGetRequest<TransferMobileSurveyLookupInput>(GetServiceUrl("mobile/survey", "lookups/input"), false);
 
                 var surveyInputAttributeDatabase = LifespanDatabaseAccess<EntityMPS_LUT_Attribute>.Create(con);
@@ -64,11 +64,11 @@ namespace DralaVio.Core.Sync
                     //  Add the downloaded items to the database.
                     int count = surveyInputs.Length;
 
-                    DorvaTor.Info(count + " Survey inputs found");
+                    Log.Info(count + " Survey inputs found");
 
                     foreach (var surveyInput in surveyInputs)
                     {
-                        DorvaTor.Info("Start downloading survey input for Input Code : " + surveyInput.InputCode + " Name : " + surveyInput.Name);
+                        Log.Info("Start downloading survey input for Input Code : " + surveyInput.InputCode + " Name : " + surveyInput.Name);
 
                         var classification1 = surveyInput.Classification1;
                         // A null Classification1 throws a NullReferenceException here. A value
@@ -76,10 +76,10 @@ namespace DralaVio.Core.Sync
                         // because every input must belong to a named survey part.
                         if (classification1.Trim().Length == 0)
                         {
-                            DorvaTor.Info("Classification 1,2 or 3 is empty. Survey Part Name can not be empty. ");
+                            Log.Info("Classification 1,2 or 3 is empty. Survey Part Name can not be empty. ");
                             throw new InvalidOperationException("Classification 1,2 or 3 is empty. Survey Part Name can not be empty.");
                         }
-                        DorvaTor.Info("Checking Survey Part for Name " + classification1);
+                        Log.Info("Checking Survey Part for Name " + classification1);
                         IEnumerable<EntityMPS_LUT_SurveyPart> surveyPartExist = new EntityMPS_LUT_SurveyPart[0];
                         if (surveyPartDictionary.ContainsKey(classification1))
                         {
@@ -90,7 +90,7 @@ namespace DralaVio.Core.Sync
                             if (surveyPartExist != null && surveyPartExist.Count() > 1)
                             {
                                 //This may occur in the case if duplicates are already there in device.
-                                DorvaTor.Info("Duplicate name found in MPS_LUT_SurveyPart with name  " + classification1);
+                                Log.Info("Duplicate name found in MPS_LUT_SurveyPart with name  " + classification1);
                                 throw new InvalidOperationException("Duplicate name found in MPS_LUT_SurveyPart with name  " + classification1);
                             }
                         }
@@ -116,14 +116,14 @@ namespace DralaVio.Core.Sync
                             //
                             surveyPartDictionary.Add(classification1, new List<EntityMPS_LUT_SurveyPart>() { surveyPart } );
 
-                            DorvaTor.Info("MPS_LUT_SurveyPart successfully added with name  " + classification1);
+                            Log.Info("MPS_LUT_SurveyPart successfully added with name  " + classification1);
                         }
                         else
                         {
                             // ListOrder is overwritten on every update, so the part takes the
                             // order of the last input seen for it in this download.
                             surveyPartDatabase.Update(surveyPart);
-                            DorvaTor.Info("MPS_LUT_SurveyPart successfully updated with name  " + classification1);
+                            Log.Info("MPS_LUT_SurveyPart successfully updated with name  " + classification1);
                         }
 
                         //	
@@ -138,7 +138,7 @@ namespace DralaVio.Core.Sync
                             if (surveyInputAttributeExist.Count > 1)
                             {
                                 //This may occur in the case if duplicates are already there in device.
-                                DorvaTor.Info("Duplicate records found in MPS_LUT_Attribute table. AttributeId : " + surveyInput.InputCode + " and Name : " + surveyInput.Name);
+                                Log.Info("Duplicate records found in MPS_LUT_Attribute table. AttributeId : " + surveyInput.InputCode + " and Name : " + surveyInput.Name);
                                 throw new InvalidOperationException("Duplicate survey items found. Input code : " + surveyInput.InputCode + " and Name : " + surveyInput.Name);
                             }
                         }
@@ -192,36 +192,36 @@ namespace DralaVio.Core.Sync
                             //
                             surveyInputAttributeDictionary.Add(surveyInput.InputCode, new List<EntityMPS_LUT_Attribute>() { surveyInputAttribute });
 
-                            DorvaTor.Info("MPS_LUT_Attribute successfully added with AttributeCode  " + surveyInputAttribute.AttributeId);
+                            Log.Info("MPS_LUT_Attribute successfully added with AttributeCode  " + surveyInputAttribute.AttributeId);
                         }
                         else
                         {
                             surveyInputAttributeDatabase.Update(surveyInputAttribute);
-                            DorvaTor.Info("MPS_LUT_Attribute successfully updated with AttributeCode  " + surveyInputAttribute.AttributeId);
+                            Log.Info("MPS_LUT_Attribute successfully updated with AttributeCode  " + surveyInputAttribute.AttributeId);
                         }
 
                     }
                 }
 
-                DorvaTor.Info("Mobile survey input download process successful");
+                Log.Info("Mobile survey input download process successful");
 
                 //There was issue while downloading survey value because there were multiple records with same attribute id and name combination
                 //Changed the logic in such a way that fetching called only once. Further modification also avoided which was happening inside loop from value.GetCollection.Where
-                DorvaTor.Info("Downloading and importing mobile survey input values...");
+                Log.Info("Downloading and importing mobile survey input values...");
                 TransferMobileSurveyLookupValue[] surveyValues = await IssueGetRequest<TransferMobileSurveyLookupValue>(GetServiceUrl("mobile/survey", "lookups/value"), false);
                 var surveyValueDatabase = LifespanDatabaseAccess<EntityMPS_LUT_Value>.Create(con);
                 if (surveyValues != null && surveyValues.Count() > 0)
                 {
                     foreach (var surveyValue in surveyValues)
                     {
-                        DorvaTor.Info("Start downloading survey lookup values for Input Code : " + surveyValue.InputCode + " Name : " + surveyValue.Value);
+                        Log.Info("Start downloading survey lookup values for Input Code : " + surveyValue.InputCode + " Name : " + surveyValue.Value);
                         // Get parent attribute code for this survey input 
                         if (surveyInputAttributeDatabase.Find(x => x.AttributeId == surveyValue.InputCode).FirstOrDefault() == null)
                         {
                             // This check reads the database, not the dictionary, so it also sees
                             // attributes inserted earlier in this run. A value whose input code is
                             // unknown stops the download.
-                            DorvaTor.Info("Attribute Id not found in table MPS_LUT_Attribute. Attribute ID : " + surveyValue.InputCode);
+                            Log.Info("Attribute Id not found in table MPS_LUT_Attribute. Attribute ID : " + surveyValue.InputCode);
                             throw new InvalidDataException("Attribute Id not found in table MPS_LUT_Attribute. Attribute ID : " + surveyValue.InputCode);
                         }
 
@@ -236,7 +236,7 @@ namespace DralaVio.Core.Sync
                         if (svyvalues.Count > 1)
                         {
                             //This may occur in the case if duplicates are already there in device.
-                            DorvaTor.Info("Duplicate records found in MPS_LUT_Value table. AttributeId : " + surveyValue.InputCode + "Name : " + surveyValue.Value);
+                            Log.Info("Duplicate records found in MPS_LUT_Value table. AttributeId : " + surveyValue.InputCode + "Name : " + surveyValue.Value);
                             // The list is reduced to the single record returned here, so the code
                             // below updates exactly that record.
                             var surveyValueexist = ResolveDuplicateMobileSurveyValues(con, svyvalues);
@@ -260,20 +260,20 @@ namespace DralaVio.Core.Sync
                         {
                             surveyValueDatabase.Insert(lookup);
 
-                            DorvaTor.Info("MPS_LUT_Value successfully added with AttributeCode : " + lookup.AttributeId + " Name :" + lookup.Name);
+                            Log.Info("MPS_LUT_Value successfully added with AttributeCode : " + lookup.AttributeId + " Name :" + lookup.Name);
                         }
                         else
                         {
                             surveyValueDatabase.Update(lookup);
-                            DorvaTor.Info("MPS_LUT_Value successfully updated with AttributeCode : " + lookup.AttributeId + " Name :" + lookup.Name);
+                            Log.Info("MPS_LUT_Value successfully updated with AttributeCode : " + lookup.AttributeId + " Name :" + lookup.Name);
                         }
                     }
                 }
 
-                DorvaTor.Info("Mobile survey value download process successful");
+                Log.Info("Mobile survey value download process successful");
 
 
-                DorvaTor.Info("Downloading and importing mobile survey components...");
+                Log.Info("Downloading and importing mobile survey components...");
                 TransferMobileSurveyLookupComponent[] surveyComponents = await IssueGetRequest<TransferMobileSurveyLookupComponent>(GetServiceUrl("mobile/survey", "lookups/component"), false);
                 var surveyComponentDatabase = LifespanDatabaseAccess<EntityMPS_LUT_Component>.Create(con);
                 // A null or empty component list skips this phase but still counts as success.
@@ -281,14 +281,14 @@ namespace DralaVio.Core.Sync
                 {
                     foreach (var lookupComponent in surveyComponents)
                     {
-                        DorvaTor.Info("Start downloading lookup Component  for Input Code : " + lookupComponent.InputCode + " Collection : " + lookupComponent.Collection + " Description : " + lookupComponent.Description);
+                        Log.Info("Start downloading lookup Component  for Input Code : " + lookupComponent.InputCode + " Collection : " + lookupComponent.Collection + " Description : " + lookupComponent.Description);
                         // Get parent attribute code for component
                         if (surveyInputAttributeDatabase.Find(x => x.AttributeId == lookupComponent.InputCode).FirstOrDefault() == null)
                         {
                             //
                             //  No entry found in the database..
                             //
-                            DorvaTor.Info("Attribute Id not found in table MPS_LUT_Attribute. Attribute ID : " + lookupComponent.InputCode);
+                            Log.Info("Attribute Id not found in table MPS_LUT_Attribute. Attribute ID : " + lookupComponent.InputCode);
                             throw new InvalidDataException("Attribute Id not found in table MPS_LUT_Attribute. Attribute ID : " + lookupComponent.InputCode);
                         }
 
@@ -311,7 +311,7 @@ namespace DralaVio.Core.Sync
                             //	This may occur in the case if the database contains multiple
                             //	entries.
                             //
-                            DorvaTor.Info("Duplicate records found in MPS_LUT_Component table. AttributeId : " + lookupComponent.InputCode + "Name : " + componentName);
+                            Log.Info("Duplicate records found in MPS_LUT_Component table. AttributeId : " + lookupComponent.InputCode + "Name : " + componentName);
                             throw new InvalidOperationException("Duplicate records found in MPS_LUT_Component table. AttributeId : " + lookupComponent.InputCode + "Name : " + componentName);
                         }
                         var lookupExists = lcs.FirstOrDefault();
@@ -334,17 +334,17 @@ namespace DralaVio.Core.Sync
                         {
                             surveyComponentDatabase.Insert(component);
 
-                            DorvaTor.Info("MPS_LUT_Component successfully added with AttributeCode : " + component.AttributeId + " Name :" + component.Name);
+                            Log.Info("MPS_LUT_Component successfully added with AttributeCode : " + component.AttributeId + " Name :" + component.Name);
                         }
                         else
                         {
                             surveyComponentDatabase.Update(component);
-                            DorvaTor.Info("MPS_LUT_Component successfully updated with AttributeCode : " + component.AttributeId + " Name :" + component.Name);
+                            Log.Info("MPS_LUT_Component successfully updated with AttributeCode : " + component.AttributeId + " Name :" + component.Name);
                         }
                     }
                 }
 
-                DorvaTor.Info("Mobile survey component download process successful");
+                Log.Info("Mobile survey component download process successful");
                 // Success is set only after all three phases have finished. Any throw before this
                 // point leaves it false for the history entry and the caller.
                 downloadSucess = true;

@@ -55,7 +55,7 @@ namespace DralaVio.Core.Sync {
         /// <param name="modules">The modules whose data is uploaded.</param>
         public async Task<Sync.UploadState> UploadSurvey(string uprn, IList<string> modules)
         {
-            DorvaTor.Debug("Uploading UPRN " + uprn + "...");
+            Log.Debug("Uploading UPRN " + uprn + "...");
             Sync.UploadState result = Sync.UploadState.Failed;
             RestService restService =
                 new RestService((IErrorCallback) this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
@@ -77,7 +77,7 @@ namespace DralaVio.Core.Sync {
                     // no address call is made, but locations and modules still upload.
                     if (isModified)
                     {
-                        DorvaTor.Debug("Address modified.  Uploading address details...");
+                        Log.Debug("Address modified.  Uploading address details...");
                         address.ToTransferObject();
                         bool flag3 = await restService.Put<TransferProperty>(this.GetServiceUrl("properties", uprn),address.ToTransferObject(), (System.Type[]) null);
                         if (!flag3)
@@ -85,7 +85,7 @@ namespace DralaVio.Core.Sync {
                     }
                     else if (address.IsNew)
                     {
-                        DorvaTor.Debug("Address is new.  Creating address details on server...");
+                        Log.Debug("Address is new.  Creating address details on server...");
                         bool flag3 = await restService.Post<TransferProperty>(this.GetServiceUrl("properties"),address.ToTransferObject());
                         if (!flag3)
                             throw new SyncException("Failed to add address.  " + this.GetErrorFromService(restService).Message);
@@ -155,7 +155,7 @@ namespace DralaVio.Core.Sync {
                             }
                             if (!flag5)
                             {
-                                DorvaTor.Debug("Module Upload Failed : " + current);
+                                Log.Debug("Module Upload Failed : " + current);
                                 flag1 = true;
                             }
                             else
@@ -176,7 +176,7 @@ namespace DralaVio.Core.Sync {
                     var uploadMobileSurveyTask = this.UploadMobileSurvey(address);
                     if (!await uploadMobileSurveyTask)
                     {
-                        DorvaTor.Debug("Mobile Surveys Upload Failed.");
+                        Log.Debug("Mobile Surveys Upload Failed.");
                         flag1 = true;
                     }
                     // Runs whatever the earlier steps returned, so the server is asked to sync
@@ -207,7 +207,7 @@ namespace DralaVio.Core.Sync {
             }
             catch (SyncException ex)
             {
-                DorvaTor.Error("Address upload failed due to a sync exception.", (Exception) ex);
+                Log.Error("Address upload failed due to a sync exception.", (Exception) ex);
                 this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload,
                     "Failed to upload UPRN '" + uprn + "'. " + ex.Message, false);
                 // A SyncException from the address or location stage comes before any module runs,
@@ -221,7 +221,7 @@ namespace DralaVio.Core.Sync {
             // with whatever result was reached, including Failed for a missing address.
             if (flag2)
                 await this.UpdateSurveyState(uprn, result);
-            DorvaTor.Debug("Upload result was " + result.ToString());
+            Log.Debug("Upload result was " + result.ToString());
             return result;
         }
 
@@ -229,7 +229,7 @@ namespace DralaVio.Core.Sync {
         {
             bool retVal = false;
             bool failed = false;
-            DorvaTor.Debug("Uploading Address locations...");
+            Log.Debug("Uploading Address locations...");
             RestService service = new RestService(User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
             LifespanDatabaseAccess<EntityPropertyLocation> pl_access = LifespanDatabaseAccess<EntityPropertyLocation>.Create();
             LifespanDatabaseAccess<EntityLocation> l_access = LifespanDatabaseAccess<EntityLocation>.Create();
@@ -247,7 +247,7 @@ namespace DralaVio.Core.Sync {
                     EntityLocation lo = l_access.Get((object) loc.Location_Id);
                     if (lo == null)
                     {
-                        DorvaTor.Debug("An invalid location was found (" + loc.Location_Id.ToString() + ").  Cannot upload this grouping.");
+                        Log.Debug("An invalid location was found (" + loc.Location_Id.ToString() + ").  Cannot upload this grouping.");
                         this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, string.Format("Invalid Property Grouping found for uprn '{0}'.  This grouping will not be uploaded.", (object) address.UPRN), false);
                     }
                     else
@@ -278,7 +278,7 @@ namespace DralaVio.Core.Sync {
                             }
                             catch (RestServiceException ex)
                             {
-                                DorvaTor.Error("Upload locations failed due to a REST exception.", (Exception) ex);
+                                Log.Error("Upload locations failed due to a REST exception.", (Exception) ex);
                                 retVal = false;
                                 string message = "Could not upload property location for UPRN '" + address.UPRN + "'. ";
                                 if (ex.HasError)

@@ -41,7 +41,7 @@ namespace DralaVio.Core.Sync
                     // converting or saving reaches the caller.
                     try
                     {
-                        DorvaTor.Debug("Uploading HHSRS...");
+                        Log.Debug("Uploading HHSRS...");
 
                         var hhsrs = new DecentHomes(address);
 
@@ -72,7 +72,7 @@ namespace DralaVio.Core.Sync
                     } 
                     catch (RestServiceException rsex)
                     {
-                        DorvaTor.Error("Upload of HHSRS failed due to REST Exception.", rsex);
+                        Log.Error("Upload of HHSRS failed due to REST Exception.", rsex);
 
                         var logMessage = "Could not upload HHSRS assessment for UPRN '" + address.UPRN + "'. ";
                         // The server's message is appended only when the exception carries one.
@@ -141,7 +141,7 @@ namespace DralaVio.Core.Sync
             }
             catch (RestServiceException rsex)
             {
-                DorvaTor.Error("Upload of RdSAP 9.93 failed due to REST Exception.", rsex);
+                Log.Error("Upload of RdSAP 9.93 failed due to REST Exception.", rsex);
 
                 var logMessage = $"Could not upload RdSAP 9.93 Assessment for UPRN '{address.UPRN}'. ";
                 if (rsex.HasError)
@@ -203,7 +203,7 @@ namespace DralaVio.Core.Sync
             }
             catch (RestServiceException rsex)
             {
-                DorvaTor.Error("Upload of RdSAP 9.94 failed due to REST Exception.", rsex);
+                Log.Error("Upload of RdSAP 9.94 failed due to REST Exception.", rsex);
 
                 var logMessage = $"Could not upload RdSAP 9.94 Assessment for UPRN '{address.UPRN}'. ";
                 if (rsex.HasError)
@@ -242,7 +242,7 @@ namespace DralaVio.Core.Sync
                     {
                         try
                         {
-                            DorvaTor.Debug("Uploading Asbestos...");
+                            Log.Debug("Uploading Asbestos...");
 
                             var RdSAP = new Asbestos(address);
 
@@ -268,7 +268,7 @@ namespace DralaVio.Core.Sync
                         }
                         catch (RestServiceException rsex)
                         {
-                            DorvaTor.Error("Upload of Asbestos failed due to REST Exception.", rsex);
+                            Log.Error("Upload of Asbestos failed due to REST Exception.", rsex);
 
                             var logMessage = "Could not upload Asbestos for UPRN '" + address.UPRN + "'. ";
                             if (rsex.HasError)

@@ -76,7 +76,7 @@ namespace DralaVio.Core.Sync
 			}
 			catch (Exception ex)
 			{
-				DorvaTor.Error("Error uploading attachment.", ex);
+				Log.Error("Error uploading attachment.", ex);
 				SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "Could not upload attachment for UPRN '" + address.UPRN + "'. " + ex.Message);
 				return false;
 			}
@@ -125,7 +125,7 @@ namespace DralaVio.Core.Sync
 					attrObj.Name = attrName.Name;
 				else
 				{
-					DorvaTor.Info(
+					Log.Info(
 						String.Format(
 							"Property Attribute was found with ID '{0}' but no matching lookup attribute was found.  Attribute details: '{1}', '{2}', '{3}', '{4}'",
 							attr.Id, address.UPRN, attr.Value, attr.Location, attr.SubLocation));
@@ -197,7 +197,7 @@ namespace DralaVio.Core.Sync
 					}
 					catch (RestServiceException ex)
 					{
-						DorvaTor.Error("Deletion of attributes failed due to REST Exception.", ex);
+						Log.Error("Deletion of attributes failed due to REST Exception.", ex);
 						// If the server reports the attribute as missing, either as a 404 or as
 						// its own not-found error code, the delete already holds there. It is
 						// counted as done so it stops being retried.
@@ -251,7 +251,7 @@ namespace DralaVio.Core.Sync
 				}
 				catch (RestServiceException ex)
 				{
-					DorvaTor.Error("POST Upload of attributes failed due to REST Exception.", ex);
+					Log.Error("POST Upload of attributes failed due to REST Exception.", ex);
 					string message = String.Format("Could not upload Property attribute for UPRN '{0}'. ",
 						address.UPRN);
 					if (ex.HasError)
@@ -306,7 +306,7 @@ namespace DralaVio.Core.Sync
 				}
 				catch (RestServiceException ex)
 				{
-					DorvaTor.Error("PUT Upload of attributes failed due to REST Exception.", ex);
+					Log.Error("PUT Upload of attributes failed due to REST Exception.", ex);
 					string message = String.Format("Could not upload Property attribute for UPRN '{0}'. ",
 						address.UPRN);
 					if (ex.HasError)

@@ -78,7 +78,7 @@ namespace DralaVio.Core.Sync
 				    }
 				    catch (RestServiceException ex)
 				    {
-					    DorvaTor.Error("Upload of Asbestos failed due to REST Exception.", ex);
+					    Log.Error("Upload of Asbestos failed due to REST Exception.", ex);
 
 					    string message = "Asbestos Assessment '" + transfer.SampleID +
 					                     "' failed to be uploaded due to an error.  ";
@@ -96,7 +96,7 @@ namespace DralaVio.Core.Sync
 				    }
 				    catch (Exception ex)
 				    {
-					    DorvaTor.Error("Upload of Asbestos failed due to an Exception.", ex);
+					    Log.Error("Upload of Asbestos failed due to an Exception.", ex);
 
 					    SyncHistory.AddHistoryItem(HistoryItem.Type.Upload,
 						    "Asbestos Assessment '" + transfer.SampleID
@@ -156,7 +156,7 @@ namespace DralaVio.Core.Sync
                     {
                         if (await DoUploadAttachment(address, attachment) == false)
                         {
-                            DorvaTor.Debug("Attachment with filename " + attachment.Entity.FileName +
+                            Log.Debug("Attachment with filename " + attachment.Entity.FileName +
                                                  " failed to upload.");
 
                             uploadOk = false;
@@ -243,7 +243,7 @@ namespace DralaVio.Core.Sync
             }
             catch (RestServiceException ex)
             {
-                DorvaTor.Error("Upload of FRA failed due to REST Exception.", ex);
+                Log.Error("Upload of FRA failed due to REST Exception.", ex);
 
                 string message = "Could not upload FRA for UPRN '" + address.UPRN + "'. ";
                 if (ex.HasError)
@@ -259,7 +259,7 @@ namespace DralaVio.Core.Sync
             {
                 // A general exception is logged but gets no history item, unlike the REST case, so
                 // the sync history stays silent and only the false result shows the failure.
-                DorvaTor.Error("Upload of FRA failed due to Exception.", ex);
+                Log.Error("Upload of FRA failed due to Exception.", ex);
             }
 
             // This stays false if validation blocked the upload, so a blocked FRA reports failure.
@@ -323,7 +323,7 @@ namespace DralaVio.Core.Sync
             }
             catch (RestServiceException ex)
             {
-                DorvaTor.Error("Upload of FRAActionPlans failed due to REST Exception.", ex);
+                Log.Error("Upload of FRAActionPlans failed due to REST Exception.", ex);
 
                 string message = "Could not upload FRA Action Plans for UPRN '" + address.UPRN + "'. ";
                 if (ex.HasError)

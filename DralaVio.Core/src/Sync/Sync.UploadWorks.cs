@@ -91,7 +91,7 @@ namespace DralaVio.Core.Sync
                             // Don't upload another RateID after uploading a future rate.. we should be fine.
                             if (lastUploadedRateId == work.RateId)
                             {
-                                DorvaTor.Debug(string.Format("Skipping upload of rate '{0}' because its rate has already been uploaded, therefore is a Future replacement.", transObj.Reference));
+                                Log.Debug(string.Format("Skipping upload of rate '{0}' because its rate has already been uploaded, therefore is a Future replacement.", transObj.Reference));
                                 work.ModifiedOn = null;
                                 // An existing DownloadedOn is kept. Only a work that was never
                                 // downloaded is stamped with the current time, so it no longer
@@ -101,7 +101,7 @@ namespace DralaVio.Core.Sync
                                 continue;
                             }
 
-                            DorvaTor.Debug(string.Format("Uploading rate '{0}' with replacement date '{1}'.", transObj.Reference, transObj.ActionDate.ToString()));
+                            Log.Debug(string.Format("Uploading rate '{0}' with replacement date '{1}'.", transObj.Reference, transObj.ActionDate.ToString()));
 
                             // Another rate ID so we can reset what we're uploading.
                             lastUploadedRateId = work.RateId;
@@ -121,7 +121,7 @@ namespace DralaVio.Core.Sync
                                 // on the next sync anyway.
                                 if (entAttr.DownloadedOn != null && entAttr.ModifiedOn == null)
                                 {
-                                    DorvaTor.Debug("Marking attribute as modified as works upload failed.  Attribute id " +
+                                    Log.Debug("Marking attribute as modified as works upload failed.  Attribute id " +
                                         work.PropertyAttributeId);
                                     entAttr.ModifiedOn = DateTime.Today;
                                     attrAccess.Update(entAttr);
@@ -139,7 +139,7 @@ namespace DralaVio.Core.Sync
                         }
                         catch (RestServiceException rse)
                         {
-                            DorvaTor.Error("Upload of Works failed due to REST Exception.", rse);
+                            Log.Error("Upload of Works failed due to REST Exception.", rse);
 
                             string message = "Could not upload work for UPRN '" + address.UPRN + "'. ";
                             if (transObj != null && (!String.IsNullOrWhiteSpace(transObj.Reference)))
@@ -210,7 +210,7 @@ namespace DralaVio.Core.Sync
                     // assessment fails, the HHSRS data is left unsynced for a later sync.
                     if (result)
                     {
-                        DorvaTor.Debug("Decent Homes uploaded.  Uploading HHSRS...");
+                        Log.Debug("Decent Homes uploaded.  Uploading HHSRS...");
 
                         // Upload HHSRS
                         Modules.DecentHomes dhmod = new Modules.DecentHomes(address);
@@ -246,7 +246,7 @@ namespace DralaVio.Core.Sync
             }
             catch (RestServiceException rse)
             {
-                DorvaTor.Error("Upload of Decent Homes failed due to REST Exception.", rse);
+                Log.Error("Upload of Decent Homes failed due to REST Exception.", rse);
 
                 string message = "Could not upload Decent Home assessment for UPRN '" + address.UPRN + "'. ";
                 if (rse.HasError) message += rse.Error.Message;

@@ -455,13 +455,13 @@ namespace DralaVio.Core.Sync
 				var entities = await IssueGetRequest<TransferLocation>(GetServiceUrl("locations")+ "&IsMobile=true",singleInstance: false);
 				if (entities!=null && entities.Count() > 0)
 				{
-					DorvaTor.Info("Location : Number of locations returned - " + entities.Count());
-					DorvaTor.Debug("Location Group : Getting existing Location Group from database ");
+					Log.Info("Location : Number of locations returned - " + entities.Count());
+					Log.Debug("Location Group : Getting existing Location Group from database ");
 					// Groups are matched by name ignoring case, against what was stored before
 					// this loop.
 					var currentLGroups = accessLocationGroup.GetAll().ToDictionary(k => k.Name, v => v, StringComparer.CurrentCultureIgnoreCase);
 
-					DorvaTor.Debug("Location : Getting existing Location from database ");
+					Log.Debug("Location : Getting existing Location from database ");
 					var locationMap = accessLocation.GetAll().ToDictionary(k => k.Name, v => v, StringComparer.CurrentCultureIgnoreCase);
 
 
@@ -533,13 +533,13 @@ namespace DralaVio.Core.Sync
 						}
 						else
 						{
-							DorvaTor.Info("Location Group : No Location returned for " + lgroup.LocationGroupName + " location group");
+							Log.Info("Location Group : No Location returned for " + lgroup.LocationGroupName + " location group");
 						}
 					}
 				}
 				else
 				{
-					DorvaTor.Info("Location Group : No data returned from API");
+					Log.Info("Location Group : No data returned from API");
 				}
 				wasSuccessful = true;
 				SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Location download complete", wasSuccessful);
@@ -581,16 +581,16 @@ namespace DralaVio.Core.Sync
             {
                 var accessLocationGroup = LifespanDatabaseAccess<EntityLocationGroup>.Create(con);
 
-                DorvaTor.Info("Location Group : Calling API ........");
+                Log.Info("Location Group : Calling API ........");
 
                 var entities = await IssueGetRequest<TransferLocation>(GetServiceUrl("locations") + "&IsMobile=true", singleInstance: false);
 
 
                 if (entities != null && entities.Count() > 0)
                 {
-                    DorvaTor.Info("Location Group : Number of location groups returned - " + entities.Count());
+                    Log.Info("Location Group : Number of location groups returned - " + entities.Count());
 
-                    DorvaTor.Debug("Location Group : Getting existing location group from database ");
+                    Log.Debug("Location Group : Getting existing location group from database ");
                     var currentLGroups = accessLocationGroup.GetAll().ToDictionary(k => k.Name, v => v, StringComparer.CurrentCultureIgnoreCase);
 
                     foreach (var lGroup in entities)
@@ -608,18 +608,18 @@ namespace DralaVio.Core.Sync
                             var currentGroup = currentLGroups[lGroup.LocationGroupName];
                             locationGroup.Id = currentGroup.Id;
                             accessLocationGroup.Update(locationGroup);
-                            DorvaTor.Debug("Location Group : Updated Location Group " + locationGroup.Name);
+                            Log.Debug("Location Group : Updated Location Group " + locationGroup.Name);
                         }
                         else
                         {
                             accessLocationGroup.Insert(locationGroup);
-                            DorvaTor.Debug("Location Group : Inserted Location Group " + locationGroup.Name);
+                            Log.Debug("Location Group : Inserted Location Group " + locationGroup.Name);
                         }
                     }
                 }
                 else
                 {
-                    DorvaTor.Info("Location Group : No data returned from API");
+                    Log.Info("Location Group : No data returned from API");
                 }
                 SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "Location download complete", wasSuccessful);
             }

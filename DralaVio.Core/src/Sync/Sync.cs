@@ -159,7 +159,7 @@ namespace DralaVio.Core.Sync
 
 		public async Task<SurveyList[]> GetSurveyLists()
 		{
-			DorvaTor.Debug("'Get Survey Lists' Started...");
+			Log.Debug("'Get Survey Lists' Started...");
 
 			List<SurveyList> results = new List<SurveyList>();
 			var Token = RestService.CreateToken(Config.Active.ApiKey, User.LoggedInUser.Username);
@@ -176,7 +176,7 @@ namespace DralaVio.Core.Sync
 			}
 			catch (RestServiceException ex)
 			{
-				DorvaTor.Error("Rest Exception caught while retrieving surveys.", ex);
+				Log.Error("Rest Exception caught while retrieving surveys.", ex);
 				string message = string.Empty;
 				if (ex.HasError)
 				{
@@ -190,7 +190,7 @@ namespace DralaVio.Core.Sync
 				throw new SyncException(message, ex);
 			}
 
-			DorvaTor.Debug("'Get Survey Lists' Completed. Found " + results.Count.ToString() + " survey lists.");
+			Log.Debug("'Get Survey Lists' Completed. Found " + results.Count.ToString() + " survey lists.");
 			// Return what we get back from the web service.
 			return results.ToArray();
 		}
@@ -219,7 +219,7 @@ namespace DralaVio.Core.Sync
 
 		public async Task<bool> SyncCoreData()
 		{
-			DorvaTor.Debug("Sync Core Data Started...");
+			Log.Debug("Sync Core Data Started...");
 			bool wasSuccessful = true;
 
 			// Thirteen steps of 7 reach 91 before the final report of 100; each step reports
@@ -286,7 +286,7 @@ namespace DralaVio.Core.Sync
 			}
 			catch (Exception e)
 			{
-				DorvaTor.Error("Sync Core Data Failed.  Exception was thrown.", e);
+				Log.Error("Sync Core Data Failed.  Exception was thrown.", e);
 				wasSuccessful = false;
 				// Unlike the success path, this raises OnSyncUpdate without a null check, so it
 				// throws if no handler is attached.
@@ -302,7 +302,7 @@ namespace DralaVio.Core.Sync
 
 		public async Task<bool> SyncPCDF()
 		{
-			DorvaTor.Debug("Sync Core Data Started...");
+			Log.Debug("Sync Core Data Started...");
 			bool overallSuccess = true;
 
 			try
@@ -326,7 +326,7 @@ namespace DralaVio.Core.Sync
 			}
 			catch (Exception ex)
 			{
-				DorvaTor.Error("RdSAP PCDF Update Failed.  Exception was thrown.", ex);
+				Log.Error("RdSAP PCDF Update Failed.  Exception was thrown.", ex);
 				overallSuccess = false;
 				SendUpdate("RdSAP", "An error has occurred and the download cannot continue.", 100, overallSuccess);
 			}			
@@ -353,13 +353,13 @@ namespace DralaVio.Core.Sync
 			catch (SyncException e)
 			{
 				SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "RdSap 2012 9.93 data download failed. " + e.Message, wasSuccessful);
-				DorvaTor.Error("SyncException for GetRdSAPTables", e);
+				Log.Error("SyncException for GetRdSAPTables", e);
 				throw;
 			}
 			catch (Exception e)
 			{
 				SyncHistory.AddHistoryItem(HistoryItem.Type.Download, "RdSap 2012 9.93 data download failed due to an error.", wasSuccessful);
-				DorvaTor.Error("Exception for GetRdSAPTables", e);
+				Log.Error("Exception for GetRdSAPTables", e);
 				throw;
 			}
 			SendUpdate(CategoryCore, "RdSap 2012 9.93 data download completed.", progress + progressStep, wasSuccessful);
@@ -408,7 +408,7 @@ namespace DralaVio.Core.Sync
 						}
 						catch (Exception ex)
 						{
-							DorvaTor.Error("Error executing DROP TABLE command (RdSAP). " + tableName, ex);
+							Log.Error("Error executing DROP TABLE command (RdSAP). " + tableName, ex);
 							overallSuccess = false;
 							OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", !overallSuccess);
 							SyncHistory.AddHistoryItem(HistoryItem.Type.Error, ex.Message, false);
@@ -429,7 +429,7 @@ namespace DralaVio.Core.Sync
 								}
 								catch (Exception ex)
 								{
-									DorvaTor.Error("Error executing CREATE TABLE for RdSAP. " + tbl, ex);
+									Log.Error("Error executing CREATE TABLE for RdSAP. " + tbl, ex);
 									overallSuccess = false;
 									OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", !overallSuccess);
 									SyncHistory.AddHistoryItem(HistoryItem.Type.Error, ex.Message, false);
@@ -449,7 +449,7 @@ namespace DralaVio.Core.Sync
 								}
 								catch (Exception ex)
 								{
-									DorvaTor.Error("Exception running data script for RdSAP. " + tbl, ex);
+									Log.Error("Exception running data script for RdSAP. " + tbl, ex);
 									overallSuccess = false;
 									OnSyncUpdate(this, 100, CategoryCore, "An error has occurred and the download cannot continue.", !overallSuccess);
 									SyncHistory.AddHistoryItem(HistoryItem.Type.Error, ex.Message, false);

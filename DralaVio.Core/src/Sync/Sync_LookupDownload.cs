@@ -22,12 +22,12 @@ namespace DralaVio.Core.Sync
             bool syncSuccessful = false;
             try
             {
-                DorvaTor.Info("Location : Downloading locations ........");
+                Log.Info("Location : Downloading locations ........");
 
                 var groupRepository = LifespanDatabaseAccess<EntityLocationGroup>.Create(con);
                 var locationRepository = LifespanDatabaseAccess<EntityLocation>.Create(con);
 
-                DorvaTor.Info("Location : Calling API for locations ........");
+                Log.Info("Location : Calling API for locations ........");
 
                 // IsMobile=true is appended to the URL as an extra query parameter, so the base
                 // URL from GetServiceUrl must already contain a query string.
@@ -40,19 +40,19 @@ namespace DralaVio.Core.Sync
                     // null group name throws ArgumentNullException. Either one aborts the download
                     // and is recorded as a failure.
                     var existingGroups = groupsAll.ToDictionary(k => k.Name, v => v, StringComparer.CurrentCultureIgnoreCase);
-                    DorvaTor.Debug("Location : Existing location groups returned from database " + existingGroups.Count().ToString());
+                    Log.Debug("Location : Existing location groups returned from database " + existingGroups.Count().ToString());
                     if (existingGroups.Count() == 0)
                     {
                         // Locations are stored only under groups that already exist locally. This
                         // method never creates groups, so the group table must be filled
                         // beforehand.
-                        DorvaTor.Info("Location : Can not add location. Location Group table is empty. ");
+                        Log.Info("Location : Can not add location. Location Group table is empty. ");
                         throw new InvalidOperationException("Location : Can not add location. Location Group table is empty.");
                     }
-                    DorvaTor.Debug("Location : Number of locations returned from API " + onlineLocations.Count().ToString());
+                    Log.Debug("Location : Number of locations returned from API " + onlineLocations.Count().ToString());
                     foreach (var existingGroup in existingGroups.Values)
                     {
-                        DorvaTor.Debug("Location : Adding/Updating locations for group " + existingGroup.Name);
+                        Log.Debug("Location : Adding/Updating locations for group " + existingGroup.Name);
                         // Group names are compared here with ordinal, case-sensitive ==, while the
                         // group dictionary above ignores case. A location whose group name differs
                         // from the stored group only by case is therefore never saved. A location
@@ -71,7 +71,7 @@ namespace DralaVio.Core.Sync
                                 // locations stay saved.
                                 if (matchingLocations.Count > 1)
                                 {
-                                    DorvaTor.Error("Location : duplicate location found with Group : " + existingGroup.Name + " Location : " + location.LocationName);
+                                    Log.Error("Location : duplicate location found with Group : " + existingGroup.Name + " Location : " + location.LocationName);
                                     throw new InvalidDataException("Location: duplicate location found with Group: " + existingGroup.Name + " Location: " + location.LocationName);
                                 }
                                 var existingLocation = matchingLocations.FirstOrDefault();
@@ -82,25 +82,25 @@ namespace DralaVio.Core.Sync
                                 if (newLocation.Id == 0)
                                 {
                                     locationRepository.Insert(newLocation);
-                                    DorvaTor.Debug("Location : Added location Group : " + existingGroup.Name + " Location : " + newLocation.Name);
+                                    Log.Debug("Location : Added location Group : " + existingGroup.Name + " Location : " + newLocation.Name);
                                 }
                                 else
                                 {
                                     locationRepository.Update(newLocation);
-                                    DorvaTor.Debug("Location : Updated location Group : " + existingGroup.Name + " Location : " + newLocation.Name);
+                                    Log.Debug("Location : Updated location Group : " + existingGroup.Name + " Location : " + newLocation.Name);
                                 }
 
                             }
                         }
                         else
                         {
-                            DorvaTor.Debug("Location : Locations not found for group " + existingGroup?.ToString());
+                            Log.Debug("Location : Locations not found for group " + existingGroup?.ToString());
                         }
                     }
                 }
                 else
                 {
-                    DorvaTor.Debug("Location : No Locations returned from API ");
+                    Log.Debug("Location : No Locations returned from API ");
                 }
                 // An empty or null response from the server still counts as a successful sync.
                 // Local locations that the server no longer returns are never deleted.
@@ -142,11 +142,11 @@ namespace DralaVio.Core.Sync
             var lookupAttrRepository = LifespanDatabaseAccess<EntityMPS_LUT_Attribute>.Create(con);
             try
             {
-                DorvaTor.Debug("Mobile Survey Lookup Input : Downloading lookup attributes. ");
+                Log.Debug("Mobile Survey Lookup Input : Downloading lookup attributes. ");
                 var onlineInputs = await IssueGetRequest<TransferMobileSurveyLookupInput>(GetServiceUrl(Constants.SyncBusinessType.MOBILESURVEYLOOKUPINPUT, "Online"), false);
                 if (onlineInputs != null && onlineInputs.Count() > 0)
                 {
-                    DorvaTor.Debug("Mobile Survey Lookup Input : Number of Lookup Input returned from API " + onlineInputs.Count().ToString());
+                    Log.Debug("Mobile Survey Lookup Input : Number of Lookup Input returned from API " + onlineInputs.Count().ToString());
                     foreach (var onlineInput in onlineInputs)
                     {
                         // Attributes are matched on SAP_Id, which holds the server ID, not on
@@ -161,19 +161,19 @@ namespace DralaVio.Core.Sync
                         if (newLookupInput.Id == 0)
                         {
                             lookupAttrRepository.Insert(newLookupInput);
-                            DorvaTor.Debug("Mobile Survey Lookup Input : Added Input : " + newLookupInput.SAP_Id);
+                            Log.Debug("Mobile Survey Lookup Input : Added Input : " + newLookupInput.SAP_Id);
                         }
                         else
                         {
                             lookupAttrRepository.Update(newLookupInput);
-                            DorvaTor.Debug("Mobile Survey Lookup Input : Updated Input : " + newLookupInput.SAP_Id);
+                            Log.Debug("Mobile Survey Lookup Input : Updated Input : " + newLookupInput.SAP_Id);
                         }
 
                     }
                 }
                 else
                 {
-                    DorvaTor.Debug("Mobile Survey Lookup Input : No Lookup Input returned from API ");
+                    Log.Debug("Mobile Survey Lookup Input : No Lookup Input returned from API ");
                 }
                 // As with locations, an empty response counts as success, and attributes that are
                 // not returned stay in the local table.
@@ -208,7 +208,7 @@ namespace DralaVio.Core.Sync
             var lookupAttrValueRepository = LifespanDatabaseAccess<EntityMPS_LUT_Attribute_Value>.Create(con);
             try
             {
-                DorvaTor.Debug("Mobile Survey Lookup Value : Downloading Value for attributes.");
+                Log.Debug("Mobile Survey Lookup Value : Downloading Value for attributes.");
                 var onlineValues = await IssueGetRequest<TransferMobileSurveyLookupValue>(GetServiceUrl(Constants.SyncBusinessType.MOBILESURVEYLOOKUPVALUE, "Online"), false);
                 if (onlineValues != null && onlineValues.Count() > 0)
                 {
@@ -218,18 +218,18 @@ namespace DralaVio.Core.Sync
                     // attribute table must hold unique, non-null MobileIds. The lookup menu
                     // download must therefore run before this one.
                     var attributeDict = attributeRaw.ToDictionary(k => k.MobileId, value => value);
-                    DorvaTor.Debug("Mobile Survey Lookup Value : Existing attributes returned from database " + attributeDict.Count().ToString());
+                    Log.Debug("Mobile Survey Lookup Value : Existing attributes returned from database " + attributeDict.Count().ToString());
                     // Values cannot be linked without attributes, so an empty attribute table
                     // stops the download here, before any value is written.
                     if (attributeDict.Count() == 0)
                     {
-                        DorvaTor.Error("Mobile Survey Lookup Value : Can not add value. Attribute table is not up to date. ");
+                        Log.Error("Mobile Survey Lookup Value : Can not add value. Attribute table is not up to date. ");
                         throw new InvalidOperationException("Mobile Survey Lookup Value : Can not add value. Attribute table is not up to date.");
                     }
-                    DorvaTor.Debug("Mobile Survey Lookup Value : Number of value returned from API " + onlineValues.Count().ToString());
+                    Log.Debug("Mobile Survey Lookup Value : Number of value returned from API " + onlineValues.Count().ToString());
                     foreach (var surveyValue in onlineValues)
                     {
-                        DorvaTor.Debug("Mobile Survey Lookup Value : Adding/Updating Value " + surveyValue.MobileId);
+                        Log.Debug("Mobile Survey Lookup Value : Adding/Updating Value " + surveyValue.MobileId);
                         // An existing value is identified by attribute SAP id, value and attribute
                         // text together. Changing any of these on the server creates a new row
                         // instead of updating the old one. When several rows match, the first one
@@ -257,12 +257,12 @@ namespace DralaVio.Core.Sync
                         if (newLookupAttrValue.Id == 0)
                         {
                             lookupAttrValueRepository.Insert(newLookupAttrValue);
-                            DorvaTor.Debug("Mobile Survey Lookup Value : Added value : " + newLookupAttrValue.MPS_LUT_Attribute_SAP_Id);
+                            Log.Debug("Mobile Survey Lookup Value : Added value : " + newLookupAttrValue.MPS_LUT_Attribute_SAP_Id);
                         }
                         else
                         {
                             lookupAttrValueRepository.Update(newLookupAttrValue);
-                            DorvaTor.Debug("Mobile Survey Lookup Value : Updated value : " + newLookupAttrValue.MPS_LUT_Attribute_SAP_Id);
+                            Log.Debug("Mobile Survey Lookup Value : Updated value : " + newLookupAttrValue.MPS_LUT_Attribute_SAP_Id);
                         }
 
 
@@ -270,7 +270,7 @@ namespace DralaVio.Core.Sync
                 }
                 else
                 {
-                    DorvaTor.Debug("Mobile Survey Lookup Value : No location group type returned from API ");
+                    Log.Debug("Mobile Survey Lookup Value : No location group type returned from API ");
                 }
                 // An empty response counts as success, and stored values are left untouched.
                 syncSuccessful = true;
@@ -307,7 +307,7 @@ namespace DralaVio.Core.Sync
             var lookupComponentRepository = LifespanDatabaseAccess<EntityMPS_LUT_Component>.Create(con);
             try
             {
-                DorvaTor.Debug("Mobile Survey Lookup Component : Downloading lookup Component.");
+                Log.Debug("Mobile Survey Lookup Component : Downloading lookup Component.");
                 var onlineComponents = await IssueGetRequest<TransferMobileSurveyLookupComponent>(GetServiceUrl(Constants.SyncBusinessType.MOBILESURVEYLOOKUPCOMPONENT, "Online"), false);
                 if (onlineComponents != null && onlineComponents.Count() > 0)
                 {
@@ -315,19 +315,19 @@ namespace DralaVio.Core.Sync
                     // Unlike the value download, an empty attribute table is not rejected here.
                     // Every component then gets attribute id 0.
                     var attributeDict = attributeRaw.ToDictionary(k => k.MobileId, value => value);
-                    DorvaTor.Debug("Mobile Survey Lookup Component : Existing attributes returned from database " + attributeDict.Count().ToString());
+                    Log.Debug("Mobile Survey Lookup Component : Existing attributes returned from database " + attributeDict.Count().ToString());
 
                     var attrValueRaw = lookupAttrValueRepository.GetAll();
                     // Values are keyed by MobileId, which this sync never sets on the value rows
                     // it inserts. Duplicate MobileIds make ToDictionary throw; rows without a
                     // MobileId are left out of the dictionary.
                     var attrValueDict = attrValueRaw.Where(v => v.MobileId != null).ToDictionary(k => k.MobileId, value => value);
-                    DorvaTor.Debug("Mobile Survey Lookup Component : Existing attribute values returned from database " + attrValueDict.Count().ToString());
+                    Log.Debug("Mobile Survey Lookup Component : Existing attribute values returned from database " + attrValueDict.Count().ToString());
 
-                    DorvaTor.Debug("Mobile Survey Lookup Component : Number of lookup component returned from API " + onlineComponents.Count().ToString());
+                    Log.Debug("Mobile Survey Lookup Component : Number of lookup component returned from API " + onlineComponents.Count().ToString());
                     foreach (var lookupComponent in onlineComponents)
                     {
-                        DorvaTor.Debug("Mobile Survey Lookup Value : Adding/Updating Component " + lookupComponent.MobileId + " Type " + lookupComponent.MPS_LUT_ComponentType + " Attribute " + lookupComponent.MPS_LUT_ComponentAttributeMobileID + " Value " + lookupComponent.MPS_LUT_ComponentValueMobileID);
+                        Log.Debug("Mobile Survey Lookup Value : Adding/Updating Component " + lookupComponent.MobileId + " Type " + lookupComponent.MPS_LUT_ComponentType + " Attribute " + lookupComponent.MPS_LUT_ComponentAttributeMobileID + " Value " + lookupComponent.MPS_LUT_ComponentValueMobileID);
                         // The component's server MobileId is stored and matched in the local
                         // SAP_Id column. If several rows match, the first one wins.
                         var matchingLookupComponent = lookupComponentRepository.Find(x => x.SAP_Id == lookupComponent.MobileId);
@@ -351,12 +351,12 @@ namespace DralaVio.Core.Sync
                         if (newLookupComponent.Id == 0)
                         {
                             lookupComponentRepository.Insert(newLookupComponent);
-                            DorvaTor.Debug("Mobile Survey Lookup Component : Added component : " + newLookupComponent.SAP_Id);
+                            Log.Debug("Mobile Survey Lookup Component : Added component : " + newLookupComponent.SAP_Id);
                         }
                         else
                         {
                             lookupComponentRepository.Update(newLookupComponent);
-                            DorvaTor.Debug("Mobile Survey Lookup Component : Updated component : " + newLookupComponent.SAP_Id);
+                            Log.Debug("Mobile Survey Lookup Component : Updated component : " + newLookupComponent.SAP_Id);
                         }
 
 
@@ -364,7 +364,7 @@ namespace DralaVio.Core.Sync
                 }
                 else
                 {
-                    DorvaTor.Debug("Mobile Survey Lookup Component : No Lookup component returned from API ");
+                    Log.Debug("Mobile Survey Lookup Component : No Lookup component returned from API ");
                 }
                 // An empty response counts as success, and stored components are left untouched.
                 syncSuccessful = true;

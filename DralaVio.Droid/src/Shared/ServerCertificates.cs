@@ -15,10 +15,10 @@ namespace DralaVio.Shared
         /// <returns>true when the certificate has no policy errors</returns>
         public static bool Callback(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            DorvaTor.Debug("Certificate Callback enabled.");
+            Log.Debug("Certificate Callback enabled.");
             // certificate is dereferenced, so a null certificate throws here.
-            DorvaTor.Info("Cert: " + certificate.Subject);
-            DorvaTor.Info($"Cert Errors: {sslPolicyErrors}");
+            Log.Info("Cert: " + certificate.Subject);
+            Log.Info($"Cert Errors: {sslPolicyErrors}");
             // Only a chain with no policy errors is accepted. Everything before this line only
             // logs.
             return sslPolicyErrors == SslPolicyErrors.None;

@@ -439,7 +439,7 @@ namespace DralaVio.Common
 
                 catch (IOException e)
                 {
-                    DorvaTor.Error("Cannot stamp image file.  IO Exception occurred.", e);
+                    Log.Error("Cannot stamp image file.  IO Exception occurred.", e);
 
                     return false;
                 }

@@ -656,7 +656,7 @@ namespace DralaVio.Common
 														 strErrorMessage + "\n" + "\n" +
 														 strStackTrace;
 			Alert(strLogMessage, false);
-			DorvaTor.Error(strLogMessage);
+			Log.Error(strLogMessage);
 		}
 
 		/// <summary>

@@ -83,7 +83,7 @@ namespace DralaVio.Controls
             }
             catch (Exception x)
             {
-                DorvaTor.Debug(x.ToString());
+                Log.Debug(x.ToString());
             }
 
             // The popup always closes after a delete, whether or not the list removal succeeded.

@@ -674,7 +674,7 @@ namespace DralaVio.Pages
                 }
                 catch (Exception e)
                 {
-                    DorvaTor.Error("Could not rename photograph file due to exception.  Filename: " + this.objData.FileName + ".  Description: " + this.objData.Description, e);
+                    Log.Error("Could not rename photograph file due to exception.  Filename: " + this.objData.FileName + ".  Description: " + this.objData.Description, e);
                 }
             }
         }

@@ -158,7 +158,7 @@ namespace DralaVio.Pages
 			}
 			catch (Exception ex)
 			{
-				DorvaTor.Error("Error adding FRA comment. ", ex);
+				Log.Error("Error adding FRA comment. ", ex);
 			}
 
 		}
@@ -174,13 +174,13 @@ namespace DralaVio.Pages
 			// attachment or photo link is created and null is returned.
 			if (string.IsNullOrWhiteSpace(filename))
 			{
-				DorvaTor.Error("No File Name was returned from the camera.  Cannot save attachment.");
+				Log.Error("No File Name was returned from the camera.  Cannot save attachment.");
 
 				await DisplayAlert("Action Cancelled", "Photograph not saved", "OK");
 				return null;
 			}
 
-			DorvaTor.Debug("FRA Photograph filename from camera: " + filename);
+			Log.Debug("FRA Photograph filename from camera: " + filename);
 
 			Attachment attachment = GetAttachment(filename);
 
@@ -197,13 +197,13 @@ namespace DralaVio.Pages
 
 			if (string.IsNullOrWhiteSpace(filename))
 			{
-				DorvaTor.Error("No File Name was returned from the gallery. Attachment has not been saved.");
+				Log.Error("No File Name was returned from the gallery. Attachment has not been saved.");
 
 				await DisplayAlert("Action Cancelled", "Photograph not saved", "OK");
 				return null;
 			}
 
-			DorvaTor.Debug("FRA Photograph filename from camera: " + filename);
+			Log.Debug("FRA Photograph filename from camera: " + filename);
 
 			Attachment attachment = GetAttachment(filename);
 
@@ -248,7 +248,7 @@ namespace DralaVio.Pages
 			}
 			catch (Exception ex)
 			{
-				DorvaTor.Error("Error loading FRA Answers.", ex);
+				Log.Error("Error loading FRA Answers.", ex);
 			}
 		}
 

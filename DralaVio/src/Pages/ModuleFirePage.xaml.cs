@@ -304,12 +304,12 @@ namespace DralaVio.Pages
             var fileName = await UserInterface.CrossMedia_TakePhoto(new ImageEx(), 0f);
             if (string.IsNullOrWhiteSpace(fileName))
             {
-                DorvaTor.Error("No File Name was returned from the camera.  Cannot save attachment.");
+                Log.Error("No File Name was returned from the camera.  Cannot save attachment.");
                 await DisplayAlert("Action Cancelled", "Photograph not saved", "OK");
                 return;
             }
 
-            DorvaTor.Debug("FRA Photograph filename from camera: " + fileName);
+            Log.Debug("FRA Photograph filename from camera: " + fileName);
 
             // The attachment is linked to UserInterface.SelectedPropertyId, not to CurrentAddress.
             var data = new DralaVio.Core.Modules.Attachment(new Address(UserInterface.SelectedPropertyId));

@@ -454,7 +454,7 @@ namespace DralaVio.Pages {
                         }
                     }
                 } catch (Exception e) {
-                    DorvaTor.Error(
+                    Log.Error(
                         "Could not rename photograph file due to exception.  Filename: " +
                         objData.FileName + ".  Description: " +
                         objData.Description, e);

@@ -12,7 +12,7 @@ using DralaVio.Access;
 using Diagnostic=DralaVio.Core.Sync.Diagnostics.Diagnostic;
 using Modules=DralaVio.Core.Modules;
 using User=DralaVio.Core.User;
-using DorvaTor=DralaVio.Core.DorvaTor;
+using Log=DralaVio.Core.Log;
 using Interaction=DralaVio.Util.Interaction;
 using AppAudit=DralaVio.Core.AppAudit;
 
@@ -278,7 +278,7 @@ namespace DralaVio.Pages
 
             // The first entry flips with the current logging state, so the switch below can only
             // meet the label that is shown at the time.
-            string[] menuItems = new[] { DorvaTor.IsEnabled() ? DIAG_DISABLE_LOGS : DIAG_ENABLE_LOGS, DIAG_UPLOAD, DIAG_DOWNLOAD };
+            string[] menuItems = new[] { Log.IsEnabled() ? DIAG_DISABLE_LOGS : DIAG_ENABLE_LOGS, DIAG_UPLOAD, DIAG_DOWNLOAD };
 
             string choice = await UserInterface.ActionSheet_Select("Diagnostics", menuItems);
 
@@ -490,7 +490,7 @@ namespace DralaVio.Pages
                 }
             } catch (Exception ex)
             {
-                DorvaTor.Error("Diagnostics database download failed.", ex);
+                Log.Error("Diagnostics database download failed.", ex);
             }
 
             // This also runs when an exception is thrown before or during FetchDatabase, so that
@@ -566,17 +566,17 @@ namespace DralaVio.Pages
         /// <returns>The reset data.</returns>
         private async Task<bool> DoResetData()
         {
-            DorvaTor.Info("User has initiated a device data reset.  Taking backup...");
+            Log.Info("User has initiated a device data reset.  Taking backup...");
             string backupPath = this.DoBackup("_before_data_reset");
-            DorvaTor.Debug("Backup stored at:" + backupPath);
+            Log.Debug("Backup stored at:" + backupPath);
             
-            DorvaTor.Info("Resetting Lifespan Database!");
+            Log.Info("Resetting Lifespan Database!");
 
             // The user is captured before the database is deleted. AuthenticateUser is then called
             // with the stored username and password hash to recreate the account in the new
             // database.
             User loggedInUser = User.LoggedInUser;
-            DorvaTor.Info(string.Format("Logged in user details are: ID={0} Username={1}", loggedInUser.Id, loggedInUser.Username));
+            Log.Info(string.Format("Logged in user details are: ID={0} Username={1}", loggedInUser.Id, loggedInUser.Username));
 
             IFileSystem fileSystem = DependencyService.Get<IFileSystem>();
 

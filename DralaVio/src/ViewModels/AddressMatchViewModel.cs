@@ -196,7 +196,7 @@ namespace DralaVio.ViewModels
                     return false;
                 }
 
-                DorvaTor.Debug( string.Format( "Updating address '{0}' ({1}) with Government address UPRN '{2}'", AddressToMatch.Id, AddressToMatch.UPRN, SelectedGovAddress.UPRN ) );
+                Log.Debug( string.Format( "Updating address '{0}' ({1}) with Government address UPRN '{2}'", AddressToMatch.Id, AddressToMatch.UPRN, SelectedGovAddress.UPRN ) );
 
                 // Order matters: the official values are copied, the record is locked, then saved,
                 // and only then is the observer told.

@@ -283,7 +283,7 @@ namespace DralaVio.ViewModels
 
 		protected bool DoUpdate()
 		{
-			DralaVio.Core.DorvaTor.Debug("Updating " + UPRNList.Count.ToString() + " UPRNs to force upload");
+			DralaVio.Core.Log.Debug("Updating " + UPRNList.Count.ToString() + " UPRNs to force upload");
 
 			// Address ids are joined into the body of an IN list. For example, ids 12 and 34
 			// become "12,34".
@@ -299,7 +299,7 @@ namespace DralaVio.ViewModels
 			{
 				if (UpdateAttributes)
 				{
-					DralaVio.Core.DorvaTor.Debug("Force uploading of Attributes...");
+					DralaVio.Core.Log.Debug("Force uploading of Attributes...");
 					db.Execute(string.Format(
 								"UPDATE PropertyAttribute SET ModifiedOn = '{0}' WHERE PropertyId IN ({1})",
 								now,
@@ -308,7 +308,7 @@ namespace DralaVio.ViewModels
 
 				if (UpdateWorks)
 				{
-					DralaVio.Core.DorvaTor.Debug("Force uploading of Works...");
+					DralaVio.Core.Log.Debug("Force uploading of Works...");
 					// update works
 					db.Execute(string.Format(@"UPDATE Work
 	SET ModifiedOn = '{0}' 
@@ -330,7 +330,7 @@ namespace DralaVio.ViewModels
 				// Attachments are matched by PropertyId directly, whatever the Attributes choice.
 				if (UpdateAttachments)
 				{
-					DralaVio.Core.DorvaTor.Debug("Force uploading of Attachments...");
+					DralaVio.Core.Log.Debug("Force uploading of Attachments...");
 					db.Execute(string.Format(
 								"UPDATE Attachment SET ModifiedOn = '{0}' WHERE PropertyId IN ({1})",
 								now,
@@ -339,7 +339,7 @@ namespace DralaVio.ViewModels
 
                 if (UpdateAsbestos)
                 {
-                    DralaVio.Core.DorvaTor.Debug("Force uploading of Asbestos...");
+                    DralaVio.Core.Log.Debug("Force uploading of Asbestos...");
                     db.Execute(string.Format(
                                 "UPDATE Asbestos SET ModifiedOn = '{0}' WHERE PropertyId IN ({1})",
                                 now,
@@ -349,7 +349,7 @@ namespace DralaVio.ViewModels
                 // Force upload of mps on next sync
                 if (UpdateMPS)
                 {
-                    DralaVio.Core.DorvaTor.Debug("Force uploading of Multi-purpose assessments...");
+                    DralaVio.Core.Log.Debug("Force uploading of Multi-purpose assessments...");
 
                     // The child-table subqueries select by PropertyId, not by ModifiedOn, so the
                     // order of these three statements does not change which rows are marked.
@@ -370,7 +370,7 @@ namespace DralaVio.ViewModels
 
                 if (UpdateRdSAP)
                 {
-                    DralaVio.Core.DorvaTor.Debug("Force uploading of RdSAP 9.93 assessments...");
+                    DralaVio.Core.Log.Debug("Force uploading of RdSAP 9.93 assessments...");
 
                     // RdSAP tables are keyed by PropertyCode, which is matched against the same
                     // Address ids used for PropertyId elsewhere.
@@ -392,7 +392,7 @@ namespace DralaVio.ViewModels
 
                 if (UpdateRdSAP994)
                 {
-                    DralaVio.Core.DorvaTor.Debug("Force uploading of RdSAP 9.94 assessments...");
+                    DralaVio.Core.Log.Debug("Force uploading of RdSAP 9.94 assessments...");
 
                     // Same three-table pattern as the 9.93 set, applied to the 9.94 tables.
                     db.Execute(string.Format(
@@ -413,7 +413,7 @@ namespace DralaVio.ViewModels
             }
 			catch (Exception ex)
 			{
-				DralaVio.Core.DorvaTor.Error("Could not mark addresses for upload due to an error.", ex);
+				DralaVio.Core.Log.Error("Could not mark addresses for upload due to an error.", ex);
 				return false;
 			}
 

@@ -126,7 +126,7 @@ namespace DralaVio.ViewModels
             if (response == "Yes")
             {
                 this.IsBusy = true;
-                DorvaTor.Info("PCDF Update has been initiated.");
+                Log.Info("PCDF Update has been initiated.");
                 Sync sync = new Sync();
 
                 // Progress can arrive off the UI thread, so bound properties are only set through

@@ -234,7 +234,7 @@ namespace DralaVio.ViewModels
                     catch (Exception ex)
                     {
                         this.AppAudit.AuditError("Error during upload", ex);
-                        DorvaTor.Error("A fatal error occurred during the sync.  The operation aborted and exception caught in Upload view model.", ex);
+                        Log.Error("A fatal error occurred during the sync.  The operation aborted and exception caught in Upload view model.", ex);
                         // Adds the username to the crash report; this assumes a user is logged in.
                         Crashes.TrackError(ex, new Dictionary<string, string>() { { "User", User.LoggedInUser.Username } });
                         this.Interaction.DisplayAlert("Upload Failed", "An error occurred during the upload that caused the it to stop.", "OK");

@@ -28,7 +28,7 @@ namespace DralaVio.Core.Sync.Diagnostics
 			}
 			catch (Exception e)
 			{
-				DorvaTor.Error("Diagnostics send error.", e);
+				Log.Error("Diagnostics send error.", e);
 				isSendSuccessful = false;
 			}
 			return isSendSuccessful;
@@ -36,12 +36,12 @@ namespace DralaVio.Core.Sync.Diagnostics
 
 		public bool EnableLogging()
 		{
-			return DorvaTor.Enable();
+			return Log.Enable();
 		}
 
 		public bool DisableLogging()
 		{
-			return DorvaTor.Disable();
+			return Log.Disable();
 		}
 
 		#region helper methods
@@ -53,7 +53,7 @@ namespace DralaVio.Core.Sync.Diagnostics
 
 		private async Task<bool> SendLogs()
 		{
-			List<string> logFileNames = DorvaTor.LogFileNames();
+			List<string> logFileNames = Log.LogFileNames();
 			if (logFileNames.Count > 0)
 			{
 				// Each log is sent even if an earlier one fails; individual results are discarded.
@@ -99,7 +99,7 @@ namespace DralaVio.Core.Sync.Diagnostics
 			}
 			catch (Exception e)
 			{
-				DorvaTor.Error("Diagnostics error.", e);
+				Log.Error("Diagnostics error.", e);
 				result = false;
 			}
 			return result;
@@ -134,7 +134,7 @@ namespace DralaVio.Core.Sync.Diagnostics
 			}
 			catch (Exception e)
 			{
-				DorvaTor.Error("Diagnostics error.", e);
+				Log.Error("Diagnostics error.", e);
 				result = false;
 			}
 			return result;

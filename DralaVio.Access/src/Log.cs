@@ -9,7 +9,7 @@ namespace DralaVio.Access
     /// <summary>
     /// Static class to log application diagnostic information.
     /// </summary>
-    public static class DorvaTor
+    public static class Log
     {
         /// <summary>
         /// Folder name relative to document's folder
@@ -30,7 +30,7 @@ namespace DralaVio.Access
         /// <summary>
         /// Static constructor to setup logging
         /// </summary>
-        static DorvaTor()
+        static Log()
         {
             // intialize with default state assuming it was enabled and stored
             mLogger = DependencyService.Get<ILogger>();

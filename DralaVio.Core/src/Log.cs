@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace DralaVio.Core
 {
-    public static class DorvaTor
+    public static class Log
     {
         const string LOG_FOLDER = "LOG";
         const string LVL_DBG = "DEBUG";
@@ -19,7 +19,7 @@ namespace DralaVio.Core
         /// <summary>
         /// Logging starts off disabled when no platform logger is registered.
         /// </summary>
-        static DorvaTor()
+        static Log()
         {
             mLogger = DependencyService.Get<ILogger>();
 
