@@ -14,7 +14,7 @@ using Xunit;
 
 namespace DralaVio.Tests
 {
-	// The RdSAP 9.94 energy assessment (jobs J30-J36).
+	// The RdSAP 9.94 energy assessment.
 	public class EnergyTests
 	{
 		// Signs in, creates a property, selects it on the main screen and taps its energy button.
@@ -24,7 +24,7 @@ namespace DralaVio.Tests
 			string strUPRN = "E" + Guid.NewGuid().ToString("N").Substring(0, 10);
 			Address.NewAddress(strUPRN, "1 Test Street", "CF10 1AA");
 			EnergyPage objEnergy = Assert.IsType<EnergyPage>(await objHost.OpenModule(RdSAP_994.strSubTitle, strUPRN));
-			// The country and region of the property's postcode, from the PCDF data (J18).
+			// The country and region of the property's postcode, from the PCDF data.
 			LifespanDatabaseAccess<EntityPCDF_Postcodes>.Create().Insert(new EntityPCDF_Postcodes { Postcode = "CF10", Country = "Wales", Region = "Wales" });
 			Button(objEnergy, "Find Country/Rgn").SendClicked();
 			return objEnergy;
@@ -80,7 +80,7 @@ namespace DralaVio.Tests
 			return AppHost.Find<Button>(objEnergy.Detail).Last(b => b.Text == strText);
 		}
 
-		// J30: validation lists what is missing and opens the page of the input picked.
+		// Validation lists what is missing and opens the page of the input picked.
 		[Fact]
 		public async Task Validate_ListsTheInputsNotRecordedAndOpensThePageOfTheOnePicked()
 		{
@@ -107,7 +107,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30: an input picked from its menu is saved.
+		// An input picked from its menu is saved.
 		[Fact]
 		public async Task AnInputPickedFromItsMenu_IsSavedWithTheAssessment()
 		{
@@ -126,7 +126,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30: leaving the assessment (back) with a change not saved asks to save it.
+		// Leaving the assessment (back) with a change not saved asks to save it.
 		[Fact]
 		public async Task LeavingWithAChangeNotSaved_AsksAndSavesIt()
 		{
@@ -144,7 +144,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30: a house filled in from the menus alone, its main heating from the SAP tables,
+		// A house filled in from the menus alone, its main heating from the SAP tables,
 		// validates as completed.
 		[Fact]
 		public async Task AHouseFilledInFromTheMenus_ValidatesAsCompleted()
@@ -187,7 +187,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Rule (J30): an extension's roof is entered on the Extension (1) part of the roofs page.
+		// Rule: an extension's roof is entered on the Extension (1) part of the roofs page.
 		[Fact]
 		public async Task AnExtensionsRoof_IsEnteredOnItsPartOfTheRoofsPage()
 		{
@@ -212,7 +212,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30: a roof with another dwelling above has no insulation, whatever was entered before.
+		// A roof with another dwelling above has no insulation, whatever was entered before.
 		[Fact]
 		public async Task ARoofWithADwellingAbove_KeepsNoInsulationThickness()
 		{
@@ -236,7 +236,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30: secondary heating set to none keeps no heating code of the fire recorded before.
+		// Secondary heating set to none keeps no heating code of the fire recorded before.
 		[Fact]
 		public async Task SecondaryHeating_SetToNone_KeepsNoHeatingCode()
 		{
@@ -258,7 +258,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Rule (J30): a community scheme keeps its controls and efficiency when its page is opened again.
+		// Rule: a community scheme keeps its controls and efficiency when its page is opened again.
 		[Fact]
 		public async Task ACommunityScheme_KeepsItsControlsWhenItsPageIsOpenedAgain()
 		{
@@ -282,7 +282,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J32: import another property's assessment.
+		// Import another property's assessment.
 		[Fact]
 		public async Task ImportingAnotherPropertysAssessment_SavesItUnderThisProperty()
 		{
@@ -316,7 +316,7 @@ namespace DralaVio.Tests
 			return objEnergy;
 		}
 
-		// J31: the occupancy assessment of a retrofit assessment.
+		// The occupancy assessment of a retrofit assessment.
 		[Fact]
 		public async Task OccupancyAssessment_OfARetrofitAssessment_IsSavedWithTheEnergyData()
 		{
@@ -336,7 +336,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30, J31: the main and the occupancy heating systems picked from their menus; the occupancy
+		// The main and the occupancy heating systems picked from their menus; the occupancy
 		// assessment validates only once its inputs are recorded.
 		[Fact]
 		public async Task HeatingSystems_PickedFromTheirMenus_AndTheOccupancyAssessmentValidated()
@@ -380,7 +380,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J31: the occupants and a heating pattern time picked from their menus are saved; Validate lists the
+		// The occupants and a heating pattern time picked from their menus are saved; Validate lists the
 		// occupants while none are recorded.
 		[Fact]
 		public async Task OccupantsAndHeatingTimes_PickedFromTheirMenus_AreSaved()
@@ -418,7 +418,7 @@ namespace DralaVio.Tests
 				Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
 		}
 
-		// J30, J18: a heat pump picked from the product database menus fills the main heating page.
+		// A heat pump picked from the product database menus fills the main heating page.
 		[Fact]
 		public async Task AHeatPumpPickedFromTheProductDatabase_FillsTheMainHeatingPage()
 		{
@@ -443,7 +443,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J31: an error whose input stands above the page's scrolled part, picked from Validate, opens its page.
+		// An error whose input stands above the page's scrolled part, picked from Validate, opens its page.
 		[Fact]
 		public async Task AnErrorAboveTheScrolledPart_IsPickedFromValidate()
 		{
@@ -456,7 +456,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30: water heating from a heat pump with a separate cylinder: a cylinder with no access has
+		// Water heating from a heat pump with a separate cylinder: a cylinder with no access has
 		// no insulation to record.
 		[Fact]
 		public async Task WaterHeatingFromAHeatPumpsCylinder_WithNoAccess_RecordsNoInsulation()
@@ -478,7 +478,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30: water heating from a combi boiler picked from the product database.
+		// Water heating from a combi boiler picked from the product database.
 		[Fact]
 		public async Task WaterHeatingFromACombiBoilerOfTheProductDatabase_IsOffered()
 		{
@@ -498,7 +498,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J33: an EPC photograph from the gallery.
+		// An EPC photograph from the gallery.
 		[Fact]
 		public async Task EPCPhotograph_PickedFromTheGallery_IsSavedWithItsPhotoType()
 		{
@@ -523,7 +523,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J34: change the energy presets.
+		// Change the energy presets.
 		[Fact]
 		public async Task Presets_ChangedOnTheirPage_AreKeptForTheNextStart()
 		{
@@ -542,7 +542,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J34: a preset's menu offers its input's whole list, and a preset count is taken whole.
+		// A preset's menu offers its input's whole list, and a preset count is taken whole.
 		[Fact]
 		public async Task PresetMenus_OfferTheirLists_AndAPresetCountIsTakenWhole()
 		{
@@ -563,7 +563,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J36: send for lodgement and retrieve the EPC results.
+		// Send for lodgement and retrieve the EPC results.
 		[Fact]
 		public async Task Lodgement_SendsTheAssessmentAndRetrievesItsEPCResults()
 		{
@@ -592,7 +592,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J35: find an existing EPC on the register.
+		// Find an existing EPC on the register.
 		[Fact]
 		public async Task FindEPC_ShowsTheEPCRegisterOfTheCountry()
 		{
@@ -611,7 +611,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30: the data input summary, brief and detailed.
+		// The data input summary, brief and detailed.
 		[Fact]
 		public async Task DataSummary_ShowsWhatWasEntered_BriefAndDetailed()
 		{
@@ -634,7 +634,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J30: the energy settings menu.
+		// The energy settings menu.
 		[Fact]
 		public async Task Settings_ChosenFromTheSettingsMenu_AreKept()
 		{
@@ -654,7 +654,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Rule (J33): an EPC photograph saved again stays one energy attachment.
+		// Rule: an EPC photograph saved again stays one energy attachment.
 		[Fact]
 		public void EPCPhotograph_IsKeptOnceAsTheAddressesEnergyAttachment()
 		{

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace DralaVio.Tests
 {
-	// Fire risk assessment (jobs J37, J38), from the selected property's Fire button.
+	// Fire risk assessment, from the selected property's Fire button.
 	public class FireTests
 	{
 		// Flat 3, 8 Castle Road: on the server with the fire module and an outstanding FRA work.
@@ -92,7 +92,7 @@ namespace DralaVio.Tests
 			return objEdit;
 		}
 
-		// J37: record a fire risk assessment.
+		// Record a fire risk assessment.
 		[Fact]
 		public async Task Assessment_SavesInlineAnswersQuestionEditsCommentsActionsAndPhotos()
 		{
@@ -139,7 +139,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J37: switch the PAS template.
+		// Switch the PAS template.
 		[Fact]
 		public async Task SwitchTemplate_ReopensTheAssessmentOnThePickedPASVersion()
 		{
@@ -159,7 +159,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J37: validation lists unanswered questions, missing comments and incomplete actions.
+		// Validation lists unanswered questions, missing comments and incomplete actions.
 		[Fact]
 		public async Task Validate_ListsUnansweredQuestionsMissingCommentsAndIncompleteActions()
 		{
@@ -187,7 +187,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Rule (J37): with comments and actions complete, one unanswered question alone is reported.
+		// Rule: with comments and actions complete, one unanswered question alone is reported.
 		[Fact]
 		public async Task Validate_RefusesWhileOneQuestionIsUnanswered()
 		{
@@ -216,7 +216,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Rule (J37): a comment added after stored comments whose sequences have a gap takes the next
+		// Rule: a comment added after stored comments whose sequences have a gap takes the next
 		// free sequence and leaves the stored comments as they are.
 		[Fact]
 		public async Task AddComment_AfterStoredCommentsWithAGap_KeepsThemAndAddsANewOne()
@@ -245,7 +245,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J37 with J19: yes/no answers on PAS 79-1 :2020, uploaded and downloaded again, come back as given.
+		// Yes/no answers on PAS 79-1 :2020, uploaded and downloaded again, come back as given.
 		[Fact]
 		public async Task PAS79_1Answers_ComeBackAsGivenAfterUploadAndDownload()
 		{
@@ -285,7 +285,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J38: the action plan and outstanding works.
+		// The action plan and outstanding works.
 		[Fact]
 		public async Task ActionPlan_EditsAreSavedAndOutstandingWorkIsCompleted()
 		{

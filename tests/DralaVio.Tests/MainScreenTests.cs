@@ -14,7 +14,7 @@ using Xunit;
 
 namespace DralaVio.Tests
 {
-	// The main screen's property jobs (J3-J13), through Main_Master, Main_Detail and the pages they open,
+	// The main screen's property jobs, through Main_Master, Main_Detail and the pages they open,
 	// as the head starts them.
 	public class MainScreenTests
 	{
@@ -74,7 +74,7 @@ namespace DralaVio.Tests
 			return Navigation(objHost).CurrentPage;
 		}
 
-		// J3: find and select a property.
+		// Find and select a property.
 		[Fact]
 		public async Task FilterByAPickedPostcode_ListsItsPropertiesAndSelectingOneShowsItInTheDetail()
 		{
@@ -92,7 +92,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J3 (error path): a search with no text.
+		// Error path: a search with no text.
 		[Fact]
 		public async Task SearchingWithNoSearchText_IsRefusedAndTheListStays()
 		{
@@ -107,7 +107,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J3: postal regions, where a property has no postcode.
+		// Postal regions, where a property has no postcode.
 		[Fact]
 		public async Task FilterByPostalRegion_WithAPropertyWithoutAPostcode_OffersTheOtherRegions()
 		{
@@ -122,7 +122,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J3: the large address cells of the list.
+		// The large address cells of the list.
 		[Fact]
 		public async Task LargeAddressCells_AreKeptForTheNextStart()
 		{
@@ -158,7 +158,7 @@ namespace DralaVio.Tests
 			return objPage;
 		}
 
-		// J4: create a property.
+		// Create a property.
 		[Fact]
 		public async Task CreatingAProperty_SavesItsAddressSurveyDetailsAndSurveyType()
 		{
@@ -178,7 +178,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J4: edit a property: its survey details come back and are changed in place.
+		// Edit a property: its survey details come back and are changed in place.
 		[Fact]
 		public async Task EditingAProperty_ShowsItsSurveyorsNotesAndChangesTheOneStoredRow()
 		{
@@ -201,7 +201,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J4 (error path): a required field left empty.
+		// Error path: a required field left empty.
 		[Fact]
 		public async Task SavingAPropertyWithARequiredFieldEmpty_IsRefusedWithTheFieldHighlightedAndNothingWritten()
 		{
@@ -221,7 +221,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J5: match a property to a Government UPRN.
+		// Match a property to a Government UPRN.
 		[Fact]
 		public async Task MatchingToAGovernmentUPRN_CopiesTheChosenAddressOntoTheLockedProperty()
 		{
@@ -247,7 +247,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J5 (error path): no region for the postcode.
+		// Error path: no region for the postcode.
 		[Fact]
 		public async Task FindingMatchesWithNoRegionForThePostcode_ShowsTheReasonOnThePage()
 		{
@@ -264,7 +264,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J6: delete a property.
+		// Delete a property.
 		[Fact]
 		public async Task DeletingTheSelectedProperty_RemovesItWithItsModuleDataAndFiles()
 		{
@@ -291,7 +291,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J7: delete modules from a property.
+		// Delete modules from a property.
 		[Fact]
 		public async Task DeletingChosenModules_RemovesThoseAndKeepsTheRest()
 		{
@@ -316,7 +316,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J7: the occupancy assessment goes only with the energy module.
+		// The occupancy assessment goes only with the energy module.
 		[Fact]
 		public async Task DeletingAnotherModule_KeepsTheOccupancyAssessment()
 		{
@@ -337,7 +337,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J8: copy modules to other properties.
+		// Copy modules to other properties.
 		[Fact]
 		public async Task CopyingTheAttributeSurvey_CopiesTheCloneableAttributesToTheChosenPropertyOnly()
 		{
@@ -366,7 +366,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J8 (error path): no property chosen.
+		// Error path: no property chosen.
 		[Fact]
 		public async Task CopyingWithNoPropertyChosen_IsRefusedAndNothingIsCopied()
 		{
@@ -386,7 +386,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J9: a property's appointment.
+		// A property's appointment.
 		[Fact]
 		public async Task AnAppointment_IsSavedShownInTheScheduleAndDeleted()
 		{
@@ -410,7 +410,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J9: a property with two appointments is listed once for each.
+		// A property with two appointments is listed once for each.
 		[Fact]
 		public async Task TheSchedule_ShowsEachAppointmentOfAPropertyInItsOwnRow()
 		{
@@ -427,7 +427,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J10: navigate to a property.
+		// Navigate to a property.
 		[Fact]
 		public async Task NavigatingToTheProperty_OpensTheMapsAtItsAddressAndPostcode()
 		{
@@ -442,7 +442,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J11: help and getting started.
+		// Help and getting started.
 		[Fact]
 		public async Task HelpAndGettingStarted_OpenTheHelpDocumentAndShowTheGuide()
 		{
@@ -462,7 +462,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J12: the app preferences.
+		// The app preferences.
 		[Fact]
 		public async Task APreferenceChosenInSettings_IsKeptForTheNextStart()
 		{
@@ -479,7 +479,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J12: close the app from the settings menu: its activity finishes, as an Android app ends.
+		// Close the app from the settings menu: its activity finishes, as an Android app ends.
 		[Fact]
 		public async Task CloseThisApp_FinishesTheAppsActivity()
 		{
@@ -494,7 +494,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J13: reinitialise the local database.
+		// Reinitialise the local database.
 		[Fact]
 		public async Task ReinitialisingTheDatabase_LeavesOnlyTheReferenceData()
 		{

@@ -20,7 +20,7 @@ using Xunit;
 
 namespace DralaVio.Tests
 {
-	// The survey modules (jobs J27-J29 and J40), each opened from its button on the main screen
+	// The survey modules, each opened from its button on the main screen
 	// for a new property, with the lookups downloaded as the app downloads its core data.
 	public class ModuleTests
 	{
@@ -88,7 +88,7 @@ namespace DralaVio.Tests
 			Control<Button>(objPage, strButton).SendClicked();
 		}
 
-		// J27: the attribute survey.
+		// The attribute survey.
 		[Fact]
 		public async Task AttributeSurvey_SavesTheComponentItsWorkAndPhoto_AndDeletesThem()
 		{
@@ -134,7 +134,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J27 (error path): a save with no value.
+		// Error path: a save with no value.
 		[Fact]
 		public async Task AttributeSurvey_SaveWithNoValue_IsRefusedWithTheFieldHighlighted()
 		{
@@ -152,7 +152,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J27 (error path): "=" on the quantity calculator while the second number is a lone decimal point.
+		// Error path: "=" on the quantity calculator while the second number is a lone decimal point.
 		[Fact]
 		public async Task AttributeSurvey_CalculatorWithALoneDecimalPoint_WaitsForTheNumber()
 		{
@@ -171,7 +171,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J28: the Decent Homes assessment.
+		// The Decent Homes assessment.
 		[Fact]
 		public async Task DecentHomes_ShowsComplianceAndCosts_AndSavesBothAssessments()
 		{
@@ -204,7 +204,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J28: the HHSRS assessment; rule: one severe hazard fails the dwelling.
+		// The HHSRS assessment; rule: one severe hazard fails the dwelling.
 		[Fact]
 		public async Task HHSRS_OneSevereHazard_MakesTheDwellingNonCompliant()
 		{
@@ -226,7 +226,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Rule (J28): a risk applied to one group leaves a severe hazard of another group failing the dwelling.
+		// Rule: a risk applied to one group leaves a severe hazard of another group failing the dwelling.
 		[Fact]
 		public async Task HHSRS_ARiskAppliedToOneGroup_KeepsASevereHazardElsewhereFailing()
 		{
@@ -241,7 +241,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J29: the WHQS assessment.
+		// The WHQS assessment.
 		[Fact]
 		public async Task WHQS_FromAPreset_InWelsh_ShowsComplianceAndSaves()
 		{
@@ -264,7 +264,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Rule (J29): a failed requirement with an alternative.
+		// Rule: a failed requirement with an alternative.
 		[Fact]
 		public async Task WHQS_AFailedRequirement_FailsTheDwellingOnlyWhenItsAlternativeFailsToo()
 		{
@@ -286,7 +286,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Rule (J29): a failed requirement with no alternative fails the dwelling alone.
+		// Rule: a failed requirement with no alternative fails the dwelling alone.
 		[Fact]
 		public async Task WHQS_AFailedRequirementWithNoAlternative_FailsTheDwelling()
 		{
@@ -302,7 +302,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J40: the multi-part survey: values, files, components and the signature.
+		// The multi-part survey: values, files, components and the signature.
 		[Fact]
 		public async Task MPS_SavesACommentedValueWithADrawing_AComponentAndTheSignature()
 		{
@@ -349,7 +349,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J40 (error path): a number out of range; a photo from the camera.
+		// Error path: a number out of range; a photo from the camera.
 		[Fact]
 		public async Task MPS_RefusesANumberOutOfItsRange_AndSavesAValueAndACameraPhoto()
 		{
@@ -382,7 +382,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J40 (EEM pre-design): the elevations' wall areas, their total and the insulated share, calculated
+		// EEM pre-design: the elevations' wall areas, their total and the insulated share, calculated
 		// from the areas entered.
 		[Fact]
 		public async Task MPS_EEMSurvey_CalculatesTheWallAreasAndTheInsulatedPercentage()

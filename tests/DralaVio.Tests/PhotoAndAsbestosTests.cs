@@ -15,8 +15,8 @@ using Xunit;
 
 namespace DralaVio.Tests
 {
-	// Asbestos samples (J39), the photographic record (J41), the photo editor (J42) and copying a photo
-	// (J43), from the selected property's module buttons.
+	// Asbestos samples, the photographic record, the photo editor and copying a photo,
+	// from the selected property's module buttons.
 	public class PhotoAndAsbestosTests
 	{
 		// 12 Church Street: on the server with the asbestos module.
@@ -77,7 +77,7 @@ namespace DralaVio.Tests
 			Type(objPage, "Quantity :", "12");
 		}
 
-		// J39: an asbestos sample.
+		// An asbestos sample.
 		[Fact]
 		public async Task Asbestos_SaveScoresTheSampleWithItsPhotoThenCopyAndDelete()
 		{
@@ -123,7 +123,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J39 with photo stamping on: the photo saved with a new sample is stamped.
+		// With photo stamping on, the photo saved with a new sample is stamped.
 		[Fact]
 		public async Task Asbestos_SaveStampsTheNewSamplesPhoto()
 		{
@@ -147,7 +147,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J39 (error path): a sample without its scores.
+		// Error path: a sample without its scores.
 		[Fact]
 		public async Task Asbestos_SaveRefusesASampleWithoutItsScoresAndWritesNothing()
 		{
@@ -164,7 +164,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// Rule (J39): the asbestos score bands and a negative result.
+		// Rule: the asbestos score bands and a negative result.
 		[Fact]
 		public async Task AsbestosScores_TwentyIsVeryHighAndANegativeResultScoresNothing()
 		{
@@ -202,7 +202,7 @@ namespace DralaVio.Tests
 			return FireTests.Recorded().Single();
 		}
 
-		// J41: the photographic record.
+		// The photographic record.
 		[Fact]
 		public async Task PhotographicRecord_SavesThePickedPhotoStampedWithItsDescription()
 		{
@@ -234,7 +234,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J41: the photo just taken with the camera shows on the record's page.
+		// The photo just taken with the camera shows on the record's page.
 		[Fact]
 		public async Task PhotographicRecord_ShowsTheCameraPhotoJustTaken()
 		{
@@ -279,7 +279,7 @@ namespace DralaVio.Tests
 			FireTests.Activate(objEditor, "Photo");
 		}
 
-		// J42: annotate or edit a photo.
+		// Annotate or edit a photo.
 		[Fact]
 		public async Task PhotoEditor_SavesTheDrawingOverlaysCorrectionsAndFilterOverThePhotosFile()
 		{
@@ -325,7 +325,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J42: a footnote is imprinted over the photo, which it keeps.
+		// A footnote is imprinted over the photo, which it keeps.
 		[Fact]
 		public async Task PhotoEditor_AFootnoteIsImprintedOverThePhoto()
 		{
@@ -348,7 +348,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J43: copy a photographic record to another property.
+		// Copy a photographic record to another property.
 		[Fact]
 		public async Task CopyPhoto_CopiesTheRecordAndItsFileIntoTheOtherProperty()
 		{

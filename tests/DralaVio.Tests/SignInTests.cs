@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DralaVio.Tests
 {
-	// Sign in and sign out (jobs J1, J2), through the login page and the main screen as the head starts them.
+	// Sign in and sign out, through the login page and the main screen as the head starts them.
 	public class SignInTests
 	{
 		private static void AssertMainScreen(AppHost objHost)
@@ -26,7 +26,7 @@ namespace DralaVio.Tests
 			return objError.IsVisible ? ((Label)objError.Content).Text : null;
 		}
 
-		// J1: sign in.
+		// Sign in.
 		[Fact]
 		public async Task SignIn_ReachesTheMainScreen()
 		{
@@ -41,7 +41,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J1: keep me signed in.
+		// Keep me signed in.
 		[Fact]
 		public async Task KeepMeSignedIn_TheNextStartGoesStraightToTheMainScreen()
 		{
@@ -56,7 +56,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J2: sign out.
+		// Sign out.
 		[Fact]
 		public async Task SignOut_ReturnsToTheLoginPageAndEndsAutoSignIn()
 		{
@@ -73,7 +73,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J1 (error path): a wrong password.
+		// Error path: a wrong password.
 		[Fact]
 		public async Task SignIn_WithAWrongPassword_StaysOnTheLoginPageWithTheReason()
 		{
@@ -86,7 +86,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J1 (error path): an empty field.
+		// Error path: an empty field.
 		[Fact]
 		public async Task SignIn_WithAnEmptyField_AsksForBoth()
 		{
@@ -99,7 +99,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J1: offline sign-in against the stored password.
+		// Offline sign-in against the stored password.
 		[Fact]
 		public async Task SignIn_WithTheServerUnreachable_ChecksTheStoredPassword()
 		{

@@ -20,7 +20,7 @@ using Xunit;
 
 namespace DralaVio.Tests
 {
-	// Synchronise with the server (jobs J14-J26): the sync page opened from the main screen's
+	// Synchronise with the server: the sync page opened from the main screen's
 	// "Synchronise", its tabs and toolbar driven as the user does, on the server stand-in.
 	public class SyncTests
 	{
@@ -112,7 +112,7 @@ namespace DralaVio.Tests
 			return LifespanSimpleDatabaseAccess.Create().ReadValue<int>("SELECT COUNT(*) FROM " + strTable);
 		}
 
-		// J14: download the core data.
+		// Download the core data.
 		[Fact]
 		public async Task DownloadCoreData_FillsTheLookupTablesFromTheServer()
 		{
@@ -132,7 +132,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J14 (error path): the connection drops half way.
+		// Error path: the connection drops half way.
 		[Fact]
 		public async Task DownloadCoreData_CutOffHalfWay_KeepsNothingOfItAndSaysSo()
 		{
@@ -167,7 +167,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J15: search the server and download.
+		// Search the server and download.
 		[Fact]
 		public async Task SearchAndDownload_StoresTheChosenPropertiesWithTheirModuleData()
 		{
@@ -194,7 +194,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J16: download a survey list.
+		// Download a survey list.
 		[Fact]
 		public async Task DownloadSurveyList_StoresEveryPropertyOnTheList()
 		{
@@ -217,7 +217,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J17: download the address list.
+		// Download the address list.
 		[Fact]
 		public async Task DownloadAddressList_StoresEveryAddressOnTheServer()
 		{
@@ -236,7 +236,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J18: download the PCDF data.
+		// Download the PCDF data.
 		[Fact]
 		public async Task DownloadPCDF_ReplacesTheEnergyProductData()
 		{
@@ -256,7 +256,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J19: upload the changed surveys.
+		// Upload the changed surveys.
 		[Fact]
 		public async Task Upload_SendsTheChangedSurveysWithTheirPhotosAndClearsTheChanges()
 		{
@@ -301,7 +301,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J19 (error path): the server refuses the upload.
+		// Error path: the server refuses the upload.
 		[Fact]
 		public async Task Upload_ThatTheServerRefuses_SaysSoAndKeepsTheChanges()
 		{
@@ -326,7 +326,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J20: force re-upload.
+		// Force re-upload.
 		[Fact]
 		public async Task ForceUpload_MarksTheChosenModulesOfTheChosenPropertiesAsChanged()
 		{
@@ -353,7 +353,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J21: the sync history.
+		// The sync history.
 		[Fact]
 		public async Task History_ShowsEachSyncWithItsStepsAndClears()
 		{
@@ -375,7 +375,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J22: the sync settings.
+		// The sync settings.
 		[Fact]
 		public async Task Settings_AreKeptAsChosen()
 		{
@@ -398,7 +398,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J23: back up and restore.
+		// Back up and restore.
 		[Fact]
 		public async Task BackupAndRestore_PutsTheBackedUpDatabaseBack()
 		{
@@ -428,7 +428,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J24: reset the device data.
+		// Reset the device data.
 		[Fact]
 		public async Task ResetData_EmptiesTheDeviceAndKeepsTheUserSignedIn()
 		{
@@ -449,7 +449,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J25: diagnostics.
+		// Diagnostics.
 		[Fact]
 		public async Task Diagnostics_SwitchesLoggingAndSendsAndFetchesTheDatabase()
 		{
@@ -480,7 +480,7 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// J26: browse the device folders.
+		// Browse the device folders.
 		[Fact]
 		public async Task BrowseFolders_ListsTheAppFoldersAndOpensOne()
 		{
