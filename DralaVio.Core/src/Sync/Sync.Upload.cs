@@ -59,13 +59,13 @@ namespace DralaVio.Core.Sync {
             Sync.UploadState result = Sync.UploadState.Failed;
             RestService restService =
                 new RestService((IErrorCallback) this, User.LoggedInUser.Username, User.LoggedInUser.PasswordHash);
-            uint num = 0;
-            bool flag1 = false;
-            bool flag2 = false;
+            uint modulesUploaded = 0;
+            bool stepFailed = false;
+            bool surveyStarted = false;
             try
             {
                 await this.StartSurvey(uprn);
-                flag2 = true;
+                surveyStarted = true;
                 IList<EntityAddress> addressList =
                     LifespanDatabaseAccess<EntityAddress>.Create().Find((Expression <Func<EntityAddress, bool>>) (f => f.UPRN.ToLower() == uprn.ToLower()));
                 if (addressList != null && addressList.Count > 0)
@@ -79,15 +79,15 @@ namespace DralaVio.Core.Sync {
                     {
                         Log.Debug("Address modified.  Uploading address details...");
                         address.ToTransferObject();
-                        bool flag3 = await restService.Put<TransferProperty>(this.GetServiceUrl("properties", uprn),address.ToTransferObject(), (System.Type[]) null);
-                        if (!flag3)
+                        bool addressSent = await restService.Put<TransferProperty>(this.GetServiceUrl("properties", uprn),address.ToTransferObject(), (System.Type[]) null);
+                        if (!addressSent)
                             throw new SyncException("Failed to update address.  " + this.GetErrorFromService(restService).Message);
                     }
                     else if (address.IsNew)
                     {
                         Log.Debug("Address is new.  Creating address details on server...");
-                        bool flag3 = await restService.Post<TransferProperty>(this.GetServiceUrl("properties"),address.ToTransferObject());
-                        if (!flag3)
+                        bool addressSent = await restService.Post<TransferProperty>(this.GetServiceUrl("properties"),address.ToTransferObject());
+                        if (!addressSent)
                             throw new SyncException("Failed to add address.  " + this.GetErrorFromService(restService).Message);
                     }
                     // Modified flags are cleared and the address saved only after every changed
@@ -101,74 +101,74 @@ namespace DralaVio.Core.Sync {
                         address.Save();
                     }
                     else
-                        flag1 = true;
+                        stepFailed = true;
                     foreach (string current in modules)
                     {
                         try
                         {
-                            bool flag3;
+                            bool firstUploaded;
                             // Starts true so that a module name matching no case counts as
                             // uploaded.
-                            bool flag5 = true;
+                            bool moduleUploaded = true;
                             switch (current)
                             {
                               case MODULE_ATTACHMENTS:
-                                flag5 = await this.UploadAttachmentsByAddress(address);
+                                moduleUploaded = await this.UploadAttachmentsByAddress(address);
                                 break;
                               // The second upload runs even when the first fails; the module
                               // counts as uploaded only if both succeed. The FRA case below works
                               // the same way.
                               case MODULE_ATTRIBUTES:
-                                flag5 = await this.UploadPropertyAttributesByAddress(address);
-                                flag3 = flag5;
-                                flag5 = await this.UploadWorks(address);
-                                flag5 = flag3 && flag5;
+                                moduleUploaded = await this.UploadPropertyAttributesByAddress(address);
+                                firstUploaded = moduleUploaded;
+                                moduleUploaded = await this.UploadWorks(address);
+                                moduleUploaded = firstUploaded && moduleUploaded;
                                 break;
                               case MODULE_DECENTHOMES:
-                                flag5 = await this.UploadDecentHomes(address);
+                                moduleUploaded = await this.UploadDecentHomes(address);
                                 break;
                               case MODULE_HHSRS:
-                                flag5 = await this.UploadHHSRSAssessment(address);
+                                moduleUploaded = await this.UploadHHSRSAssessment(address);
                                 break;
                               // Both RdSAP keys run both uploads, so selecting both modules sends
-                              // the data twice and counts twice in num. Both calls always run even
+                              // the data twice and counts twice in modulesUploaded. Both calls always run even
                               // if the first fails.
                               case MODULE_RDSAP:
                               case MODULE_RDSAP994:
-                                flag5 = await this.UploadRdSAPSAssessment(address);
-                                flag3 = flag5;
-                                flag5 = await this.UploadRdSAP994Assessment(address);
-                                flag5 = flag3 && flag5;
+                                moduleUploaded = await this.UploadRdSAPSAssessment(address);
+                                firstUploaded = moduleUploaded;
+                                moduleUploaded = await this.UploadRdSAP994Assessment(address);
+                                moduleUploaded = firstUploaded && moduleUploaded;
                                 break;
                               case MODULE_ASBESTOS:
-                                flag5 = await this.UploadAsbestos(address);
+                                moduleUploaded = await this.UploadAsbestos(address);
                                 break;
                               case MODULE_FRA:
-                                flag5 = await this.DoUploadFRA(address);
-                                flag3 = flag5;
-                                flag5 = await this.DoUploadFRAActionPlan(address);
-                                flag5 = flag3 && flag5;
+                                moduleUploaded = await this.DoUploadFRA(address);
+                                firstUploaded = moduleUploaded;
+                                moduleUploaded = await this.DoUploadFRAActionPlan(address);
+                                moduleUploaded = firstUploaded && moduleUploaded;
                                 break;
                               case MODULE_WHQS:
-                                flag5 = await this.UploadWHQS(address);
+                                moduleUploaded = await this.UploadWHQS(address);
                                 break;
                             }
-                            if (!flag5)
+                            if (!moduleUploaded)
                             {
                                 Log.Debug("Module Upload Failed : " + current);
-                                flag1 = true;
+                                stepFailed = true;
                             }
                             else
                             {
-                                num = num + 1U;
+                                modulesUploaded = modulesUploaded + 1U;
                             }
                         }
                         catch (Exception ex)
                         {
-                            // A module that throws is written to history and sets flag1, so the
-                            // result is at most Partial. It does not count toward num.
+                            // A module that throws is written to history and sets stepFailed, so the
+                            // result is at most Partial. It does not count toward modulesUploaded.
                             this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "UPRN '" + uprn + "'  upload of module:"+current+" unsuccessful. " + ex.Message, false);
-                            flag1 = true;
+                            stepFailed = true;
                         }
                     }
                     // Mobile surveys upload after every module, whatever the module results. A
@@ -177,16 +177,16 @@ namespace DralaVio.Core.Sync {
                     if (!await uploadMobileSurveyTask)
                     {
                         Log.Debug("Mobile Surveys Upload Failed.");
-                        flag1 = true;
+                        stepFailed = true;
                     }
                     // Runs whatever the earlier steps returned, so the server is asked to sync
                     // even after a partial upload; only a SyncException or other thrown error
                     // skips it.
                     await this.RequestLifespanDEASync(address);
                     // Success needs no failed step and at least one module counted as uploaded. An
-                    // empty module list, or one whose modules all threw, leaves num at 0 and is
+                    // empty module list, or one whose modules all threw, leaves modulesUploaded at 0 and is
                     // reported as Partial even when everything else succeeded.
-                    if (!flag1 && num > 0U)
+                    if (!stepFailed && modulesUploaded > 0U)
                     {
                         this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload, "UPRN '" + uprn + "' uploaded successfully.", true);
                         result = Sync.UploadState.Success;
@@ -211,15 +211,15 @@ namespace DralaVio.Core.Sync {
                 this.SyncHistory.AddHistoryItem(HistoryItem.Type.Upload,
                     "Failed to upload UPRN '" + uprn + "'. " + ex.Message, false);
                 // A SyncException from the address or location stage comes before any module runs,
-                // so num is still 0 and the result stays Failed. Partial is possible only when a
+                // so modulesUploaded is still 0 and the result stays Failed. Partial is possible only when a
                 // later step throws one after modules succeeded.
-                if (num > 0U)
+                if (modulesUploaded > 0U)
                     result = Sync.UploadState.Partial;
             }
-            // flag2 is set only once the first UploadSurvey(uprn) call has returned. If that call
+            // surveyStarted is set only once the first UploadSurvey(uprn) call has returned. If that call
             // throws a SyncException, the survey state is left untouched; otherwise it is updated
             // with whatever result was reached, including Failed for a missing address.
-            if (flag2)
+            if (surveyStarted)
                 await this.UpdateSurveyState(uprn, result);
             Log.Debug("Upload result was " + result.ToString());
             return result;
