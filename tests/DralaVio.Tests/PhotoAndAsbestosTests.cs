@@ -240,7 +240,6 @@ namespace DralaVio.Tests
 		{
 			using (var objHost = new AppHost())
 			{
-				General.PhotoStamp = false;
 				Page objPage = Assert.IsType<ModuleAttachmentPage>(await FireTests.OpenModule(objHost, strUPRN, "Attachments"));
 				Tap(objPage, "Camera");
 				await AppHost.Until(() => AppHost.Find<ImageEx>(objPage).Any(i => i.Source is StreamImageSource));
