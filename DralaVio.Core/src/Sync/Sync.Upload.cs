@@ -216,7 +216,7 @@ namespace DralaVio.Core.Sync {
                 if (modulesUploaded > 0U)
                     result = Sync.UploadState.Partial;
             }
-            // surveyStarted is set only once the first UploadSurvey(uprn) call has returned. If that call
+            // surveyStarted is set only once StartSurvey(uprn) has returned. If that call
             // throws a SyncException, the survey state is left untouched; otherwise it is updated
             // with whatever result was reached, including Failed for a missing address.
             if (surveyStarted)
