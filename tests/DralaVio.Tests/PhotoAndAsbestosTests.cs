@@ -129,8 +129,11 @@ namespace DralaVio.Tests
 		{
 			using (var objHost = new AppHost())
 			{
-				General.PhotoStamp = true;
-				Page objPage = Assert.IsType<ModuleAsbestosPage>(await FireTests.OpenModule(objHost, strUPRN, "Asbestos"));
+				await objHost.SignIn("surveyor", "Surveyor#2024");
+				objHost.Answer("Enable Photo Date and Time Imprinting");
+				((IMenuItemController)AppHost.Find<Main_Master>(objHost.Page).Single().ToolbarItems.Single(t => t.Text == "Settings")).Activate();
+				await new Core.Sync.Sync().DownloadAddresses(await new Core.Sync.Sync().Search(strUPRN));
+				Page objPage = Assert.IsType<ModuleAsbestosPage>(await objHost.OpenModule("Asbestos", strUPRN));
 				FillSample(objHost, objPage);
 				Pick(objHost, objPage, "Frequency of Maintenance Activity :", "Monthly (SCORE = 2)");
 				Tap(objPage, "Camera");
