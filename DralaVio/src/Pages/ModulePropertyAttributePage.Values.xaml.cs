@@ -383,10 +383,9 @@ namespace DralaVio.Pages
             // The result is discarded, and life text that is not a whole number is ignored.
             int intLife = 0;
             int.TryParse(((InputView)propertyAttributePage.entLife).Text, out intLife);
-            int num1 = -year;
-            int strLower = num1;
-            int strUpper = 100;
-            string[] strArrNumbers = General.CreateArrayString_Numbers(strLower, strUpper, false);
+            int intLower = -year;
+            int intUpper = 100;
+            string[] strArrNumbers = General.CreateArrayString_Numbers(intLower, intUpper, false);
             string actionSheet_SelectBulleted = await UserInterface.ActionSheet_SelectBulleted("ADD OR DEDUCT YEARS", strArrLower, strArrNumbers);
             propertyAttributePage.strLastAction = actionSheet_SelectBulleted;
             if (UserInterface.IsActionValid(actionSheet_SelectBulleted))
