@@ -557,20 +557,6 @@ namespace DralaVio.Pages
             int i_Total;
 
             string strScore = i_Score.ToString();
-            // Compliant means the applied risk is not severe. This flag and its colour are
-            // checked again below against every stored hazard risk.
-            bool bIsCompliant = DecentHomes.HHSRS_IsRiskSevere(strCurrent) == false;
-
-            Color colorCompliant;
-
-            if (bIsCompliant == true)
-            {
-                colorCompliant = UserInterface.objColorPass;
-            }
-            else
-            {
-                colorCompliant = UserInterface.objColorFail;
-            }
 
             // The groups are A1 (1 to 3), A4 (4 to 10), B11 (11 to 14), C15 (15 to 18), D19 (19 to
             // 22), D23 (23 to 25) and D26 (26 to 29). The same ranges repeat in each block below.
@@ -840,7 +826,7 @@ namespace DralaVio.Pages
             i_Total += objEntityHHSRS.ScoreD_29;
 
             // Compliant holds only while no stored hazard risk is severe, and the total covers every hazard.
-            bIsCompliant = !(DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_1)
+            bool bIsCompliant = !(DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_1)
                 || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_2)
                 || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_3)
                 || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskA_4)
@@ -869,7 +855,7 @@ namespace DralaVio.Pages
                 || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_27)
                 || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_28)
                 || DecentHomes.HHSRS_IsRiskSevere(objEntityHHSRS.RiskD_29));
-            colorCompliant = bIsCompliant ? UserInterface.objColorPass : UserInterface.objColorFail;
+            Color colorCompliant = bIsCompliant ? UserInterface.objColorPass : UserInterface.objColorFail;
             objEntityHHSRS.Compliant = bIsCompliant;
             objEntityHHSRS.TotalScore = i_Total;
 
