@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 
 using SQLite;
 
@@ -422,11 +421,6 @@ namespace DralaVio.Access
                 HeatRetention = 50,
                 HighHeatRetention = "Yes"
             });
-        }
-
-        private static DateTime ParseSeedDate(string value)
-        {
-            return DateTime.ParseExact(value, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
         }
     }
 }

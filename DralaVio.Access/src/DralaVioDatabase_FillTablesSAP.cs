@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using SQLite;
 using DralaVio.Access.Entities;
 
@@ -127,6 +129,15 @@ namespace DralaVio.Access
             db.Insert(new EntitySAP_SecondaryHeating { Code = 374, Order1 = 10, Order2 = 2, HeatingCode = 692, HeatingType1 = "Electricity", HeatingType2 = "Fan heaters", Efficiency = 100, HetasEfficiency = 0, FluelessGasFire = false, ExcludeRDSAP = true, FlueType = "Not Applicable" });
             db.Insert(new EntitySAP_SecondaryHeating { Code = 256, Order1 = 10, Order2 = 3, HeatingCode = 693, HeatingType1 = "Electricity", HeatingType2 = "Portable electric heaters", Efficiency = 100, HetasEfficiency = 0, FluelessGasFire = false, ExcludeRDSAP = true, FlueType = "Not Applicable" });
             db.Insert(new EntitySAP_SecondaryHeating { Code = 502, Order1 = 10, Order2 = 4, HeatingCode = 694, HeatingType1 = "Electricity", HeatingType2 = "Water or oil filled radiators", Efficiency = 100, HetasEfficiency = 0, FluelessGasFire = false, ExcludeRDSAP = false, FlueType = "Not Applicable" });
+        }
+
+        /// <summary>
+        /// A seed date written day first ("21/05/2014 00:00:00"), read the same whatever the
+        /// device's culture.
+        /// </summary>
+        private static DateTime ParseSeedDate(string value)
+        {
+            return DateTime.ParseExact(value, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
         }
     }
 }
