@@ -494,9 +494,9 @@ namespace DralaVio.Pages
             }
 
             // The occupancy numbers the pages show as "0" while not recorded.
-            if (intPage == 39 && objEntityOA != null && objEntityOA.NoOfOccupants == 0)
+            if (intPage == RdSAP_994.intPageIndex_OA_OccupantsShowersBaths && objEntityOA != null && objEntityOA.NoOfOccupants == 0)
                 lstErrors.Add(RdSAP_994.strError_OA_NoOfOccupants);
-            if (intPage == 41 && objEntityOA != null && objEntityOA.LivingRoomTemperatureKnown && objEntityOA.LivingRoomTemperature == 0)
+            if (intPage == RdSAP_994.intPageIndex_OA_ProportionOfHeat && objEntityOA != null && objEntityOA.LivingRoomTemperatureKnown && objEntityOA.LivingRoomTemperature == 0)
                 lstErrors.Add(RdSAP_994.strError_OA_LivingRoomTemperature);
 
             return lstErrors;
