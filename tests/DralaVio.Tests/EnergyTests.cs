@@ -406,16 +406,22 @@ namespace DralaVio.Tests
 			}
 		}
 
-		// After a PCDF download, the main heating page's menus pick a heat pump from the product database.
-		private static async Task PickAHeatPumpFromTheProductDatabase(EnergyPage objEnergy, string strBrand, string strModel, string strQualifier, string strDistribution)
+		// After a PCDF download, the main heating page's menus pick a product of the fuel and source from
+		// the product database, then the inputs that follow it (label, choice).
+		private static async Task PickAProductFromTheDatabase(EnergyPage objEnergy, string strFuel, string strSource, string strBrand, string strModel, string strQualifier, params string[] arrThen)
 		{
 			Assert.True(await new Core.Sync.Sync().SyncPCDF());
 			Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
 			GoToPage(objEnergy, "14.");
-			string[] arrSteps = { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", "Electricity", "Efficiency Source :", RdSAP_994.strBoilerSource_DatabaseHeatPump,
-				"Brand Name :", strBrand, "Model Name :", strModel, "Model Qualifier :", strQualifier, "Heat Pump - Heat Distribution Type :", strDistribution };
+			string[] arrSteps = new[] { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", strFuel, "Efficiency Source :", strSource,
+				"Brand Name :", strBrand, "Model Name :", strModel, "Model Qualifier :", strQualifier }.Concat(arrThen).ToArray();
 			for (int i = 0; i < arrSteps.Length; i += 2)
 				Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+		}
+
+		private static Task PickAHeatPumpFromTheProductDatabase(EnergyPage objEnergy, string strBrand, string strModel, string strQualifier, string strDistribution)
+		{
+			return PickAProductFromTheDatabase(objEnergy, "Electricity", RdSAP_994.strBoilerSource_DatabaseHeatPump, strBrand, strModel, strQualifier, "Heat Pump - Heat Distribution Type :", strDistribution);
 		}
 
 		// A heat pump picked from the product database menus fills the main heating page.
@@ -485,13 +491,7 @@ namespace DralaVio.Tests
 			using (var objHost = new AppHost())
 			{
 				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
-				Assert.True(await new Core.Sync.Sync().SyncPCDF());
-				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
-				GoToPage(objEnergy, "14.");
-				string[] arrSteps = { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", RdSAP_994.strFuel_Gas, "Efficiency Source :", RdSAP_994.strBoilerSource_DatabaseGas,
-					"Brand Name :", "Ideal", "Model Name :", "Logic Combi", "Model Qualifier :", "30" };
-				for (int i = 0; i < arrSteps.Length; i += 2)
-					Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+				await PickAProductFromTheDatabase(objEnergy, RdSAP_994.strFuel_Gas, RdSAP_994.strBoilerSource_DatabaseGas, "Ideal", "Logic Combi", "30");
 				GoToPage(objEnergy, "19.");
 
 				Pick(objEnergy, "Water Heating Type :", "From combi boiler");

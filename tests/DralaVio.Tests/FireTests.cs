@@ -266,16 +266,12 @@ namespace DralaVio.Tests
 				Tap(Row(SelectClassification(objSwitched, 27), 0), "Yes");
 				await objNavigation.PopAsync();
 
-				((IMenuItemController)AppHost.Find<Main_Master>(objHost.Page).Single().ToolbarItems.Single(t => t.Text == "Synchronise")).Activate();
-				await AppHost.Until(() => objNavigation.CurrentPage is SyncPage);
-				SyncPage objSync = (SyncPage)objNavigation.CurrentPage;
-				SyncPage_Upload objUpload = objSync.Children.OfType<SyncPage_Upload>().Single();
-				objSync.CurrentPage = objUpload;
+				SyncPage_Upload objUpload = SyncTests.Show<SyncPage_Upload>(await SyncTests.OpenSync(objHost));
 				// The changed properties' rows, as the screen shows them, before all are selected.
-				((ITemplatedItemsView<Cell>)AppHost.Find<ListView>(objUpload).Single()).TemplatedItems.ToArray();
+				SyncTests.Rows(objUpload);
 				AppHost.Find<Switch>(objUpload.Master).First().IsToggled = true;
 				objHost.Answer("Yes");
-				AppHost.Find<Button>(objUpload).Single(b => b.Text == "Upload").SendClicked();
+				Tap(objUpload, "Upload");
 				await AppHost.Until(() => objHost.Alerts.Any(a => a.Title.StartsWith("Upload ")));
 				Assert.Equal("Upload Complete", objHost.Alerts.Last().Title);
 				await new Sync().DownloadAddresses(await new Sync().Search(strOtherUPRN));

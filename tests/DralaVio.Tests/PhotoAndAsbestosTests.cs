@@ -131,7 +131,7 @@ namespace DralaVio.Tests
 			{
 				await objHost.SignIn("surveyor", "Surveyor#2024");
 				objHost.Answer("Enable Photo Date and Time Imprinting");
-				((IMenuItemController)AppHost.Find<Main_Master>(objHost.Page).Single().ToolbarItems.Single(t => t.Text == "Settings")).Activate();
+				FireTests.Activate(AppHost.Find<Main_Master>(objHost.Page).Single(), "Settings");
 				await new Core.Sync.Sync().DownloadAddresses(await new Core.Sync.Sync().Search(strUPRN));
 				Page objPage = Assert.IsType<ModuleAsbestosPage>(await objHost.OpenModule("Asbestos", strUPRN));
 				FillSample(objHost, objPage);

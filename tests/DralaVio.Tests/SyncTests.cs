@@ -25,7 +25,7 @@ namespace DralaVio.Tests
 	public class SyncTests
 	{
 		// Signs in (unless done) and taps "Synchronise"; the sync page is shown as the phone shows a pushed page.
-		private static async Task<SyncPage> OpenSync(AppHost objHost)
+		internal static async Task<SyncPage> OpenSync(AppHost objHost)
 		{
 			if (objHost.Page is UnifiedLoginPage)
 			{
@@ -58,7 +58,7 @@ namespace DralaVio.Tests
 		}
 
 		// Shows a tab of the sync page.
-		private static T Show<T>(SyncPage objSync) where T : Page
+		internal static T Show<T>(SyncPage objSync) where T : Page
 		{
 			T objTab = objSync.Children.OfType<T>().Single();
 			objSync.CurrentPage = objTab;
@@ -66,7 +66,7 @@ namespace DralaVio.Tests
 		}
 
 		// The rows of a page's list as the screen shows them.
-		private static Cell[] Rows(Element objPage)
+		internal static Cell[] Rows(Element objPage)
 		{
 			ListView objList = AppHost.Find<ListView>(objPage).Single();
 			return ((ITemplatedItemsView<Cell>)objList).TemplatedItems.ToArray();
