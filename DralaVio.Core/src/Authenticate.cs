@@ -121,8 +121,6 @@ namespace DralaVio.Core
                 if (userDetails != null)
                 {
                     //Once the response comes back here, let's do the device registration API call...
-                    result = true;
-
                     var ud = new UserDevice {
                         ApplicationName = "DralaVio",
                         ApplicationVersion = util.AppVersion(),
@@ -132,7 +130,7 @@ namespace DralaVio.Core
                     };
 
                     // Device registration runs before the user is saved, so a failure here skips
-                    // the save but leaves result true.
+                    // the save and leaves result false.
                     await service.Put (
                                             RestService.Url (
                                             Config.Active.UrlApi,
@@ -154,6 +152,7 @@ namespace DralaVio.Core
                     User.FromId (user.Id).ApplyModules (userDetails.Modules);
 
                     UserId = user.Id;
+                    result = true;
                 }
             }
             catch (RestServiceException ex)
