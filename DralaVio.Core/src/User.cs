@@ -193,7 +193,7 @@ namespace DralaVio.Core
         {
             var dbAccess = LifespanDatabaseAccess<EntityModules>.Create();
 
-            dbAccess.DeleteAll();
+            dbAccess.GetQuery().Delete(f => f.UserId == this.Id);
 
             foreach (var module in modules)
             {

@@ -123,5 +123,32 @@ namespace DralaVio.Tests
 				}
 			}
 		}
+
+		// Offline sign-in after another user signed in on the same device.
+		[Fact]
+		public async Task SignIn_OfflineAfterAnotherUser_KeepsTheModulesOfTheFirst()
+		{
+			using (var objHost = new AppHost())
+			{
+				await objHost.SignIn("surveyor", "Surveyor#2024");
+				FireTests.Activate(AppHost.Find<Main_Master>(objHost.Page).Single(), "Sign out");
+				await objHost.SignIn("assessor", "Assessor#2024");
+				Assert.False(Core.Modules.General.PermissionFire);
+				FireTests.Activate(AppHost.Find<Main_Master>(objHost.Page).Single(), "Sign out");
+				string strApiUrl = Environment.GetEnvironmentVariable("DRALAVIO_API_URL");
+				Environment.SetEnvironmentVariable("DRALAVIO_API_URL", "http://127.0.0.1:9/api/uat");
+				try
+				{
+					await objHost.SignIn("surveyor", "Surveyor#2024");
+
+					AssertMainScreen(objHost);
+					Assert.True(Core.Modules.General.PermissionFire);
+				}
+				finally
+				{
+					Environment.SetEnvironmentVariable("DRALAVIO_API_URL", strApiUrl);
+				}
+			}
+		}
 	}
 }
