@@ -229,6 +229,11 @@ namespace DralaVio.Core.Sync
 							// Rate references are matched case-insensitively against the rates
 							// read before the tables were cleared.
 							var entityRate = existingLookupRates.Where(x => x.Reference.ToLower() == strRate.ToLower()).FirstOrDefault();
+							// A rate that is not stored locally is left unlinked.
+							if (entityRate == null)
+							{
+								continue;
+							}
                             
 							// A link is identified by the pair of rate Id and classification Id. A
 							// rate listed twice under one classification is stored once.
