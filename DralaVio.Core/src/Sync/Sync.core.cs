@@ -411,9 +411,9 @@ namespace DralaVio.Core.Sync
 						transfer.Section = link.Section;
 						transfer.UpdateToValue = link.UpdateToValue;
 
-						// A blank rate reference leaves RateId at its default, so the link is not
-						// tied to any rate.
-						if (!string.IsNullOrWhiteSpace(link.RateReference))
+						// A blank rate reference, or one not stored locally, leaves RateId at its
+						// default, so the link is not tied to any rate.
+						if (!string.IsNullOrWhiteSpace(link.RateReference) && ratemap.ContainsKey(link.RateReference))
 						{
 							// Lookup by reference through the case-insensitive map built above.
 							transfer.RateId = ratemap[link.RateReference];
