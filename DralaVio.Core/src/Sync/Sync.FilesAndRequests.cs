@@ -56,8 +56,8 @@ namespace DralaVio.Core.Sync
                     //iterate through each global folders
                     foreach (string folder in globalFolders)
                     {
-                        //Create unuploaded file list
-                        string[] unsentFiles = gf.GetNewFiles(files.FileList, folder);
+                        //Create unuploaded file list (none when the server sent no list)
+                        string[] unsentFiles = files != null ? gf.GetNewFiles(files.FileList, folder) : null;
 
                         //If any unuploaded files exist
                         if (unsentFiles != null && unsentFiles.Length > 0)
