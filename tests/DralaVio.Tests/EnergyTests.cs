@@ -634,6 +634,29 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// The detailed summary shows each of the three bath and shower room counts.
+		[Fact]
+		public async Task DataSummary_ShowsEachBathAndShowerRoomCount()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+				GoToPage(objEnergy, "19.");
+				Pick(objEnergy, "Number of Rooms with Bath and/or Shower :", "3");
+				Pick(objEnergy, "Number of Rooms with Mixer Shower and No Bath :", "1");
+				Pick(objEnergy, "Number of Rooms with Mixer Shower and Bath :", "2");
+
+				ShowPage<Energy_Detail_DataSummary>(objEnergy, "26.  Data Input Summary");
+				Button(objEnergy, "Detailed Summary").SendClicked();
+
+				string strDetailed = ((HtmlWebViewSource)AppHost.Find<WebView>(objEnergy.Detail).Single().Source).Html;
+				Assert.Contains("Number of Rooms with Bath and/or Shower</p></td><td colspan='5'><p2>3</p2>", strDetailed);
+				Assert.Contains("Number of Rooms with Mixer Shower and No Bath</p></td><td colspan='5'><p2>1</p2>", strDetailed);
+				Assert.Contains("Number of Rooms with Mixer Shower and Bath</p></td><td colspan='5'><p2>2</p2>", strDetailed);
+			}
+		}
+
 		// The energy settings menu.
 		[Fact]
 		public async Task Settings_ChosenFromTheSettingsMenu_AreKept()

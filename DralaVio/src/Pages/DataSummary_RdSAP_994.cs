@@ -2163,8 +2163,8 @@ namespace DralaVio.Pages
 			}
 			this.Table_CreateHeader2("Bath and Shower Details");
 			this.Table_CreateRow2("Number of Rooms with Bath and/or Shower", this.objEntity3.WWHRSRooms.ToString(), true);
-			this.Table_CreateRow2("Number of Rooms with Mixer Shower and No Bath", this.objEntity3.WWHRSRooms.ToString(), true);
-			this.Table_CreateRow2("Number of Rooms with Mixer Shower and Bath", this.objEntity3.WWHRSRooms.ToString(), true);
+			this.Table_CreateRow2("Number of Rooms with Mixer Shower and No Bath", this.objEntity3.WWHRSRooms2.ToString(), true);
+			this.Table_CreateRow2("Number of Rooms with Mixer Shower and Bath", this.objEntity3.WWHRSRooms3.ToString(), true);
 			if (this.objEntity3.WWHRSType != "None")
 			{
 				this.Table_CreateHeader2("Waste Water Heat Recovery Systems");
