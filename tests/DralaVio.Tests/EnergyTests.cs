@@ -523,6 +523,30 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// A room thermostat named by the main heating's control type makes its photograph
+		// mandatory, with no thermostat on a hot water cylinder.
+		[Fact]
+		public async Task EPCPhotographs_OfARoomThermostatInTheControlType_AreMandatory()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_SCS);
+				GoToPage(objEnergy, "14.");
+				string[] arrSteps = { "Heating Source :", RdSAP_994.strHeatingSource_Individual, "Heating Fuel :", RdSAP_994.strFuel_Gas, "Efficiency Source :", RdSAP_994.strBoilerSource_List,
+					"Heating Type :", "Gas boilers post 1998", "Heating Description :", "Condensing combi with automatic ignition", "Control Type :", "Programmer and room thermostat" };
+				for (int i = 0; i < arrSteps.Length; i += 2)
+					Pick(objEnergy, arrSteps[i], arrSteps[i + 1]);
+				Button(objEnergy, "Save").SendClicked();
+
+				ShowPage<Energy_Detail_Photographs>(objEnergy, "25.  Take EPC Photograph");
+				Button(objEnergy, "Select").SendClicked();
+
+				List<string> lstPhotos = ((IEnumerable<PopupMenuCellData>)PopupMenu(objEnergy).ItemsSource).Select(o => o.Name).ToList();
+				Assert.Contains("EPC - Main Heating System (1) - Room Thermostat", lstPhotos.TakeWhile(o => !o.StartsWith("2.")));
+			}
+		}
+
 		// Change the energy presets.
 		[Fact]
 		public async Task Presets_ChangedOnTheirPage_AreKeptForTheNextStart()

@@ -786,7 +786,9 @@ namespace DralaVio.Core.Modules
                 if (objEntityData3.PrimaryHeatingControlType != strControlType_None)
                     lstPhotos.Add("EPC - Main Heating System (1) - Controls");
 
-                if (objEntityData3.CylinderStatPresent == true)
+                // The room thermostat photo is mandatory when the control type names one, as in
+                // "Programmer and room thermostat", and not for "Programmer, no room thermostat".
+                if (objEntityData3.PrimaryHeatingControlType.ToLower().Contains("room thermostat") && !objEntityData3.PrimaryHeatingControlType.Contains("no room thermostat"))
                     lstPhotos.Add("EPC - Main Heating System (1) - Room Thermostat");
 
                 if (objEntityData3.PrimaryHeatingEmitterType == "Radiators")
