@@ -406,6 +406,28 @@ namespace DralaVio.Tests
 			}
 		}
 
+		// A gas cooker, with no other fuel recorded, offers the fuel bill page's gas tariff and none
+		// of its other fuel tariffs.
+		[Fact]
+		public async Task AGasCooker_OffersTheGasTariffOfTheFuelBills_AndNoOtherFuel()
+		{
+			using (var objHost = new AppHost())
+			{
+				EnergyPage objEnergy = await OpenEnergyAssessment(objHost);
+				Pick(objEnergy, "Purpose of Analysis :", RdSAP_994.strAnalysisType_Retrofit);
+				Button(objEnergy, "Save").SendClicked();
+				objEnergy = await ReopenAtTheOccupancyAssessment(objHost);
+
+				GoToPage(objEnergy, "43.");
+				Pick(objEnergy, "Cooker Fuel :", "Gas");
+				Button(objEnergy, "Save").SendClicked();
+				GoToPage(objEnergy, "44.");
+
+				Assert.True(Button(objEnergy, "Gas").IsEnabled);
+				Assert.False(Button(objEnergy, "Other-1").IsEnabled);
+			}
+		}
+
 		// After a PCDF download, the main heating page's menus pick a product of the fuel and source from
 		// the product database, then the inputs that follow it (label, choice).
 		private static async Task PickAProductFromTheDatabase(EnergyPage objEnergy, string strFuel, string strSource, string strBrand, string strModel, string strQualifier, params string[] arrThen)

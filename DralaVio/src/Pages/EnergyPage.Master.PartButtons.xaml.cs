@@ -573,7 +573,7 @@ namespace DralaVio.Pages
                     // disabled together.
                     bool boolOtherEnable = IsMH_Fuel_Other(objEntity3.PrimaryHeatingType2) || IsMH_Fuel_Other(objEntity3.PrimaryHeatingType2_2) || IsMH_Fuel_Other(objEntity3.SecondaryHeatingType1) || IsMH_Fuel_Other(objEntity3.WaterHeatingFuel) ||
                                         IsGDFuelType_Other(objEntityOA.PrimaryHeating1Fuel) || IsGDFuelType_Other(objEntityOA.PrimaryHeating2Fuel) || IsGDFuelType_Other(objEntityOA.SecondaryHeatingFuel) ||
-                                        objEntityOA.CookerFuel == OA_CookerFuel.Gas || objEntityOA.CookerFuel == OA_CookerFuel.GasElectric || objEntityOA.CookerFuel == OA_CookerFuel.Oil || objEntityOA.CookerFuel == OA_CookerFuel.Solid;
+                                        objEntityOA.CookerFuel == OA_CookerFuel.Oil || objEntityOA.CookerFuel == OA_CookerFuel.Solid;
 
                     btnPart0.Text = "El-Std";
                     // The second electricity button is labelled "El-24" only for the "24-hour"
